@@ -1,0 +1,19 @@
+namespace Common
+{
+    /// <summary>
+    /// Outcome of a save confirmation dialog.
+    /// </summary>
+    public enum ConfirmationSaveCompleteStatus
+    {
+        SaveCompleteSucces,
+
+        SaveCompleteFaild,
+
+        SaveCanceled,
+
+        /// <summary>
+        /// Marks a save of a project that was just loaded.
+        /// </summary>
+        SaveLoadedproject
+    }
+}

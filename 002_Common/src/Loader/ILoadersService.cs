@@ -1,0 +1,12 @@
+namespace Common.Loader
+{
+    /// <summary>
+    /// Shows and closes the builder's loading indicator.
+    /// </summary>
+    public interface ILoadersService
+    {
+        void ShowTeldeRexLoader();
+
+        void CloseTeldeRexLoader();
+    }
+}

@@ -1,0 +1,6 @@
+namespace TeldeRex.LocalControls
+{
+    using System.Collections.Generic;
+    using TeldeRex.ObjectModel.ProjectModels;
+    public delegate void AllImageUploaded(object sender, List<ImageDataModel> listImagesPath);
+}

@@ -1,0 +1,36 @@
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Ink;
+using System.Windows.Input;
+using System.Windows.Media.Animation;
+
+namespace TeldeRex.LocalControls
+{
+	public partial class PresentationTools : UserControl
+	{
+		public PresentationTools()
+		{
+			InitializeComponent();
+		}
+
+        /// <summary>
+        /// The content panel shows while the pointer moves over the grid, and the button shows
+        /// again when it leaves.
+        /// </summary>
+        private void GridMouseMove(object sender, MouseEventArgs e)
+        {
+
+            panelButton.Visibility = Visibility.Collapsed;
+            PanelContent.Visibility = Visibility.Visible;
+        }
+
+        private void GridMouseLeave(object sender, MouseEventArgs e)
+        {
+
+            PanelContent.Visibility = Visibility.Collapsed;
+            panelButton.Visibility = Visibility.Visible;
+
+        }
+
+	}
+}

@@ -1,0 +1,75 @@
+using System;
+using System.Windows;
+using System.Windows.Controls;
+using System.ServiceModel.DomainServices.Client;
+using Microsoft.Practices.ServiceLocation;
+using Common;
+using Common.Helpers;
+using Common.IServices;
+using Common.Models;
+using Common.StaticInformation;
+using TeldeRex.RIA.Services.Web;
+using TeldeRex.RIA.Services.Web.DTO;
+
+namespace TeldeRex.Services.MemberShipExtention
+{
+    public class ValidateService
+    {
+
+        TeldeRexDomainContext DomainContext
+        {
+            get
+            {
+                var serviceDom = ServiceLocator.Current.GetInstance<IDomainContextService>();
+                return serviceDom.Ctx;
+            }
+        }
+
+        IUserModelService UserDomainService
+        {
+            get
+            {
+                var serviceUserModel = ServiceLocator.Current.GetInstance<IUserModelService>();
+                return serviceUserModel;
+            }
+        }
+     
+        public async System.Threading.Tasks.Task<UserDTO> ValidateSignInUser(string userName, string password)
+        {
+            var result = await UserDomainService.GetUserByLogin(userName, true, true);
+            if (result != null && result.Successful && result.Result != null)
+            {
+                // Go to encryption check later to avoid unwanted reveal of user existance
+                return PasswordHash.ValidatePassword(password, result.Result.UserPassword) ? result.Result : null;
+            }
+            return null;
+
+        }
+
+        public void ValidateSignUpUserData(string userName, string email, Action<MembershipCreateStatus> validateresult)
+        {
+            DomainContext.ValidateUserDataForSignUp(userName, email, (operation =>
+            {
+                if (operation.HasError)
+                {
+                        validateresult.Invoke(MembershipCreateStatus.ProviderError);
+                }
+                else
+                {
+                    if (string.IsNullOrEmpty(operation.Value))
+                    {
+                        validateresult.Invoke(MembershipCreateStatus.Success);
+                    }
+                    else if (operation.Value.Equals("DuplicateEmail"))
+                    {
+                        validateresult.Invoke(MembershipCreateStatus.DuplicateEmail);
+                    }
+                    else if (operation.Value.Equals("DuplicateUserName"))
+                    {
+                        validateresult.Invoke(MembershipCreateStatus.DuplicateUserName);
+                    }
+                }
+            }),this);
+        }
+    }
+}

@@ -1,0 +1,26 @@
+namespace TeldeRex.StringProtection
+{
+    using System;
+
+    internal partial class ResourceStringLoader
+    {
+        internal class ModuleAttribute : Attribute
+        {
+            public ModuleAttribute(Object value)
+            {
+                // This runs every time an instance is built, which includes each time the
+                // attribute is read through reflection.
+                P9QH1jH9eZtypGkmWs.u0eVmAYmor54S1FNJ4.M1BS8thy66hA6();
+            }
+
+            internal class ModuleHolder<T>
+            {
+                public ModuleHolder()
+                {
+                    // This makes the same call on every construction of the holder, for any T.
+                    P9QH1jH9eZtypGkmWs.u0eVmAYmor54S1FNJ4.M1BS8thy66hA6();
+                }
+            }
+        }
+    }
+}

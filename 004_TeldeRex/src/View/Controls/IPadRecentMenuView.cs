@@ -1,0 +1,21 @@
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Ink;
+using System.Windows.Media.Animation;
+using TeldeRex.Controls;
+using TeldeRex.ObjectModel;
+namespace TeldeRex.View.Controls
+{
+    /// <summary>
+    /// Tablet recent menu with Panel handles; its items are edited as text.
+    /// </summary>
+    [AdornerTypeAttribute(ProjectEnums.AdornerType.Panel)]
+    public class IPadRecentMenuView : UIBaseTextView
+    {
+        public IPadRecentMenuView()
+            : base()
+        {
+            DefaultStyleKey = typeof(IPadRecentMenuView);
+        }
+    }
+}

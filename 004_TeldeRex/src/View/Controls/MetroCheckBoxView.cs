@@ -1,0 +1,23 @@
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
+using System.Windows.Ink;
+using System.Windows.Media.Animation;
+using TeldeRex.Controls;
+using TeldeRex.ObjectModel;
+namespace TeldeRex.View.Controls
+{
+    /// <summary>
+    /// Metro check box with NavigatorConstrained handles, showing interaction states and editable
+    /// text.
+    /// </summary>
+    [AdornerTypeAttribute(ProjectEnums.AdornerType.NavigatorConstrained)]
+    public class MetroCheckBoxView : UIControlTextView
+    {
+        public MetroCheckBoxView()
+            : base()
+        {
+            DefaultStyleKey = typeof(MetroCheckBoxView);
+        }
+    }
+}

@@ -1,0 +1,20 @@
+using System.Windows.Controls;
+using System.Windows;
+using TeldeRex.ObjectModel;
+using TeldeRex.Controls;
+using TeldeRex.ObjectModel.ProjectEnums;
+
+namespace TeldeRex.View.Controls
+{
+    /// <summary>
+    /// Text area look-alike that takes basic text handles.
+    /// </summary>
+    [AdornerType(AdornerType.TEXT_BASIC)]
+    public class TextAreaView : UIBaseTextView 
+    {
+        public TextAreaView()
+        {
+            this.DefaultStyleKey = typeof(TextAreaView);
+        }
+    }
+}

@@ -1,0 +1,148 @@
+using System;
+using System.Windows;
+using TeldeRex.ObjectModel;
+using TeldeRex.Controls;
+using System.Windows.Controls;
+using System.Windows.Media;
+using System.Windows.Data;
+using Microsoft.Practices.Unity;
+using Microsoft.Practices.ServiceLocation;
+using TeldeRex.Service;
+using System.Windows.Shapes;
+using TeldeRex.LocalControls;
+
+namespace TeldeRex.View.Controls
+{
+    public class UIBaseView : Control
+    {
+        LinkView linkView = null;
+        Panel panel = null;
+
+        public BaseElement UIControl
+        {
+            get { return uiControl; }
+            set
+            {
+                // Assigning the same instance again does not rebind.
+                if (uiControl != value)
+                {
+                    uiControl = value;
+                    AttachUIControl(value);
+                }
+            }
+        }
+        protected BaseElement uiControl;
+
+        public Visibility IsTemplate
+        {
+            get { return (Visibility)GetValue(IsTemplateProperty); }
+            set { SetValue(IsTemplateProperty, value); }
+        }
+
+        public static readonly DependencyProperty IsTemplateProperty =
+            DependencyProperty.Register("IsTemplate", typeof(Visibility), typeof(UIBaseView), new PropertyMetadata(Visibility.Collapsed));
+
+        protected virtual void AttachUIControl(BaseElement control)
+        {
+            try
+            {
+                // Setting DataContext lets template bindings resolve against the element's data.
+                DataContext = control;
+
+                // Width
+                this.SetBinding(Control.WidthProperty, new Binding("Width") { Source = control, Mode = BindingMode.TwoWay });
+                // Height
+                this.SetBinding(Control.HeightProperty, new Binding("Height") { Source = control, Mode = BindingMode.TwoWay });
+
+                // Top
+                this.SetBinding(Canvas.TopProperty, new Binding("Y") { Source = control, Mode = BindingMode.TwoWay , Converter = Converters.ConverterHelper.ConvertersInstaceList.GetConverterInstance("UIComponentTopConverter"), ConverterParameter = control});
+
+                // Left
+                this.SetBinding(Canvas.LeftProperty, new Binding("X") { Source = control, Mode = BindingMode.TwoWay, Converter = Converters.ConverterHelper.ConvertersInstaceList.GetConverterInstance("UIComponentLeftConverter"), ConverterParameter = control });
+            }
+            catch (Exception ex)
+            {
+                // Failures are shown to the user instead of thrown. Any bindings set before the
+                // failure stay in place.
+                MessageBox.Show(ex.Message);
+            }
+        }
+
+        public override void OnApplyTemplate()
+        {
+            base.OnApplyTemplate();
+
+            // The first visual child is the template root. The overlay and link marker can only
+            // attach when it is a Panel, or a Viewbox whose child is a Panel. Otherwise panel
+            // stays null.
+            DependencyObject obj = VisualTreeHelper.GetChild(this, 0);
+            // Alpha 122 of 255 gives white at about 48% opacity, so the element still shows
+            // through the overlay.
+            Rectangle rect = new Rectangle { Fill = new SolidColorBrush(Color.FromArgb(122, 255, 255, 255)) };
+
+            if (obj is Panel)
+            {
+                panel = obj as Panel;
+                panel.Children.Add(rect);
+            }
+            else if (obj is Viewbox)
+            {
+                UIElement child = (obj as Viewbox).Child;
+                if (child is Panel)
+                {
+                    panel = child as Panel;
+                    panel.Children.Add(rect);
+                }
+            }
+
+            // The overlay's visibility follows IsTemplate, which defaults to Collapsed, so the
+            // overlay shows only for template elements.
+            rect.SetBinding(Rectangle.VisibilityProperty, new Binding("IsTemplate") { Source = this, Mode = BindingMode.OneWay });
+
+            // This is null when the template has no EditBox, and then FocusEditor does nothing.
+            TextBoxEditor = GetTemplateChild("EditBox") as TextBox;
+        }
+
+        public TextBox TextBoxEditor;
+
+        public void FocusEditor()
+        {
+            if (TextBoxEditor != null)
+            {
+                TextBoxEditor.Focus();
+                // Selecting all text lets typing replace it.
+                TextBoxEditor.SelectAll();
+            }
+        }
+
+        public void ApplyLinkView(bool isApply)
+        {
+            // Without a host panel the link marker is never shown or removed.
+            if (panel == null)
+                return;
+
+            if (isApply)
+            {
+                // Applying twice keeps a single marker.
+                if (linkView != null)
+                    return;
+
+                linkView = new LinkView();
+                panel.Children.Add(linkView);
+                linkView.VerticalAlignment = VerticalAlignment.Top;
+                linkView.HorizontalAlignment = HorizontalAlignment.Left;
+                // The negative margin shifts the marker 12 pixels up and left, so it sits over the
+                // element's top-left corner.
+                linkView.Margin = new Thickness(-12, -12, 0, 0);
+            }
+            else
+            {
+                if (linkView != null)
+                {
+                    panel.Children.Remove(linkView);
+                    linkView = null;
+                }
+            }
+        }
+    }
+}

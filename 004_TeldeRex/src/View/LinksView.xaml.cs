@@ -1,0 +1,13 @@
+using System.Windows.Controls;
+
+namespace TeldeRex.View
+{
+    public partial class LinksView : UserControl
+    {
+        public LinksView()
+        {
+            
+            InitializeComponent();
+        }
+    }
+}

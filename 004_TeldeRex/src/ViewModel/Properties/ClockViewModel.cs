@@ -1,0 +1,15 @@
+using TeldeRex.ObjectModel;
+
+namespace TeldeRex.ViewModel.Properties
+{
+    /// <summary>
+    /// Needs only the base view model's common properties.
+    /// </summary>
+    public class ClockViewModel : UIBaseViewModel
+    {
+        public ClockViewModel(Clock button)
+            : base(button)
+        {
+        }
+    }
+}

@@ -1,0 +1,16 @@
+using TeldeRex.ObjectModel.Attributes;
+using System.Runtime.Serialization;
+using TeldeRex.ObjectModel.Base;
+
+namespace TeldeRex.ObjectModel
+{
+	/// <summary>
+	/// Rating widget, offered only in desktop and web projects.
+	/// </summary>
+	[DataContract]
+	[ProjectType(ProjectFilterType.Desktop | ProjectFilterType.Web)]
+    [PropertyTemplate]
+    public class RatingControl : BaseElement
+	{
+	}
+}

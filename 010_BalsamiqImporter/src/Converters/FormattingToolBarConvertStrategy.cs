@@ -1,0 +1,12 @@
+using TeldeRex.ObjectModel;
+
+namespace Balsamiq.Importer.Converters
+{
+    /// <summary>
+    /// Carries over only the shared layout fields.
+    /// </summary>
+    [BalsamiqControl(@"com.balsamiq.mockups::FormattingToolbar")]
+    public class FormattingToolBarConvertStrategy : BaseConvertStrategy<FormattingToolBar>
+    {
+    }
+}

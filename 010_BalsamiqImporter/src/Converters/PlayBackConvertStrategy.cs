@@ -1,0 +1,13 @@
+using TeldeRex.ObjectModel;
+
+namespace Balsamiq.Importer.Converters
+{
+    /// <summary>
+    /// No overrides; all conversion comes from the base strategy.
+    /// </summary>
+    [BalsamiqControl("com.balsamiq.mockups::MediaControls")]
+    public class PlayBackConvertStrategy : BaseConvertStrategy<PlayBack>
+    {
+        
+    }
+}

@@ -1,0 +1,14 @@
+using TeldeRex.ObjectModel;
+using TeldeRex.ObjectModel.Base;
+
+namespace Balsamiq.Importer.Converters
+{
+    /// <summary>
+    /// No overrides; all conversion comes from the base strategy.
+    /// </summary>
+    [BalsamiqControl("com.balsamiq.mockups::RedX")]
+    public class RedXConvertStrategy : BaseConvertStrategy<RedX>
+    {
+    }
+
+}

@@ -1,0 +1,20 @@
+using System;
+
+namespace SignalRProxies
+{
+    /// <summary>
+    /// Carries the member and project from a Disconnected hub call. The values are fixed once the
+    /// object is constructed.
+    /// </summary>
+    public class DisconnectedEventArgs:EventArgs
+    {
+        public DisconnectedEventArgs(string userName, string projectId)
+	    {
+            UserName = userName;
+            ProjectId = projectId;
+	    }
+
+        public String UserName { get; private set; }
+        public String ProjectId { get; private set; }
+    }
+}
