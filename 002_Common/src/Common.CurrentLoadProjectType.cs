@@ -55,6 +55,60 @@ namespace Common
         /// <summary>
         /// A newly created project opened for the first time.
         /// </summary>
-        CreateNewProject
+        CreateNewProject,
+
+        // Names the application code uses for the same load types as above.
+        Template = LoadTemplate,
+        IsPrivateLoad = LoadTemplatePrivate,
+        IsPublickLoad = LoadTemplatePublic,
+        PreviouseSesstion = LoadPreviousSession,
+        FromFileSystem = LoadFromFileSystem,
+        FileSystem = LoadFromFileSystem,
+        SubVersionProject = LoadSubversion,
+        ProjectSync = LoadSyncProject,
+        DataBaseProject = LoadFromDataBaseProject,
+        Database = LoadFromDataBaseProject,
+        NewProject = CreateNewProject,
+        New = CreateNewProject,
+
+        /// <summary>
+        /// No project type chosen yet
+        /// </summary>
+        None,
+
+        /// <summary>
+        /// Project loaded from Sqlite; an unhandled exception saves it at once
+        /// </summary>
+        Sqlite,
+
+        /// <summary>
+        /// Project whose user is offered to upload it to the cloud
+        /// </summary>
+        Cloud,
+
+        /// <summary>
+        /// Master project; presentation tools leave its feedback mode unchanged
+        /// </summary>
+        Master,
+
+        /// <summary>
+        /// Local project; auto-saved to isolated storage
+        /// </summary>
+        Local,
+
+        /// <summary>
+        /// External project; auto-saved to isolated storage
+        /// </summary>
+        External,
+
+        /// <summary>
+        /// Example project from the web; auto-saved to the web
+        /// </summary>
+        ExamplesWeb,
+
+        /// <summary>
+        /// Project of the user; auto-saved to the web
+        /// </summary>
+        User
     }
 }

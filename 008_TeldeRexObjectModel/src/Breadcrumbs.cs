@@ -59,7 +59,7 @@ namespace TeldeRex.ObjectModel
                     BackColor = -1,//white bakcground color
                 },
             };
-            j = "Telderex";
+            var j = "Telderex";
         }
 
         /// <summary>

@@ -11,6 +11,11 @@ namespace TeldeRex.ObjectModel
         Right=2,
         Bottom=4,
         Left=8,
+        // Compass names of the same edges.
+        North = Top,
+        East = Right,
+        South = Bottom,
+        West = Left,
     }
 
     [Flags]
@@ -23,6 +28,9 @@ namespace TeldeRex.ObjectModel
         Left = 2,
         Right = 4,
         Double = 8,
+        Default = 16,
+        Hidden = 32,
+        Both = Left | Right,
     }
 
     /// <summary>
@@ -34,7 +42,12 @@ namespace TeldeRex.ObjectModel
     {
         Normal,
         Dashed,
-        Invisible
+        Invisible,
+        None,
+        Sunken,
+        Rounded,
+        Wiered,
+        HighlightLine
     }
     [Flags]
     public enum ControlStates
@@ -43,7 +56,23 @@ namespace TeldeRex.ObjectModel
         Focused = 2,
         Selected =4,
         Pressed = 8,
-        Disabled = 16
+        Disabled = 16,
+        Enabled = 32,
+        Checked = 64,
+        MouseOver = 128,
+        Default = 256,
+        MouseDown = 512,
+        Hover = 1024,
+        Up = 2048,
+        Pressed_Toggle = 4096,
+        DefaultWithDividerLine = 8192,
+        Hot = 16384,
+        Enable = 32768,
+        Disable = 65536,
+        Unchecked = 131072,
+        Mouse = 262144,
+        Clicked = 524288,
+        DisabledClicked = 1048576
     }
     public enum ControlStyleType { Sketch, WireFrame}
 
@@ -54,7 +83,10 @@ namespace TeldeRex.ObjectModel
     /// equals AddComment.
     /// </summary>
     [Flags]
-    public enum FeedBackModes { View,Drawing,Erasing, AddComment, AddArrow }
+    public enum FeedBackModes { View,Drawing,Erasing, AddComment, AddArrow,
+        Link, HotSpot, ModeLockView,
+        // Other names the editor uses for the same modes.
+        None = View, DrawLine = Drawing, Erase = Erasing, Comment = AddComment, DrawArrow = AddArrow }
 
     [Flags]
     public enum FontStyles
@@ -73,7 +105,10 @@ namespace TeldeRex.ObjectModel
     {
         Small = 16,
         Normal = 32,
-        Big = 48
+        Big = 48,
+        // The same sizes named by their width in pixels.
+        Width16 = Small,
+        Width32 = Normal
     }
 	
 	[Flags]
@@ -107,7 +142,22 @@ namespace TeldeRex.ObjectModel
         RoundedRectangle,
         Diamond,
         Star,
-        Parallelogram
+        Parallelogram,
+        line,
+        point,
+        rectangle,
+        textblock,
+        llines,
+        profile,
+        ButtonControl,
+        ListControl,
+        PictureControl,
+        TabBarControl,
+        ToggleControl,
+        ToolbarControl,
+        // Other names of the same shapes.
+        Circle = Ellipse,
+        RoundRectangle = RoundedRectangle
     }
     [Flags]
     public enum Sides
@@ -115,13 +165,37 @@ namespace TeldeRex.ObjectModel
         Normal = 1,
         Left = 2,
         Right = 4,
-        UnNormal = 8
+        UnNormal = 8,
+        // Zero: no side chosen yet.
+        None = 0,
+        Top = 16,
+        Bottom = 32,
+        East = 64,
+        West = 128,
+        All = 256,
+        FrontTop = 512,
+        FrontSide = 1024,
+        Inside = 2048,
+        Outside = 4096,
+        ModelTopLeft = 8192,
+        ModelTopRight = 16384,
+        ModelBottomLeft = 32768,
+        ModelBottomRight = 65536,
+        NwUp = 131072,
+        NeUp = 262144,
+        SwDown = 524288,
+        SeDown = 1048576
     }
 
     [Flags]
     public enum TabOrientation
     {
         Direct,
-        Undirect
+        Undirect,
+        Horizontal,
+        Up,
+        Down,
+        Left,
+        Right
     }
 }

@@ -48,7 +48,7 @@ namespace TeldeRex.ObjectModel
             };
 
 
-            j = "gmail";
+            var j = "gmail";
         }
 
         /// <summary>

@@ -47,6 +47,21 @@ namespace TeldeRex.ObjectModel
     }
 
     /// <summary>
+    /// The settings a project is created with: its kind, the style of its controls and whether
+    /// the toolbox is filtered by the kind.
+    /// </summary>
+    public interface IProjectSettings
+    {
+        ProjectType ProjectType { get; }
+
+        ControlStyleType Style { get; set; }
+
+        DesktopStyleType Desktop { get; set; }
+
+        bool FilterControls { get; set; }
+    }
+
+    /// <summary>
     /// Settings are plain fields without change notification; controls are filtered by project type
     /// unless FilterControls is turned off.
     /// </summary>

@@ -23,6 +23,14 @@ namespace TeldeRex.ObjectModel
         {
         }
 
+        /// <summary>
+        /// Names under which these controls raise their own changes, for listeners to compare.
+        /// </summary>
+        public static class PropertyNames
+        {
+            public const string Value = "_Value";
+        }
+
         [DataMember(EmitDefaultValue = false, Name = "v")]
         public string Value
         {

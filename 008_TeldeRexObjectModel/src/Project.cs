@@ -140,5 +140,13 @@ namespace TeldeRex.ObjectModel
             get { return _projectSettings; }
             set { _projectSettings = value; }
         }
+
+        /// <summary>
+        /// The project as the Serializer writes it, ready to be saved or sent.
+        /// </summary>
+        public byte[] ToBytes()
+        {
+            return Serializer.ToBytes(this);
+        }
     }
 }

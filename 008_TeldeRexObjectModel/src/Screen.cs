@@ -30,5 +30,13 @@ namespace TeldeRex.ObjectModel
             // screen with no controls at all.
             get { return Controls.All(item => item is FeedBack); }
         }
+
+        /// <summary>
+        /// The screen as the Serializer writes it, e.g. for a template.
+        /// </summary>
+        public byte[] ToBytes()
+        {
+            return Serializer.ToBytes(this);
+        }
     }
 }

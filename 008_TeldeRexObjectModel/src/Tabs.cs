@@ -127,7 +127,7 @@ namespace TeldeRex.ObjectModel
                 new Button(){Name="Desktop",State=ControlStates.Normal,Color=-16777216,BackColor=-1},
             };
 
-            j = "LinkBar";
+            var j = "LinkBar";
         }
 
     }
@@ -182,7 +182,7 @@ namespace TeldeRex.ObjectModel
                 
             };
 
-        j = "MenuBar";
+        var j = "MenuBar";
         }
 
         private bool showborder;

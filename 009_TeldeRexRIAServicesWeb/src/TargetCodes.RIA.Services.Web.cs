@@ -592,17 +592,17 @@ namespace TeldeRex.RIA.Services.Web {
         /// <returns>
         /// Encapsulates an InvokeOperation returned from the server.
         /// </returns>
-        public InvokeOperation<global::MetaTagDTO> GetMetaTag(string page, Action<InvokeOperation<global::MetaTagDTO>> callback, object userState) {
+        public InvokeOperation<global::TeldeRex.RIA.Services.Web.MetaTagDTO> GetMetaTag(string page, Action<InvokeOperation<global::TeldeRex.RIA.Services.Web.MetaTagDTO>> callback, object userState) {
             Dictionary<string, object> parameters = new Dictionary<string, object>();
             // page is sent as given, with no trimming or case change on the client. Any matching
             // rule is applied by the server.
             parameters.Add("page", page);
             this.ValidateMethod("GetMetaTag", parameters);
-            // MetaTagDTO is referenced through global:: at the root namespace, unlike the other
+            // MetaTagDTO is referenced through global:: with its namespace, unlike the other
             // DTOs under TeldeRex.RIA.Services.Web.DTO. The typeof here and the generic
             // argument must name the same type, or the result cannot be cast to the declared
             // return type.
-            return this.InvokeOperation<global::MetaTagDTO>("GetMetaTag", typeof(MetaTagDTO), parameters, /* hasSideEffects */ true, callback, userState);
+            return this.InvokeOperation<global::TeldeRex.RIA.Services.Web.MetaTagDTO>("GetMetaTag", typeof(MetaTagDTO), parameters, /* hasSideEffects */ true, callback, userState);
         }
         
         /// <summary>
@@ -614,14 +614,14 @@ namespace TeldeRex.RIA.Services.Web {
         /// <returns>
         /// Encapsulates an InvokeOperation returned from the server.
         /// </returns>
-        public InvokeOperation<global::MetaTagDTO> GetMetaTag(string page) {
+        public InvokeOperation<global::TeldeRex.RIA.Services.Web.MetaTagDTO> GetMetaTag(string page) {
             Dictionary<string, object> parameters = new Dictionary<string, object>();
             parameters.Add("page", page);
             this.ValidateMethod("GetMetaTag", parameters);
             // This overload has no callback, so the caller must watch the returned operation's
             // Completed event or poll IsComplete before reading Value. Value is not available
             // until the server replies.
-            return base.InvokeOperation<global::MetaTagDTO>("GetMetaTag", typeof(MetaTagDTO), parameters, /* hasSideEffects */ true, /* callback */ null, /* state */ null);
+            return base.InvokeOperation<global::TeldeRex.RIA.Services.Web.MetaTagDTO>("GetMetaTag", typeof(MetaTagDTO), parameters, /* hasSideEffects */ true, /* callback */ null, /* state */ null);
         }
         
         /// <summary>

@@ -11,6 +11,37 @@ namespace TeldeRex.RIA.Services.Web {
     public sealed partial class TeldeRexDomainContext : DomainContext {
         
         /// <summary>
+        /// Creates a new instance of the TeldeRexDomainContext.
+        /// By default the context will use the current host from where the Silverlight
+        /// control was loaded to create an instance of the DomainClient.
+        /// </summary>
+        public TeldeRexDomainContext() : 
+                base(new WebDomainClient<TeldeRexDomainContext.ITeldeRexDomainServiceContract>(new Uri("TeldeRex-RIA-Services-Web-TeldeRexDomainService.svc", UriKind.Relative)))
+        {
+            // OnCreated is a partial hook. If no other part of this class implements it, the call
+            // is removed at compile time.
+            this.OnCreated();
+        }
+
+        /// <summary>
+        /// Creates a new instance of the TeldeRexDomainContext.
+        /// This overload allows you to pass in a Uri to the service.
+        /// </summary>
+        public TeldeRexDomainContext(Uri serviceUri) :
+                base(new WebDomainClient<TeldeRexDomainContext.ITeldeRexDomainServiceContract>(serviceUri))
+        {
+            // This overload allows pointing the context at a service address other than the
+            // relative default. The Uri is passed straight to WebDomainClient.
+            this.OnCreated();
+        }
+
+        /// <summary>
+        /// Implement this in another part of the partial class to run setup after every
+        /// constructor. It takes no arguments and must return void.
+        /// </summary>
+        partial void OnCreated();
+
+        /// <summary>
         /// Initializes a new instance of the <see cref="TeldeRexDomainContext"/> class.
         /// </summary>
         public TeldeRexDomainContext(DomainClient domainClient) : 
@@ -18,7 +49,7 @@ namespace TeldeRex.RIA.Services.Web {
             // The base constructor has already stored the domain client when this call runs, so
             // anything it does can rely on that. Keep it as the first statement of the body and do
             // not move it in front of the base initialization.
-            KRUCjC86UWXAawhVe5.cVXx8i9F0MMX4bx9ld.VkiIdW0ZACv1Q();
+            RuntimeSupport.ModuleInitializer.Initialize();
         }
         
         /// <summary>

@@ -11,7 +11,6 @@ using TeldeRex.RIA.Services.Web;
 using TeldeRex.RIA.Services.Web.Data;
 using TeldeRex.RIA.Services.Web.Enum;
 using TeldeRex.RIA.Services.Web.DTO;
-using TeldeRex.RIA.Services.Web.POCO;
 
 namespace TeldeRex.RIA.Services.Web
 {
@@ -754,7 +753,7 @@ namespace TeldeRex.RIA.Services.Web
             [OperationContract(AsyncPattern = true, Action = "http://tempuri.org/TeldeRexDomainService/GetTemplateData", ReplyAction = "http://tempuri.org/TeldeRexDomainService/GetTemplateDataResponse")]
             [FaultContract(typeof(DomainServiceFault), Action = "http://tempuri.org/TeldeRexDomainService/GetTemplateDataDomainServiceFault", Name = "DomainServiceFault", Namespace = "DomainServices")]
             IAsyncResult BeginGetTemplateData(int templateId, AsyncCallback callback, object asyncState);
-            TeldeRex.RIA.Services.Web.DTO.TemplateDataDTO EndGetTemplateData(IAsyncResult result);
+            TeldeRex.RIA.Services.Web.TemplateDataDTO EndGetTemplateData(IAsyncResult result);
 
             /// <summary>
             /// Both the template id and size are required. The reply is a TemplateImageDTO for that
@@ -763,7 +762,7 @@ namespace TeldeRex.RIA.Services.Web
             [OperationContract(AsyncPattern = true, Action = "http://tempuri.org/TeldeRexDomainService/GetTemplateImage", ReplyAction = "http://tempuri.org/TeldeRexDomainService/GetTemplateImageResponse")]
             [FaultContract(typeof(DomainServiceFault), Action = "http://tempuri.org/TeldeRexDomainService/GetTemplateImageDomainServiceFault", Name = "DomainServiceFault", Namespace = "DomainServices")]
             IAsyncResult BeginGetTemplateImage(int templateId, PreviewImageSize size, AsyncCallback callback, object asyncState);
-            TeldeRex.RIA.Services.Web.DTO.TemplateImageDTO EndGetTemplateImage(IAsyncResult result);
+            TeldeRex.RIA.Services.Web.TemplateImageDTO EndGetTemplateImage(IAsyncResult result);
 
             /// <summary>
             /// Returns DTOs and does not track them, so it is not a query like GetTemplates.
@@ -811,7 +810,7 @@ namespace TeldeRex.RIA.Services.Web
             [OperationContract(AsyncPattern = true, Action = "http://tempuri.org/TeldeRexDomainService/GetTemplatesIds", ReplyAction = "http://tempuri.org/TeldeRexDomainService/GetTemplatesIdsResponse")]
             [FaultContract(typeof(DomainServiceFault), Action = "http://tempuri.org/TeldeRexDomainService/GetTemplatesIdsDomainServiceFault", Name = "DomainServiceFault", Namespace = "DomainServices")]
             IAsyncResult BeginGetTemplatesIds(AsyncCallback callback, object asyncState);
-            IEnumerable<TeldeRex.RIA.Services.Web.DTO.TemplateSiteMapDTO> EndGetTemplatesIds(IAsyncResult result);
+            IEnumerable<TeldeRex.RIA.Services.Web.TemplateSiteMapDTO> EndGetTemplatesIds(IAsyncResult result);
 
             /// <summary>
             /// Temporary users are looked up by email here and by user Guid in the next query.

@@ -7,7 +7,7 @@ using System.Runtime.InteropServices.Automation;
 
 namespace StatService
 {
-    static class StatSysInfo
+    static partial class StatSysInfo
     {
         public static int GetProcessorMHz()
         {

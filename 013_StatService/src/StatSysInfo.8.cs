@@ -7,7 +7,7 @@ namespace StatService
     /// <summary>
     ///     获取系统信息
     /// </summary>
-    internal static class StatSysInfo
+    internal static partial class StatSysInfo
     {
         /// <summary>
         /// Builds one identifier from the first motherboard's model, maker, name, product and

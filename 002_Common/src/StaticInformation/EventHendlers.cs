@@ -7,5 +7,5 @@ namespace Common.StaticInformation
     /// <summary>
     /// Carries the project that was created or changed.
     /// </summary>
-    public delegate void UpdateProjectListDelegate(object sender, Common.Services.IUserProjectService project);
+    public delegate void UpdateProjectListDelegate(object sender, Common.IServices.IUserProjectService project);
 }

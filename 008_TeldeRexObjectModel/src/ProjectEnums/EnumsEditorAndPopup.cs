@@ -11,7 +11,23 @@ namespace TeldeRex.ObjectModel.ProjectEnums
         HDuos = 2,
         VDuos=4,
         Quatro=6,
-        Octos=8
+        Octos=8,
+        Base,
+        Panel,
+        Image,
+        Img,
+        Menu,
+        Line,
+        DESIGN,
+        INFORMATION,
+        TEXT_BASIC,
+        CONTROLS,
+        DataGrid,
+        DatePicker,
+        DigitalClock,
+        NavigatorConstrained,
+        Selection,
+        normal
     }
 
     public enum Alignment
@@ -22,10 +38,15 @@ namespace TeldeRex.ObjectModel.ProjectEnums
         Center, 
         Bottom, 
         CenterHorizontal,
-        CenterVertical
+        CenterVertical,
+        // Other names the editor uses: centre across (X), centre down (Y), centre both ways.
+        Horizantal = CenterHorizontal,
+        Horizontal = CenterHorizontal,
+        Vertical = CenterVertical,
+        MiddleVertical = Center
     }
 
-    public enum ControlStyle { WireFrame, Sketch }
+    public enum ControlStyle { WireFrame, Sketch, iOS7, Default, MockupCreator }
 
     public enum GalleryOrderParameter { New, Popular, Random, Mine }
 
@@ -36,13 +57,18 @@ namespace TeldeRex.ObjectModel.ProjectEnums
     
     public enum InicializeAction
     {
-        StartEditor, SartDashboard, LoadGalleryTemplate, LoadSharedProject
+        StartEditor, SartDashboard, LoadGalleryTemplate, LoadSharedProject,
+        OpenProjectEditor, LoadSource, LoadTemplate, None
     }
     
-    public enum MockupPages { Dashboard, Editor, None }
+    public enum MockupPages { Dashboard, Editor, None,
+        MainPage, Home, DesktopDashboard, ProjectEditor, EditorMainPage, EditorMockupsPage, EditorPage }
   
     /// <summary>
     /// The result a sign-in popup returns to its caller.
     /// </summary>
-    public enum SignInPopupResult { SignInSuccess, StartSignUp, ForgotPassword, StartGoogleAuth, Cancel, IsNotActivaited }
+    public enum SignInPopupResult { SignInSuccess, StartSignUp, ForgotPassword, StartGoogleAuth, Cancel, IsNotActivaited,
+        // Other names the sign-in dialog and its caller use for the same results.
+        SignInOk = SignInSuccess, TryLogin = SignInSuccess, SignUp = StartSignUp, RestorePassword = ForgotPassword,
+        GoogleSignInOk = StartGoogleAuth, GoogleExternalPopup = StartGoogleAuth, UserIsNotActivated = IsNotActivaited }
 }

@@ -12,5 +12,11 @@ namespace TeldeRex.ObjectModel.ProjectEnums
     DuplicateUserName,
     DuplicateEmail,
     Failure,
+    Default,
+    EmptyInput,
+    AlreadyUsed,
+    BadPasswordLen,
+    EmailSending,
+    InvalidInput,
   }
 }

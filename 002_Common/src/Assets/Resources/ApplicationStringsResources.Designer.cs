@@ -264,5 +264,89 @@ namespace Common.Assets.Resources {
                 return ResourceManager.GetString("Version", resourceCulture);
             }
         }
+
+        public static string ConfirmationCancelText {
+            get {
+                return ResourceManager.GetString("ConfirmationCancelText", resourceCulture);
+            }
+        }
+
+        public static string ConfirmationMessageAdditionalInformation {
+            get {
+                return ResourceManager.GetString("ConfirmationMessageAdditionalInformation", resourceCulture);
+            }
+        }
+
+        public static string ConfirmationOkText {
+            get {
+                return ResourceManager.GetString("ConfirmationOkText", resourceCulture);
+            }
+        }
+
+        public static string ConfirmationTitleAdditionalInformation {
+            get {
+                return ResourceManager.GetString("ConfirmationTitleAdditionalInformation", resourceCulture);
+            }
+        }
+
+        public static string ExceptionDuringExportFormat {
+            get {
+                return ResourceManager.GetString("ExceptionDuringExportFormat", resourceCulture);
+            }
+        }
+
+        public static string ExportAllScreensToZipFileFormatPattern {
+            get {
+                return ResourceManager.GetString("ExportAllScreensToZipFileFormatPattern", resourceCulture);
+            }
+        }
+
+        public static string ExportSequenceStarted {
+            get {
+                return ResourceManager.GetString("ExportSequenceStarted", resourceCulture);
+            }
+        }
+
+        public static string IconValueEditorIconTypeNotFound {
+            get {
+                return ResourceManager.GetString("IconValueEditorIconTypeNotFound", resourceCulture);
+            }
+        }
+
+        public static string IsOOBCannotUseExceptionMessage {
+            get {
+                return ResourceManager.GetString("IsOOBCannotUseExceptionMessage", resourceCulture);
+            }
+        }
+
+        public static string MessageHeaderJustWaitMail {
+            get {
+                return ResourceManager.GetString("MessageHeaderJustWaitMail", resourceCulture);
+            }
+        }
+
+        public static string MessageYouNotActivatedText {
+            get {
+                return ResourceManager.GetString("MessageYouNotActivatedText", resourceCulture);
+            }
+        }
+
+        public static string MessageYouNotActivatedTitle {
+            get {
+                return ResourceManager.GetString("MessageYouNotActivatedTitle", resourceCulture);
+            }
+        }
+
+        public static string PrivateProjects {
+            get {
+                return ResourceManager.GetString("PrivateProjects", resourceCulture);
+            }
+        }
+
+        public static string SignUpMessage {
+            get {
+                return ResourceManager.GetString("SignUpMessage", resourceCulture);
+            }
+        }
     }
 }

@@ -929,5 +929,59 @@ namespace Common.Assets.Resources {
                 return ResourceManager.GetString("WrongConfirmationCode", resourceCulture);
             }
         }
+
+        /// <summary>
+        ///   Looks up a localized string similar to The user has been added to the project as a reviewer..
+        /// </summary>
+        public static string NotificationChildWindowDialogChangeReviewerRoleMessage {
+            get {
+                return ResourceManager.GetString("NotificationChildWindowDialogChangeReviewerRoleMessage", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to The user has been added and an e-mail has been sent to them..
+        /// </summary>
+        public static string NotificationChildWindowDialogNewUserEmailSentMessage {
+            get {
+                return ResourceManager.GetString("NotificationChildWindowDialogNewUserEmailSentMessage", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Cancel.
+        /// </summary>
+        public static string NotificationDialogChildWindowCancelButton {
+            get {
+                return ResourceManager.GetString("NotificationDialogChildWindowCancelButton", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Upload.
+        /// </summary>
+        public static string NotificationDialogChildWindowOkButton {
+            get {
+                return ResourceManager.GetString("NotificationDialogChildWindowOkButton", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Do you want to upload this project to the cloud?.
+        /// </summary>
+        public static string NotificationDialogChildWindowUploadLocalProjectMessage {
+            get {
+                return ResourceManager.GetString("NotificationDialogChildWindowUploadLocalProjectMessage", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   Looks up a localized string similar to Sharing a private project with more than one reviewer needs a paid plan..
+        /// </summary>
+        public static string PrivateShareBuyMessage {
+            get {
+                return ResourceManager.GetString("PrivateShareBuyMessage", resourceCulture);
+            }
+        }
     }
 }

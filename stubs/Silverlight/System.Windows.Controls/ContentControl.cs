@@ -1,0 +1,126 @@
+// Stand-in for Silverlight's ContentControl and UserControl: a single content object; an element content becomes a child.
+using System.Collections.Generic;
+using System.Windows;
+using System.Windows.Markup;
+
+namespace System.Windows.Controls
+{
+    [ContentProperty("Content")]
+    public class ContentControl : Control
+    {
+        public static readonly DependencyProperty ContentProperty = DependencyProperty.Register("Content", typeof(object), typeof(ContentControl), new PropertyMetadata(null, OnContentPropertyChanged));
+        public static readonly DependencyProperty ContentTemplateProperty = DependencyProperty.Register("ContentTemplate", typeof(DataTemplate), typeof(ContentControl), new PropertyMetadata(null));
+
+        public object Content
+        {
+            get { return GetValue(ContentProperty); }
+            set { SetValue(ContentProperty, value); }
+        }
+
+        public DataTemplate ContentTemplate
+        {
+            get { return (DataTemplate)GetValue(ContentTemplateProperty); }
+            set { SetValue(ContentTemplateProperty, value); }
+        }
+
+        protected virtual void OnContentChanged(object oldContent, object newContent)
+        {
+        }
+
+        private static void OnContentPropertyChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+        {
+            var c = (ContentControl)d;
+            if (e.OldValue is UIElement) c.RemoveLogicalChild(e.OldValue);
+            if (e.NewValue is UIElement) c.AddLogicalChild(e.NewValue);
+            c.OnContentChanged(e.OldValue, e.NewValue);
+        }
+
+        internal override IEnumerable<UIElement> VisualChildren
+        {
+            get
+            {
+                foreach (UIElement e in base.VisualChildren) yield return e;
+                var content = Content as UIElement;
+                if (content != null) yield return content;
+            }
+        }
+    }
+
+    [ContentProperty("Content")]
+    public class UserControl : Control
+    {
+        public static readonly DependencyProperty ContentProperty = DependencyProperty.Register("Content", typeof(UIElement), typeof(UserControl), new PropertyMetadata(null, OnContentPropertyChanged));
+
+        public UIElement Content
+        {
+            get { return (UIElement)GetValue(ContentProperty); }
+            set { SetValue(ContentProperty, value); }
+        }
+
+        private static void OnContentPropertyChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+        {
+            var c = (UserControl)d;
+            if (e.OldValue != null) c.RemoveLogicalChild(e.OldValue);
+            if (e.NewValue != null) c.AddLogicalChild(e.NewValue);
+        }
+
+        internal override IEnumerable<UIElement> VisualChildren
+        {
+            get
+            {
+                foreach (UIElement e in base.VisualChildren) yield return e;
+                if (Content != null) yield return Content;
+            }
+        }
+    }
+
+    /// <summary>Shows a content object: an element content stays the owner's child; other content is built through ContentTemplate.</summary>
+    [ContentProperty("Content")]
+    public class ContentPresenter : FrameworkElement
+    {
+        public static readonly DependencyProperty ContentProperty = DependencyProperty.Register("Content", typeof(object), typeof(ContentPresenter), new PropertyMetadata(null, OnChanged));
+        public static readonly DependencyProperty ContentTemplateProperty = DependencyProperty.Register("ContentTemplate", typeof(DataTemplate), typeof(ContentPresenter), new PropertyMetadata(null, OnChanged));
+
+        private UIElement built;
+
+        public object Content
+        {
+            get { return GetValue(ContentProperty); }
+            set { SetValue(ContentProperty, value); }
+        }
+
+        public DataTemplate ContentTemplate
+        {
+            get { return (DataTemplate)GetValue(ContentTemplateProperty); }
+            set { SetValue(ContentTemplateProperty, value); }
+        }
+
+        private static void OnChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+        {
+            var p = (ContentPresenter)d;
+            if (p.built != null) p.RemoveVisualChild(p.built);
+            p.built = null;
+            object content = p.Content;
+            if (content == null || content is UIElement) return;
+            if (p.ContentTemplate != null)
+            {
+                var fe = p.ContentTemplate.LoadContent() as FrameworkElement;
+                if (fe != null) fe.DataContext = content;
+                p.built = fe;
+            }
+            else
+            {
+                p.built = new TextBlock { Text = content.ToString() };
+            }
+            p.AddVisualChild(p.built);
+        }
+
+        internal override IEnumerable<UIElement> VisualChildren
+        {
+            get
+            {
+                if (built != null) yield return built;
+            }
+        }
+    }
+}

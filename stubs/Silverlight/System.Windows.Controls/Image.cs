@@ -1,0 +1,93 @@
+// Stand-in for Silverlight's Image, MediaElement and Viewbox: sources and stretch values kept, nothing is decoded or drawn.
+using System.Collections.Generic;
+using System.Windows;
+using System.Windows.Markup;
+using System.Windows.Media;
+
+namespace System.Windows.Controls
+{
+    public sealed class Image : FrameworkElement
+    {
+        public static readonly DependencyProperty SourceProperty = DependencyProperty.Register("Source", typeof(ImageSource), typeof(Image), new PropertyMetadata(null));
+        public static readonly DependencyProperty StretchProperty = DependencyProperty.Register("Stretch", typeof(Stretch), typeof(Image), new PropertyMetadata(Stretch.Uniform));
+
+        public ImageSource Source { get { return (ImageSource)GetValue(SourceProperty); } set { SetValue(SourceProperty, value); } }
+        public Stretch Stretch { get { return (Stretch)GetValue(StretchProperty); } set { SetValue(StretchProperty, value); } }
+
+        public event EventHandler<ExceptionRoutedEventArgs> ImageFailed;
+
+        public event EventHandler<RoutedEventArgs> ImageOpened;
+    }
+
+    public sealed class MediaElement : FrameworkElement
+    {
+        public Uri Source { get; set; }
+        public bool AutoPlay { get; set; }
+        public double Volume { get; set; }
+        public bool IsMuted { get; set; }
+        public Stretch Stretch { get; set; }
+
+        public void Play() { }
+        public void Pause() { }
+        public void Stop() { }
+
+        public event RoutedEventHandler MediaEnded;
+
+        public event EventHandler<ExceptionRoutedEventArgs> MediaFailed;
+    }
+
+    public enum StretchDirection
+    {
+        UpOnly,
+        DownOnly,
+        Both
+    }
+
+    [ContentProperty("Child")]
+    public sealed class Viewbox : FrameworkElement
+    {
+        public static readonly DependencyProperty ChildProperty = DependencyProperty.Register("Child", typeof(UIElement), typeof(Viewbox), new PropertyMetadata(null, OnChildChanged));
+
+        public UIElement Child { get { return (UIElement)GetValue(ChildProperty); } set { SetValue(ChildProperty, value); } }
+        public Stretch Stretch { get; set; }
+        public StretchDirection StretchDirection { get; set; }
+
+        private static void OnChildChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+        {
+            var v = (Viewbox)d;
+            if (e.OldValue != null) v.RemoveLogicalChild(e.OldValue);
+            if (e.NewValue != null) v.AddLogicalChild(e.NewValue);
+        }
+
+        internal override IEnumerable<UIElement> VisualChildren
+        {
+            get
+            {
+                if (Child != null) yield return Child;
+            }
+        }
+    }
+
+    /// <summary>Stand-in for the out-of-browser WebBrowser: the address or HTML it is given is kept, nothing is shown.</summary>
+    public sealed class WebBrowser : FrameworkElement
+    {
+        public Uri Source { get; set; }
+
+        internal string Html { get; private set; }
+
+        public void Navigate(Uri uri) { Source = uri; if (LoadCompleted != null) LoadCompleted(this, null); }
+
+        public void NavigateToString(string html) { Html = html; }
+
+        public object InvokeScript(string scriptName, params string[] args) { return null; }
+
+        public event EventHandler<Navigation.NavigationEventArgs> LoadCompleted;
+
+        public event EventHandler<NotifyEventArgs> ScriptNotify;
+    }
+
+    public sealed class NotifyEventArgs : EventArgs
+    {
+        public string Value { get; internal set; }
+    }
+}

@@ -1,0 +1,71 @@
+// Stand-in for Silverlight's mouse input arguments and handlers; positions are those the raiser gives (there is no pointer here).
+using System.Windows;
+
+namespace System.Windows.Input
+{
+    public class MouseEventArgs : RoutedEventArgs
+    {
+        private readonly Point position;
+
+        public MouseEventArgs()
+        {
+        }
+
+        public MouseEventArgs(Point position)
+        {
+            this.position = position;
+        }
+
+        public StylusDevice StylusDevice { get { return new StylusDevice(); } }
+
+        /// <summary>The pointer position; relative offsets are not computed (no layout), so it is the raiser's point.</summary>
+        public Point GetPosition(UIElement relativeTo)
+        {
+            return position;
+        }
+    }
+
+    public class MouseButtonEventArgs : MouseEventArgs
+    {
+        public MouseButtonEventArgs()
+        {
+        }
+
+        public MouseButtonEventArgs(Point position, int clickCount) : base(position)
+        {
+            ClickCount = clickCount;
+        }
+
+        public int ClickCount { get; private set; }
+    }
+
+    public class MouseWheelEventArgs : MouseEventArgs
+    {
+        public MouseWheelEventArgs(Point position, int delta) : base(position)
+        {
+            Delta = delta;
+        }
+
+        public int Delta { get; private set; }
+    }
+
+    public class StylusDevice
+    {
+        public bool Inverted { get { return false; } }
+
+        public TabletDeviceType DeviceType { get { return TabletDeviceType.Mouse; } }
+    }
+
+    public enum TabletDeviceType
+    {
+        Mouse,
+        Stylus,
+        Touch
+    }
+
+    public delegate void MouseEventHandler(object sender, MouseEventArgs e);
+
+    public delegate void MouseButtonEventHandler(object sender, MouseButtonEventArgs e);
+
+    public delegate void MouseWheelEventHandler(object sender, MouseWheelEventArgs e);
+}

@@ -1,0 +1,47 @@
+// Stand-in for Silverlight's drag-and-drop data: DragEventArgs, IDataObject, DataObject and DataFormats.
+using System.Collections.Generic;
+using System.Windows.Input;
+
+namespace System.Windows
+{
+    public interface IDataObject
+    {
+        object GetData(string format);
+
+        string[] GetFormats();
+
+        bool GetDataPresent(string format);
+
+        void SetData(string format, object data);
+    }
+
+    public sealed class DataObject : IDataObject
+    {
+        private readonly Dictionary<string, object> data = new Dictionary<string, object>();
+
+        public object GetData(string format) { object v; return data.TryGetValue(format, out v) ? v : null; }
+
+        public string[] GetFormats() { return new List<string>(data.Keys).ToArray(); }
+
+        public bool GetDataPresent(string format) { return data.ContainsKey(format); }
+
+        public void SetData(string format, object value) { data[format] = value; }
+    }
+
+    public static class DataFormats
+    {
+        public static readonly string FileDrop = "FileDrop";
+    }
+
+    public sealed class DragEventArgs : MouseEventArgs
+    {
+        public DragEventArgs(IDataObject data, Point position) : base(position)
+        {
+            Data = data;
+        }
+
+        public IDataObject Data { get; private set; }
+    }
+
+    public delegate void DragEventHandler(object sender, DragEventArgs e);
+}

@@ -1,0 +1,200 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.ServiceModel;
+using System.Text;
+using System.Threading;
+using System.Windows;
+using System.Xml.Linq;
+using CommonWebService;
+using CommonWebService.MailService;
+using CommonWebService.Models.UploadFile;
+using TeldeRex.FileUploader.Helpers;
+using Xunit;
+
+namespace CommonWebService.Tests
+{
+    /// <summary>
+    /// The factories as the application calls them, against the site's services answered by a
+    /// listener on 127.0.0.1; the application is loaded from that site, so every address the
+    /// factories make is relative to it.
+    /// </summary>
+    public class ServiceFactoryTests : IClassFixture<ServiceFactoryTests.Site>
+    {
+        private static readonly XNamespace Soap = "http://schemas.xmlsoap.org/soap/envelope/";
+        private static readonly XNamespace Tempuri = "http://tempuri.org/";
+        private readonly Site site;
+
+        public ServiceFactoryTests(Site site)
+        {
+            this.site = site;
+            lock (site.Requests)
+                site.Requests.Clear();
+        }
+
+        [Fact]
+        public void SendEmail_PostsTheSoapRequest_AndTheResultReachesTheCallback()
+        {
+            site.Answer = request => request.Action == "\"http://tempuri.org/SendEmail\""
+                ? Envelope(new XElement(Tempuri + "SendEmailResponse", new XElement(Tempuri + "SendEmailResult", "true")))
+                : Envelope(new XElement(Tempuri + request.Action.Trim('"').Split('/').Last() + "Response"));
+            var done = new ManualResetEventSlim();
+            SendEmailCompletedEventArgs result = null;
+
+            ServiceFactory.MailServiceFactory.SendEmail("to@mail.test", "from@mail.test", "cc@mail.test", "Screens", "See attached.",
+                new ArrayOfString { "Home.png" }, new object(), e => { result = e; done.Set(); });
+
+            Assert.True(done.Wait(TimeSpan.FromSeconds(20)));
+            Assert.Null(result.Error);
+            Assert.True(result.Result);
+            SoapRequest sent = site.Requests.Single(r => r.Action == "\"http://tempuri.org/SendEmail\"");
+            Assert.Equal("/Services/MailService.asmx", sent.Path);
+            XElement call = XDocument.Parse(sent.Body).Root.Element(Soap + "Body").Element(Tempuri + "SendEmail");
+            Assert.Equal(new[] { "to@mail.test", "from@mail.test", "cc@mail.test", "Screens", "See attached." },
+                new[] { "mailTo", "mailFrom", "mailCC", "mailSubject", "mailBody" }.Select(n => (string)call.Element(Tempuri + n)));
+            Assert.Equal("Home.png", (string)call.Element(Tempuri + "attachment").Element(Tempuri + "string"));
+        }
+
+        [Fact]
+        public void SendEmail_FaultReply_ReachesTheCallbackAsError()
+        {
+            site.Answer = request => request.Action == "\"http://tempuri.org/SendEmail\""
+                ? Envelope(new XElement(Soap + "Fault", new XElement("faultcode", "soap:Server"), new XElement("faultstring", "No mail server")))
+                : Envelope(new XElement(Tempuri + "LogToFileResponse"));
+            var done = new ManualResetEventSlim();
+            SendEmailCompletedEventArgs result = null;
+
+            ServiceFactory.MailServiceFactory.SendEmail("to@mail.test", "from@mail.test", null, "Screens", "Body", null,
+                new object(), e => { result = e; done.Set(); });
+
+            Assert.True(done.Wait(TimeSpan.FromSeconds(20)));
+            FaultException fault = Assert.IsAssignableFrom<FaultException>(result.Error);
+            Assert.Equal("No mail server", fault.Message);
+        }
+
+        [Fact]
+        public void UploadFile_SendsTheFileInChunks_AndReportsWhereItWasSaved()
+        {
+            var data = new byte[1200 * 1024];
+            new Random(7).NextBytes(data);
+            var chunks = new List<KeyValuePair<Uri, byte[]>>();
+            site.Upload = (url, chunk) =>
+            {
+                chunks.Add(new KeyValuePair<Uri, byte[]>(url, chunk));
+                return "PrivateProject/User_7/42/Home.png";
+            };
+            var done = new ManualResetEventSlim();
+            UploadCompleteEventArgs result = null;
+
+            ServiceFactory.FileUploadServiceFactory.UploadFile(new UploadFileModel("Home.png", data, "PrivateProject/User_7/42"),
+                this, e => { result = e; done.Set(); });
+
+            Assert.True(done.Wait(TimeSpan.FromSeconds(20)));
+            Assert.Equal("Complete", result.Status);
+            Assert.Equal("Home.png", result.RecordId);
+            Assert.Equal("PrivateProject/User_7/42/Home.png", result.FilePath);
+            Assert.Equal(3, chunks.Count);
+            Assert.All(chunks, c => Assert.Equal("/Services/FileUpload.ashx", c.Key.AbsolutePath));
+            Assert.Equal(new[] { "0", "524288", "1048576" }, chunks.Select(c => Query(c.Key, "offset")));
+            Assert.Equal(new[] { "False", "False", "True" }, chunks.Select(c => Query(c.Key, "last")));
+            Assert.All(chunks, c => Assert.Equal("PrivateProject/User_7/42", Query(c.Key, "path")));
+            Assert.Equal(data, chunks.SelectMany(c => c.Value).ToArray());
+        }
+
+        private static string Query(Uri url, string name)
+        {
+            return url.Query.TrimStart('?').Split('&').Select(p => p.Split('='))
+                .Where(p => p[0] == name).Select(p => Uri.UnescapeDataString(p[1])).Single();
+        }
+
+        private static string Envelope(XElement body)
+        {
+            return new XElement(Soap + "Envelope", new XAttribute(XNamespace.Xmlns + "soap", Soap), new XElement(Soap + "Body", body)).ToString();
+        }
+
+        public sealed class SoapRequest
+        {
+            public string Path;
+            public string Action;
+            public string Body;
+        }
+
+        /// <summary>
+        /// The web site the application comes from: its .asmx services answer through Answer,
+        /// its upload handler through Upload; a fault answer goes back with status 500.
+        /// </summary>
+        public sealed class Site : IDisposable
+        {
+            private readonly HttpListener listener = new HttpListener();
+            public readonly List<SoapRequest> Requests = new List<SoapRequest>();
+            public Func<SoapRequest, string> Answer;
+            public Func<Uri, byte[], string> Upload;
+
+            public Site()
+            {
+                var probe = new TcpListener(IPAddress.Loopback, 0);
+                probe.Start();
+                int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+                probe.Stop();
+                string root = "http://127.0.0.1:" + port + "/";
+                listener.Prefixes.Add(root);
+                listener.Start();
+                new Thread(Serve) { IsBackground = true }.Start();
+                if (Application.Current == null)
+                    new Application();
+                Application.Current.Host.Source = new Uri(root + "ClientBin/TeldeRex.xap");
+            }
+
+            private void Serve()
+            {
+                try
+                {
+                    while (true)
+                    {
+                        HttpListenerContext context = listener.GetContext();
+                        var body = new MemoryStream();
+                        context.Request.InputStream.CopyTo(body);
+                        string answer;
+                        if (context.Request.Url.AbsolutePath.EndsWith(".ashx"))
+                        {
+                            answer = Upload(context.Request.Url, body.ToArray());
+                            context.Response.ContentType = "text/plain";
+                        }
+                        else
+                        {
+                            var request = new SoapRequest
+                            {
+                                Path = context.Request.Url.AbsolutePath,
+                                Action = context.Request.Headers["SOAPAction"],
+                                Body = Encoding.UTF8.GetString(body.ToArray())
+                            };
+                            lock (Requests)
+                                Requests.Add(request);
+                            answer = Answer(request);
+                            context.Response.ContentType = "text/xml; charset=utf-8";
+                            if (answer.Contains("Fault>"))
+                                context.Response.StatusCode = 500;
+                        }
+                        byte[] data = Encoding.UTF8.GetBytes(answer);
+                        context.Response.OutputStream.Write(data, 0, data.Length);
+                        context.Response.Close();
+                    }
+                }
+                catch (HttpListenerException)
+                {
+                }
+                catch (ObjectDisposedException)
+                {
+                }
+            }
+
+            public void Dispose()
+            {
+                listener.Close();
+            }
+        }
+    }
+}
