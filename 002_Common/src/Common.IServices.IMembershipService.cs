@@ -33,7 +33,12 @@ namespace Common
 
         DuplicateProviderUserKey,
 
-        ProviderError
+        ProviderError,
+
+        /// <summary>
+        /// The service gave no status, e.g. the request failed
+        /// </summary>
+        Unknown
     }
 }
 

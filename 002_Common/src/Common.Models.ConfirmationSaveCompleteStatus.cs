@@ -14,6 +14,11 @@ namespace Common
         /// <summary>
         /// Marks a save of a project that was just loaded.
         /// </summary>
-        SaveLoadedproject
+        SaveLoadedproject,
+
+        // Names the application code uses for the same outcomes as above.
+        Successful = SaveCompleteSucces,
+        Error = SaveCompleteFaild,
+        NoSuccessSave = SaveCompleteFaild
     }
 }

@@ -18,6 +18,23 @@ namespace Common
         /// <summary>
         /// no
         /// </summary>
-        Cancel
+        Cancel,
+
+        // Names the application code uses for the same results as above.
+        OK = Ok,
+        OkLeftButton = Ok,
+        Undefined = None,
+
+        /// <summary>
+        /// yes, given by a popup closed with a positive answer
+        /// </summary>
+        Yes,
+
+        /// <summary>
+        /// no, given by a popup closed with a negative answer
+        /// </summary>
+        No,
+
+        Positive = Yes
     }
 }

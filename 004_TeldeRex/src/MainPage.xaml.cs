@@ -18,7 +18,7 @@ namespace TeldeRex
     {
         public static string Buffer { get; set; } 
 
-        private Logger logger = LogManager.GetCurrentClassLogger();
+        private NLog.Logger logger = LogManager.GetCurrentClassLogger();
 
         public MainPage(MainPageViewModel viewModel)
         {

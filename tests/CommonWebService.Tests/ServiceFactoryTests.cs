@@ -59,20 +59,19 @@ namespace CommonWebService.Tests
         }
 
         [Fact]
-        public void SendEmail_FaultReply_ReachesTheCallbackAsError()
+        public void LogIn_FaultReply_FaultsTheTask()
         {
-            site.Answer = request => request.Action == "\"http://tempuri.org/SendEmail\""
-                ? Envelope(new XElement(Soap + "Fault", new XElement("faultcode", "soap:Server"), new XElement("faultstring", "No mail server")))
-                : Envelope(new XElement(Tempuri + "LogToFileResponse"));
-            var done = new ManualResetEventSlim();
-            SendEmailCompletedEventArgs result = null;
+            site.Answer = request => Envelope(new XElement(Soap + "Fault", new XElement("faultcode", "soap:Server"), new XElement("faultstring", "Unknown user")));
 
-            ServiceFactory.MailServiceFactory.SendEmail("to@mail.test", "from@mail.test", null, "Screens", "Body", null,
-                new object(), e => { result = e; done.Set(); });
+            var login = ServiceFactory.AuthenticationServiceFactory.LogIn("ann@mail.test", true, null);
 
-            Assert.True(done.Wait(TimeSpan.FromSeconds(20)));
-            FaultException fault = Assert.IsAssignableFrom<FaultException>(result.Error);
-            Assert.Equal("No mail server", fault.Message);
+            var error = Assert.Throws<AggregateException>(() => login.Wait(TimeSpan.FromSeconds(20)));
+            Assert.Equal("Unknown user", Assert.IsAssignableFrom<FaultException>(error.InnerException).Message);
+            SoapRequest sent = site.Requests.Single(r => r.Path == "/Services/AuthenticationService.asmx");
+            Assert.Equal("\"http://tempuri.org/SignIn\"", sent.Action);
+            XElement call = XDocument.Parse(sent.Body).Root.Element(Soap + "Body").Element(Tempuri + "SignIn");
+            Assert.Equal("ann@mail.test", (string)call.Element(Tempuri + "userName"));
+            Assert.Equal("true", (string)call.Element(Tempuri + "createPersistentCookie"));
         }
 
         [Fact]

@@ -2,7 +2,9 @@ using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
+using System.Windows.Media;
 using TeldeRex.Controls;
+using TeldeRex.ObjectModel.ProjectEnums;
 using Xunit;
 
 namespace Controls.Tests
@@ -49,6 +51,24 @@ namespace Controls.Tests
             Assert.Equal(new object[] { element }, changed);
             Assert.Equal(40.0, Canvas.GetLeft(element));
             Assert.Equal(100.0, element.Width);
+        }
+
+        [Fact]
+        public void Handle_resizes_the_element_along_the_sides_its_type_allows()
+        {
+            adorner.ApplyTemplate();
+            var handle = (UIElement)((FrameworkElement)VisualTreeHelper.GetChild(adorner, 0)).FindName("PART_BottomRight");
+            adorner.AdornedElement = element;
+
+            adorner.AdornerType = AdornerType.HDuos;
+            Assert.Equal(Visibility.Collapsed, handle.Visibility);
+            Drag(handle, new Point(110, 70), new Point(130, 80));
+            Assert.Equal(new[] { 10.0, 20.0, 100.0, 50.0 }, new[] { Canvas.GetLeft(element), Canvas.GetTop(element), element.Width, element.Height });
+
+            adorner.AdornerType = AdornerType.Quatro;
+            Drag(handle, new Point(110, 70), new Point(130, 80));
+            Assert.Equal(new[] { 10.0, 20.0, 120.0, 60.0 }, new[] { Canvas.GetLeft(element), Canvas.GetTop(element), element.Width, element.Height });
+            Assert.Equal(new object[] { element }, changed);
         }
 
         [Fact]

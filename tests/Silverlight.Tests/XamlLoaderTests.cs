@@ -1,5 +1,7 @@
 using System.ComponentModel;
 using System.Windows;
+using System.Windows.Automation.Peers;
+using System.Windows.Automation.Provider;
 using System.Windows.Controls;
 using System.Windows.Media;
 using Xunit;
@@ -34,7 +36,7 @@ namespace Silverlight.Tests
             Assert.Equal(1, Grid.GetRow(view.Title));
             Assert.Equal(20.0, view.Title.FontSize);
 
-            view.Ok.RaiseEvent(System.Windows.Controls.Primitives.ButtonBase.ClickEvent, new RoutedEventArgs());
+            ((IInvokeProvider)new ButtonAutomationPeer(view.Ok).GetPattern(PatternInterface.Invoke)).Invoke();
             Assert.Equal(1, view.Clicks);
 
             var model = new Model { Caption = "first" };
@@ -44,6 +46,21 @@ namespace Silverlight.Tests
             Assert.Equal("second", view.Title.Text);
 
             Assert.Contains(PluginHostSettings.XamlWarnings, w => w.Contains("Unknown"));
+        }
+    
+        [Fact]
+        public void ApplyTemplate_builds_the_default_style_template_with_template_bindings_and_visual_states()
+        {
+            var box = new TemplatedBox { Background = new SolidColorBrush(Colors.Red) };
+
+            Assert.True(box.ApplyTemplate());
+            Assert.NotNull(box.Part);
+            Assert.Equal(Colors.Red, ((SolidColorBrush)box.Part.Background).Color);
+
+            Assert.True(VisualStateManager.GoToState(box, "Hidden", true));
+            Assert.Equal(0.0, box.Part.Opacity);
+            Assert.True(VisualStateManager.GoToState(box, "Normal", true));
+            Assert.Equal(1.0, box.Part.Opacity);
         }
     }
 }

@@ -251,9 +251,9 @@ namespace CommonWebService.Factories
 
                 foreach (var userImage in e.Result)
                 {
-                    // FileMode.Append adds to an existing file of the same name, so fetching the
-                    // same image twice doubles its contents on disk.
-                    using (var file = new IsolatedStorageFileStream(Path.Combine(DirectoryPath, userImage.Name), FileMode.Append, isf))
+                    // FileMode.Create replaces an existing file of the same name, so fetching the
+                    // same image twice leaves one copy on disk.
+                    using (var file = new IsolatedStorageFileStream(Path.Combine(DirectoryPath, userImage.Name), FileMode.Create, isf))
                     {
                         file.Write(userImage.data, 0, userImage.data.Length);
                     }

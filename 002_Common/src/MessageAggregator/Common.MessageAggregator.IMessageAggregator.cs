@@ -15,7 +15,14 @@ namespace Common.MessageAggregator
 
         UpgradeCancel,
 
-        ResendOk
+        ResendOk,
+
+        // Left button OK, right button Cancel: the same as OkCancel.
+        LeftRightOkCancel = OkCancel,
+
+        YesCancel,
+
+        Ok
     }
 
     /// <summary>

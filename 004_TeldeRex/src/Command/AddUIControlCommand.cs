@@ -50,7 +50,7 @@ namespace TeldeRex.Command
             this.Screen.Add(this.Control);
         }
 
-        public override void Execute(Common.Services.CommandMessage message)
+        public override void Execute(global::Common.Services.CommandMessage message)
         {
             var commandMessage = message;
             var commandData = commandMessage.Command;

@@ -17,7 +17,7 @@ namespace TeldeRex.Command
 
         public abstract void Undo();
         public abstract void Redo();
-        public abstract void Execute(Common.Services.CommandMessage message);
+        public abstract void Execute(global::Common.Services.CommandMessage message);
 
         /// <summary>
         /// Replaces the view with a matching ID at the same index so the order of controls is kept.

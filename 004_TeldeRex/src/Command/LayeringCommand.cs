@@ -65,7 +65,7 @@ namespace TeldeRex.Command
             this.Screen.Screen.Controls.Insert(this.Index2, baseElement);
         }
 
-        public override void Execute(Common.Services.CommandMessage message)
+        public override void Execute(global::Common.Services.CommandMessage message)
         {
             ScreenViewModel scr = ProjectViewModel.Instance.Model.Items.FirstOrDefault(s => s.ID == message.ScreenId);
 

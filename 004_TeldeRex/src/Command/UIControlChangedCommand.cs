@@ -2,8 +2,6 @@ using System;
 using Common.Services;
 using TeldeRex.ObjectModel;
 using TeldeRex.ObjectModel.Base;
-using TeldeRex.ObjectModel.Controls;
-using TeldeRex.ViewModel.ToolBoxItems;
 using TeldeRex.ViewModel.EditorViewModel;
 using System.Linq;
 using TeldeRex.Controls;

@@ -3,6 +3,7 @@ using System.Windows.Controls;
 using TeldeRex.Controls;
 using TeldeRex.Extensions;
 using TeldeRex.ViewModel.Properties;
+using TeldeRex.Helpers.DataTemplateSelector;
 
 namespace TeldeRex.Common
 {

@@ -6,13 +6,10 @@ using System.Windows.Documents;
 using System.Windows.Ink;
 using System.Windows.Input;
 using System.Windows.Media.Animation;
-using TeldeRex.PolyModels.Tool;
 using Microsoft.Practices.ServiceLocation;
 using TeldeRex.Command;
 using TeldeRex.ViewModel.EditorViewModel;
 using NLog;
-using TeldeRex.UITree;
-using TeldeRex.PolyModels.Poly;
 using Common;
 using Common.Assets.Resources;
 using Common.IServices;
@@ -20,7 +17,6 @@ using Common.Services;
 using TeldeRex.ViewModel.Properties;
 using TeldeRex.Models.ProjectSync;
 using TeldeRex.ObjectModel;
-using TeldeRex.ViewModel.Poly;
 
 namespace TeldeRex.Common
 {

@@ -30,7 +30,7 @@ namespace TeldeRex.Dialogs
 
         private void ButtonCancelClick(object sender, RoutedEventArgs e)
         {
-            DialogResult = Common.DialogResult.Cancel;
+            DialogResult = global::Common.DialogResult.Cancel;
         }
 
         /// <summary>
@@ -45,7 +45,7 @@ namespace TeldeRex.Dialogs
                     AddNewProject();
                     break;
                 case Key.Escape:
-                    DialogResult = Common.DialogResult.Cancel;
+                    DialogResult = global::Common.DialogResult.Cancel;
                     break;
             }
         }
@@ -58,7 +58,7 @@ namespace TeldeRex.Dialogs
         {
             if (IsCorrectName(ProjectName))
             {
-                DialogResult = Common.DialogResult.OK;
+                DialogResult = global::Common.DialogResult.OK;
             }
         }
 

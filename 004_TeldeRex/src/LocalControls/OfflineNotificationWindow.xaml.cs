@@ -3,11 +3,8 @@ using System.Windows.Controls;
 using System.Windows.Media.Animation;
 using System.Windows.Threading;
 
-using Common.Dialogs.Factory;
-using Common.Dialogs.StaticMessagesHelp;
 using Common.Services;
 using Common.StaticInformation;
-using Common.StaticInformation.ResourceStrings;
 
 
 namespace TeldeRex.LocalControls

@@ -6,8 +6,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Media.Animation;
-using TeldeRex.Modules.Editor.Main.ViewModels;
-using TeldeRex.Utilities;
 
 namespace TeldeRex.LocalControls
 {

@@ -2,7 +2,6 @@ using Common;
 using Common.StaticInformation;
 using Microsoft.Practices.Prism.Events;
 using Microsoft.Practices.ServiceLocation;
-using TeldeRex.CustomDataControls.Controls;
 using TeldeRex.RIA.Services.Web.Enum;
 using TeldeRex.Controls.ChildWindows;
 using TeldeRex.Controls.Objects;
@@ -21,7 +20,6 @@ using Common.Communication.MessegeEvent;
 using Common.Models;
 using TeldeRex.ObjectModel;
 using TeldeRex.RIA.Services.Web.DTO;
-using RequestResult = Common.Services.RequestResult;
 using TeldeRex.ViewModel.EditorViewModel;
 using ProjectViewModel = TeldeRex.ViewModel.EditorViewModel.ProjectViewModel;
 using Common.Assets.Resources;
@@ -38,7 +36,7 @@ namespace TeldeRex.LocalControls
 
 		private byte[] _projectAsBytes;
 
-		private static readonly Logger Log = LogManager.GetCurrentClassLogger();
+		private static readonly NLog.Logger Log = LogManager.GetCurrentClassLogger();
 
 		private ProjectViewModel _currentProject;
 
@@ -75,7 +73,7 @@ namespace TeldeRex.LocalControls
 				{
 					Log.Error("_currentProject is null! Task can't be done");
 
-					DialogResult = Common.DialogResult.Cancel;
+					DialogResult = global::Common.DialogResult.Cancel;
 
 					return;
 				}
@@ -128,7 +126,7 @@ namespace TeldeRex.LocalControls
 			catch (Exception ex)
 			{
 				Log.Error("Error during share process {0} {1} {2}", ex.GetType(), ex.Message, ex.StackTrace);
-				DialogResult = Common.DialogResult.Cancel;
+				DialogResult = global::Common.DialogResult.Cancel;
 			}
 		}
 
@@ -172,7 +170,7 @@ namespace TeldeRex.LocalControls
 
 					if (userCount > PANELS_WITH_4_REVIEWERS)
 					{
-						DialogResult = Common.DialogResult.Cancel;
+						DialogResult = global::Common.DialogResult.Cancel;
 						Messenger.Current.GetEvent<ShowSignInWindowEvent>().Publish(DialogMessageResources.PublicShareMaxReceiversLimitation);
 						return;
 					}
@@ -183,7 +181,7 @@ namespace TeldeRex.LocalControls
 			catch (Exception ex)
 			{
 				Log.ErrorException("Error while adding users to project", ex);
-				DialogResult = Common.DialogResult.Cancel;
+				DialogResult = global::Common.DialogResult.Cancel;
 			}
 		}
 
@@ -195,7 +193,7 @@ namespace TeldeRex.LocalControls
 
 			if (!validationReviewers)
 			{
-				DialogResult = Common.DialogResult.Cancel;
+				DialogResult = global::Common.DialogResult.Cancel;
 				_popupService.ShowValidationmessage(PaymentValidationResult.ProjectReviewerLimitationError);
 				return;
 			}
@@ -210,13 +208,13 @@ namespace TeldeRex.LocalControls
 				// only on a non-null result.
 				if (resultPm2.Result == null || !resultPm2.Successful)
 				{
-					DialogResult = Common.DialogResult.Cancel;
+					DialogResult = global::Common.DialogResult.Cancel;
 					return;
 				}
 
 				// The dialog result is set before the notification is awaited, so the outcome is
 				// fixed even if showing the notification throws.
-				DialogResult = Common.DialogResult.OK;
+				DialogResult = global::Common.DialogResult.OK;
 
 				if (resultPm2.Result.IsTempUser)
 				{
@@ -236,7 +234,7 @@ namespace TeldeRex.LocalControls
 			catch (Exception ex)
 			{
 				Log.ErrorException("Error ocured during sending email to notification", ex);
-				DialogResult = Common.DialogResult.Cancel;
+				DialogResult = global::Common.DialogResult.Cancel;
 			}
 		}
 
@@ -258,7 +256,7 @@ namespace TeldeRex.LocalControls
 				if (_currentProject.Project.OwnerId != null && UserInformation.CurrentUserModel.UserId != Guid.Empty &&
 				    _currentProject.Project.OwnerId != UserInformation.CurrentUserModel.UserId.ToString())
 				{
-				    DialogResult = Common.DialogResult.Cancel;
+				    DialogResult = global::Common.DialogResult.Cancel;
 
 				    await _popupService.ShowNotificationWindow(
 				        DialogMessageResources.NotificationChildWindowPrivateProjectShare,
@@ -293,19 +291,19 @@ namespace TeldeRex.LocalControls
 				}
 
 				// Success needs both a successful request and a non-empty returned string.
-				DialogResult = result.Successful && !string.IsNullOrEmpty(result.Result) ? Common.DialogResult.OK : Common.DialogResult.Cancel;
+				DialogResult = result.Successful && !string.IsNullOrEmpty(result.Result) ? global::Common.DialogResult.OK : global::Common.DialogResult.Cancel;
 
 			}
 			catch (Exception ex)
 			{
 				Log.ErrorException("Error ocured during sending email to notification", ex);
-				DialogResult = Common.DialogResult.Cancel;
+				DialogResult = global::Common.DialogResult.Cancel;
 			}
 		}
 
 		private void ButtonCancelClick(object sender, RoutedEventArgs e)
 		{
-			DialogResult = Common.DialogResult.Cancel;
+			DialogResult = global::Common.DialogResult.Cancel;
 		}
 
 		private static bool ReceiverMatchPattern(string email)
@@ -323,7 +321,7 @@ namespace TeldeRex.LocalControls
 		{
 			if (e.Key == Key.Escape)
 			{
-				DialogResult = Common.DialogResult.Cancel;
+				DialogResult = global::Common.DialogResult.Cancel;
 			}
 
 			if (e.Key == Key.Enter)
@@ -344,7 +342,7 @@ namespace TeldeRex.LocalControls
 			}
 
 			projectPublic.IsChecked = true;
-			DialogResult = Common.DialogResult.Cancel;
+			DialogResult = global::Common.DialogResult.Cancel;
 			Messenger.Current.GetEvent<ShowSignInWindowEvent>().Publish(DialogMessageResources.PrivateShareLimitation);
 		}
 

@@ -8,6 +8,7 @@ using System.Windows.Media.Animation;
 using TeldeRex.Controls;
 using TeldeRex.ObjectModel;
 using TeldeRex.ObjectModel.Base;
+using TeldeRex.View.Controls;
 
 namespace TeldeRex.Misc
 {

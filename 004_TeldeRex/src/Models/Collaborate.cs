@@ -5,7 +5,7 @@ namespace TeldeRex.Models
     /// <summary>
     /// Every member throws NotImplementedException.
     /// </summary>
-    public class Collaborate : Common.Services.ICollaborate
+    public class Collaborate : global::Common.Services.ICollaborate
     {
         public int Instance { get{ throw new NotImplementedException();} set{ throw new NotImplementedException();} }
        

@@ -13,7 +13,7 @@ namespace TeldeRex.Models
   public class PricingPlanService:IPricingPlanService
   {
     private const int freePlanId = 5;
-    private  static readonly Logger Logger = LogManager.GetCurrentClassLogger();
+    private  static readonly NLog.Logger Logger = LogManager.GetCurrentClassLogger();
     private  List<PricingPlanModel> _allPricingPlans ;
     private  int _activePlans ;
 

@@ -5,7 +5,6 @@ using System.Runtime.CompilerServices;
 using System.ServiceModel.DomainServices.Client;
 using System.Threading.Tasks;
 using Common.Assets.Resources;
-using Common.Entities;
 using Common.Extensions;
 using Common.IServices;
 using Common.Models;
@@ -20,8 +19,6 @@ using TeldeRex.RIA.Services.Web.DTO;
 using TeldeRex.Services;
 using TeldeRex.RIA.Services;
 using Common;
-using Common.CommonWebReference.CommonWS;
-using TeldeRex.UploadProcess.Common.Services;
 
 namespace TeldeRex.Models
 {
@@ -31,7 +28,7 @@ namespace TeldeRex.Models
     /// </summary>
     public class ProjectSubscriptionService : IProjectSubscriptionService
     {
-        private static readonly Logger Logger = LogManager.GetCurrentClassLogger();
+        private static readonly NLog.Logger Logger = LogManager.GetCurrentClassLogger();
 
         private ILoadersService loadersService;
 

@@ -10,7 +10,7 @@ using Microsoft.Practices.ServiceLocation;
 namespace TeldeRex.Models
 {
     using CommonWebService.Helpers;
-    using CommonWebService.ServiceFactory;
+    using static CommonWebService.ServiceFactory;
 
     public class UserModelService : IUserModelService
     {

@@ -4,7 +4,7 @@ using Common;
 using Common.Assets.Resources;
 using Common.Models;
 using Common.IServices;
-using Common.ProjectInfo;
+using static Common.ProjectInfo;
 using Common.Services;
 using Common.StaticInformation;
 using TeldeRex.Dialogs;
@@ -22,7 +22,7 @@ namespace TeldeRex.Models
 {
     public partial class UserProjectService : IUserProjectService
     {
-        private static readonly Logger Logger = LogManager.GetCurrentClassLogger();
+        private static readonly NLog.Logger Logger = LogManager.GetCurrentClassLogger();
 
         private TeldeRexDomainContext Context
         {

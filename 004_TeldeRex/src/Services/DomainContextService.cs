@@ -11,7 +11,7 @@ namespace TeldeRex.Services
     {
         #region Fields
 
-        private static readonly Logger LOGGER = LogManager.GetCurrentClassLogger();
+        private static readonly NLog.Logger LOGGER = LogManager.GetCurrentClassLogger();
 
         private readonly TeldeRexDomainContext _dc;
 

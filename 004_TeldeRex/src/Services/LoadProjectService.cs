@@ -5,13 +5,11 @@ using System.Threading.Tasks;
 using System.Windows.Controls;
 using Common;
 using Common.Assets.Resources;
-using Common.Helpers.NavigationHelper;
 using Common.IServices;
 using Common.MessageAggregator;
 using Common.Models;
 using Common.Services;
 using Common.StaticInformation;
-using Common.Xaml.Helper;
 using TeldeRex.Helpers;
 using TeldeRex.ObjectModel;
 using TeldeRex.Resources;
@@ -30,7 +28,7 @@ namespace TeldeRex.Services
     /// </summary>
     public class LoadProjectService : ILoadProjectService
     {
-        private static readonly Logger logger = LogManager.GetCurrentClassLogger();
+        private static readonly NLog.Logger logger = LogManager.GetCurrentClassLogger();
 
         private ProjectInfoModel loadingProjectInformation;
 
@@ -106,7 +104,7 @@ namespace TeldeRex.Services
                 // Dialog and file errors are only logged, so the user sees no message when the
                 // file cannot be opened.
                 logger.Error(e.GetType() +
-                             Common.Services.LoadProjectFromFileSystemModel.message + e.Message + Common.StaticInformation.ApplicationConstants.StackTrace + e.StackTrace);
+                             global::Common.Services.LoadProjectFromFileSystemModel.message + e.Message + global::Common.StaticInformation.ApplicationConstants.StackTrace + e.StackTrace);
             }
         }
         /// <summary>
@@ -366,7 +364,7 @@ namespace TeldeRex.Services
             catch (Exception e)
             {
                 logger.Error(e.GetType() +
-                             Common.Assets.Resources.ApplicationMessagesResource.GeneralError + e.Message + Common.StaticInformation.ApplicationConstants.StackTrace + e.StackTrace);
+                             global::Common.Assets.Resources.ApplicationMessagesResource.GeneralError + e.Message + global::Common.StaticInformation.ApplicationConstants.StackTrace + e.StackTrace);
             }
         }
     }

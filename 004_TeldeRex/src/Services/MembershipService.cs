@@ -8,7 +8,6 @@ using Common.Assets.Resources;
 using Common.Helpers;
 using Common.IServices;
 using Common.Services;
-using Common.Model;
 using Common.StaticInformation;
 using Microsoft.Practices.ServiceLocation;
 using TeldeRex.Helpers;
@@ -27,7 +26,7 @@ namespace TeldeRex.Services
 		/// </summary>
 		private IUserModelService UserService { get { return ServiceLocator.Current.GetInstance<IUserModelService>(); } }
 		private ILoadProjectService ProjectService { get { return ServiceLocator.Current.GetInstance<ILoadProjectService>(); } }
-		private readonly static Logger _logger;
+		private readonly static NLog.Logger _logger;
 		private MemberShipExtention.ValidateService _validateService;
 
 		#endregion

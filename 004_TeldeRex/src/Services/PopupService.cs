@@ -8,7 +8,6 @@ using System.Windows.Controls;
 using Microsoft.Practices.ServiceLocation;
 using System.Threading.Tasks;
 using TeldeRex.Dialogs.PricePlan;
-using TeldeRex.Dialogs.Share;
 using TeldeRex.LocalControls;
 using Common.Communication;
 using Common.Assets.Resources;
@@ -16,8 +15,6 @@ using Common.StaticInformation;
 using TeldeRex.RIA.Services.Web.Enum;
 using Common.Communication.MessegeEvent;
 using System.ServiceModel.DomainServices.Client;
-using Common.CacheManager;
-using Common.Contracts.TeldeRexService;
 using Common.ICustomControls.ICustomPopup;
 using TeldeRex.RIA.Services.Web;
 

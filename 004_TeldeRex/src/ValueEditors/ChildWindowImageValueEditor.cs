@@ -3,7 +3,6 @@ namespace TeldeRex.ValueEditors
     using System.Windows;
     using System.Windows.Controls;
     using System.Windows.Data;
-    using Images;
     using ObjectModel;
     using ViewModel.Properties;
 

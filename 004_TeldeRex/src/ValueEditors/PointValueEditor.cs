@@ -16,7 +16,7 @@ namespace TeldeRex.ValueEditors
     {
         private TextBox textBox;
         private object oldValue = null;
-        private static Logger LOG = LogManager.GetCurrentClassLogger();
+        private static NLog.Logger LOG = LogManager.GetCurrentClassLogger();
 
         private PropertyItem property;
 

@@ -50,7 +50,7 @@ namespace TeldeRex.ValueEditors
         private ILoadersService _loader;
         private readonly TeldeRex.ObjectModel.Image _dataContext;
 
-        private static readonly Logger Logger = LogManager.GetCurrentClassLogger();
+        private static readonly NLog.Logger Logger = LogManager.GetCurrentClassLogger();
 
         private bool _isViewLoaded;
         private ObservableCollection<ImageItem> _imageList;

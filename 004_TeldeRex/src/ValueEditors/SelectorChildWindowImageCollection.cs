@@ -12,26 +12,20 @@ namespace TeldeRex.ValueEditors
     using System.Windows.Controls;
     using System.Windows.Input;
     using global::Common;
-    using global::Common.Assets.Helpers;
     using global::Common.Assets.Resources;
-    using global::Common.Factories;
     using global::Common.Helpers;
     using global::Common.IServices;
-    using global::Common.Messages;
     using CommonWebService;
     using CommonWebService.AuthenticationHelperServiceReference;
     using CommonWebService.Factories;
     using CommonWebService.Models.UploadFile;
-    using CommonWebService.Services.OperationServices;
     using FileUploader.Helpers;
-    using FileUploader.Services;
     using Helpers;
     using Microsoft.Practices.Prism.Events;
     using Microsoft.Practices.ServiceLocation;
     using TeldeRex.Common.IsolatedStorage;
     using ObjectModel;
     using ValueEditorView;
-    using global::Common.Extentions;
 
     #endregion
 

@@ -1,7 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
-using TeldeRex.Core.ValueEditor;
 using System;
 using System.ComponentModel;
 using NLog;
@@ -15,7 +14,7 @@ namespace TeldeRex.ValueEditors
     public class StringValueEditor : ValueEditorBase
     {
         private readonly TextBox _textBox;
-        private static readonly Logger _log = LogManager.GetCurrentClassLogger();
+        private static readonly NLog.Logger _log = LogManager.GetCurrentClassLogger();
         public StringValueEditor(TextBlock label, PropertyItem property)
             : base(label, property)
         {

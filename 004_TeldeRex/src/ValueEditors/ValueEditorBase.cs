@@ -11,8 +11,6 @@ using System.Windows.Controls.Primitives;
 using TeldeRex.Controls;
 using System.ComponentModel;
 using NLog;
-using TeldeRex.Behaviors;
-using TeldeRex.Tools;
 using System.Windows.Data;
 
 namespace TeldeRex.ValueEditors

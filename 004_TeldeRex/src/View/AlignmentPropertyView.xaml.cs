@@ -1,11 +1,6 @@
 using System.Windows.Controls;
-using TeldeRex.Commands;
 using TeldeRex.Models;
 using TeldeRex.ObjectModel;
-using TeldeRex.ObjectModel.Core;
-using TeldeRex.PropertyEditors;
-using TeldeRex.RibbonStates;
-using TeldeRex.CommonControls;
 
 namespace TeldeRex.View
 {

@@ -9,15 +9,12 @@ namespace TeldeRex.ViewModel
     using global::Common.Services;
     using global::Common.StaticInformation;
     using TeldeRex.Dialogs;
-    using TeldeRex.Dialogs.WaitingDialogs;
     using Helpers;
-    using ObjectModel.Base.Model;
     using ObjectModel.ProjectEnums;
     using Microsoft.Practices.Prism.Commands;
     using RIA.Services.Web;
     using Services;
     using TeldeRex.View.DashboardView;
-    using global::Common.Static;
     using System.IO.IsolatedStorage;
     using System;
     using System.Windows;
@@ -27,7 +24,6 @@ namespace TeldeRex.ViewModel
     using ViewModel.Base;
     using ViewModel.DashboardViewModel;
     using ViewModel.EditorViewModel;
-    using ViewModel.SuggestionViewModel;
 
     #endregion
     

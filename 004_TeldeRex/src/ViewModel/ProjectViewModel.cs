@@ -363,7 +363,7 @@ namespace TeldeRex.ViewModel
                     // This branch assumes the progress dialog from LoadTemplate is still open.
                     _pd.Close();
                     _pd = null;
-                    var nw=new NotificationChildWindow(Common.Localization.Resources.NotificationChildWindow_Title,
+                    var nw=new NotificationChildWindow(global::Common.Localization.Resources.NotificationChildWindow_Title,
                         Common_Localization.Resources.ProjectViewModel_LoadProject_Project_is_uploaded_, true, false);
                     nw.Show();
                     LoadPreviouseSession();
@@ -953,7 +953,7 @@ namespace TeldeRex.ViewModel
                             Project = Serializer.DeSerialize<Project>(_dataString);
                             NotificationChildWindow nw =
                         new NotificationChildWindow(Common_Localization.Resources.TeldeRex_Common_ViewModel_ProjectViewmodel.ConnectedSuccessfully,
-                        Common.Localization.Resources.NotificationChildWindow_Title, true,
+                        global::Common.Localization.Resources.NotificationChildWindow_Title, true,
                         false);
                             nw.Show();
                             LoadDataToViewModels();
@@ -962,7 +962,7 @@ namespace TeldeRex.ViewModel
                         {
                             NotificationChildWindow nw =
                         new NotificationChildWindow(Common_Localization.Resources.TeldeRex_Common_ViewModel_ProjectViewmodel.NoAccessProject,
-                        Common.Localization.Resources.NotificationChildWindow_Title, true,
+                        global::Common.Localization.Resources.NotificationChildWindow_Title, true,
                         false);
                             nw.Show();
                         }
@@ -971,7 +971,7 @@ namespace TeldeRex.ViewModel
                     {
                         NotificationChildWindow nw =
                         new NotificationChildWindow(Common_Localization.Resources.TeldeRex_Common_ViewModel_ProjectViewmodel.DearViewer,
-                        Common.Localization.Resources.NotificationChildWindow_Title, true,
+                        global::Common.Localization.Resources.NotificationChildWindow_Title, true,
                         false);
                         nw.Show();
                     }

@@ -13,6 +13,7 @@ using Common.IServices;
 using Common.Helpers.Extensions;
 using Common.Models;
 using Common.Services;
+using StaticInformation = Common.StaticInformation;
 
 namespace TeldeRex.Collaboration.ViewModel
 {

@@ -12,7 +12,6 @@ namespace System.Windows.Browser
         private static readonly HtmlDocument document = new HtmlDocument();
         private static readonly HtmlWindow window = new HtmlWindow();
         private static readonly BrowserInformation browser = new BrowserInformation();
-        private static readonly Dictionary<string, object> scriptable = new Dictionary<string, object>();
 
         public static HtmlDocument Document { get { return document; } }
 
@@ -23,23 +22,6 @@ namespace System.Windows.Browser
         public static bool IsEnabled { get { return true; } }
 
         public static bool IsPopupWindowAllowed { get { return true; } }
-
-        public static HtmlElement Plugin { get { return new HtmlElement("object"); } }
-
-        public static void RegisterScriptableObject(string scriptKey, object instance)
-        {
-            scriptable[scriptKey] = instance;
-        }
-
-        public static void RegisterCreateableType(string scriptAlias, Type type)
-        {
-        }
-
-        public static HtmlWindow PopupWindow(Uri navigateToUri, string target, HtmlPopupWindowOptions options)
-        {
-            window.Navigate(navigateToUri, target);
-            return window;
-        }
     }
 
     public class ScriptObject
@@ -62,66 +44,18 @@ namespace System.Windows.Browser
             lock (PluginHostSettings.Evaluations) PluginHostSettings.Evaluations.Add(name + "(" + string.Join(", ", args ?? new object[0]) + ")");
             return null;
         }
-
-        public object ManagedObject { get { return null; } }
-    }
-
-    public sealed class HtmlObject : ScriptObject
-    {
-    }
-
-    public class HtmlElement : ScriptObject
-    {
-        internal HtmlElement(string tagName)
-        {
-            TagName = tagName;
-        }
-
-        public string TagName { get; private set; }
-
-        public string Id { get; set; }
-
-        public string CssClass { get; set; }
-
-        public void SetAttribute(string name, string value) { SetProperty(name, value); }
-
-        public string GetAttribute(string name) { return GetProperty(name) as string; }
-
-        public void SetStyleAttribute(string name, string value) { }
-
-        public void Focus() { }
     }
 
     public sealed class HtmlDocument : ScriptObject
     {
         /// <summary>document.cookie: the page's cookies as "a=1; b=2".</summary>
-        public string Cookies
-        {
-            get { return PluginHostSettings.Cookies ?? ""; }
-            set { SetProperty("cookie", value); }
-        }
+        public string Cookies { get { return PluginHostSettings.Cookies ?? ""; } set { SetProperty("cookie", value); } }
 
-        public IDictionary<string, string> QueryString
-        {
-            get { return PluginHostSettings.QueryString; }
-        }
+        public IDictionary<string, string> QueryString { get { return PluginHostSettings.QueryString; } }
 
-        public Uri DocumentUri
-        {
-            get { return PluginHostSettings.DocumentUri ?? (Application.Current != null ? Application.Current.Host.Source : null); }
-        }
-
-        public HtmlElement Body { get { return new HtmlElement("body"); } }
-
-        public HtmlElement DocumentElement { get { return new HtmlElement("html"); } }
+        public Uri DocumentUri { get { return PluginHostSettings.DocumentUri ?? (Application.Current != null ? Application.Current.Host.Source : null); } }
 
         public bool IsReady { get { return true; } }
-
-        public HtmlElement GetElementById(string id) { return null; }
-
-        public HtmlElement CreateElement(string tagName) { return new HtmlElement(tagName); }
-
-        public void Submit() { }
 
         /// <summary>Setting "cookie" adds or replaces one cookie ("name=value; expires=..."); an expiry in the past removes it.</summary>
         public override void SetProperty(string name, object value)
@@ -160,8 +94,6 @@ namespace System.Windows.Browser
 
     public sealed class HtmlWindow : ScriptObject
     {
-        public string CurrentBookmark { get; private set; }
-
         public void Navigate(Uri navigateToUri)
         {
             Navigate(navigateToUri, "_self");
@@ -180,11 +112,6 @@ namespace System.Windows.Browser
             return this;
         }
 
-        public void NavigateToBookmark(string bookmark)
-        {
-            CurrentBookmark = bookmark;
-        }
-
         /// <summary>Recorded in PluginHostSettings.Evaluations, not executed; returns null.</summary>
         public object Eval(string code)
         {
@@ -200,11 +127,6 @@ namespace System.Windows.Browser
         public bool Confirm(string confirmText)
         {
             return MessageBox.Show(confirmText, "", MessageBoxButton.OKCancel) == MessageBoxResult.OK;
-        }
-
-        public string Prompt(string promptText)
-        {
-            return null;
         }
     }
 
@@ -223,33 +145,5 @@ namespace System.Windows.Browser
         public Version BrowserVersion { get { return new Version(5, 0); } }
 
         public bool CookiesEnabled { get { return true; } }
-    }
-
-    public sealed class HtmlPopupWindowOptions
-    {
-        public int Width { get; set; }
-        public int Height { get; set; }
-        public int Left { get; set; }
-        public int Top { get; set; }
-        public bool Resizeable { get; set; }
-        public bool Scrollbars { get; set; }
-        public bool Toolbar { get; set; }
-        public bool Menubar { get; set; }
-        public bool Status { get; set; }
-        public bool Location { get; set; }
-        public bool Directories { get; set; }
-    }
-
-    [AttributeUsage(AttributeTargets.Method | AttributeTargets.Property | AttributeTargets.Event, AllowMultiple = false)]
-    public sealed class ScriptableMemberAttribute : Attribute
-    {
-        public string ScriptAlias { get; set; }
-
-        public bool EnableCreateableTypes { get; set; }
-    }
-
-    [AttributeUsage(AttributeTargets.Class | AttributeTargets.Struct | AttributeTargets.Interface, AllowMultiple = false)]
-    public sealed class ScriptableTypeAttribute : Attribute
-    {
     }
 }

@@ -72,13 +72,6 @@ namespace System.Windows.Controls.Primitives
         }
     }
 
-    public class RepeatButton : ButtonBase
-    {
-        public int Delay { get; set; }
-
-        public int Interval { get; set; }
-    }
-
     public class ToggleButton : ButtonBase
     {
         public static readonly DependencyProperty IsCheckedProperty = DependencyProperty.Register("IsChecked", typeof(bool?), typeof(ToggleButton), new PropertyMetadata(false, OnIsCheckedChanged));

@@ -1,48 +1,81 @@
-// Stand-in for the Silverlight SDK's ChildWindow: a modal window over the page; nothing is drawn, Show opens it,
-// setting DialogResult or calling Close closes it and raises Closed.
-using System;
+// Stand-in for the SDK's ChildWindow: Show puts the window in a Popup over the page (VisualTreeHelper.GetOpenPopups finds it),
+// setting DialogResult or Close closes it (Closing may cancel), Closed follows. Nothing is drawn.
+using System.ComponentModel;
+using System.Windows;
+using System.Windows.Controls.Primitives;
+using System.Windows.Media;
 
 namespace System.Windows.Controls
 {
     public class ChildWindow : ContentControl
     {
+        public static readonly DependencyProperty TitleProperty = DependencyProperty.Register("Title", typeof(object), typeof(ChildWindow), new PropertyMetadata(null));
+        public static readonly DependencyProperty HasCloseButtonProperty = DependencyProperty.Register("HasCloseButton", typeof(bool), typeof(ChildWindow), new PropertyMetadata(true));
+        public static readonly DependencyProperty OverlayBrushProperty = DependencyProperty.Register("OverlayBrush", typeof(Brush), typeof(ChildWindow), new PropertyMetadata(null));
+        public static readonly DependencyProperty OverlayOpacityProperty = DependencyProperty.Register("OverlayOpacity", typeof(double), typeof(ChildWindow), new PropertyMetadata(1.0));
+
+        private Popup popup;
         private bool? dialogResult;
 
-        public object Title { get; set; }
+        public object Title { get { return GetValue(TitleProperty); } set { SetValue(TitleProperty, value); } }
+        public bool HasCloseButton { get { return (bool)GetValue(HasCloseButtonProperty); } set { SetValue(HasCloseButtonProperty, value); } }
+        public Brush OverlayBrush { get { return (Brush)GetValue(OverlayBrushProperty); } set { SetValue(OverlayBrushProperty, value); } }
+        public double OverlayOpacity { get { return (double)GetValue(OverlayOpacityProperty); } set { SetValue(OverlayOpacityProperty, value); } }
 
-        public bool IsOpen { get; private set; }
-
+        /// <summary>Setting a value closes the window (as in Silverlight).</summary>
         public bool? DialogResult
         {
             get { return dialogResult; }
             set
             {
+                if (dialogResult == value && popup == null) return;
                 dialogResult = value;
-                if (IsOpen)
-                    Close();
+                Close();
             }
         }
+
+        public event EventHandler<CancelEventArgs> Closing;
 
         public event EventHandler Closed;
 
         public void Show()
         {
-            IsOpen = true;
+            if (popup != null) return;
+            popup = new Popup { Child = this };
+            popup.IsOpen = true;
+            OnOpened();
         }
 
         public void Close()
         {
-            if (!IsOpen)
+            if (popup == null) return;
+            var args = new CancelEventArgs();
+            OnClosing(args);
+            if (args.Cancel)
+            {
+                dialogResult = null;
                 return;
-            IsOpen = false;
+            }
+            Popup p = popup;
+            popup = null;
+            p.IsOpen = false;
+            p.Child = null;
+            LeaveTree();
             OnClosed(EventArgs.Empty);
+        }
+
+        protected virtual void OnOpened()
+        {
+        }
+
+        protected virtual void OnClosing(CancelEventArgs e)
+        {
+            if (Closing != null) Closing(this, e);
         }
 
         protected virtual void OnClosed(EventArgs e)
         {
-            EventHandler handler = Closed;
-            if (handler != null)
-                handler(this, e);
+            if (Closed != null) Closed(this, e);
         }
     }
 }

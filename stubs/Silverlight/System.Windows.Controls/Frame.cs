@@ -12,7 +12,6 @@ namespace System.Windows.Controls
     public class Frame : ContentControl
     {
         public static readonly DependencyProperty SourceProperty = DependencyProperty.Register("Source", typeof(Uri), typeof(Frame), new PropertyMetadata(null, OnSourceChanged));
-        public static readonly DependencyProperty UriMapperProperty = DependencyProperty.Register("UriMapper", typeof(UriMapperBase), typeof(Frame), new PropertyMetadata(null));
 
         private readonly NavigationService service;
         private readonly Stack<Uri> back = new Stack<Uri>(), forward = new Stack<Uri>();
@@ -24,21 +23,15 @@ namespace System.Windows.Controls
         }
 
         public Uri Source { get { return (Uri)GetValue(SourceProperty); } set { SetValue(SourceProperty, value); } }
-        public UriMapperBase UriMapper { get { return (UriMapperBase)GetValue(UriMapperProperty); } set { SetValue(UriMapperProperty, value); } }
         public Uri CurrentSource { get; private set; }
         public bool CanGoBack { get { return back.Count > 0; } }
         public bool CanGoForward { get { return forward.Count > 0; } }
-        public JournalOwnership JournalOwnership { get; set; }
 
         public event NavigatedEventHandler Navigated;
 
         public event NavigatingCancelEventHandler Navigating;
 
         public event NavigationFailedEventHandler NavigationFailed;
-
-        public event NavigationStoppedEventHandler NavigationStopped;
-
-        public event FragmentNavigationEventHandler FragmentNavigation;
 
         public bool Navigate(Uri source)
         {
@@ -79,8 +72,7 @@ namespace System.Windows.Controls
             object page;
             try
             {
-                Uri mapped = UriMapper != null ? UriMapper.MapUri(source) : source;
-                page = CreatePage(mapped);
+                page = CreatePage(source);
             }
             catch (Exception e)
             {
@@ -132,47 +124,15 @@ namespace System.Windows.Controls
         }
     }
 
-    public enum JournalOwnership
-    {
-        Automatic,
-        OwnsJournal,
-        UsesParentJournal
-    }
-
-    public delegate void NavigationStoppedEventHandler(object sender, NavigationEventArgs e);
-
-    public delegate void FragmentNavigationEventHandler(object sender, FragmentNavigationEventArgs e);
-
-    public sealed class FragmentNavigationEventArgs : EventArgs
-    {
-        public string Fragment { get; internal set; }
-    }
-
     public class Page : UserControl
     {
         public NavigationService NavigationService { get; private set; }
 
-        public NavigationContext NavigationContext { get; private set; }
-
         public string Title { get; set; }
-
-        public NavigationCacheMode NavigationCacheMode { get; set; }
 
         internal void Attach(NavigationService service, Uri uri)
         {
             NavigationService = service;
-            var query = new Dictionary<string, string>();
-            string s = uri.OriginalString;
-            int q = s.IndexOf('?');
-            if (q >= 0)
-            {
-                foreach (string pair in s.Substring(q + 1).Split('&'))
-                {
-                    int eq = pair.IndexOf('=');
-                    if (eq > 0) query[Uri.UnescapeDataString(pair.Substring(0, eq))] = Uri.UnescapeDataString(pair.Substring(eq + 1));
-                }
-            }
-            NavigationContext = new NavigationContext(query);
         }
 
         protected virtual void OnNavigatedTo(NavigationEventArgs e) { }
@@ -186,12 +146,5 @@ namespace System.Windows.Controls
         internal void CallNavigatedFrom(NavigationEventArgs e) { OnNavigatedFrom(e); }
 
         internal void CallNavigatingFrom(NavigatingCancelEventArgs e) { OnNavigatingFrom(e); }
-    }
-
-    public enum NavigationCacheMode
-    {
-        Disabled,
-        Required,
-        Enabled
     }
 }

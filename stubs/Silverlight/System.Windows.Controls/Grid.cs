@@ -14,21 +14,11 @@ namespace System.Windows.Controls
         private readonly RowDefinitionCollection rows = new RowDefinitionCollection();
         private readonly ColumnDefinitionCollection columns = new ColumnDefinitionCollection();
 
-        public RowDefinitionCollection RowDefinitions
-        {
-            get { return rows; }
-        }
+        public RowDefinitionCollection RowDefinitions { get { return rows; } }
 
-        public ColumnDefinitionCollection ColumnDefinitions
-        {
-            get { return columns; }
-        }
+        public ColumnDefinitionCollection ColumnDefinitions { get { return columns; } }
 
-        public bool ShowGridLines
-        {
-            get { return (bool)GetValue(ShowGridLinesProperty); }
-            set { SetValue(ShowGridLinesProperty, value); }
-        }
+        public bool ShowGridLines { get { return (bool)GetValue(ShowGridLinesProperty); } set { SetValue(ShowGridLinesProperty, value); } }
 
         public static int GetRow(FrameworkElement element) { return (int)element.GetValue(RowProperty); }
         public static void SetRow(FrameworkElement element, int value) { element.SetValue(RowProperty, value); }

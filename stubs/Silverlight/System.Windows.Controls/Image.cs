@@ -19,23 +19,6 @@ namespace System.Windows.Controls
         public event EventHandler<RoutedEventArgs> ImageOpened;
     }
 
-    public sealed class MediaElement : FrameworkElement
-    {
-        public Uri Source { get; set; }
-        public bool AutoPlay { get; set; }
-        public double Volume { get; set; }
-        public bool IsMuted { get; set; }
-        public Stretch Stretch { get; set; }
-
-        public void Play() { }
-        public void Pause() { }
-        public void Stop() { }
-
-        public event RoutedEventHandler MediaEnded;
-
-        public event EventHandler<ExceptionRoutedEventArgs> MediaFailed;
-    }
-
     public enum StretchDirection
     {
         UpOnly,
@@ -73,21 +56,8 @@ namespace System.Windows.Controls
     {
         public Uri Source { get; set; }
 
-        internal string Html { get; private set; }
-
         public void Navigate(Uri uri) { Source = uri; if (LoadCompleted != null) LoadCompleted(this, null); }
 
-        public void NavigateToString(string html) { Html = html; }
-
-        public object InvokeScript(string scriptName, params string[] args) { return null; }
-
         public event EventHandler<Navigation.NavigationEventArgs> LoadCompleted;
-
-        public event EventHandler<NotifyEventArgs> ScriptNotify;
-    }
-
-    public sealed class NotifyEventArgs : EventArgs
-    {
-        public string Value { get; internal set; }
     }
 }

@@ -21,16 +21,9 @@ namespace System.Windows.Controls
             children.Removed = e => RemoveLogicalChild(e);
         }
 
-        public UIElementCollection Children
-        {
-            get { return children; }
-        }
+        public UIElementCollection Children { get { return children; } }
 
-        public Brush Background
-        {
-            get { return (Brush)GetValue(BackgroundProperty); }
-            set { SetValue(BackgroundProperty, value); }
-        }
+        public Brush Background { get { return (Brush)GetValue(BackgroundProperty); } set { SetValue(BackgroundProperty, value); } }
 
         public bool IsItemsHost { get; internal set; }
 

@@ -26,15 +26,9 @@ namespace System.Windows.Controls
         public double ViewportWidth { get { return ActualWidth; } }
         public double ViewportHeight { get { return ActualHeight; } }
 
-        public double ExtentWidth
-        {
-            get { var fe = Content as FrameworkElement; return fe != null ? fe.ActualWidth : 0; }
-        }
+        public double ExtentWidth { get { var fe = Content as FrameworkElement; return fe != null ? fe.ActualWidth : 0; } }
 
-        public double ExtentHeight
-        {
-            get { var fe = Content as FrameworkElement; return fe != null ? fe.ActualHeight : 0; }
-        }
+        public double ExtentHeight { get { var fe = Content as FrameworkElement; return fe != null ? fe.ActualHeight : 0; } }
 
         public double ScrollableWidth { get { return Math.Max(0, ExtentWidth - ViewportWidth); } }
         public double ScrollableHeight { get { return Math.Max(0, ExtentHeight - ViewportHeight); } }

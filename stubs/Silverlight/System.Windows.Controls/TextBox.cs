@@ -55,26 +55,4 @@ namespace System.Windows.Controls
         }
     }
 
-    public sealed class PasswordBox : Control
-    {
-        public static readonly DependencyProperty PasswordProperty = DependencyProperty.Register("Password", typeof(string), typeof(PasswordBox), new PropertyMetadata("", OnPasswordChanged));
-
-        public string Password { get { return (string)GetValue(PasswordProperty); } set { SetValue(PasswordProperty, value ?? ""); } }
-
-        public char PasswordChar { get; set; }
-
-        public int MaxLength { get; set; }
-
-        public event RoutedEventHandler PasswordChanged;
-
-        public void SelectAll()
-        {
-        }
-
-        private static void OnPasswordChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
-        {
-            var p = (PasswordBox)d;
-            if (p.PasswordChanged != null) p.PasswordChanged(p, new RoutedEventArgs { OriginalSource = p });
-        }
-    }
 }

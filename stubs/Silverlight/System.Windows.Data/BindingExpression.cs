@@ -33,10 +33,7 @@ namespace System.Windows.Data
             this.binding = binding;
         }
 
-        public Binding ParentBinding
-        {
-            get { return binding; }
-        }
+        public Binding ParentBinding { get { return binding; } }
 
         /// <summary>The source object the path starts from.</summary>
         public object DataItem { get; private set; }
@@ -86,14 +83,9 @@ namespace System.Windows.Data
                 if (binding.Converter != null) value = binding.Converter.ConvertBack(value, LeafType(), binding.ConverterParameter, binding.ConverterCulture ?? CultureInfo.CurrentCulture);
                 SetMember(leaf, leafName, value);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                if (!binding.ValidatesOnExceptions) throw;
-                var fe = target as FrameworkElement;
-                if (fe != null && binding.NotifyOnValidationError)
-                {
-                    fe.RaiseBindingValidationError(new ValidationErrorEventArgs(ValidationErrorEventAction.Added, new ValidationError(ex)));
-                }
+                // As in Silverlight, a value the source refuses leaves the source as it was.
             }
         }
 
@@ -155,7 +147,7 @@ namespace System.Windows.Data
             string[] parts = SplitPath(Path);
             for (int i = 0; i < parts.Length && current != null; i++)
             {
-                Hook(current);
+                Hook(current, parts[i]);
                 if (i == parts.Length - 1)
                 {
                     leaf = current;
@@ -229,19 +221,25 @@ namespace System.Windows.Data
             return parts.ToArray();
         }
 
-        private void Hook(object source)
+        private void Hook(object source, string member)
         {
             var npc = source as INotifyPropertyChanged;
             if (npc != null)
             {
-                PropertyChangedEventHandler h = (s, e) => Target().Dispatch();
+                PropertyChangedEventHandler h = (s, e) =>
+                {
+                    if (string.IsNullOrEmpty(e.PropertyName) || e.PropertyName == member || member.StartsWith("[")) Refresh();
+                };
                 npc.PropertyChanged += h;
                 unhook.Add(() => npc.PropertyChanged -= h);
             }
             var d = source as DependencyObject;
             if (d != null && d != target)
             {
-                Action<DependencyObject, DependencyPropertyChangedEventArgs> h = (s, e) => Refresh();
+                Action<DependencyObject, DependencyPropertyChangedEventArgs> h = (s, e) =>
+                {
+                    if (e.Property.Name == member) Refresh();
+                };
                 d.EffectiveValueChanged += h;
                 unhook.Add(() => d.EffectiveValueChanged -= h);
             }
@@ -252,16 +250,6 @@ namespace System.Windows.Data
                 incc.CollectionChanged += h;
                 unhook.Add(() => incc.CollectionChanged -= h);
             }
-        }
-
-        private BindingExpression Target()
-        {
-            return this;
-        }
-
-        private void Dispatch()
-        {
-            Refresh();
         }
 
         internal static object GetMember(object source, string name, out bool found)

@@ -19,7 +19,6 @@ namespace System.Windows.Documents
         public FontStyle FontStyle { get { return (FontStyle)GetValue(FontStyleProperty); } set { SetValue(FontStyleProperty, value); } }
         public FontFamily FontFamily { get { return (FontFamily)GetValue(FontFamilyProperty); } set { SetValue(FontFamilyProperty, value); } }
         public Brush Foreground { get { return (Brush)GetValue(ForegroundProperty); } set { SetValue(ForegroundProperty, value); } }
-        public FontStretch FontStretch { get; set; }
         public string Name { get; set; }
 
         internal abstract void AppendText(StringBuilder sb);
@@ -40,46 +39,6 @@ namespace System.Windows.Documents
         internal override void AppendText(StringBuilder sb) { sb.Append(Text); }
     }
 
-    public sealed class LineBreak : Inline
-    {
-        internal override void AppendText(StringBuilder sb) { sb.Append('\n'); }
-    }
-
-    [ContentProperty("Inlines")]
-    public class Span : Inline
-    {
-        private readonly InlineCollection inlines = new InlineCollection();
-
-        public InlineCollection Inlines { get { return inlines; } }
-
-        internal override void AppendText(StringBuilder sb) { foreach (Inline i in inlines) i.AppendText(sb); }
-    }
-
-    public sealed class Bold : Span
-    {
-    }
-
-    public sealed class Italic : Span
-    {
-    }
-
-    public sealed class Underline : Span
-    {
-    }
-
-    public sealed class Hyperlink : Span
-    {
-        public Uri NavigateUri { get; set; }
-
-        public string TargetName { get; set; }
-
-        public System.Windows.Input.ICommand Command { get; set; }
-
-        public object CommandParameter { get; set; }
-
-        public event RoutedEventHandler Click;
-    }
-
     public class TextElementCollection<T> : PresentationFrameworkCollection<T> where T : TextElement
     {
     }
@@ -98,30 +57,5 @@ namespace System.Windows.Documents
             foreach (Inline i in this) i.AppendText(sb);
             return sb.ToString();
         }
-    }
-
-    public abstract class Block : TextElement
-    {
-        public TextAlignment TextAlignment { get; set; }
-    }
-
-    [ContentProperty("Inlines")]
-    public sealed class Paragraph : Block
-    {
-        private readonly InlineCollection inlines = new InlineCollection();
-
-        public InlineCollection Inlines { get { return inlines; } }
-
-        internal override void AppendText(StringBuilder sb) { foreach (Inline i in inlines) i.AppendText(sb); }
-    }
-
-    public sealed class BlockCollection : TextElementCollection<Block>
-    {
-    }
-
-    public enum LogicalDirection
-    {
-        Backward,
-        Forward
     }
 }

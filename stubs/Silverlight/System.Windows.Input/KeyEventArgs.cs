@@ -50,10 +50,4 @@ namespace System.Windows.Input
 
     public delegate void KeyEventHandler(object sender, KeyEventArgs e);
 
-    public class TextCompositionEventArgs : RoutedEventArgs
-    {
-        public string Text { get; internal set; }
-    }
-
-    public delegate void TextCompositionEventHandler(object sender, TextCompositionEventArgs e);
 }

@@ -16,8 +16,6 @@ namespace System.Windows.Input
             this.position = position;
         }
 
-        public StylusDevice StylusDevice { get { return new StylusDevice(); } }
-
         /// <summary>The pointer position; relative offsets are not computed (no layout), so it is the raiser's point.</summary>
         public Point GetPosition(UIElement relativeTo)
         {
@@ -39,33 +37,7 @@ namespace System.Windows.Input
         public int ClickCount { get; private set; }
     }
 
-    public class MouseWheelEventArgs : MouseEventArgs
-    {
-        public MouseWheelEventArgs(Point position, int delta) : base(position)
-        {
-            Delta = delta;
-        }
-
-        public int Delta { get; private set; }
-    }
-
-    public class StylusDevice
-    {
-        public bool Inverted { get { return false; } }
-
-        public TabletDeviceType DeviceType { get { return TabletDeviceType.Mouse; } }
-    }
-
-    public enum TabletDeviceType
-    {
-        Mouse,
-        Stylus,
-        Touch
-    }
-
     public delegate void MouseEventHandler(object sender, MouseEventArgs e);
 
     public delegate void MouseButtonEventHandler(object sender, MouseButtonEventArgs e);
-
-    public delegate void MouseWheelEventHandler(object sender, MouseWheelEventArgs e);
 }

@@ -273,7 +273,7 @@ namespace System.Windows.Markup
                 Warn("Unknown element <" + element.Name.LocalName + "> (" + element.Name.NamespaceName + ") skipped.");
                 return null;
             }
-            if (type == typeof(string) || type.IsPrimitive)
+            if (type == typeof(string) || (type.IsValueType && !element.HasElements))
             {
                 try { return XamlValues.Convert(element.Value, type, null); }
                 catch (Exception e) { Warn("Bad value in <" + element.Name.LocalName + ">: " + e.Message); return null; }
@@ -397,7 +397,8 @@ namespace System.Windows.Markup
                 }
                 else
                 {
-                    SetAttached(target, owner, member, MaybeMarkup(value, ctx, target, null), ctx);
+                    object attachedValue = MaybeMarkup(value, ctx, target, DependencyProperty.FromName(owner, member));
+                    if (!(attachedValue is BindingRequest)) SetAttached(target, owner, member, attachedValue, ctx);
                     return;
                 }
             }
@@ -424,7 +425,7 @@ namespace System.Windows.Markup
             DependencyProperty dp = DependencyProperty.FromName(type, name);
             Type propertyType = p != null ? p.PropertyType : dp != null ? dp.PropertyType : null;
             if (propertyType == null) throw new XamlParseException("no such property on " + type.Name);
-            object result = MaybeMarkup(value, ctx, target, dp);
+            object result = typeof(BindingBase).IsAssignableFrom(propertyType) && value.StartsWith("{") ? ParseMarkupValue(value, ctx) : MaybeMarkup(value, ctx, target, dp);
             if (result is BindingRequest) return;
             if (result is string) result = ConvertText((string)result, propertyType, ctx);
             Assign(target, p, dp, result);
@@ -741,6 +742,14 @@ namespace System.Windows.Markup
             var staticResource = result as StaticResourceReference;
             if (staticResource != null) return staticResource.Value;
             return result;
+        }
+
+        private static object ParseMarkupValue(string value, Context ctx)
+        {
+            int pos = 0;
+            object result = ParseExtension(value, ref pos, ctx);
+            var reference = result as StaticResourceReference;
+            return reference != null ? reference.Value : result;
         }
 
         private sealed class StaticResourceReference

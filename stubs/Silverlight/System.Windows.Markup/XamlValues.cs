@@ -83,25 +83,19 @@ namespace System.Windows.Markup
             if (t == typeof(FontFamily)) return new FontFamily(s);
             if (t == typeof(FontWeight)) return Named(typeof(FontWeights), s);
             if (t == typeof(FontStyle)) return Named(typeof(FontStyles), s);
-            if (t == typeof(FontStretch)) return Named(typeof(FontStretches), s);
             if (t == typeof(TextDecorationCollection)) return s.Length == 0 || s == "None" ? null : Named(typeof(TextDecorations), s);
             if (t == typeof(Cursor)) return Named(typeof(Cursors), s);
             if (t == typeof(Geometry)) return new PathMarkupGeometry(s);
             if (t == typeof(PropertyPath)) return new PropertyPath(s);
             if (t == typeof(XmlLanguage)) return XmlLanguage.GetLanguage(s);
-            if (t == typeof(CacheMode)) return new BitmapCache();
+            if (t == typeof(RepeatBehavior)) return RepeatBehavior.Parse(s);
+            if (t == typeof(KeyTime)) return KeyTime.Parse(s);
             if (t == typeof(PointCollection))
             {
                 var points = new PointCollection();
                 double[] n = Numbers(s);
                 for (int i = 0; i + 1 < n.Length; i += 2) points.Add(new Point(n[i], n[i + 1]));
                 return points;
-            }
-            if (t == typeof(DoubleCollection))
-            {
-                var list = new DoubleCollection();
-                foreach (double d in Numbers(s)) list.Add(d);
-                return list;
             }
             if (t == typeof(Matrix) || t == typeof(Transform))
             {

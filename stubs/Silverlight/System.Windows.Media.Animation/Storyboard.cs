@@ -134,13 +134,4 @@ namespace System.Windows.Media.Animation
         }
     }
 
-    public sealed class BeginStoryboard : TriggerAction
-    {
-        public Storyboard Storyboard { get; set; }
-
-        internal override void Invoke()
-        {
-            if (Storyboard != null) Storyboard.Begin();
-        }
-    }
 }

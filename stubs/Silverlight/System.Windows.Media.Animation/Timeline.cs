@@ -129,10 +129,6 @@ namespace System.Windows.Media.Animation
         public TimelineCollection Children { get { return children; } }
     }
 
-    public sealed class ParallelTimeline : TimelineGroup
-    {
-    }
-
     public sealed class DoubleAnimation : Timeline
     {
         public double? From { get; set; }
@@ -145,32 +141,6 @@ namespace System.Windows.Media.Animation
             if (To.HasValue) return To.Value;
             if (By.HasValue) return (From ?? (current is double ? (double)current : 0)) + By.Value;
             return DependencyProperty.UnsetValue;
-        }
-    }
-
-    public sealed class ColorAnimation : Timeline
-    {
-        public Color? From { get; set; }
-        public Color? To { get; set; }
-        public Color? By { get; set; }
-        public IEasingFunction EasingFunction { get; set; }
-
-        internal override object EndValue(object current)
-        {
-            return To.HasValue ? (object)To.Value : DependencyProperty.UnsetValue;
-        }
-    }
-
-    public sealed class PointAnimation : Timeline
-    {
-        public Point? From { get; set; }
-        public Point? To { get; set; }
-        public Point? By { get; set; }
-        public IEasingFunction EasingFunction { get; set; }
-
-        internal override object EndValue(object current)
-        {
-            return To.HasValue ? (object)To.Value : DependencyProperty.UnsetValue;
         }
     }
 
@@ -201,24 +171,6 @@ namespace System.Windows.Media.Animation
         public ObjectKeyFrameCollection KeyFrames { get { return new ObjectKeyFrameCollection(Frames); } }
     }
 
-    [ContentProperty("KeyFrames")]
-    public sealed class DoubleAnimationUsingKeyFrames : KeyFrameAnimation<DoubleKeyFrame>
-    {
-        public DoubleKeyFrameCollection KeyFrames { get { return new DoubleKeyFrameCollection(Frames); } }
-    }
-
-    [ContentProperty("KeyFrames")]
-    public sealed class ColorAnimationUsingKeyFrames : KeyFrameAnimation<ColorKeyFrame>
-    {
-        public ColorKeyFrameCollection KeyFrames { get { return new ColorKeyFrameCollection(Frames); } }
-    }
-
-    [ContentProperty("KeyFrames")]
-    public sealed class PointAnimationUsingKeyFrames : KeyFrameAnimation<PointKeyFrame>
-    {
-        public PointKeyFrameCollection KeyFrames { get { return new PointKeyFrameCollection(Frames); } }
-    }
-
     /// <summary>A view on an animation's key frames (shares the animation's list).</summary>
     public class KeyFrameCollection<T> : System.Collections.ObjectModel.Collection<T> where T : KeyFrame
     {
@@ -228,9 +180,6 @@ namespace System.Windows.Media.Animation
     }
 
     public sealed class ObjectKeyFrameCollection : KeyFrameCollection<ObjectKeyFrame> { internal ObjectKeyFrameCollection(IList<ObjectKeyFrame> f) : base(f) { } }
-    public sealed class DoubleKeyFrameCollection : KeyFrameCollection<DoubleKeyFrame> { internal DoubleKeyFrameCollection(IList<DoubleKeyFrame> f) : base(f) { } }
-    public sealed class ColorKeyFrameCollection : KeyFrameCollection<ColorKeyFrame> { internal ColorKeyFrameCollection(IList<ColorKeyFrame> f) : base(f) { } }
-    public sealed class PointKeyFrameCollection : KeyFrameCollection<PointKeyFrame> { internal PointKeyFrameCollection(IList<PointKeyFrame> f) : base(f) { } }
 
     public abstract class ObjectKeyFrame : KeyFrame
     {
@@ -241,44 +190,4 @@ namespace System.Windows.Media.Animation
 
     public sealed class DiscreteObjectKeyFrame : ObjectKeyFrame { }
 
-    public abstract class DoubleKeyFrame : KeyFrame
-    {
-        public double Value { get; set; }
-
-        internal override object FrameValue { get { return Value; } }
-    }
-
-    public sealed class DiscreteDoubleKeyFrame : DoubleKeyFrame { }
-    public sealed class LinearDoubleKeyFrame : DoubleKeyFrame { }
-    public sealed class SplineDoubleKeyFrame : DoubleKeyFrame { public KeySpline KeySpline { get; set; } }
-    public sealed class EasingDoubleKeyFrame : DoubleKeyFrame { public IEasingFunction EasingFunction { get; set; } }
-
-    public abstract class ColorKeyFrame : KeyFrame
-    {
-        public Color Value { get; set; }
-
-        internal override object FrameValue { get { return Value; } }
-    }
-
-    public sealed class DiscreteColorKeyFrame : ColorKeyFrame { }
-    public sealed class LinearColorKeyFrame : ColorKeyFrame { }
-    public sealed class SplineColorKeyFrame : ColorKeyFrame { public KeySpline KeySpline { get; set; } }
-    public sealed class EasingColorKeyFrame : ColorKeyFrame { public IEasingFunction EasingFunction { get; set; } }
-
-    public abstract class PointKeyFrame : KeyFrame
-    {
-        public Point Value { get; set; }
-
-        internal override object FrameValue { get { return Value; } }
-    }
-
-    public sealed class DiscretePointKeyFrame : PointKeyFrame { }
-    public sealed class LinearPointKeyFrame : PointKeyFrame { }
-    public sealed class EasingPointKeyFrame : PointKeyFrame { public IEasingFunction EasingFunction { get; set; } }
-
-    public sealed class KeySpline : DependencyObject
-    {
-        public Point ControlPoint1 { get; set; }
-        public Point ControlPoint2 { get; set; }
-    }
 }

@@ -25,13 +25,4 @@ namespace System.Windows.Media.Effects
         public double ShadowDepth { get; set; }
     }
 
-    public sealed class BlurEffect : Effect
-    {
-        public BlurEffect()
-        {
-            Radius = 5;
-        }
-
-        public double Radius { get; set; }
-    }
 }

@@ -25,10 +25,7 @@ namespace System.Windows.Media.Imaging
         {
         }
 
-        public int[] Pixels
-        {
-            get { return pixels; }
-        }
+        public int[] Pixels { get { return pixels; } }
 
         /// <summary>There is no drawing: the bitmap keeps its pixels.</summary>
         public void Render(UIElement element, Transform transform)

@@ -34,17 +34,11 @@ namespace System.Windows.Media
 
     public enum BrushMappingMode { Absolute, RelativeToBoundingBox }
 
-    public enum GradientSpreadMethod { Pad, Reflect, Repeat }
-
-    public enum ColorInterpolationMode { SRgbLinearInterpolation, ScRgbLinearInterpolation }
-
     [ContentProperty("GradientStops")]
     public abstract class GradientBrush : Brush
     {
         public static readonly DependencyProperty GradientStopsProperty = DependencyProperty.Register("GradientStops", typeof(GradientStopCollection), typeof(GradientBrush), new PropertyMetadata(null));
         public static readonly DependencyProperty MappingModeProperty = DependencyProperty.Register("MappingMode", typeof(BrushMappingMode), typeof(GradientBrush), new PropertyMetadata(BrushMappingMode.RelativeToBoundingBox));
-        public static readonly DependencyProperty SpreadMethodProperty = DependencyProperty.Register("SpreadMethod", typeof(GradientSpreadMethod), typeof(GradientBrush), new PropertyMetadata(GradientSpreadMethod.Pad));
-        public static readonly DependencyProperty ColorInterpolationModeProperty = DependencyProperty.Register("ColorInterpolationMode", typeof(ColorInterpolationMode), typeof(GradientBrush), new PropertyMetadata(ColorInterpolationMode.SRgbLinearInterpolation));
 
         protected GradientBrush()
         {
@@ -53,8 +47,6 @@ namespace System.Windows.Media
 
         public GradientStopCollection GradientStops { get { return (GradientStopCollection)GetValue(GradientStopsProperty); } set { SetValue(GradientStopsProperty, value); } }
         public BrushMappingMode MappingMode { get { return (BrushMappingMode)GetValue(MappingModeProperty); } set { SetValue(MappingModeProperty, value); } }
-        public GradientSpreadMethod SpreadMethod { get { return (GradientSpreadMethod)GetValue(SpreadMethodProperty); } set { SetValue(SpreadMethodProperty, value); } }
-        public ColorInterpolationMode ColorInterpolationMode { get { return (ColorInterpolationMode)GetValue(ColorInterpolationModeProperty); } set { SetValue(ColorInterpolationModeProperty, value); } }
     }
 
     public sealed class LinearGradientBrush : GradientBrush
@@ -75,14 +67,6 @@ namespace System.Windows.Media
         public Point EndPoint { get { return (Point)GetValue(EndPointProperty); } set { SetValue(EndPointProperty, value); } }
     }
 
-    public sealed class RadialGradientBrush : GradientBrush
-    {
-        public Point Center { get; set; }
-        public Point GradientOrigin { get; set; }
-        public double RadiusX { get; set; }
-        public double RadiusY { get; set; }
-    }
-
     public sealed class GradientStop : DependencyObject
     {
         public static readonly DependencyProperty ColorProperty = DependencyProperty.Register("Color", typeof(Color), typeof(GradientStop), new PropertyMetadata(Color.FromArgb(0, 0, 0, 0)));
@@ -97,26 +81,6 @@ namespace System.Windows.Media
     }
 
     public enum Stretch { None, Fill, Uniform, UniformToFill }
-
-    public enum AlignmentX { Left, Center, Right }
-
-    public enum AlignmentY { Top, Center, Bottom }
-
-    public abstract class TileBrush : Brush
-    {
-        public Stretch Stretch { get; set; }
-        public AlignmentX AlignmentX { get; set; }
-        public AlignmentY AlignmentY { get; set; }
-    }
-
-    public sealed class ImageBrush : TileBrush
-    {
-        public ImageSource ImageSource { get; set; }
-
-        public event EventHandler<ExceptionRoutedEventArgs> ImageFailed;
-
-        public event EventHandler<RoutedEventArgs> ImageOpened;
-    }
 
     public abstract class ImageSource : DependencyObject
     {
@@ -138,47 +102,9 @@ namespace System.Windows.Media
         public override string ToString() { return Source; }
     }
 
-    public abstract class CacheMode : DependencyObject
-    {
-    }
-
-    public sealed class BitmapCache : CacheMode
-    {
-        public double RenderAtScale { get; set; }
-    }
-
-    public abstract class Projection : DependencyObject
-    {
-    }
-
-    public sealed class PlaneProjection : Projection
-    {
-        public double RotationX { get; set; }
-        public double RotationY { get; set; }
-        public double RotationZ { get; set; }
-        public double CenterOfRotationX { get; set; }
-        public double CenterOfRotationY { get; set; }
-        public double GlobalOffsetX { get; set; }
-        public double GlobalOffsetY { get; set; }
-        public double GlobalOffsetZ { get; set; }
-        public double LocalOffsetX { get; set; }
-        public double LocalOffsetY { get; set; }
-        public double LocalOffsetZ { get; set; }
-    }
-
     public sealed class PointCollection : PresentationFrameworkCollection<Point>
     {
     }
 
-    public sealed class DoubleCollection : PresentationFrameworkCollection<double>
-    {
-    }
-
-    public enum PenLineCap { Flat, Square, Round, Triangle }
-
-    public enum PenLineJoin { Miter, Bevel, Round }
-
     public enum FillRule { EvenOdd, Nonzero }
-
-    public enum SweepDirection { Counterclockwise, Clockwise }
 }

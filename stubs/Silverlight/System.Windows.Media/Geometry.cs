@@ -7,10 +7,7 @@ namespace System.Windows.Media
     {
         public Transform Transform { get; set; }
 
-        public virtual Rect Bounds
-        {
-            get { return Rect.Empty; }
-        }
+        public virtual Rect Bounds { get { return Rect.Empty; } }
     }
 
     /// <summary>Geometry given as path markup text in XAML (kept as text).</summary>
@@ -24,24 +21,6 @@ namespace System.Windows.Media
         internal string Data { get; private set; }
 
         public override string ToString() { return Data; }
-    }
-
-    public sealed class RectangleGeometry : Geometry
-    {
-        public Rect Rect { get; set; }
-        public double RadiusX { get; set; }
-        public double RadiusY { get; set; }
-
-        public override Rect Bounds { get { return Rect; } }
-    }
-
-    public sealed class EllipseGeometry : Geometry
-    {
-        public Point Center { get; set; }
-        public double RadiusX { get; set; }
-        public double RadiusY { get; set; }
-
-        public override Rect Bounds { get { return new Rect(Center.X - RadiusX, Center.Y - RadiusY, 2 * RadiusX, 2 * RadiusY); } }
     }
 
     public sealed class LineGeometry : Geometry
@@ -102,39 +81,4 @@ namespace System.Windows.Media
         public Point Point { get; set; }
     }
 
-    public sealed class BezierSegment : PathSegment
-    {
-        public Point Point1 { get; set; }
-        public Point Point2 { get; set; }
-        public Point Point3 { get; set; }
-    }
-
-    public sealed class QuadraticBezierSegment : PathSegment
-    {
-        public Point Point1 { get; set; }
-        public Point Point2 { get; set; }
-    }
-
-    public sealed class ArcSegment : PathSegment
-    {
-        public Point Point { get; set; }
-        public Size Size { get; set; }
-        public double RotationAngle { get; set; }
-        public bool IsLargeArc { get; set; }
-        public SweepDirection SweepDirection { get; set; }
-    }
-
-    public sealed class PolyLineSegment : PathSegment
-    {
-        private PointCollection points = new PointCollection();
-
-        public PointCollection Points { get { return points; } set { points = value; } }
-    }
-
-    public sealed class PolyBezierSegment : PathSegment
-    {
-        private PointCollection points = new PointCollection();
-
-        public PointCollection Points { get { return points; } set { points = value; } }
-    }
 }

@@ -50,10 +50,7 @@ namespace System.Windows.Media
     {
         internal abstract Matrix Value { get; }
 
-        public GeneralTransform Inverse
-        {
-            get { return new MatrixTransform { Matrix = Value.Invert() }; }
-        }
+        public GeneralTransform Inverse { get { return new MatrixTransform { Matrix = Value.Invert() }; } }
 
         public Point Transform(Point point)
         {
@@ -138,68 +135,4 @@ namespace System.Windows.Media
         }
     }
 
-    public sealed class SkewTransform : Transform
-    {
-        public double AngleX { get; set; }
-        public double AngleY { get; set; }
-        public double CenterX { get; set; }
-        public double CenterY { get; set; }
-
-        internal override Matrix Value
-        {
-            get { return new Matrix(1, Math.Tan(AngleY * Math.PI / 180), Math.Tan(AngleX * Math.PI / 180), 1, 0, 0); }
-        }
-    }
-
-    public sealed class CompositeTransform : Transform
-    {
-        public CompositeTransform()
-        {
-            ScaleX = 1;
-            ScaleY = 1;
-        }
-
-        public double CenterX { get; set; }
-        public double CenterY { get; set; }
-        public double ScaleX { get; set; }
-        public double ScaleY { get; set; }
-        public double SkewX { get; set; }
-        public double SkewY { get; set; }
-        public double Rotation { get; set; }
-        public double TranslateX { get; set; }
-        public double TranslateY { get; set; }
-
-        internal override Matrix Value
-        {
-            get
-            {
-                Matrix m = new ScaleTransform { ScaleX = ScaleX, ScaleY = ScaleY, CenterX = CenterX, CenterY = CenterY }.Value;
-                m = Matrix.Multiply(m, new SkewTransform { AngleX = SkewX, AngleY = SkewY }.Value);
-                m = Matrix.Multiply(m, new RotateTransform { Angle = Rotation, CenterX = CenterX, CenterY = CenterY }.Value);
-                return Matrix.Multiply(m, new Matrix(1, 0, 0, 1, TranslateX, TranslateY));
-            }
-        }
-    }
-
-    [ContentProperty("Children")]
-    public sealed class TransformGroup : Transform
-    {
-        private readonly TransformCollection children = new TransformCollection();
-
-        public TransformCollection Children { get { return children; } }
-
-        internal override Matrix Value
-        {
-            get
-            {
-                Matrix m = Matrix.Identity;
-                foreach (Transform t in children) m = Matrix.Multiply(m, t.Value);
-                return m;
-            }
-        }
-    }
-
-    public sealed class TransformCollection : PresentationFrameworkCollection<Transform>
-    {
-    }
 }

@@ -24,16 +24,9 @@ namespace System.Windows.Navigation
             this.frame = frame;
         }
 
-        public Uri Source
-        {
-            get { return frame.Source; }
-            set { frame.Navigate(value); }
-        }
+        public Uri Source { get { return frame.Source; } set { frame.Navigate(value); } }
 
-        public Uri CurrentSource
-        {
-            get { return frame.CurrentSource; }
-        }
+        public Uri CurrentSource { get { return frame.CurrentSource; } }
 
         public bool CanGoBack { get { return frame.CanGoBack; } }
 
@@ -54,16 +47,6 @@ namespace System.Windows.Navigation
         public event NavigatingCancelEventHandler Navigating { add { frame.Navigating += value; } remove { frame.Navigating -= value; } }
 
         public event NavigationFailedEventHandler NavigationFailed { add { frame.NavigationFailed += value; } remove { frame.NavigationFailed -= value; } }
-    }
-
-    public sealed class NavigationContext
-    {
-        internal NavigationContext(IDictionary<string, string> queryString)
-        {
-            QueryString = queryString;
-        }
-
-        public IDictionary<string, string> QueryString { get; private set; }
     }
 
     public sealed class NavigationEventArgs : EventArgs
@@ -116,48 +99,5 @@ namespace System.Windows.Navigation
 
     public delegate void NavigationFailedEventHandler(object sender, NavigationFailedEventArgs e);
 
-    public abstract class UriMapperBase : DependencyObject
-    {
-        public abstract Uri MapUri(Uri uri);
-    }
-
-    [ContentProperty("UriMappings")]
-    public sealed class UriMapper : UriMapperBase
-    {
-        private readonly Collection<UriMapping> mappings = new Collection<UriMapping>();
-
-        public Collection<UriMapping> UriMappings { get { return mappings; } }
-
-        public override Uri MapUri(Uri uri)
-        {
-            foreach (UriMapping m in mappings)
-            {
-                Uri mapped = m.MapUri(uri);
-                if (mapped != null) return mapped;
-            }
-            return uri;
-        }
-    }
-
     /// <summary>Maps an address like "/Page/{id}" to "/Views/Page.xaml?id={id}".</summary>
-    public sealed class UriMapping
-    {
-        public Uri Uri { get; set; }
-
-        public Uri MappedUri { get; set; }
-
-        public Uri MapUri(Uri uri)
-        {
-            if (Uri == null || MappedUri == null || uri == null) return null;
-            string[] pattern = Uri.OriginalString.Trim('/').Split('/'), input = uri.OriginalString.Split('?')[0].Trim('/').Split('/');
-            if (pattern.Length != input.Length) return null;
-            string result = MappedUri.OriginalString;
-            for (int i = 0; i < pattern.Length; i++)
-            {
-                if (pattern[i].StartsWith("{") && pattern[i].EndsWith("}")) result = result.Replace(pattern[i], input[i]);
-                else if (!string.Equals(pattern[i], input[i], StringComparison.OrdinalIgnoreCase)) return null;
-            }
-            return new Uri(result, UriKind.RelativeOrAbsolute);
-        }
-    }
 }

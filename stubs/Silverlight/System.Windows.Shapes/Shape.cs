@@ -9,20 +9,12 @@ namespace System.Windows.Shapes
         public static readonly DependencyProperty FillProperty = DependencyProperty.Register("Fill", typeof(Brush), typeof(Shape), new PropertyMetadata(null));
         public static readonly DependencyProperty StrokeProperty = DependencyProperty.Register("Stroke", typeof(Brush), typeof(Shape), new PropertyMetadata(null));
         public static readonly DependencyProperty StrokeThicknessProperty = DependencyProperty.Register("StrokeThickness", typeof(double), typeof(Shape), new PropertyMetadata(1.0));
-        public static readonly DependencyProperty StrokeDashArrayProperty = DependencyProperty.Register("StrokeDashArray", typeof(DoubleCollection), typeof(Shape), new PropertyMetadata(null));
         public static readonly DependencyProperty StretchProperty = DependencyProperty.Register("Stretch", typeof(Stretch), typeof(Shape), new PropertyMetadata(Stretch.None));
 
         public Brush Fill { get { return (Brush)GetValue(FillProperty); } set { SetValue(FillProperty, value); } }
         public Brush Stroke { get { return (Brush)GetValue(StrokeProperty); } set { SetValue(StrokeProperty, value); } }
         public double StrokeThickness { get { return (double)GetValue(StrokeThicknessProperty); } set { SetValue(StrokeThicknessProperty, value); } }
-        public DoubleCollection StrokeDashArray { get { return (DoubleCollection)GetValue(StrokeDashArrayProperty); } set { SetValue(StrokeDashArrayProperty, value); } }
         public Stretch Stretch { get { return (Stretch)GetValue(StretchProperty); } set { SetValue(StretchProperty, value); } }
-        public double StrokeDashOffset { get; set; }
-        public PenLineCap StrokeDashCap { get; set; }
-        public PenLineCap StrokeStartLineCap { get; set; }
-        public PenLineCap StrokeEndLineCap { get; set; }
-        public PenLineJoin StrokeLineJoin { get; set; }
-        public double StrokeMiterLimit { get; set; }
 
         public Transform GeometryTransform { get { return new MatrixTransform(); } }
     }
@@ -34,23 +26,6 @@ namespace System.Windows.Shapes
 
         public double RadiusX { get { return (double)GetValue(RadiusXProperty); } set { SetValue(RadiusXProperty, value); } }
         public double RadiusY { get { return (double)GetValue(RadiusYProperty); } set { SetValue(RadiusYProperty, value); } }
-    }
-
-    public sealed class Ellipse : Shape
-    {
-    }
-
-    public sealed class Line : Shape
-    {
-        public static readonly DependencyProperty X1Property = DependencyProperty.Register("X1", typeof(double), typeof(Line), new PropertyMetadata(0.0));
-        public static readonly DependencyProperty Y1Property = DependencyProperty.Register("Y1", typeof(double), typeof(Line), new PropertyMetadata(0.0));
-        public static readonly DependencyProperty X2Property = DependencyProperty.Register("X2", typeof(double), typeof(Line), new PropertyMetadata(0.0));
-        public static readonly DependencyProperty Y2Property = DependencyProperty.Register("Y2", typeof(double), typeof(Line), new PropertyMetadata(0.0));
-
-        public double X1 { get { return (double)GetValue(X1Property); } set { SetValue(X1Property, value); } }
-        public double Y1 { get { return (double)GetValue(Y1Property); } set { SetValue(Y1Property, value); } }
-        public double X2 { get { return (double)GetValue(X2Property); } set { SetValue(X2Property, value); } }
-        public double Y2 { get { return (double)GetValue(Y2Property); } set { SetValue(Y2Property, value); } }
     }
 
     public sealed class Path : Shape
@@ -65,19 +40,6 @@ namespace System.Windows.Shapes
         public static readonly DependencyProperty PointsProperty = DependencyProperty.Register("Points", typeof(PointCollection), typeof(Polyline), new PropertyMetadata(null));
 
         public Polyline()
-        {
-            Points = new PointCollection();
-        }
-
-        public PointCollection Points { get { return (PointCollection)GetValue(PointsProperty); } set { SetValue(PointsProperty, value); } }
-        public FillRule FillRule { get; set; }
-    }
-
-    public sealed class Polygon : Shape
-    {
-        public static readonly DependencyProperty PointsProperty = DependencyProperty.Register("Points", typeof(PointCollection), typeof(Polygon), new PropertyMetadata(null));
-
-        public Polygon()
         {
             Points = new PointCollection();
         }

@@ -50,7 +50,15 @@ namespace System.Windows.Threading
                     if (queue.Count == 0) return count;
                     next = queue.Dequeue();
                 }
-                next();
+                try
+                {
+                    next();
+                }
+                catch (Exception e)
+                {
+                    // As in the plug-in: an exception in queued work goes to Application.UnhandledException; unhandled, it ends the run.
+                    if (!PluginHostSettings.ReportUnhandledException(e)) throw;
+                }
                 count++;
             }
         }

@@ -12,10 +12,7 @@ namespace System.Windows.Threading
 
         public TimeSpan Interval { get; set; }
 
-        public bool IsEnabled
-        {
-            get { lock (running) return running.Contains(this); }
-        }
+        public bool IsEnabled { get { lock (running) return running.Contains(this); } }
 
         public event EventHandler Tick;
 
@@ -51,7 +48,15 @@ namespace System.Windows.Threading
             }
             foreach (DispatcherTimer t in dueNow)
             {
-                if (t.IsEnabled && t.Tick != null) t.Tick(t, EventArgs.Empty);
+                if (!t.IsEnabled || t.Tick == null) continue;
+                try
+                {
+                    t.Tick(t, EventArgs.Empty);
+                }
+                catch (Exception e)
+                {
+                    if (!PluginHostSettings.ReportUnhandledException(e)) throw;
+                }
             }
             return dueNow.Count;
         }

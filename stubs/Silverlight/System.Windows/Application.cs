@@ -19,21 +19,11 @@ namespace System.Windows
             current = this;
         }
 
-        public static Application Current
-        {
-            get { return current; }
-        }
+        public static Application Current { get { return current; } }
 
-        public SilverlightHost Host
-        {
-            get { return host; }
-        }
+        public SilverlightHost Host { get { return host; } }
 
-        public ResourceDictionary Resources
-        {
-            get { return resources; }
-            set { resources = value ?? new ResourceDictionary(); }
-        }
+        public ResourceDictionary Resources { get { return resources; } set { resources = value ?? new ResourceDictionary(); } }
 
         /// <summary>The application's root element; setting it puts the tree "on the page": templates are built and Loaded is raised. Set once.</summary>
         public UIElement RootVisual
@@ -54,11 +44,6 @@ namespace System.Windows
         public bool HasElevatedPermissions { get; set; }
 
         public InstallState InstallState { get; set; }
-
-        public Window MainWindow
-        {
-            get { return Window.Main; }
-        }
 
         public event StartupEventHandler Startup;
 
@@ -125,97 +110,13 @@ namespace System.Windows
 
     public class SilverlightHost
     {
-        private readonly Content content = new Content();
-        private readonly Settings settings = new Settings();
-
         /// <summary>The address the plug-in was loaded from; set by the host.</summary>
         public Uri Source { get; set; }
-
-        public Content Content
-        {
-            get { return content; }
-        }
-
-        public Settings Settings
-        {
-            get { return settings; }
-        }
 
         /// <summary>The init parameters the page gave the plug-in; set by the host.</summary>
         public IDictionary<string, string> InitParams { get; internal set; }
 
         public string NavigationState { get; set; }
-
-        public bool IsVersionSupported(string versionStr)
-        {
-            return true;
-        }
-    }
-
-    public sealed class Content
-    {
-        public double ActualWidth { get; set; }
-
-        public double ActualHeight { get; set; }
-
-        public bool IsFullScreen { get; set; }
-
-        public double ZoomFactor { get { return 1.0; } }
-
-        public event EventHandler Resized;
-
-        public event EventHandler FullScreenChanged;
-
-        public event EventHandler Zoomed;
-    }
-
-    public sealed class Settings
-    {
-        public bool EnableFrameRateCounter { get; set; }
-
-        public bool EnableRedrawRegions { get; set; }
-
-        public bool EnableAutoZoom { get; set; }
-
-        public int MaxFrameRate { get; set; }
-
-        public bool Windowless { get { return false; } }
-
-        public bool EnableHTMLAccess { get { return true; } }
-    }
-
-    public sealed class Window : DependencyObject
-    {
-        internal static readonly Window Main = new Window();
-
-        public double Width { get; set; }
-
-        public double Height { get; set; }
-
-        public string Title { get; set; }
-
-        public double Top { get; set; }
-
-        public double Left { get; set; }
-
-        public WindowState WindowState { get; set; }
-
-        public bool TopMost { get; set; }
-
-        public void Close()
-        {
-        }
-
-        public void Activate()
-        {
-        }
-    }
-
-    public enum WindowState
-    {
-        Normal,
-        Minimized,
-        Maximized
     }
 
     public delegate void StartupEventHandler(object sender, StartupEventArgs e);

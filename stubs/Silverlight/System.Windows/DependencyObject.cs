@@ -15,16 +15,9 @@ namespace System.Windows
         private HashSet<DependencyProperty> fromStyle;
 
         /// <summary>The one UI dispatcher; the host replaces it when it starts its loop.</summary>
-        public static Dispatcher MainDispatcher
-        {
-            get { return mainDispatcher ?? (mainDispatcher = new Dispatcher()); }
-            set { mainDispatcher = value; }
-        }
+        public static Dispatcher MainDispatcher { get { return mainDispatcher ?? (mainDispatcher = new Dispatcher()); } set { mainDispatcher = value; } }
 
-        public Dispatcher Dispatcher
-        {
-            get { return MainDispatcher; }
-        }
+        public Dispatcher Dispatcher { get { return MainDispatcher; } }
 
         public bool CheckAccess()
         {

@@ -15,19 +15,6 @@ namespace System.Windows
         void SetData(string format, object data);
     }
 
-    public sealed class DataObject : IDataObject
-    {
-        private readonly Dictionary<string, object> data = new Dictionary<string, object>();
-
-        public object GetData(string format) { object v; return data.TryGetValue(format, out v) ? v : null; }
-
-        public string[] GetFormats() { return new List<string>(data.Keys).ToArray(); }
-
-        public bool GetDataPresent(string format) { return data.ContainsKey(format); }
-
-        public void SetData(string format, object value) { data[format] = value; }
-    }
-
     public static class DataFormats
     {
         public static readonly string FileDrop = "FileDrop";

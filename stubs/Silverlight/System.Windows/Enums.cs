@@ -49,12 +49,6 @@ namespace System.Windows
         RightToLeft
     }
 
-    public enum LineStackingStrategy
-    {
-        MaxHeight,
-        BlockLineHeight
-    }
-
     public enum InstallState
     {
         NotInstalled,

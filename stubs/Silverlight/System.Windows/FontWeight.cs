@@ -1,4 +1,4 @@
-// Stand-in for Silverlight's font weight, style and stretch values and their named sets (FontWeights, FontStyles, FontStretches).
+// Stand-in for Silverlight's font weight and style values and their named sets (FontWeights, FontStyles), and TextDecorations.
 namespace System.Windows
 {
     public struct FontWeight
@@ -65,28 +65,6 @@ namespace System.Windows
     {
         public static FontStyle Normal { get { return new FontStyle(0, "Normal"); } }
         public static FontStyle Italic { get { return new FontStyle(2, "Italic"); } }
-    }
-
-    public struct FontStretch
-    {
-        internal FontStretch(int stretch, string name) : this()
-        {
-            Stretch = stretch;
-            Name = name;
-        }
-
-        internal int Stretch { get; private set; }
-
-        private string Name { get; set; }
-
-        public override string ToString() { return Name ?? "Normal"; }
-    }
-
-    public static class FontStretches
-    {
-        public static FontStretch Condensed { get { return new FontStretch(3, "Condensed"); } }
-        public static FontStretch Normal { get { return new FontStretch(5, "Normal"); } }
-        public static FontStretch Expanded { get { return new FontStretch(7, "Expanded"); } }
     }
 
     public sealed class TextDecorationCollection

@@ -33,7 +33,6 @@ namespace System.Windows
 
         private FrameworkElement parent;
         private ResourceDictionary resources;
-        private TriggerCollection triggers;
         private bool isLoaded;
         private bool loadedRaised;
 
@@ -42,129 +41,47 @@ namespace System.Windows
             DataContextProperty.Inherits = true;
         }
 
-        public string Name
-        {
-            get { return (string)GetValue(NameProperty); }
-            set { SetValue(NameProperty, value); }
-        }
+        public string Name { get { return (string)GetValue(NameProperty); } set { SetValue(NameProperty, value); } }
 
-        public object DataContext
-        {
-            get { return GetValue(DataContextProperty); }
-            set { SetValue(DataContextProperty, value); }
-        }
+        public object DataContext { get { return GetValue(DataContextProperty); } set { SetValue(DataContextProperty, value); } }
 
-        public double Width
-        {
-            get { return (double)GetValue(WidthProperty); }
-            set { SetValue(WidthProperty, value); }
-        }
+        public double Width { get { return (double)GetValue(WidthProperty); } set { SetValue(WidthProperty, value); } }
 
-        public double Height
-        {
-            get { return (double)GetValue(HeightProperty); }
-            set { SetValue(HeightProperty, value); }
-        }
+        public double Height { get { return (double)GetValue(HeightProperty); } set { SetValue(HeightProperty, value); } }
 
-        public double MinWidth
-        {
-            get { return (double)GetValue(MinWidthProperty); }
-            set { SetValue(MinWidthProperty, value); }
-        }
+        public double MinWidth { get { return (double)GetValue(MinWidthProperty); } set { SetValue(MinWidthProperty, value); } }
 
-        public double MinHeight
-        {
-            get { return (double)GetValue(MinHeightProperty); }
-            set { SetValue(MinHeightProperty, value); }
-        }
+        public double MinHeight { get { return (double)GetValue(MinHeightProperty); } set { SetValue(MinHeightProperty, value); } }
 
-        public double MaxWidth
-        {
-            get { return (double)GetValue(MaxWidthProperty); }
-            set { SetValue(MaxWidthProperty, value); }
-        }
+        public double MaxWidth { get { return (double)GetValue(MaxWidthProperty); } set { SetValue(MaxWidthProperty, value); } }
 
-        public double MaxHeight
-        {
-            get { return (double)GetValue(MaxHeightProperty); }
-            set { SetValue(MaxHeightProperty, value); }
-        }
+        public double MaxHeight { get { return (double)GetValue(MaxHeightProperty); } set { SetValue(MaxHeightProperty, value); } }
 
         /// <summary>No layout: the set Width, else the width the last Arrange gave.</summary>
-        public double ActualWidth
-        {
-            get { return double.IsNaN(Width) ? RenderSize.Width : Width; }
-        }
+        public double ActualWidth { get { return double.IsNaN(Width) ? RenderSize.Width : Width; } }
 
         /// <summary>No layout: the set Height, else the height the last Arrange gave.</summary>
-        public double ActualHeight
-        {
-            get { return double.IsNaN(Height) ? RenderSize.Height : Height; }
-        }
+        public double ActualHeight { get { return double.IsNaN(Height) ? RenderSize.Height : Height; } }
 
-        public Thickness Margin
-        {
-            get { return (Thickness)GetValue(MarginProperty); }
-            set { SetValue(MarginProperty, value); }
-        }
+        public Thickness Margin { get { return (Thickness)GetValue(MarginProperty); } set { SetValue(MarginProperty, value); } }
 
-        public HorizontalAlignment HorizontalAlignment
-        {
-            get { return (HorizontalAlignment)GetValue(HorizontalAlignmentProperty); }
-            set { SetValue(HorizontalAlignmentProperty, value); }
-        }
+        public HorizontalAlignment HorizontalAlignment { get { return (HorizontalAlignment)GetValue(HorizontalAlignmentProperty); } set { SetValue(HorizontalAlignmentProperty, value); } }
 
-        public VerticalAlignment VerticalAlignment
-        {
-            get { return (VerticalAlignment)GetValue(VerticalAlignmentProperty); }
-            set { SetValue(VerticalAlignmentProperty, value); }
-        }
+        public VerticalAlignment VerticalAlignment { get { return (VerticalAlignment)GetValue(VerticalAlignmentProperty); } set { SetValue(VerticalAlignmentProperty, value); } }
 
-        public object Tag
-        {
-            get { return GetValue(TagProperty); }
-            set { SetValue(TagProperty, value); }
-        }
+        public object Tag { get { return GetValue(TagProperty); } set { SetValue(TagProperty, value); } }
 
-        public Style Style
-        {
-            get { return (Style)GetValue(StyleProperty); }
-            set { SetValue(StyleProperty, value); }
-        }
+        public Style Style { get { return (Style)GetValue(StyleProperty); } set { SetValue(StyleProperty, value); } }
 
-        public Cursor Cursor
-        {
-            get { return (Cursor)GetValue(CursorProperty); }
-            set { SetValue(CursorProperty, value); }
-        }
+        public Cursor Cursor { get { return (Cursor)GetValue(CursorProperty); } set { SetValue(CursorProperty, value); } }
 
-        public FlowDirection FlowDirection
-        {
-            get { return (FlowDirection)GetValue(FlowDirectionProperty); }
-            set { SetValue(FlowDirectionProperty, value); }
-        }
+        public FlowDirection FlowDirection { get { return (FlowDirection)GetValue(FlowDirectionProperty); } set { SetValue(FlowDirectionProperty, value); } }
 
-        public XmlLanguage Language
-        {
-            get { return (XmlLanguage)GetValue(LanguageProperty); }
-            set { SetValue(LanguageProperty, value); }
-        }
+        public XmlLanguage Language { get { return (XmlLanguage)GetValue(LanguageProperty); } set { SetValue(LanguageProperty, value); } }
 
-        public ResourceDictionary Resources
-        {
-            get { return resources ?? (resources = new ResourceDictionary()); }
-            set { resources = value; }
-        }
+        public ResourceDictionary Resources { get { return resources ?? (resources = new ResourceDictionary()); } set { resources = value; } }
 
-        public TriggerCollection Triggers
-        {
-            get { return triggers ?? (triggers = new TriggerCollection()); }
-        }
-
-        public DependencyObject Parent
-        {
-            get { return parent; }
-        }
+        public DependencyObject Parent { get { return parent; } }
 
         /// <summary>The control whose template created this element (for TemplateBinding and RelativeSource TemplatedParent).</summary>
         internal DependencyObject TemplatedParent { get; set; }
@@ -185,8 +102,6 @@ namespace System.Windows
 
         public event EventHandler LayoutUpdated;
 
-        public event EventHandler<ValidationErrorEventArgs> BindingValidationError;
-
         public object FindName(string name)
         {
             if (string.IsNullOrEmpty(name)) return null;
@@ -194,7 +109,6 @@ namespace System.Windows
             for (FrameworkElement e = this; e != null; e = (e.parent ?? e.VisualParent ?? e.TemplatedParent) as FrameworkElement)
             {
                 if (e.NameScope != null && e.NameScope.TryGetValue(name, out found)) return found;
-                if (e.NameScope != null && e.TemplatedParent == null) break;
             }
             return FindInTree(this, name);
         }
@@ -278,14 +192,6 @@ namespace System.Windows
             if (style != null) style.ApplyTo((FrameworkElement)d);
         }
 
-        internal void RaiseBindingValidationError(ValidationErrorEventArgs e)
-        {
-            for (FrameworkElement fe = this; fe != null && !e.Handled; fe = fe.VisualParent as FrameworkElement)
-            {
-                if (fe.BindingValidationError != null) fe.BindingValidationError(this, e);
-            }
-        }
-
         /// <summary>Makes child a logical child of this element: parent, inherited values and, when this is in the root's tree, Loaded.</summary>
         internal void AddLogicalChild(object child)
         {
@@ -352,11 +258,6 @@ namespace System.Windows
             if (!isLoaded || loadedRaised) return;
             loadedRaised = true;
             RaiseEvent(LoadedEvent, new RoutedEventArgs { OriginalSource = this });
-            foreach (UIElement child in new List<UIElement>(VisualChildren))
-            {
-                var fe = child as FrameworkElement;
-                if (fe != null) fe.RaiseLoaded();
-            }
         }
 
         internal void LeaveTree()
@@ -376,18 +277,5 @@ namespace System.Windows
         internal virtual void OnJoiningTree()
         {
         }
-    }
-
-    public class ValidationErrorEventArgs : RoutedEventArgs
-    {
-        internal ValidationErrorEventArgs(ValidationErrorEventAction action, ValidationError error)
-        {
-            Action = action;
-            Error = error;
-        }
-
-        public ValidationErrorEventAction Action { get; private set; }
-
-        public ValidationError Error { get; private set; }
     }
 }

@@ -23,10 +23,7 @@ namespace System.Windows
             this.type = type;
         }
 
-        public static GridLength Auto
-        {
-            get { return new GridLength(1.0, GridUnitType.Auto); }
-        }
+        public static GridLength Auto { get { return new GridLength(1.0, GridUnitType.Auto); } }
 
         public double Value { get { return value; } }
 

@@ -44,10 +44,7 @@ namespace System.Windows
 
         public bool IsEmpty { get { return Width < 0; } }
 
-        public static Rect Empty
-        {
-            get { return new Rect { X = double.PositiveInfinity, Y = double.PositiveInfinity, Width = double.NegativeInfinity, Height = double.NegativeInfinity }; }
-        }
+        public static Rect Empty { get { return new Rect { X = double.PositiveInfinity, Y = double.PositiveInfinity, Width = double.NegativeInfinity, Height = double.NegativeInfinity }; } }
 
         public bool Contains(Point point)
         {

@@ -11,10 +11,7 @@ namespace System.Windows
         private PresentationFrameworkCollection<ResourceDictionary> merged;
         private Uri source;
 
-        public PresentationFrameworkCollection<ResourceDictionary> MergedDictionaries
-        {
-            get { return merged ?? (merged = new PresentationFrameworkCollection<ResourceDictionary>()); }
-        }
+        public PresentationFrameworkCollection<ResourceDictionary> MergedDictionaries { get { return merged ?? (merged = new PresentationFrameworkCollection<ResourceDictionary>()); } }
 
         /// <summary>Setting Source loads the XAML dictionary the pack URI names into this one.</summary>
         public Uri Source
@@ -78,20 +75,11 @@ namespace System.Windows
             items.Clear();
         }
 
-        public int Count
-        {
-            get { return items.Count; }
-        }
+        public int Count { get { return items.Count; } }
 
-        public ICollection<object> Keys
-        {
-            get { return items.Keys; }
-        }
+        public ICollection<object> Keys { get { return items.Keys; } }
 
-        public ICollection<object> Values
-        {
-            get { return items.Values; }
-        }
+        public ICollection<object> Values { get { return items.Values; } }
 
         public bool ContainsKey(object key)
         {

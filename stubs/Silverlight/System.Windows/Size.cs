@@ -16,15 +16,9 @@ namespace System.Windows
 
         public double Height { get; set; }
 
-        public static Size Empty
-        {
-            get { return new Size { Width = double.NegativeInfinity, Height = double.NegativeInfinity }; }
-        }
+        public static Size Empty { get { return new Size { Width = double.NegativeInfinity, Height = double.NegativeInfinity }; } }
 
-        public bool IsEmpty
-        {
-            get { return Width < 0; }
-        }
+        public bool IsEmpty { get { return Width < 0; } }
 
         public static bool operator ==(Size a, Size b) { return a.Width == b.Width && a.Height == b.Height; }
 

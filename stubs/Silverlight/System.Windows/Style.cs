@@ -23,10 +23,7 @@ namespace System.Windows
 
         public bool IsSealed { get; private set; }
 
-        public SetterBaseCollection Setters
-        {
-            get { return setters; }
-        }
+        public SetterBaseCollection Setters { get { return setters; } }
 
         public void Seal()
         {
@@ -42,8 +39,15 @@ namespace System.Windows
                 if (setter == null) continue;
                 DependencyProperty dp = setter.Property ?? (setter.PropertyName != null ? DependencyProperty.FromName(element.GetType(), setter.PropertyName) : null);
                 if (dp == null) continue;
+                if (element.HasLocalValue(dp) && !element.StyleSet(dp)) continue;
+                var binding = setter.Value as Data.Binding;
+                if (binding != null)
+                {
+                    Data.BindingOperations.SetBinding(element, dp, binding);
+                    continue;
+                }
                 object value = setter.Value is string ? XamlValues.Convert((string)setter.Value, dp.PropertyType, element) : setter.Value;
-                if (!element.HasLocalValue(dp) || element.StyleSet(dp)) element.SetFromStyle(dp, value);
+                element.SetFromStyle(dp, value);
             }
         }
     }

@@ -12,109 +12,36 @@ namespace System.Windows
         public static readonly DependencyProperty OpacityProperty = DependencyProperty.Register("Opacity", typeof(double), typeof(UIElement), new PropertyMetadata(1.0));
         public static readonly DependencyProperty IsHitTestVisibleProperty = DependencyProperty.Register("IsHitTestVisible", typeof(bool), typeof(UIElement), new PropertyMetadata(true));
         public static readonly DependencyProperty RenderTransformProperty = DependencyProperty.Register("RenderTransform", typeof(Transform), typeof(UIElement), new PropertyMetadata(null));
-        public static readonly DependencyProperty RenderTransformOriginProperty = DependencyProperty.Register("RenderTransformOrigin", typeof(Point), typeof(UIElement), new PropertyMetadata(new Point()));
-        public static readonly DependencyProperty ClipProperty = DependencyProperty.Register("Clip", typeof(Geometry), typeof(UIElement), new PropertyMetadata(null));
         public static readonly DependencyProperty EffectProperty = DependencyProperty.Register("Effect", typeof(Effect), typeof(UIElement), new PropertyMetadata(null));
-        public static readonly DependencyProperty ProjectionProperty = DependencyProperty.Register("Projection", typeof(Projection), typeof(UIElement), new PropertyMetadata(null));
-        public static readonly DependencyProperty OpacityMaskProperty = DependencyProperty.Register("OpacityMask", typeof(Brush), typeof(UIElement), new PropertyMetadata(null));
         public static readonly DependencyProperty AllowDropProperty = DependencyProperty.Register("AllowDrop", typeof(bool), typeof(UIElement), new PropertyMetadata(false));
-        public static readonly DependencyProperty UseLayoutRoundingProperty = DependencyProperty.Register("UseLayoutRounding", typeof(bool), typeof(UIElement), new PropertyMetadata(true));
-        public static readonly DependencyProperty CacheModeProperty = DependencyProperty.Register("CacheMode", typeof(CacheMode), typeof(UIElement), new PropertyMetadata(null));
 
         public static readonly RoutedEvent MouseEnterEvent = new RoutedEvent("MouseEnter", false);
         public static readonly RoutedEvent MouseLeaveEvent = new RoutedEvent("MouseLeave", false);
         public static readonly RoutedEvent MouseMoveEvent = new RoutedEvent("MouseMove", true);
         public static readonly RoutedEvent MouseLeftButtonDownEvent = new RoutedEvent("MouseLeftButtonDown", true);
         public static readonly RoutedEvent MouseLeftButtonUpEvent = new RoutedEvent("MouseLeftButtonUp", true);
-        public static readonly RoutedEvent MouseRightButtonDownEvent = new RoutedEvent("MouseRightButtonDown", true);
-        public static readonly RoutedEvent MouseRightButtonUpEvent = new RoutedEvent("MouseRightButtonUp", true);
-        public static readonly RoutedEvent MouseWheelEvent = new RoutedEvent("MouseWheel", true);
         public static readonly RoutedEvent KeyDownEvent = new RoutedEvent("KeyDown", true);
         public static readonly RoutedEvent KeyUpEvent = new RoutedEvent("KeyUp", true);
         public static readonly RoutedEvent GotFocusEvent = new RoutedEvent("GotFocus", true);
         public static readonly RoutedEvent LostFocusEvent = new RoutedEvent("LostFocus", true);
         public static readonly RoutedEvent LostMouseCaptureEvent = new RoutedEvent("LostMouseCapture", false);
-        public static readonly RoutedEvent TextInputEvent = new RoutedEvent("TextInput", true);
         public static readonly RoutedEvent DropEvent = new RoutedEvent("Drop", true);
-        public static readonly RoutedEvent DragEnterEvent = new RoutedEvent("DragEnter", true);
-        public static readonly RoutedEvent DragLeaveEvent = new RoutedEvent("DragLeave", true);
-        public static readonly RoutedEvent DragOverEvent = new RoutedEvent("DragOver", true);
 
         private Dictionary<RoutedEvent, List<KeyValuePair<Delegate, bool>>> handlers;
 
         internal UIElement VisualParent { get; set; }
 
-        public Visibility Visibility
-        {
-            get { return (Visibility)GetValue(VisibilityProperty); }
-            set { SetValue(VisibilityProperty, value); }
-        }
+        public Visibility Visibility { get { return (Visibility)GetValue(VisibilityProperty); } set { SetValue(VisibilityProperty, value); } }
 
-        public double Opacity
-        {
-            get { return (double)GetValue(OpacityProperty); }
-            set { SetValue(OpacityProperty, value); }
-        }
+        public double Opacity { get { return (double)GetValue(OpacityProperty); } set { SetValue(OpacityProperty, value); } }
 
-        public bool IsHitTestVisible
-        {
-            get { return (bool)GetValue(IsHitTestVisibleProperty); }
-            set { SetValue(IsHitTestVisibleProperty, value); }
-        }
+        public bool IsHitTestVisible { get { return (bool)GetValue(IsHitTestVisibleProperty); } set { SetValue(IsHitTestVisibleProperty, value); } }
 
-        public Transform RenderTransform
-        {
-            get { return (Transform)GetValue(RenderTransformProperty); }
-            set { SetValue(RenderTransformProperty, value); }
-        }
+        public Transform RenderTransform { get { return (Transform)GetValue(RenderTransformProperty); } set { SetValue(RenderTransformProperty, value); } }
 
-        public Point RenderTransformOrigin
-        {
-            get { return (Point)GetValue(RenderTransformOriginProperty); }
-            set { SetValue(RenderTransformOriginProperty, value); }
-        }
+        public Effect Effect { get { return (Effect)GetValue(EffectProperty); } set { SetValue(EffectProperty, value); } }
 
-        public Geometry Clip
-        {
-            get { return (Geometry)GetValue(ClipProperty); }
-            set { SetValue(ClipProperty, value); }
-        }
-
-        public Effect Effect
-        {
-            get { return (Effect)GetValue(EffectProperty); }
-            set { SetValue(EffectProperty, value); }
-        }
-
-        public Projection Projection
-        {
-            get { return (Projection)GetValue(ProjectionProperty); }
-            set { SetValue(ProjectionProperty, value); }
-        }
-
-        public Brush OpacityMask
-        {
-            get { return (Brush)GetValue(OpacityMaskProperty); }
-            set { SetValue(OpacityMaskProperty, value); }
-        }
-
-        public bool AllowDrop
-        {
-            get { return (bool)GetValue(AllowDropProperty); }
-            set { SetValue(AllowDropProperty, value); }
-        }
-
-        public bool UseLayoutRounding
-        {
-            get { return (bool)GetValue(UseLayoutRoundingProperty); }
-            set { SetValue(UseLayoutRoundingProperty, value); }
-        }
-
-        public CacheMode CacheMode
-        {
-            get { return (CacheMode)GetValue(CacheModeProperty); }
-            set { SetValue(CacheModeProperty, value); }
-        }
+        public bool AllowDrop { get { return (bool)GetValue(AllowDropProperty); } set { SetValue(AllowDropProperty, value); } }
 
         public Size DesiredSize { get; private set; }
 
@@ -229,19 +156,11 @@ namespace System.Windows
             else if (routedEvent == MouseMoveEvent) OnMouseMove((MouseEventArgs)e);
             else if (routedEvent == MouseLeftButtonDownEvent) OnMouseLeftButtonDown((MouseButtonEventArgs)e);
             else if (routedEvent == MouseLeftButtonUpEvent) OnMouseLeftButtonUp((MouseButtonEventArgs)e);
-            else if (routedEvent == MouseRightButtonDownEvent) OnMouseRightButtonDown((MouseButtonEventArgs)e);
-            else if (routedEvent == MouseRightButtonUpEvent) OnMouseRightButtonUp((MouseButtonEventArgs)e);
-            else if (routedEvent == MouseWheelEvent) OnMouseWheel((MouseWheelEventArgs)e);
             else if (routedEvent == KeyDownEvent) OnKeyDown((KeyEventArgs)e);
             else if (routedEvent == KeyUpEvent) OnKeyUp((KeyEventArgs)e);
             else if (routedEvent == GotFocusEvent) OnGotFocus(e);
             else if (routedEvent == LostFocusEvent) OnLostFocus(e);
             else if (routedEvent == LostMouseCaptureEvent) OnLostMouseCapture((MouseEventArgs)e);
-            else if (routedEvent == TextInputEvent) OnTextInput((TextCompositionEventArgs)e);
-            else if (routedEvent == DropEvent) OnDrop((DragEventArgs)e);
-            else if (routedEvent == DragEnterEvent) OnDragEnter((DragEventArgs)e);
-            else if (routedEvent == DragLeaveEvent) OnDragLeave((DragEventArgs)e);
-            else if (routedEvent == DragOverEvent) OnDragOver((DragEventArgs)e);
         }
 
         protected virtual void OnMouseEnter(MouseEventArgs e) { }
@@ -249,38 +168,23 @@ namespace System.Windows
         protected virtual void OnMouseMove(MouseEventArgs e) { }
         protected virtual void OnMouseLeftButtonDown(MouseButtonEventArgs e) { }
         protected virtual void OnMouseLeftButtonUp(MouseButtonEventArgs e) { }
-        protected virtual void OnMouseRightButtonDown(MouseButtonEventArgs e) { }
-        protected virtual void OnMouseRightButtonUp(MouseButtonEventArgs e) { }
-        protected virtual void OnMouseWheel(MouseWheelEventArgs e) { }
         protected virtual void OnKeyDown(KeyEventArgs e) { }
         protected virtual void OnKeyUp(KeyEventArgs e) { }
         protected virtual void OnGotFocus(RoutedEventArgs e) { }
         protected virtual void OnLostFocus(RoutedEventArgs e) { }
         protected virtual void OnLostMouseCapture(MouseEventArgs e) { }
-        protected virtual void OnTextInput(TextCompositionEventArgs e) { }
-        protected virtual void OnDrop(DragEventArgs e) { }
-        protected virtual void OnDragEnter(DragEventArgs e) { }
-        protected virtual void OnDragLeave(DragEventArgs e) { }
-        protected virtual void OnDragOver(DragEventArgs e) { }
 
         public event MouseEventHandler MouseEnter { add { AddHandler(MouseEnterEvent, value, false); } remove { RemoveHandler(MouseEnterEvent, value); } }
         public event MouseEventHandler MouseLeave { add { AddHandler(MouseLeaveEvent, value, false); } remove { RemoveHandler(MouseLeaveEvent, value); } }
         public event MouseEventHandler MouseMove { add { AddHandler(MouseMoveEvent, value, false); } remove { RemoveHandler(MouseMoveEvent, value); } }
         public event MouseButtonEventHandler MouseLeftButtonDown { add { AddHandler(MouseLeftButtonDownEvent, value, false); } remove { RemoveHandler(MouseLeftButtonDownEvent, value); } }
         public event MouseButtonEventHandler MouseLeftButtonUp { add { AddHandler(MouseLeftButtonUpEvent, value, false); } remove { RemoveHandler(MouseLeftButtonUpEvent, value); } }
-        public event MouseButtonEventHandler MouseRightButtonDown { add { AddHandler(MouseRightButtonDownEvent, value, false); } remove { RemoveHandler(MouseRightButtonDownEvent, value); } }
-        public event MouseButtonEventHandler MouseRightButtonUp { add { AddHandler(MouseRightButtonUpEvent, value, false); } remove { RemoveHandler(MouseRightButtonUpEvent, value); } }
-        public event MouseWheelEventHandler MouseWheel { add { AddHandler(MouseWheelEvent, value, false); } remove { RemoveHandler(MouseWheelEvent, value); } }
         public event KeyEventHandler KeyDown { add { AddHandler(KeyDownEvent, value, false); } remove { RemoveHandler(KeyDownEvent, value); } }
         public event KeyEventHandler KeyUp { add { AddHandler(KeyUpEvent, value, false); } remove { RemoveHandler(KeyUpEvent, value); } }
         public event RoutedEventHandler GotFocus { add { AddHandler(GotFocusEvent, value, false); } remove { RemoveHandler(GotFocusEvent, value); } }
         public event RoutedEventHandler LostFocus { add { AddHandler(LostFocusEvent, value, false); } remove { RemoveHandler(LostFocusEvent, value); } }
         public event MouseEventHandler LostMouseCapture { add { AddHandler(LostMouseCaptureEvent, value, false); } remove { RemoveHandler(LostMouseCaptureEvent, value); } }
-        public event TextCompositionEventHandler TextInput { add { AddHandler(TextInputEvent, value, false); } remove { RemoveHandler(TextInputEvent, value); } }
         public event DragEventHandler Drop { add { AddHandler(DropEvent, value, false); } remove { RemoveHandler(DropEvent, value); } }
-        public event DragEventHandler DragEnter { add { AddHandler(DragEnterEvent, value, false); } remove { RemoveHandler(DragEnterEvent, value); } }
-        public event DragEventHandler DragLeave { add { AddHandler(DragLeaveEvent, value, false); } remove { RemoveHandler(DragLeaveEvent, value); } }
-        public event DragEventHandler DragOver { add { AddHandler(DragOverEvent, value, false); } remove { RemoveHandler(DragOverEvent, value); } }
 
         /// <summary>The elements below this one in the tree (children, content, template root).</summary>
         internal virtual IEnumerable<UIElement> VisualChildren

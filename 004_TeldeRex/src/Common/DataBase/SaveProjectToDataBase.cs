@@ -34,7 +34,7 @@ namespace TeldeRex.Common.DataBase
         private List<ImageDataModel> _listWithImages;
         private List<IsoImage> _isoImagesForAllProjects;
         private int _projectId;
-        private static readonly Logger Logger = NLog.LogManager.GetCurrentClassLogger();
+        private static readonly NLog.Logger Logger = NLog.LogManager.GetCurrentClassLogger();
         private string _saveProjectName;
         private readonly FileUploader.FileUploader _uploader;
 

@@ -9,7 +9,6 @@ using ImageTools.IO.Bmp;
 using ImageTools.IO.Png;
 using Microsoft.Practices.ServiceLocation;
 using Common.IServices;
-using Common.IModels.ProjectModels;
 using System.Linq;
 using TeldeRex.ObjectModel.ProjectModels;
 using TeldeRex.ViewModel.EditorViewModel;
@@ -17,7 +16,6 @@ using System.Windows.Controls;
 using System.Windows;
 using ImageTools;
 using Common;
-using Common.Converters;
 using Common.Helpers;
 
 namespace TeldeRex.Common.Images

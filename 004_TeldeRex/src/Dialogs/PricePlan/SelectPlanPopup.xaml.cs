@@ -57,7 +57,7 @@ namespace TeldeRex.Dialogs.PricePlan
                }
             }
 
-            DialogResult = Common.DialogResult.Cancel;
+            DialogResult = global::Common.DialogResult.Cancel;
         }
 
         private void ButtonCloseClick(object sender, RoutedEventArgs e)

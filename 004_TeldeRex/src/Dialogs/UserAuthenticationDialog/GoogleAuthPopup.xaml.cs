@@ -24,7 +24,7 @@ namespace TeldeRex.Dialogs.UserAuthenticationDialog {
             var url = eventArgs.Uri.AbsoluteUri;
             // Not returned here, so a URL also matching later checks may overwrite this Cancel.
             if (url.Contains("approvalCode")) {
-                DialogResult = Common.DialogResult.Cancel;
+                DialogResult = global::Common.DialogResult.Cancel;
             }
 
             // Pages on this path are intermediate and carry no code yet.
@@ -39,11 +39,11 @@ namespace TeldeRex.Dialogs.UserAuthenticationDialog {
             }
 
             this.UserCode = userCode;
-            this.DialogResult = Common.DialogResult.OK;
+            this.DialogResult = global::Common.DialogResult.OK;
         }
 
         private void CloseOnClick(object sender, RoutedEventArgs e) {
-            this.DialogResult = Common.DialogResult.Cancel;
+            this.DialogResult = global::Common.DialogResult.Cancel;
         }
         /// <summary>
         /// Returns true if website url contains user code

@@ -1,6 +1,5 @@
 using System.Windows.Controls;
 
-using TeldeRex.Common.Command;
 using Common.Communication;
 using Common.Communication.MessegeEvent;
 

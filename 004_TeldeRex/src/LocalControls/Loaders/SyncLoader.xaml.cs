@@ -5,9 +5,7 @@ using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using System.Windows.Threading;
 
-using TeldeRex.Common.Command;
 using TeldeRex.ViewModel;
-using ExtensionMethods;
 
 namespace TeldeRex.LocalControls.Loaders
 {

@@ -1,4 +1,3 @@
-using Common.Api.Services;
 using Common.IServices;
 using Common.Models;
 using Common.StaticInformation;

@@ -2,7 +2,7 @@ namespace TeldeRex.Models.ProjectSync
 {
     using System.IO;
     using System.IO.IsolatedStorage;
-    using Common.Assets.Resources;
+    using global::Common.Assets.Resources;
     using ViewModel.EditorViewModel;
     using ObjectModel;
 

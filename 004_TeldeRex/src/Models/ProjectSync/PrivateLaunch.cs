@@ -9,8 +9,7 @@ namespace TeldeRex.Models.ProjectSync
 {
     using System.IO;
     using System.IO.IsolatedStorage;
-    using Common.StaticInformation;
-    using Common.Entities;
+    using global::Common.StaticInformation;
 
     using TeldeRex.ViewModel.EditorViewModel;
     using TeldeRex.ViewModel.ProjectSyncViewModel;

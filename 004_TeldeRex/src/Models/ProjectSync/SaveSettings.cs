@@ -5,7 +5,6 @@ namespace TeldeRex.Models.ProjectSync
     using System.Linq;
     using TeldeRex.ViewModel.EditorViewModel;
     using NLog;
-    using TeldeRex.Tools.ToolsBase;
 
     /// <summary>
     /// Saving method

@@ -6,9 +6,9 @@ namespace TeldeRex.Models.ProjectSync
     using System.IO.IsolatedStorage;
     using System.Linq;
 
-    using Common.Assets.Resources;
-    using Common.ProjectInfo;
-    using Common.StaticInformation;
+    using global::Common.Assets.Resources;
+    using static global::Common.ProjectInfo;
+    using global::Common.StaticInformation;
     using TeldeRex.ObjectModel;
     using TeldeRex.ViewModel.EditorViewModel;
 

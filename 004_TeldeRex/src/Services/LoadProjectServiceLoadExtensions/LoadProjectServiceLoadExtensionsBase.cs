@@ -17,7 +17,7 @@ namespace TeldeRex.Services.LoadProjectServiceLoadExtensions
     {
         #region Properties
 
-        protected static readonly Logger Logger = LogManager.GetCurrentClassLogger();
+        protected static readonly NLog.Logger Logger = LogManager.GetCurrentClassLogger();
         protected ProjectInfoModel LoadedProjectInfoModel;
         protected int ProjectId;
         protected Action<LoadedProjectResultModel> LoadProjectCallback;

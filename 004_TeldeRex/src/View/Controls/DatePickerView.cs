@@ -3,12 +3,8 @@ using System.Windows.Controls;
 using System.Windows.Ink;
 using TeldeRex.Controls;
 using TeldeRex.ObjectModel;
-using TeldeRex.ObjectModel.Common;
-using TeldeRex.UIObjects.Controller;
-using TeldeRex.UIObjects.Common;
 using ImageTools.IO.Bmp;
-using TeldeRex.UIObjects;
-using TeldeRex.Service;
+using ProjectEnums = TeldeRex.ObjectModel.ProjectEnums;
 
 namespace TeldeRex.View.Controls
 {

@@ -1,9 +1,9 @@
 using System.Windows;
 using System.Windows.Browser;
 using System.Windows.Controls;
-using TeldeRex.Communication;
 using TeldeRex.Controls;
 using TeldeRex.ObjectModel;
+using ProjectEnums = TeldeRex.ObjectModel.ProjectEnums;
 namespace TeldeRex.View.Controls
 {
     /// <summary>

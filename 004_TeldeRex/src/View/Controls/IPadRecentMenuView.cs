@@ -4,6 +4,7 @@ using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using TeldeRex.Controls;
 using TeldeRex.ObjectModel;
+using ProjectEnums = TeldeRex.ObjectModel.ProjectEnums;
 namespace TeldeRex.View.Controls
 {
     /// <summary>

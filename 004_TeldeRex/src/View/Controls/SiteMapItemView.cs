@@ -5,6 +5,7 @@ using System.Windows.Media.Animation;
 using System.Collections.ObjectModel;
 using TeldeRex.Controls;
 using TeldeRex.ObjectModel;
+using ProjectEnums = TeldeRex.ObjectModel.ProjectEnums;
 namespace TeldeRex.View.Controls
 {
     /// <summary>

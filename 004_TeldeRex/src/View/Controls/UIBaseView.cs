@@ -7,9 +7,9 @@ using System.Windows.Media;
 using System.Windows.Data;
 using Microsoft.Practices.Unity;
 using Microsoft.Practices.ServiceLocation;
-using TeldeRex.Service;
 using System.Windows.Shapes;
 using TeldeRex.LocalControls;
+using TeldeRex.ObjectModel.Base;
 
 namespace TeldeRex.View.Controls
 {
@@ -18,7 +18,7 @@ namespace TeldeRex.View.Controls
         LinkView linkView = null;
         Panel panel = null;
 
-        public BaseElement UIControl
+        public virtual BaseElement UIControl
         {
             get { return uiControl; }
             set
@@ -33,7 +33,7 @@ namespace TeldeRex.View.Controls
         }
         protected BaseElement uiControl;
 
-        public Visibility IsTemplate
+        public virtual Visibility IsTemplate
         {
             get { return (Visibility)GetValue(IsTemplateProperty); }
             set { SetValue(IsTemplateProperty, value); }

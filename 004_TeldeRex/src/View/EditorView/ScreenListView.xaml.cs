@@ -15,13 +15,11 @@ using Common.StaticInformation;
 using Common.Enums;
 using TeldeRex.LocalControls;
 using TeldeRex.RIA.Services.Web;
-using TeldeRex.View.AccountView;
 using TeldeRex.ViewModel.EditorViewModel;
 using Microsoft.Practices.ServiceLocation;
 using TeldeRex.ObjectModel;
 using TeldeRex.ObjectModel.Base;
 using TeldeRex.Encoder;
-using TeldeRex.LocalControls.TextBlock;
 using System.Windows.Media.Imaging;
 
 

@@ -18,7 +18,7 @@ using TeldeRex.Extensions;
 using TeldeRex.ObjectModel;
 using TeldeRex.ObjectModel.Base;
 using TeldeRex.ValueEditors;
-using TeldeRex.ValueEditors.ChildWindowIconValueEditor;
+using static TeldeRex.ValueEditors.ChildWindowIconValueEditor;
 using TeldeRex.View.Controls;
 using TeldeRex.ViewModel.EditorViewModel;
 using MenuItem = System.Windows.Controls.MenuItem;

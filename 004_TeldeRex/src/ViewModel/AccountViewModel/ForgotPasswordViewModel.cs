@@ -28,7 +28,7 @@ namespace TeldeRex.ViewModel.AccountViewModel
         private string _userEmail;
         private string _errorMessage;
 
-        private readonly Logger _logger;
+        private readonly NLog.Logger _logger;
         private readonly ILoadersService _loadersService;
         private IMembershipService _membershipService;
         private Action<bool> _closeAction;

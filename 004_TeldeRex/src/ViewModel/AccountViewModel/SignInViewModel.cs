@@ -3,13 +3,12 @@ namespace TeldeRex.ViewModel.AccountViewModel
     using System;
     using System.Security.Cryptography;
 
-    using Common;
-    using Common.Assets.Resources;
-    using Common.Helpers;
-    using Common.IServices;
-    using Common.MessageAggregator;
-    using Common.OAuth;
-    using Common.Services;
+    using global::Common;
+    using global::Common.Assets.Resources;
+    using global::Common.Helpers;
+    using global::Common.IServices;
+    using global::Common.MessageAggregator;
+    using global::Common.Services;
 
     using TeldeRex.ObjectModel.Base;
     using TeldeRex.ObjectModel.ProjectEnums;
@@ -19,7 +18,7 @@ namespace TeldeRex.ViewModel.AccountViewModel
     using Microsoft.Practices.Prism.Commands;
     using Microsoft.Practices.ServiceLocation;
 
-    using Common.Extensions;
+    using global::Common.Extensions;
     using System.Windows.Controls;
     using System.Windows;
     using System.Windows.Browser;

@@ -5,12 +5,10 @@ namespace TeldeRex.ViewModel.AccountViewModel
     using System.Text.RegularExpressions;
     using System.Security.Cryptography;
 
-    using Assets.Resources;
 
-    using Common;
-    using Common.IServices;
+    using global::Common;
+    using global::Common.IServices;
    
-    using Logger.Extentions;
 
     using TeldeRex.ObjectModel.Base;
     using TeldeRex.ObjectModel.ProjectEnums;
@@ -21,7 +19,7 @@ namespace TeldeRex.ViewModel.AccountViewModel
     using Microsoft.Practices.ServiceLocation;
     using NLog;
     using System.Windows.Controls;
-    using Common.Extensions;
+    using global::Common.Extensions;
 
     /// <summary>
     /// View model for the sign-up dialog. It checks the inputs locally, calls CreateUser, maps the

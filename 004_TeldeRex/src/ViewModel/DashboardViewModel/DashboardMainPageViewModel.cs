@@ -8,7 +8,6 @@ using TeldeRex.ObjectModel.Base;
 using TeldeRex.ObjectModel.ProjectEnums;
 using TeldeRex.ViewModel.Base;
 using TeldeRex.ViewModel.StoreViewModel;
-using TeldeRex.ViewModel.TemplatesViewModel;
 using System;
 using System.Linq;
 using System.Threading.Tasks;

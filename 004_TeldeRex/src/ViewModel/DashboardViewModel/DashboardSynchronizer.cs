@@ -2,7 +2,6 @@ using TeldeRex.Helpers;
 using TeldeRex.RIA.Services.Web.DTO;
 using Common;
 using Common.Assets.Resources;
-using Common.Exceptions;
 using Common.IServices;
 using Common.MessageAggregator;
 using Common.Models;

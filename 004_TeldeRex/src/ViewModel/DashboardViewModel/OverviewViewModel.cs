@@ -12,13 +12,11 @@ using Microsoft.Practices.ServiceLocation;
 
 using Common;
 using Common.Assets.Resources;
-using Common.EventsAggregation.Events;
 using Common.IServices;
 using Common.MessageAggregator;
 using Common.Services;
 using Common.StaticInformation;
 using TeldeRex.Helpers;
-using TeldeRex.ObjectModel.Base.Model;
 using TeldeRex.RIA.Services.Web.DTO;
 using TeldeRex.RIA.Services.Web.Enum;
 using Common.Models;
@@ -186,7 +184,7 @@ namespace TeldeRex.ViewModel.DashboardViewModel
                 // only on OK.
                 if (result != DialogResult.Cancel)
                 {
-                  HandleRemoveProjectDialogResult(result == Common.DialogResult.OK);
+                  HandleRemoveProjectDialogResult(result == global::Common.DialogResult.OK);
                 }
             }
             catch (Exception ex)
@@ -212,7 +210,7 @@ namespace TeldeRex.ViewModel.DashboardViewModel
                                                               DialogMessageResources.ConfirmationWindowArchiveNotificationContent);
                     if (result != DialogResult.Cancel)
                     {
-                        HandleArchiveProjectDialogResult(result == Common.DialogResult.OK);
+                        HandleArchiveProjectDialogResult(result == global::Common.DialogResult.OK);
                     }
                 }
                 else
@@ -339,7 +337,7 @@ namespace TeldeRex.ViewModel.DashboardViewModel
             PopupService.ShowNotificationWindow(message, title);
         }
 
-        private Task<Common.DialogResult> ConfirmationWindowShow(string message, string title)
+        private Task<global::Common.DialogResult> ConfirmationWindowShow(string message, string title)
         {
             // The result is awaited by the callers. Both confirmation dialogs use the OK/Cancel
             // button pattern.

@@ -2,7 +2,6 @@ using Common;
 using Common.Models;
 using ImageTools;
 using Microsoft.Practices.Prism.Commands;
-using TeldeRex.ObjectModel.Enums;
 using TeldeRex.ViewModel.Base;
 
 namespace TeldeRex.ViewModel.DashboardViewModel

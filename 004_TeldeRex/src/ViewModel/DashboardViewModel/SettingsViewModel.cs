@@ -5,12 +5,11 @@ using Common.Assets.Resources;
 using Common.Services;
 using Common.IServices;
 using Common.StaticInformation;
-using CommonWebService.ServiceFactory;
+using static CommonWebService.ServiceFactory;
 using Microsoft.Practices.Prism.Commands;
 using Microsoft.Practices.ServiceLocation;
 using TeldeRex.Helpers;
 using TeldeRex.ObjectModel;
-using TeldeRex.ObjectModel.Base.Model;
 using TeldeRex.RIA.Services.Web.DTO;
 
 namespace TeldeRex.ViewModel.DashboardViewModel

@@ -7,11 +7,9 @@ using System.Windows;
 using Common;
 using Common.IServices;
 using Common.Services;
-using Common.StaticInformation.UIState;
 using Microsoft.Practices.Prism.Commands;
 using Microsoft.Practices.ServiceLocation;
 using TeldeRex.Helpers;
-using TeldeRex.ObjectModel.Base.Model;
 using TeldeRex.ObjectModel.ProjectEnums;
 using TeldeRex.ViewModel.EditorViewModel;
 

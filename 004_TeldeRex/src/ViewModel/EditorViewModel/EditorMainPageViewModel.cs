@@ -5,13 +5,10 @@ using System.Windows.Browser;
 using Common;
 using Common.Assets.Resources;
 using Common.Communication;
-using Common.Communication.RequestBase;
-using Common.Communication.RequestBase.ProjectManagmentRequest;
 using Common.Helpers.Extensions;
 using Common.IServices;
 using Common.Models;
 using Common.StaticInformation;
-using Common.StaticInformation.UIState;
 using Microsoft.Practices.Prism.Commands;
 using Microsoft.Practices.Prism.UnityExtensions;
 using Microsoft.Practices.ServiceLocation;
@@ -19,9 +16,6 @@ using TeldeRex.Helpers;
 using TeldeRex.View.EditorView;
 using TeldeRex.ViewModel.AccountViewModel;
 using TeldeRex.ObjectModel.Base;
-using TeldeRex.ObjectModel.BasicControls.BasicControl;
-using TeldeRex.ObjectModel.Base.Model;
-using TeldeRex.ObjectModel.BasicControls.MultiStateControl;
 
 namespace TeldeRex.ViewModel.EditorViewModel
 {

@@ -10,20 +10,20 @@ namespace TeldeRex.ViewModel.EditorViewModel
         public FreePlanUpgradeNowViewModel()
         {
             // Starts with the sign-in wording, which the logout handler restores.
-            ButtonContent = Common.Assets.Resources.DialogMessageResources.UpgrateNow_Login_ButtonContent;
-            Message = Common.Assets.Resources.DialogMessageResources.UpgrateNow_Login_Message;
+            ButtonContent = global::Common.Assets.Resources.DialogMessageResources.UpgrateNow_Login_ButtonContent;
+            Message = global::Common.Assets.Resources.DialogMessageResources.UpgrateNow_Login_Message;
             // Subscribes to static events with no unsubscription here, so the events keep this
             // instance reachable.
-            Common.StaticInformation.UserInformation.UserLogged += UserInformation_UserLogged;
+            global::Common.StaticInformation.UserInformation.UserLogged += UserInformation_UserLogged;
 
-            Common.StaticInformation.UserInformation.UserLoggedOutCompleted += UserInformation_UserLoggedOutCompleted;
+            global::Common.StaticInformation.UserInformation.UserLoggedOutCompleted += UserInformation_UserLoggedOutCompleted;
            
         }
 
         void UserInformation_UserLoggedOutCompleted(object sender, EventArgs e)
         {
-            ButtonContent = Common.Assets.Resources.DialogMessageResources.UpgrateNow_Login_ButtonContent;
-            Message = Common.Assets.Resources.DialogMessageResources.UpgrateNow_Login_Message;
+            ButtonContent = global::Common.Assets.Resources.DialogMessageResources.UpgrateNow_Login_ButtonContent;
+            Message = global::Common.Assets.Resources.DialogMessageResources.UpgrateNow_Login_Message;
             // The text setters already raise their own notifications; this raises the computed
             // visibility flag, which has no setter to do it.
             OnAllPropertiesChanged();
@@ -31,8 +31,8 @@ namespace TeldeRex.ViewModel.EditorViewModel
 
         void UserInformation_UserLogged(object sender, EventArgs e)
         {
-            ButtonContent = Common.Assets.Resources.DialogMessageResources.UpgrateNow_ButtonContent;
-            Message = Common.Assets.Resources.DialogMessageResources.UpgrateNow_Message;
+            ButtonContent = global::Common.Assets.Resources.DialogMessageResources.UpgrateNow_ButtonContent;
+            Message = global::Common.Assets.Resources.DialogMessageResources.UpgrateNow_Message;
             OnAllPropertiesChanged();
         }
 
@@ -50,7 +50,7 @@ namespace TeldeRex.ViewModel.EditorViewModel
         {
             // Shown for signed-out users, for unauthorized users and for users whose plan string
             // is exactly "Free", compared case-sensitively.
-            get { return Common.StaticInformation.UserInformation.CurrentUserModel == null || !Common.StaticInformation.UserInformation.CurrentUserModel.IsAuthorized || Common.StaticInformation.UserInformation.CurrentUserModel.UserpricePlan.Equals("Free"); }
+            get { return global::Common.StaticInformation.UserInformation.CurrentUserModel == null || !global::Common.StaticInformation.UserInformation.CurrentUserModel.IsAuthorized || global::Common.StaticInformation.UserInformation.CurrentUserModel.UserpricePlan.Equals("Free"); }
             
         }
 
@@ -83,7 +83,7 @@ namespace TeldeRex.ViewModel.EditorViewModel
         private void OnCommandUpgradeNowExecute()
         {
            
-            if (Common.StaticInformation.UserInformation.CurrentUserModel != null && Common.StaticInformation.UserInformation.CurrentUserModel.IsAuthorized)
+            if (global::Common.StaticInformation.UserInformation.CurrentUserModel != null && global::Common.StaticInformation.UserInformation.CurrentUserModel.IsAuthorized)
             {
                 // Signed-in authorized users go to plan selection; everyone else is sent to sign
                 // in first.
@@ -91,7 +91,7 @@ namespace TeldeRex.ViewModel.EditorViewModel
             }
             else
             {
-                Common.Communication.Messenger.Current.GetEvent<Common.Communication.MessegeEvent.ShowSignInWindowEvent>().Publish(string.Empty);
+                global::Common.Communication.Messenger.Current.GetEvent<global::Common.Communication.MessegeEvent.ShowSignInWindowEvent>().Publish(string.Empty);
             }
         }
 

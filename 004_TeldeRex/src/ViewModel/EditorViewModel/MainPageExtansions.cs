@@ -13,7 +13,6 @@ using Microsoft.Practices.Prism.Events;
 using Microsoft.Practices.ServiceLocation;
 using TeldeRex.Controls;
 using TeldeRex.ObjectModel;
-using TeldeRex.Logger.Constant;
 using TeldeRex.Logger;
 using TeldeRex.RIA.Services.Web;
 using TeldeRex.RIA.Services.Web.Enum;

@@ -1,11 +1,11 @@
 namespace TeldeRex.ViewModel.EditorViewModel
 {
     using System.Runtime.CompilerServices;
-    using Common;
-    using Common.Assets.Resources;
-    using Common.IServices;
-    using Common.StaticInformation;
-    using CommonWebService.ServiceFactory;
+    using global::Common;
+    using global::Common.Assets.Resources;
+    using global::Common.IServices;
+    using global::Common.StaticInformation;
+    using static CommonWebService.ServiceFactory;
     using FileUploader.Helpers;
     using Microsoft.Practices.Prism.Commands;
     using Microsoft.Practices.ServiceLocation;

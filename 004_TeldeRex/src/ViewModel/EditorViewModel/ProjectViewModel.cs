@@ -464,6 +464,55 @@ namespace TeldeRex.ViewModel.EditorViewModel
 			}
 		}
 
+		public void LoadFromWeb()
+		{
+			// The handler is attached before the save starts, so the completion callback applies
+			// the saved project.
+			SaveInWebService.SaveInWebComplete += LoadSavedDataCompleted;
+			SaveInWebService.Save(Project);
+		}
+
+		private void LoadSavedDataCompleted(object sender, ConfirmationSaveCompleteStatus saveCompleteStatus)
+		{
+			SaveInWebService.SaveInWebComplete -= LoadSavedDataCompleted;
+			try
+			{
+				// Ownership rule: a project with no owner always loads. A project owned by the
+				// logged-in user loads with a notice. Anyone else gets a message, and the current
+				// project stays as it was.
+				Project projectFromWeb = Project;
+				if (projectFromWeb.OwnerId == null)
+				{
+					LoadSync(projectFromWeb);
+				}
+				else if (StaticInformation.UserInformation.CurrentUserModel.IsAuthorized)
+				{
+					if (projectFromWeb.OwnerId == StaticInformation.UserInformation.CurrentUserModel.UserId.ToString())
+					{
+						LoadSync(projectFromWeb);
+						PopupService.ShowNotificationWindow(global::Common.Localization.Resources.TeldeRex_Common_ViewModel_ProjectViewmodel.ConnectedSuccessfully,
+							global::Common.Localization.Resources.NotificationChildWindow_Title);
+					}
+					else
+					{
+						PopupService.ShowNotificationWindow(global::Common.Localization.Resources.TeldeRex_Common_ViewModel_ProjectViewmodel.NoAccessProject,
+							global::Common.Localization.Resources.NotificationChildWindow_Title);
+					}
+				}
+				else
+				{
+					PopupService.ShowNotificationWindow(global::Common.Localization.Resources.TeldeRex_Common_ViewModel_ProjectViewmodel.DearViewer,
+						global::Common.Localization.Resources.NotificationChildWindow_Title);
+				}
+			}
+			catch (Exception ex)
+			{
+				Logger.ErrorException(ex.Message, ex);
+				SoftwareStatisticsService.AddEvent(SoftwareStatisticsidentificator.Description, ex.GetType().ToString(), ex.Message);
+				SoftwareStatisticsService.AddEvent(DictionaryEventIdType.Project, "LoadSavedDataCompleted", ex.Message);
+			}
+		}
+
 		public async void ExportScreenToPng()
 		{
 			// The loader is closed only when the export finishes normally. If the export throws,

@@ -7,7 +7,6 @@ using System.Windows;
 using System.Windows.Input;
 using Common;
 using Common.Assets.Resources;
-using Common.Classes;
 using Common.Communication;
 using Common.Communication.MessegeEvent;
 using Common.IServices;
@@ -20,7 +19,6 @@ using TeldeRex.Controls;
 using TeldeRex.ObjectModel;
 using TeldeRex.ObjectModel.Base;
 using TeldeRex.ObjectModel.ProjectModels;
-using TeldeRex.ViewModel.PopupViewModels;
 using TeldeRex.View.EditorView;
 
 

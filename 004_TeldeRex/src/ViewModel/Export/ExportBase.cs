@@ -26,7 +26,7 @@ namespace TeldeRex.ViewModel.Export
         /// <summary>
         /// Лог
         /// </summary>
-        protected static readonly Logger Logger = LogManager.GetCurrentClassLogger();
+        protected static readonly NLog.Logger Logger = LogManager.GetCurrentClassLogger();
 
         /// <summary>
         /// Поток, куда записывается файл

@@ -13,7 +13,7 @@ namespace TeldeRex.ViewModel.Export
 {
     public class ExportHelper
     {
-        private static readonly Logger _log = LogManager.GetCurrentClassLogger();
+        private static readonly NLog.Logger _log = LogManager.GetCurrentClassLogger();
 
         /// <summary>
         /// Deletes only files matching the pattern in the temporary isolated-storage folder; the

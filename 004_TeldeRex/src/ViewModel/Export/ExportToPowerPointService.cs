@@ -138,7 +138,7 @@ namespace TeldeRex.ViewModel.Export
             var sfd = new SaveFileDialog
                       {
                           DefaultExt = DefaultExtention,
-                          Filter = Common.Assets.Resources.ApplicationStringsResources.SaveFileDialogExportScreenToPowerPointFilter,
+                          Filter = global::Common.Assets.Resources.ApplicationStringsResources.SaveFileDialogExportScreenToPowerPointFilter,
                           FilterIndex = 1
                       };
 
@@ -154,7 +154,7 @@ namespace TeldeRex.ViewModel.Export
             var sfd = new SaveFileDialog
                       {
                           DefaultExt = PptFilter,
-                          Filter = Common.Assets.Resources.ApplicationStringsResources.SaveFileDialogExportScreenToPowerPointFilter,
+                          Filter = global::Common.Assets.Resources.ApplicationStringsResources.SaveFileDialogExportScreenToPowerPointFilter,
                       };
 
             return sfd;

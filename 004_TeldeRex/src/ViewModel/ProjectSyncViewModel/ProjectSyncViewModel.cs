@@ -7,10 +7,10 @@ namespace TeldeRex.ViewModel.ProjectSyncViewModel
     using System.Linq;
     using System.Windows;
 
-    using Common;
-    using Common.IServices;
-    using Common.Models;
-    using Common.StaticInformation;
+    using global::Common;
+    using global::Common.IServices;
+    using global::Common.Models;
+    using global::Common.StaticInformation;
 
     using Microsoft.Practices.Prism.Commands;
     using Microsoft.Practices.ServiceLocation;
@@ -72,7 +72,7 @@ namespace TeldeRex.ViewModel.ProjectSyncViewModel
 
         private ObservableCollection<PrivateSession> _projectList;
 
-        private Project _project;
+        private TeldeRex.ObjectModel.Project _project;
 
         private bool _isProjectMode;
 
@@ -115,7 +115,7 @@ namespace TeldeRex.ViewModel.ProjectSyncViewModel
             }
         }
 
-        public Project UnSavedProject
+        public TeldeRex.ObjectModel.Project UnSavedProject
         {
             get
             {

@@ -1,5 +1,4 @@
 using TeldeRex.ObjectModel;
-using TeldeRex.Service;
 
 namespace TeldeRex.ViewModel.Properties
 {

@@ -4,7 +4,6 @@ using System.Collections.ObjectModel;
 using System.ComponentModel;
 using TeldeRex.Converters.ConverterHelper;
 using TeldeRex.ObjectModel;
-using TeldeRex.Service;
 
 namespace TeldeRex.ViewModel.Properties
 {

@@ -20,7 +20,7 @@ namespace TeldeRex.ViewModel.SaveProject
     /// </summary>
     public class AutoSaveService
     {
-        private static readonly Logger Logger = LogManager.GetCurrentClassLogger();
+        private static readonly NLog.Logger Logger = LogManager.GetCurrentClassLogger();
 
         private DispatcherTimer _autoSaveTimer;
         private readonly global::Common.Models.ProjectInfoModel _projectInfoModel;

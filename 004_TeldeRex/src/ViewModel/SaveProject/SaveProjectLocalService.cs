@@ -18,7 +18,7 @@ namespace TeldeRex.ViewModel.SaveProject
 {
     public static class SaveProjectLocalService
     {
-        private static readonly Logger Logger = LogManager.GetCurrentClassLogger();
+        private static readonly NLog.Logger Logger = LogManager.GetCurrentClassLogger();
 
 	    /// <summary>
 	    /// Saves the project to a user-chosen file, either as a zip with images or as a plain

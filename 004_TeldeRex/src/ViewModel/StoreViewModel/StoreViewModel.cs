@@ -13,7 +13,6 @@ using Common.Services;
 using Microsoft.Practices.Prism.Commands;
 using Microsoft.Practices.ServiceLocation;
 using TeldeRex.Helpers;
-using TeldeRex.ObjectModel.Base.Model;
 using TeldeRex.ObjectModel.ProjectEnums;
 using TeldeRex.RIA.Services.Web;
 using TeldeRex.RIA.Services.Web.Data;
@@ -223,7 +222,7 @@ namespace TeldeRex.ViewModel.StoreViewModel
 
             // Without an authorized user no template service is resolved, and any later call that
             // loads a page or template would dereference a null service.
-            if (Common.StaticInformation.UserInformation.CurrentUserModel.IsAuthorized)
+            if (global::Common.StaticInformation.UserInformation.CurrentUserModel.IsAuthorized)
             {
                 _templateService = ServiceLocator.Current.GetInstance<ITemplateService>();
 
@@ -394,7 +393,7 @@ namespace TeldeRex.ViewModel.StoreViewModel
                 PageIndex = index,
                 PageSize = PageSize,
                 Order = (int)GalleryOrderParam,
-                UserId = Common.StaticInformation.UserInformation.CurrentUserModel.UserId,
+                UserId = global::Common.StaticInformation.UserInformation.CurrentUserModel.UserId,
                 CategoryId = SelectedGalleryTemplateCategory == GalleryTemplateCategory.All ? (int?)null : (int)SelectedGalleryTemplateCategory,
                 SearchTag = SearchTag
             };

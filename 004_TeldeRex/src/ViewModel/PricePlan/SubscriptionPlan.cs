@@ -1,0 +1,13 @@
+namespace TeldeRex.ViewModel.PricePlan
+{
+    /// <summary>
+    /// Pricing plans by their PricingPlanId.
+    /// </summary>
+    public static class SubscriptionPlan
+    {
+        public enum Plans
+        {
+            Free = 1
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace TeldeRex.ViewModel.SaveProject
+{
+    /// <summary>
+    /// Folders inside a zipped project file.
+    /// </summary>
+    public static class PrefixConstants
+    {
+        public const string Images = "Images";
+    }
+}
