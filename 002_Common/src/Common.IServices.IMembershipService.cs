@@ -38,7 +38,14 @@ namespace Common
         /// <summary>
         /// The service gave no status, e.g. the request failed
         /// </summary>
-        Unknown
+        Unknown,
+
+        /// <summary>
+        /// The confirmation e-mail could not be sent
+        /// </summary>
+        EmailSending,
+
+        BadParameter = InvalidUserName
     }
 }
 

@@ -90,7 +90,7 @@ namespace TeldeRex.Dialogs
                 FileCollection fc = new FileCollection(dir);
                 // Files are read from a fixed subfolder of each directory; children hold bare file
                 // names without any path.
-                string[] filenames = useriso.GetFileNames(Path.Combine(dir, tDbFykdodiknp9TPQc.asNhqrLTvlQytKQAjf.vrc7vbywe(54378)));
+                string[] filenames = useriso.GetFileNames(Path.Combine(dir, TeldeRex.StringProtection.ResourceStringLoader.GetString(54378)));
                 foreach (string fileName in filenames)
                 {
                     fc.ChildNodes.Add(new FileCollection(fileName));

@@ -27,6 +27,16 @@ namespace TeldeRex.Dialogs
         }
 
         /// <summary>
+        /// The two flags choose which of the OK and Cancel buttons are shown.
+        /// </summary>
+        public NotificationChildWindow(string message, string title, bool isOkButtonVisible, bool isCancelButtonVisible)
+            : this(message, title)
+        {
+            OKButton.Visibility = isOkButtonVisible ? Visibility.Visible : Visibility.Collapsed;
+            CancelButton.Visibility = isCancelButtonVisible ? Visibility.Visible : Visibility.Collapsed;
+        }
+
+        /// <summary>
         /// Subscribing only after Loaded, and unsubscribing on the first event, makes the measured
         /// correction run once.
         /// </summary>

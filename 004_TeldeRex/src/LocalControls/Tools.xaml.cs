@@ -321,7 +321,7 @@ namespace TeldeRex.LocalControls
             {
                 // Matches the tab headers in Tools.xaml; renaming a header needs the same change
                 // here, or the selected tab keeps its old value.
-                switch (((TabItem)(((TabControl)(sender)).SelectedItem)).Header.ToString())
+                switch (((System.Windows.Controls.TabItem)(((System.Windows.Controls.TabControl)(sender)).SelectedItem)).Header.ToString())
                 {
                     case "All":
                         SelectedTab = all;

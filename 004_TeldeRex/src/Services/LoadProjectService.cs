@@ -83,7 +83,7 @@ namespace TeldeRex.Services
                 var openFileDialog = new OpenFileDialog()
                                          {
                                              Filter =
-                                                 ApplicationStringsResources
+                                                 global::Common.Assets.Resources.ApplicationStringsResources
                                                  .OpenFileDialogFilter,
                                              Multiselect = false,
                                              FilterIndex = 1
@@ -219,7 +219,7 @@ namespace TeldeRex.Services
         {
             // The empty project uses id 0 and the template load type, so the open project is
             // closed without asking.
-            StartProjectInEdotor(ApplicationStringsResources.EmptyProject, 0, false, CurrentLoadProjectType.Template);
+            StartProjectInEdotor(global::Common.Assets.Resources.ApplicationStringsResources.EmptyProject, 0, false, CurrentLoadProjectType.Template);
         }
         /// <summary>
         /// Starts editor by project data. 

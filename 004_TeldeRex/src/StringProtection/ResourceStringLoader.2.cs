@@ -10,7 +10,7 @@ namespace TeldeRex.StringProtection
             {
                 // This runs every time an instance is built, which includes each time the
                 // attribute is read through reflection.
-                P9QH1jH9eZtypGkmWs.u0eVmAYmor54S1FNJ4.M1BS8thy66hA6();
+                ResourceStringLoader.Initialize();
             }
 
             internal class ModuleHolder<T>
@@ -18,7 +18,7 @@ namespace TeldeRex.StringProtection
                 public ModuleHolder()
                 {
                     // This makes the same call on every construction of the holder, for any T.
-                    P9QH1jH9eZtypGkmWs.u0eVmAYmor54S1FNJ4.M1BS8thy66hA6();
+                    ResourceStringLoader.Initialize();
                 }
             }
         }

@@ -308,7 +308,7 @@ namespace TeldeRex.ValueEditors
         {
             // The sender's DataContext is expected to be the picture string, either a name or a
             // URL.
-            string image = (string)((Image)sender).DataContext;
+            string image = (string)((System.Windows.Controls.Image)sender).DataContext;
             if (SelectedImageList.Count(i => i == image) == 0)
             {
                 SelectedImageList.Add(image);

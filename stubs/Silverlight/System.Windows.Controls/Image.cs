@@ -56,7 +56,7 @@ namespace System.Windows.Controls
     {
         public Uri Source { get; set; }
 
-        public void Navigate(Uri uri) { Source = uri; if (LoadCompleted != null) LoadCompleted(this, null); }
+        public void Navigate(Uri uri) { Source = uri; if (LoadCompleted != null) LoadCompleted(this, new Navigation.NavigationEventArgs(null, uri, Navigation.NavigationMode.New)); }
 
         public event EventHandler<Navigation.NavigationEventArgs> LoadCompleted;
     }

@@ -137,11 +137,17 @@ namespace System.Windows.Markup
             return null;
         }
 
+        private static readonly HashSet<string> missing = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+
         internal static Assembly FindAssembly(string name)
         {
             foreach (Assembly a in AppDomain.CurrentDomain.GetAssemblies())
             {
                 if (string.Equals(a.GetName().Name, name, StringComparison.OrdinalIgnoreCase)) return a;
+            }
+            lock (missing)
+            {
+                if (missing.Contains(name)) return null;
             }
             try
             {
@@ -149,6 +155,7 @@ namespace System.Windows.Markup
             }
             catch (Exception)
             {
+                lock (missing) missing.Add(name);
                 return null;
             }
         }
@@ -160,7 +167,23 @@ namespace System.Windows.Markup
 
         // ---------------------------------------------------------------- types
 
+        private static readonly Dictionary<KeyValuePair<XName, Assembly>, Type> resolved = new Dictionary<KeyValuePair<XName, Assembly>, Type>();
+
+        /// <summary>The type an element name stands for (found types are remembered; misses are looked up again, as assemblies may load later).</summary>
         internal static Type ResolveType(XName name, Assembly local)
+        {
+            var key = new KeyValuePair<XName, Assembly>(name, local);
+            Type type;
+            lock (resolved)
+            {
+                if (resolved.TryGetValue(key, out type)) return type;
+            }
+            type = Lookup(name, local);
+            if (type != null) lock (resolved) resolved[key] = type;
+            return type;
+        }
+
+        private static Type Lookup(XName name, Assembly local)
         {
             string ns = name.NamespaceName, local_ = name.LocalName;
             if (ns == XamlNs)

@@ -7,6 +7,7 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using Common;
 using TeldeRex.ObjectModel.ProjectEventArgs;
+using StaticInformation = Common.StaticInformation;
 
 namespace TeldeRex.Dialogs.ProjectSubscriptionsPopup {
     public partial class AddNewUserToTeam : ChildWindow {

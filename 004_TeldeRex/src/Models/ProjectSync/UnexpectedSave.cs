@@ -7,10 +7,11 @@ namespace TeldeRex.Models.ProjectSync
     using System.Linq;
 
     using global::Common.Assets.Resources;
-    using static global::Common.ProjectInfo;
+    using ProjectInfo = global::Common.ProjectInfo;
     using global::Common.StaticInformation;
     using TeldeRex.ObjectModel;
     using TeldeRex.ViewModel.EditorViewModel;
+    using StaticInformation = global::Common.StaticInformation;
 
     /// <summary>
     ///     Save before unexpected situation with user

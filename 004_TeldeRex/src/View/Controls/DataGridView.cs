@@ -7,6 +7,7 @@ using TeldeRex.Controls;
 using System.Windows.Data;
 using System.Linq.Expressions;
 using TeldeRex.Converters;
+using Common.StaticInformation;
 
 namespace TeldeRex.View.Controls
 {

@@ -121,7 +121,7 @@ namespace TeldeRex.View.Controls
                             }
                             if (StartItalic)
                             {
-                                r.FontStyle = FontStyles.Italic;
+                                r.FontStyle = System.Windows.FontStyles.Italic;
                             }
                             if (StartLink)
                             {

@@ -12,6 +12,7 @@ using System;
 using System.Linq;
 using System.Threading.Tasks;
 using TeldeRex.View.DashboardView;
+using StaticInformation = Common.StaticInformation;
 
 namespace TeldeRex.ViewModel.DashboardViewModel
 {

@@ -13,6 +13,7 @@ using System.Linq;
 using System.Windows;
 using TeldeRex.RIA.Services.Web.DTO;
 using System.Security;
+using StaticInformation = Common.StaticInformation;
 
 namespace TeldeRex.ViewModel.DashboardViewModel
 {

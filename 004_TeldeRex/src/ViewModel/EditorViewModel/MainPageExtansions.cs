@@ -307,7 +307,7 @@ namespace TeldeRex.ViewModel.EditorViewModel
 				content.RowDefinitions.Add(new RowDefinition());
 				content.RowDefinitions.Add(new RowDefinition());
 
-				var logo = new Image {Height = 40.0, Source = new BitmapImage(new Uri("/Resources/Images/mockupmobile-logo-300px.png", UriKind.RelativeOrAbsolute))};
+				var logo = new System.Windows.Controls.Image {Height = 40.0, Source = new BitmapImage(new Uri("/Resources/Images/mockupmobile-logo-300px.png", UriKind.RelativeOrAbsolute))};
 				content.Children.Add(logo);
 				Grid.SetRow(logo, 0);
 

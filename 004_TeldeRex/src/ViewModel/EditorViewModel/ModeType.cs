@@ -1,11 +1,13 @@
 namespace TeldeRex.ViewModel.EditorViewModel
 {
     /// <summary>
-    /// Editing and presenting are the only two modes.
+    /// Editing, presenting and read-only viewing. Normal is the editing mode.
     /// </summary>
     public enum ModeType
     {
         Editor,
-        Presentation
+        Presentation,
+        Readonly,
+        Normal = Editor
     }
 }

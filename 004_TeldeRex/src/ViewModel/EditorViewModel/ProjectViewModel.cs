@@ -34,6 +34,7 @@ using TeldeRex.ViewModel.Properties;
 using TeldeRex.ViewModel.SaveProject;
 using Microsoft.Practices.Prism.Commands;
 using Microsoft.Practices.ServiceLocation;
+using StaticInformation = Common.StaticInformation;
 
 namespace TeldeRex.ViewModel.EditorViewModel
 {

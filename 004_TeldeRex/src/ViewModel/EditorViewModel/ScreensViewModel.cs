@@ -20,6 +20,7 @@ using TeldeRex.ObjectModel;
 using TeldeRex.ObjectModel.Base;
 using TeldeRex.ObjectModel.ProjectModels;
 using TeldeRex.View.EditorView;
+using StaticInformation = Common.StaticInformation;
 
 
 namespace TeldeRex.ViewModel.EditorViewModel

@@ -12,6 +12,7 @@ using Common.Helpers.Extensions;
 using CommonWebService;
 using CommonWebService.Factories;
 using TeldeRex.FileUploader.Helpers;
+using StaticInformation = Common.StaticInformation;
 
 namespace TeldeRex.ViewModel.Export
 {

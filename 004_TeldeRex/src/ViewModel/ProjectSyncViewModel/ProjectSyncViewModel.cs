@@ -376,7 +376,7 @@ namespace TeldeRex.ViewModel.ProjectSyncViewModel
                 // SaveMergeProjectExecute set it back to true.
                 this.IsProjectMode = !this.IsProjectMode;
 
-                this.UnSavedProject = Serializer.DeSerialize<Project>(contentBytes);
+                this.UnSavedProject = Serializer.DeSerialize<TeldeRex.ObjectModel.Project>(contentBytes);
 
                 // The list is rebuilt on every merge so screens from an earlier selection never
                 // linger. Every screen starts selected.

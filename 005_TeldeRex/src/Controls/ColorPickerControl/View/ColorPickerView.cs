@@ -103,6 +103,7 @@ namespace TeldeRex.Controls.ColorPickerControl.View
             _updating = true;
             SelectedColor = color;
             _updating = false;
+            ShowHue();
         }
 
         private void UpdateHsv(Color color)
@@ -111,6 +112,11 @@ namespace TeldeRex.Controls.ColorPickerControl.View
             Hue = hsv.Hue;
             Saturation = hsv.Saturation;
             Value = hsv.Value;
+            ShowHue();
+        }
+
+        private void ShowHue()
+        {
             if (_hueSlider != null)
             {
                 _updating = true;
