@@ -5,7 +5,6 @@ using Common.IServices;
 using Common.Services;
 using Common.StaticInformation;
 using Microsoft.Practices.ServiceLocation;
-using TeldeRex.Application.Views;
 using TeldeRex.Models.ProjectSync;
 using TeldeRex.ViewModel;
 using TeldeRex.ViewModel.EditorViewModel;

@@ -3,7 +3,6 @@ using Common.IServices;
 using Common.Services;
 using Microsoft.Practices.Prism.UnityExtensions;
 using Microsoft.Practices.Unity;
-using TeldeRex.Application.Views;
 using TeldeRex.Models;
 using TeldeRex.Models.PaymentValidation;
 using TeldeRex.Models.ProjectSync;
@@ -53,9 +52,9 @@ namespace TeldeRex
 
             // MainPage is always built with the shared MainPageViewModel.Instance rather than a
             // view model resolved from the container.
-            Container.RegisterType<TeldeRex.Application.Views.MainPage>(new InjectionConstructor(MainPageViewModel.Instance));
+            Container.RegisterType<TeldeRex.MainPage>(new InjectionConstructor(MainPageViewModel.Instance));
 
-            var MainPage = Container.TryResolve<Application.Views.MainPage>();
+            var MainPage = Container.TryResolve<TeldeRex.MainPage>();
             // RootVisual is set here, so the shell becomes the page that is shown.
             System.Windows.Application.Current.RootVisual = MainPage;
 

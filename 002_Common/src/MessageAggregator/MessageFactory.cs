@@ -86,6 +86,16 @@ namespace Common.MessageAggregator
         }
 
         /// <summary>
+        /// Create a message with the buttons pattern and a body text
+        /// </summary>
+        public static IMessageAggregator Create(string message, string title, ButtonPattern pattern, string body)
+        {
+            var result = (MessageAggregator)MessageFactory.Create(message, title, pattern);
+            result.Body = body;
+            return result;
+        }
+
+        /// <summary>
         /// A two-argument call binds to the button-less overload, because C# prefers a candidate
         /// needing no default arguments.
         /// </summary>

@@ -5,6 +5,7 @@ using TeldeRex.ObjectModel.Base;
 using TeldeRex.ViewModel.EditorViewModel;
 using TeldeRex.ObjectModel;
 using TeldeRex.Controls;
+using TeldeRex.View.Controls;
 
 namespace TeldeRex.Command
 {

@@ -14,9 +14,9 @@ namespace TeldeRex.Helpers
             {
                 return null;
             }
-            // Looks up a control named after the element type, e.g. ButtonElement resolves to
-            // TeldeRex.Controls.ButtonElementControl.
-            string className = string.Format("TeldeRex.Controls.{0}Control", control.GetType().Name);
+            // Looks up the property view model named after the element type, e.g. Button resolves
+            // to TeldeRex.ViewModel.Properties.ButtonViewModel.
+            string className = string.Format("TeldeRex.ViewModel.Properties.{0}ViewModel", control.GetType().Name);
             // Without an assembly-qualified name, Type.GetType searches only the calling assembly
             // and mscorlib; unmatched types yield null.
             Type type = Type.GetType(className);

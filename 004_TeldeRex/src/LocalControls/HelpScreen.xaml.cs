@@ -7,6 +7,7 @@ using System.Windows.Input;
 using System.Windows.Media;
 using System.Windows.Media.Animation;
 using TeldeRex.Controls;
+using TeldeRex.View.Controls;
 using TeldeRex.ObjectModel;
 using TeldeRex.View.EditorView;
 using TeldeRex.ViewModel.EditorViewModel;

@@ -9,6 +9,7 @@ using System.Windows.Input;
 using System.Windows.Media;
 
 using TeldeRex.Controls;
+using TeldeRex.View.Controls;
 using TeldeRex.Extensions;
 using TeldeRex.Misc;
 using TeldeRex.ObjectModel;

@@ -1,28 +1,30 @@
 using System;
+using Common.Services;
 
 namespace TeldeRex.Models
 {
     /// <summary>
-    /// Every member throws NotImplementedException.
+    /// Instance form of the shared collaboration session (CollaborationCommon): Instance is the id of
+    /// the project the session works on.
     /// </summary>
     public class Collaborate : global::Common.Services.ICollaborate
     {
-        public int Instance { get{ throw new NotImplementedException();} set{ throw new NotImplementedException();} }
+        public int Instance { get { return CollaborationCommon.ProjectId; } set { CollaborationCommon.ProjectId = value; } }
        
 
         public void StartColaboration()
         {
-            throw new NotImplementedException();
+            CollaborationCommon.StartColaboration(Instance);
         }
 
         public void FinishColaboration()
         {
-            throw new NotImplementedException();
+            CollaborationCommon.FinishColaboration();
         }
 
         public void SaveProjectInDB(string projectId, Guid userId)
         {
-            throw new NotImplementedException();
+            CollaborationCommon.SaveProjectInDB(int.Parse(projectId), userId, null, false);
         }
     }
 }

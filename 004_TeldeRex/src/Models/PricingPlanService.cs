@@ -7,6 +7,9 @@ using Common.IServices;
 using Microsoft.Practices.ServiceLocation;
 using Common.StaticInformation;
 using Common.Models;
+using Common.Services;
+using TeldeRex.Helpers;
+using TeldeRex.RIA.Services.Web.DTO;
 using NLog;
 namespace TeldeRex.Models
 {
@@ -315,7 +318,7 @@ namespace TeldeRex.Models
           account.ExpiredDate = DateTime.Now.AddMonths(futurePlan.PricingPeriod.Value);
           account.FuturePlanId = null;
           ctx.FuturePlans.Remove(futurePlan);
-          ServiceLocator.Current.GetInstance<IDomainContextService>().SubmitChanges();
+          ServiceLocator.Current.GetInstance<IDomainContextService>().SubmitChanges(this, null);
         }
       }
     }
@@ -479,6 +482,23 @@ namespace TeldeRex.Models
 
       };
       }
+    }
+    #endregion
+
+    #region Plan changes
+    public System.Threading.Tasks.Task<RequestResult<bool>> ChangePricingPlan(Guid userId, int pricingPlanId)
+    {
+      return Ctx().SetPricingPlan(userId, pricingPlanId).ToRequestResult();
+    }
+
+    public System.Threading.Tasks.Task<RequestResult<bool>> StartTrial(Guid userId, string name)
+    {
+      return Ctx().StartTrial(userId, name).ToRequestResult();
+    }
+
+    public System.Threading.Tasks.Task<RequestResult<PricingDTO>> GetPricingPlans()
+    {
+      return Ctx().GetPricingInfo().ToRequestResult();
     }
     #endregion
     

@@ -5,7 +5,6 @@ using System.Runtime.CompilerServices;
 using System.ServiceModel.DomainServices.Client;
 using System.Threading.Tasks;
 using Common.Assets.Resources;
-using Common.Extensions;
 using Common.IServices;
 using Common.Models;
 using Common.StaticInformation;
@@ -17,6 +16,7 @@ using TeldeRex.ObjectModel;
 using Common.Services;
 using TeldeRex.RIA.Services.Web.DTO;
 using TeldeRex.Services;
+using TeldeRex.Helpers;
 using TeldeRex.RIA.Services;
 using Common;
 
@@ -256,6 +256,46 @@ namespace TeldeRex.Models
                         callback(new RequestResult<CollaborationSessionModel>(subVersionModel));
                     }
                 });
+        }
+
+        public Task<RequestResult<bool>> ChangeUserRole(Guid userID, int roleId, int projectID)
+        {
+            return this.Ctx.ChangeRole(userID, projectID, roleId).ToRequestResult();
+        }
+
+        public Task<RequestResult<SubscriptionDTO>> GetSubscriptionsByProject(int projectId)
+        {
+            return this.Ctx.GetSubscriptionsByProject(projectId).ToRequestResult();
+        }
+
+        public Task<RequestResult<TeamUserDTO>> AddUserToTeamByEmail(string userEmail, int roleId, int projectID)
+        {
+            return this.Ctx.AddUserToTeamByEmail(userEmail, projectID, roleId).ToRequestResult();
+        }
+
+        public Task<RequestResult<string>> ShareMockup(string username, string userComment, IList<string> receiverList, int id)
+        {
+            return this.Ctx.ShareMockup(username, userComment, receiverList, id).ToRequestResult();
+        }
+
+        public Task<RequestResult<string>> ShareMockup(int projectId)
+        {
+            return this.Ctx.Share(projectId).ToRequestResult();
+        }
+
+        public Task<RequestResult<bool>> RetainMockup(int projectId)
+        {
+            return this.Ctx.Retain(projectId).ToRequestResult();
+        }
+
+        public Task<RequestResult<string>> UploadImageToProjectFolder(int projectId, string fileName, byte[] data)
+        {
+            return this.Ctx.UploadImageToProject(projectId, fileName, data).ToRequestResult();
+        }
+
+        public Task<RequestResult<string>> UploadImageToUserFolder(Guid userId, string fileName, byte[] data)
+        {
+            return this.Ctx.UploadImageToUser(userId, fileName, data).ToRequestResult();
         }
 
         public async Task<RequestResult<string>> ShareMockup(string username, string userComment, IList<string> receiverList, byte[] data)

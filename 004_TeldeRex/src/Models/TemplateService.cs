@@ -1,8 +1,14 @@
+using System.Collections.Generic;
 using System.Linq;
+using System.Threading.Tasks;
 using System.Windows.Browser;
 using Common.IServices;
 using TeldeRex.ObjectModel;
 using TeldeRex.RIA.Services.Web;
+using TeldeRex.RIA.Services.Web.Data;
+using TeldeRex.RIA.Services.Web.DTO;
+using TeldeRex.Helpers;
+using Common.Services;
 using TeldeRex.ViewModel.EditorViewModel;
 using Microsoft.Practices.ServiceLocation;
 using Common;
@@ -18,6 +24,39 @@ namespace TeldeRex.Models
             {
                 return ServiceLocator.Current.GetInstance<IDomainContextService>().Ctx;
             }
+        }
+
+        public Task<RequestResult<IEnumerable<TemplateItemDTO>>> GetTemplateList()
+        {
+            return this.Context.GetTemplateList().ToRequestResult();
+        }
+
+        public Task<RequestResult<int>> GetTemplateListCountByCondition(QueryObject condition)
+        {
+            return this.Context.GetTemplateListCountByCondition(condition).ToRequestResult();
+        }
+
+        public Task<RequestResult<IEnumerable<TemplateItemDTO>>> GetTemplateListByCondition(QueryObject condition)
+        {
+            return this.Context.GetTemplateListByCondition(condition).ToRequestResult();
+        }
+
+        /// <summary>
+        /// The large preview, as the store shows it for the selected template.
+        /// </summary>
+        public Task<RequestResult<TemplateImageDTO>> GetTemplatePreview(int templateId)
+        {
+            return this.Context.GetTemplateImage(templateId, PreviewImageSize.Large).ToRequestResult();
+        }
+
+        public Task<RequestResult<TemplateDataDTO>> GetTemplateData(int templateId)
+        {
+            return this.Context.GetTemplateData(templateId).ToRequestResult();
+        }
+
+        public Task<RequestResult<bool>> AddNewTemplate(Template template)
+        {
+            return this.Context.AddTemplate(template).ToRequestResult();
         }
 
         public void LoadToEditor(TemplateDataDTO templateDataDTO, bool startPreview = false)

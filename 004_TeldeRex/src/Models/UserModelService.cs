@@ -1,3 +1,5 @@
+using System;
+using System.Threading.Tasks;
 using System.Windows;
 using Common.Assets.Resources;
 using Common.Services;
@@ -5,11 +7,11 @@ using Common.StaticInformation;
 using Common.IServices;
 using TeldeRex.Helpers;
 using TeldeRex.RIA.Services.Web;
+using TeldeRex.RIA.Services.Web.DTO;
 using Microsoft.Practices.ServiceLocation;
 
 namespace TeldeRex.Models
 {
-    using CommonWebService.Helpers;
     using static CommonWebService.ServiceFactory;
 
     public class UserModelService : IUserModelService
@@ -51,6 +53,47 @@ namespace TeldeRex.Models
                     // The result carries the server value and success as !HasError.
                     callback(new RequestResult<bool>(loadOp.Value, !loadOp.HasError));
                 };
+        }
+
+        /// <summary>
+        /// Sends the signed-in user's account data as the client holds it; rights and limits stay the
+        /// server's.
+        /// </summary>
+        public Task<RequestResult<bool>> SaveChangesToDB()
+        {
+            var user = UserInformation.CurrentUserModel;
+            var userDTO = new UserDTO
+                              {
+                                  UserId = user.UserId,
+                                  UserName = user.Name,
+                                  UserPassword = user.Password,
+                                  NickName = user.NickName,
+                                  Email = user.Email,
+                                  Color = user.Color,
+                                  IsActivated = user.IsActivated,
+                                  IsInformed = user.IsInformed
+                              };
+            return this.Context.SaveUserChanges(userDTO).ToRequestResult();
+        }
+
+        public Task<RequestResult<UserDTO>> GetUserByLogin(string login, bool setActivity, bool getDetails = false)
+        {
+            return this.Context.GetUserByLogin(login, setActivity, getDetails).ToRequestResult();
+        }
+
+        public Task<RequestResult<bool>> RestoreuserPassword(string userEmail)
+        {
+            return this.Context.RestoreUserPassword(userEmail).ToRequestResult();
+        }
+
+        public Task<RequestResult<bool>> SendConfirmationEmail(Guid userid)
+        {
+            return this.Context.SendConfirmationEmail(userid).ToRequestResult();
+        }
+
+        public Task<RequestResult<UserDTO>> CreateNewuser(string userName, string password, string email, bool isSubscribed, bool sendConfirmation = false)
+        {
+            return this.Context.CreateNewUser(userName, password, email, isSubscribed, sendConfirmation).ToRequestResult();
         }
     }
 }

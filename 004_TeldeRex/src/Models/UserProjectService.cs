@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Threading.Tasks;
 using Common;
 using Common.Assets.Resources;
@@ -8,6 +9,7 @@ using static Common.ProjectInfo;
 using Common.Services;
 using Common.StaticInformation;
 using TeldeRex.Dialogs;
+using TeldeRex.Helpers;
 using TeldeRex.ObjectModel;
 using TeldeRex.RIA.Services.Web;
 using TeldeRex.RIA.Services.Web.DTO;
@@ -94,6 +96,76 @@ namespace TeldeRex.Models
             }
 
             return null;
+        }
+
+        public Task<RequestResult<ProjectItemDTO>> SaveToDB(int projectId, byte[] data, string comment)
+        {
+            return this.Context.UpdateProjectData(projectId, data, comment).ToRequestResult();
+        }
+
+        public Task<RequestResult<ProjectItemDTO>> CreatNewProject(string projectName, Guid ownerID, byte[] projectData)
+        {
+            return this.Context.CreateProject(projectName, ownerID, projectData).ToRequestResult();
+        }
+
+        public Task<RequestResult<ProjectItemDTO>> CreateNewProject(NewProjectDTO dto)
+        {
+            return this.Context.CreateNewProject(dto).ToRequestResult();
+        }
+
+        public Task<RequestResult<ProjectItemDTO>> GetProject(int projectId)
+        {
+            return this.Context.GetProject(projectId).ToRequestResult();
+        }
+
+        public Task<RequestResult<bool>> DeleteProject(int projectId)
+        {
+            return this.Context.DeleteProject(projectId).ToRequestResult();
+        }
+
+        public Task<RequestResult<bool>> ArchiveProject(int projectId)
+        {
+            return this.Context.ArchiveProject(projectId).ToRequestResult();
+        }
+
+        public Task<RequestResult<bool>> UnzipProject(int projectId)
+        {
+            return this.Context.UnzipArchive(projectId).ToRequestResult();
+        }
+
+        public Task<RequestResult<IEnumerable<ProjectItemDTO>>> GetProjectsByUserId(Guid userId)
+        {
+            return this.Context.GetProjectsByUser(userId).ToRequestResult();
+        }
+
+        public Task<RequestResult<IEnumerable<ProjectItemDTO>>> GetTeamsProjectsByUserId(Guid userId)
+        {
+            return this.Context.GetTeamsProjectsByUser(userId).ToRequestResult();
+        }
+
+        public Task<RequestResult<ProjectDataDTO>> GetProjectData(int projectId)
+        {
+            return this.Context.GetProjectData(projectId).ToRequestResult();
+        }
+
+        public Task<RequestResult<ProjectDataDTO>> GetPublicProjectData(string link)
+        {
+            return this.Context.GetPublicProjectData(link).ToRequestResult();
+        }
+
+        public Task<RequestResult<bool>> SaveFtpSettings(int projectId, FtpSettingsDTO ftpSettings)
+        {
+            return this.Context.SaveFtpSettings(projectId, ftpSettings).ToRequestResult();
+        }
+
+        public Task<RequestResult<bool>> RenameProject(int projectId, string name)
+        {
+            return this.Context.RenameProject(projectId, name).ToRequestResult();
+        }
+
+        public Task<RequestResult<ChatUserDTO>> GetChatUserByLogin(string login, int projectId)
+        {
+            return this.Context.GetChatUserBydLogin(login, projectId).ToRequestResult();
         }
 
         public byte[] GetCurrentProjectData()

@@ -91,7 +91,7 @@ namespace TeldeRex.Services
 					return false;
 				}
 
-				var userResult = await UserService.GetUserByLogin(userName, forceRefresh: true, forceProjectReload: true);
+				var userResult = await UserService.GetUserByLogin(userName, true, true);
 
 				if (userResult != null && userResult.Successful && userResult.Result != null)
 					return await FinishAuthentication(userResult.Result, true, false);
@@ -109,9 +109,13 @@ namespace TeldeRex.Services
 			}
 		}
 
-		public Task<string> GetCanonicalUsername(string userName)
+		/// <summary>
+		/// The user name as the account spells it; null when there is no such user.
+		/// </summary>
+		public async Task<string> GetCanonicalUsername(string userName)
 		{
-			throw new NotImplementedException();
+			var userResult = await UserService.GetUserByLogin(userName, false);
+			return userResult.Successful && userResult.Result != null ? userResult.Result.UserName : null;
 		}
 
 		public void CreateUser(string userName, string password, string email, bool isSubscribed, Action<MembershipCreateStatus> callback)
@@ -129,14 +133,35 @@ namespace TeldeRex.Services
 				});
 		}
 
-		public void ChangePassword(string userName, string oldPassword, string newPassword, Action<bool> callback)
+		/// <summary>
+		/// The new password is stored (as its hash) only when the old one matches the account's.
+		/// </summary>
+		async public void ChangePassword(string userName, string oldPassword, string newPassword, Action<bool> callback)
 		{
-			throw new NotImplementedException();
+			try
+			{
+				var userResult = await UserService.GetUserByLogin(userName, false);
+				var user = userResult.Result;
+				if (!userResult.Successful || user == null || !PasswordHash.ValidatePassword(oldPassword, user.UserPassword))
+				{
+					callback(false);
+					return;
+				}
+
+				user.UserPassword = PasswordHash.CreateHash(newPassword);
+				var saveResult = await ServiceLocator.Current.GetInstance<IDomainContextService>().Ctx.SaveUserChanges(user).ToRequestResult();
+				callback(saveResult.Successful && saveResult.Result);
+			}
+			catch (Exception ex)
+			{
+				_logger.ErrorException("Change password Error", ex);
+				callback(false);
+			}
 		}
 
 		async public void UpdateUser(string userName)
 		{
-			var userResult = await UserService.GetUserByLogin(userName, forceRefresh: true, forceProjectReload: true);
+			var userResult = await UserService.GetUserByLogin(userName, true, true);
 
 			if (userResult.Successful && userResult.Result != null)
 				await FinishAuthentication(userResult.Result, true, true);

@@ -225,7 +225,7 @@ namespace TeldeRex.ValueEditors
 
         public void AddImageToSelected(object sender, System.Windows.Input.MouseButtonEventArgs e)
         {
-            var itemToAdd = (ImageItem)((Image)sender).DataContext;
+            var itemToAdd = (ImageItem)((System.Windows.Controls.Image)sender).DataContext;
             // Selection is keyed by Name; an image already selected is not added twice.
             if (SelectedImageList.Count(i => i.Name == itemToAdd.Name) == 0)
             {

@@ -267,7 +267,7 @@ namespace TeldeRex.ViewModel
 
         private void LoadTemplate()
         {
-            loadProjectService.LoadTemplate(InicializeParameters.ProjectTemplate);
+            loadProjectService.LoadTemplate(InicializeParameters.ProjectTemplate, null);
         }
 
         private void OpenProjectEditor()

@@ -1,4 +1,4 @@
-// Stand-in for Silverlight's button primitives: ButtonBase (Click, Command), RepeatButton, ToggleButton (IsChecked, Checked/Unchecked).
+// Stand-in for Silverlight's button primitives: ButtonBase (Click, Command) and ToggleButton (IsChecked, Checked/Unchecked).
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;

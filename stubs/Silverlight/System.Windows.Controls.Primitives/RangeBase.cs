@@ -1,4 +1,4 @@
-// Stand-in for Silverlight's RangeBase (Minimum/Maximum/Value kept in range, ValueChanged), ScrollBar and Thumb.
+// Stand-in for Silverlight's RangeBase: Minimum/Maximum/Value kept in range, ValueChanged.
 using System.Windows;
 using System.Windows.Controls;
 

@@ -12,6 +12,7 @@ namespace System.Windows.Controls
     public class Frame : ContentControl
     {
         public static readonly DependencyProperty SourceProperty = DependencyProperty.Register("Source", typeof(Uri), typeof(Frame), new PropertyMetadata(null, OnSourceChanged));
+        public static readonly DependencyProperty ContentLoaderProperty = DependencyProperty.Register("ContentLoader", typeof(INavigationContentLoader), typeof(Frame), new PropertyMetadata(null));
 
         private readonly NavigationService service;
         private readonly Stack<Uri> back = new Stack<Uri>(), forward = new Stack<Uri>();
@@ -23,6 +24,8 @@ namespace System.Windows.Controls
         }
 
         public Uri Source { get { return (Uri)GetValue(SourceProperty); } set { SetValue(SourceProperty, value); } }
+        /// <summary>Loads the content for an address; without one, the page class of the XAML at the address is created.</summary>
+        public INavigationContentLoader ContentLoader { get { return (INavigationContentLoader)GetValue(ContentLoaderProperty); } set { SetValue(ContentLoaderProperty, value); } }
         public Uri CurrentSource { get; private set; }
         public bool CanGoBack { get { return back.Count > 0; } }
         public bool CanGoForward { get { return forward.Count > 0; } }
@@ -72,7 +75,7 @@ namespace System.Windows.Controls
             object page;
             try
             {
-                page = CreatePage(source);
+                page = ContentLoader != null ? Load(ContentLoader, source, CurrentSource) : CreatePage(source);
             }
             catch (Exception e)
             {
@@ -102,6 +105,12 @@ namespace System.Windows.Controls
             return true;
         }
 
+        private static object Load(INavigationContentLoader loader, Uri source, Uri current)
+        {
+            if (!loader.CanLoad(source, current)) throw new InvalidOperationException("The content loader cannot load '" + source + "'.");
+            return loader.EndLoad(loader.BeginLoad(source, current, null, null)).LoadedContent;
+        }
+
         /// <summary>The address names an embedded XAML ("/Views/X.xaml" or "/Asm;component/Views/X.xaml"); its x:Class is created.</summary>
         private static object CreatePage(Uri uri)
         {
@@ -120,7 +129,15 @@ namespace System.Windows.Controls
         private static void OnSourceChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
             var f = (Frame)d;
-            if (!f.navigating && e.NewValue != null) f.Navigate((Uri)e.NewValue);
+            // As in Silverlight, a Source given before the frame is on the page is navigated to once it joins the page
+            // (when the bindings of its XAML, such as ContentLoader, are in place).
+            if (!f.navigating && e.NewValue != null && f.IsLoaded) f.Navigate((Uri)e.NewValue);
+        }
+
+        internal override void OnJoiningTree()
+        {
+            base.OnJoiningTree();
+            if (CurrentSource == null && Source != null) Navigate(Source);
         }
     }
 

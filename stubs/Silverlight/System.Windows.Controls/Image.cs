@@ -1,4 +1,4 @@
-// Stand-in for Silverlight's Image, MediaElement and Viewbox: sources and stretch values kept, nothing is decoded or drawn.
+// Stand-in for Silverlight's Image, Viewbox and WebBrowser: sources and stretch values kept, nothing is decoded, drawn or browsed.
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Markup;

@@ -1,4 +1,4 @@
-// Stand-in for Silverlight's TextBox and PasswordBox: text with selection values; TextChanged raised when the text changes.
+// Stand-in for Silverlight's TextBox: text with selection values; TextChanged raised when the text changes.
 using System.Windows;
 using System.Windows.Controls.Primitives;
 using System.Windows.Media;

@@ -1,4 +1,4 @@
-// Stand-in for Silverlight's text elements: Run, LineBreak, Span/Bold/Italic/Underline, Hyperlink, Paragraph and their collections.
+// Stand-in for Silverlight's text elements: TextElement, Inline, Run and the inline collection of a TextBlock.
 using System.Collections.Generic;
 using System.Text;
 using System.Windows.Markup;

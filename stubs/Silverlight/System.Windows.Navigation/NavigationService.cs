@@ -1,4 +1,4 @@
-// Stand-in for the Silverlight SDK's navigation: NavigationService over a Frame, its events and arguments, UriMapper.
+// Stand-in for the Silverlight SDK's navigation: NavigationService over a Frame, its events and arguments.
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Windows;

@@ -25,13 +25,13 @@ namespace System.Windows
 
         public ResourceDictionary Resources { get { return resources; } set { resources = value ?? new ResourceDictionary(); } }
 
-        /// <summary>The application's root element; setting it puts the tree "on the page": templates are built and Loaded is raised. Set once.</summary>
+        /// <summary>The application's root element; setting it puts the tree "on the page": templates are built and Loaded is raised. It can be set once; later sets are ignored.</summary>
         public UIElement RootVisual
         {
             get { return rootVisual; }
             set
             {
-                if (rootVisual != null) throw new InvalidOperationException("RootVisual can be set only once.");
+                if (rootVisual != null) return;
                 rootVisual = value;
                 var fe = value as FrameworkElement;
                 if (fe != null) fe.JoinTree();

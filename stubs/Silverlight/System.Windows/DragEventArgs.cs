@@ -1,4 +1,4 @@
-// Stand-in for Silverlight's drag-and-drop data: DragEventArgs, IDataObject, DataObject and DataFormats.
+// Stand-in for Silverlight's drag-and-drop data: DragEventArgs, IDataObject and DataFormats.
 using System.Collections.Generic;
 using System.Windows.Input;
 

@@ -258,6 +258,11 @@ namespace System.Windows
             if (!isLoaded || loadedRaised) return;
             loadedRaised = true;
             RaiseEvent(LoadedEvent, new RoutedEventArgs { OriginalSource = this });
+            foreach (UIElement child in new List<UIElement>(VisualChildren))
+            {
+                var fe = child as FrameworkElement;
+                if (fe != null) fe.RaiseLoaded();
+            }
         }
 
         internal void LeaveTree()

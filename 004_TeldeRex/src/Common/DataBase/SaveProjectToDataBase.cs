@@ -164,7 +164,7 @@ namespace TeldeRex.Common.DataBase
             else
             {
                 // The result of the update is not checked, so this branch always reports success.
-                await _iProjectService.SaveToDB(_projectId, screens);
+                await _iProjectService.SaveToDB(_projectId, screens, null);
                 FireSaveCompleteEvent(ConfirmationSaveCompleteStatus.Successful);
             }
         }

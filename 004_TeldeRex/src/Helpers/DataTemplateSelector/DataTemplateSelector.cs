@@ -21,5 +21,21 @@ namespace TeldeRex.Helpers.DataTemplateSelector
             return null;
         }
 
+        /// <summary>
+        /// Finds the DataTemplate kept under the key in the resources of the element, of its
+        /// parents or of the application; null when there is none.
+        /// </summary>
+        protected DataTemplate FindTemplate(string key, FrameworkElement element)
+        {
+            for (var current = element; current != null; current = current.Parent as FrameworkElement)
+            {
+                if (current.Resources.Contains(key))
+                {
+                    return current.Resources[key] as DataTemplate;
+                }
+            }
+            return Application.Current != null && Application.Current.Resources.Contains(key) ? Application.Current.Resources[key] as DataTemplate : null;
+        }
+
     }
 }

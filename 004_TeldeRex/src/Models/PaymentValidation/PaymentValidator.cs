@@ -1,7 +1,11 @@
+using System;
+using System.Threading.Tasks;
 using Common.IServices;
 using Common.Models;
 using Common.StaticInformation;
 using TeldeRex.RIA.Services.Web;
+using TeldeRex.RIA.Services.Web.Enum;
+using TeldeRex.Helpers;
 using Microsoft.Practices.ServiceLocation;
 
 namespace TeldeRex.Models.PaymentValidation
@@ -16,6 +20,39 @@ namespace TeldeRex.Models.PaymentValidation
         private ILoadProjectService LoadProjectService
         {
             get { return ServiceLocator.Current.GetInstance<ILoadProjectService>(); }
+        }
+
+        /// <summary>
+        /// A check the server could not answer counts as refused.
+        /// </summary>
+        public async Task<PaymentValidationResult> ValidateProjectToLoad(Guid ownerId)
+        {
+            var result = await Ctx.ValidateProjectToLoad(ownerId).ToRequestResult();
+            return result.Successful ? result.Result : PaymentValidationResult.Denied;
+        }
+
+        public async Task<PaymentValidationResult> ValidateUser(Guid userId)
+        {
+            var result = await Ctx.ValidateUser(userId).ToRequestResult();
+            return result.Successful ? result.Result : PaymentValidationResult.Denied;
+        }
+
+        public async Task<bool> ValidateProjectCount(Guid userId)
+        {
+            var result = await Ctx.ValidateProjectCount(userId).ToRequestResult();
+            return result.Successful && result.Result;
+        }
+
+        public async Task<bool> ValidateEditorsCount(Guid userId)
+        {
+            var result = await Ctx.ValidateEditorsCount(userId).ToRequestResult();
+            return result.Successful && result.Result;
+        }
+
+        public async Task<bool> ValidateReviewersCount(Guid userId)
+        {
+            var result = await Ctx.ValidateReviewersCount(userId).ToRequestResult();
+            return result.Successful && result.Result;
         }
 
         /// <summary>

@@ -7,9 +7,11 @@ using Common;
 using Common.Helpers;
 using Common.IServices;
 using Common.Models;
+using Common.Services;
 using Common.StaticInformation;
 using TeldeRex.RIA.Services.Web;
 using TeldeRex.RIA.Services.Web.DTO;
+using TeldeRex.Helpers;
 
 namespace TeldeRex.Services.MemberShipExtention
 {
@@ -44,6 +46,11 @@ namespace TeldeRex.Services.MemberShipExtention
             }
             return null;
 
+        }
+
+        public System.Threading.Tasks.Task<RequestResult<UserDTO>> ValifateSocialUser(string code)
+        {
+            return DomainContext.ValifateSocialUser(code).ToRequestResult();
         }
 
         public void ValidateSignUpUserData(string userName, string email, Action<MembershipCreateStatus> validateresult)

@@ -144,5 +144,36 @@ namespace TeldeRex.View.Controls
                 }
             }
         }
+
+        /// <summary>
+        /// The element's left on the canvas, kept in its Position.
+        /// </summary>
+        public double X
+        {
+            get { return UIControl.Position.X; }
+            set { UIControl.Position = new Position { X = value, Y = UIControl.Position.Y }; }
+        }
+
+        /// <summary>
+        /// The element's top on the canvas, kept in its Position.
+        /// </summary>
+        public double Y
+        {
+            get { return UIControl.Position.Y; }
+            set { UIControl.Position = new Position { X = UIControl.Position.X, Y = value }; }
+        }
+
+        /// <summary>
+        /// Whether the adorner of this view lets the width be changed.
+        /// </summary>
+        public bool CanResizeWidth
+        {
+            get
+            {
+                // A view type without an AdornerTypeAttribute has the Selection adorner.
+                var attribute = Attribute.GetCustomAttribute(GetType(), typeof(AdornerTypeAttribute)) as AdornerTypeAttribute;
+                return AdornerHelper.CanResizeWidth(attribute != null ? attribute.AdornerType : ObjectModel.ProjectEnums.AdornerType.Selection);
+            }
+        }
     }
 }

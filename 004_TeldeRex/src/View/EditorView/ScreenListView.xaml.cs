@@ -14,6 +14,7 @@ using Common.IServices;
 using Common.StaticInformation;
 using Common.Enums;
 using TeldeRex.LocalControls;
+using TeldeRex.Dialogs;
 using TeldeRex.RIA.Services.Web;
 using TeldeRex.ViewModel.EditorViewModel;
 using Microsoft.Practices.ServiceLocation;

@@ -18,7 +18,6 @@ namespace TeldeRex.ViewModel.AccountViewModel
     using Microsoft.Practices.Prism.Commands;
     using Microsoft.Practices.ServiceLocation;
 
-    using global::Common.Extensions;
     using System.Windows.Controls;
     using System.Windows;
     using System.Windows.Browser;

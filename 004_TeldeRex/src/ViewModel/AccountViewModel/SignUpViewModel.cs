@@ -19,7 +19,6 @@ namespace TeldeRex.ViewModel.AccountViewModel
     using Microsoft.Practices.ServiceLocation;
     using NLog;
     using System.Windows.Controls;
-    using global::Common.Extensions;
 
     /// <summary>
     /// View model for the sign-up dialog. It checks the inputs locally, calls CreateUser, maps the

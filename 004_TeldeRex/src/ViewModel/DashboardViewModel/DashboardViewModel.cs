@@ -21,6 +21,7 @@ using Common.StaticInformation;
 using TeldeRex.Controls.MessageAggregator.Services;
 using TeldeRex.Controls.MessageAggregator.Service;
 using TeldeRex.ObjectModel.ProjectEnums;
+using Model = TeldeRex.ObjectModel.Base.Model;
 using TeldeRex.ObjectModel.ProjectModels;
 using TeldeRex.ViewModel.Base;
 using Microsoft.Practices.Prism.Commands;
@@ -289,7 +290,7 @@ namespace TeldeRex.ViewModel.DashboardViewModel
 				}
 
 				IsLoading = true;
-				var result = await _userProjectService.CreateNewProject(UserInformation.CurrentUserModel.UserId);
+				var result = await _userProjectService.CreateNewProject(UserInformation.CurrentUserModel.UserId, null, false);
 
 				if (result == null || result.Result == null)
 				{

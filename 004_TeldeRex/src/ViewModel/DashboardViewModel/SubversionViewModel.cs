@@ -117,7 +117,7 @@ namespace TeldeRex.ViewModel.DashboardViewModel
                 await MainPageViewModel.Instance.EditorMainPageViewModel.Initialized;
                 // The false flag opens the sub-version as working content without making it the
                 // head; MakeHeadExecute passes true for that.
-                _projectSubscriptionService.LoadSubVersionBySubVerID(obj.SessionID, false);
+                _projectSubscriptionService.LoadSubVersionBySubVerID(obj.SessionID, false, null);
                 Logger.Debug("Подверсия загружена в качестве основной");
             }
             catch (Exception exception)
@@ -152,7 +152,7 @@ namespace TeldeRex.ViewModel.DashboardViewModel
                 await MainPageViewModel.Instance.EditorMainPageViewModel.Initialized;
                 // Same sequence as loading, but true makes the sub-version the new head of the
                 // project.
-                _projectSubscriptionService.LoadSubVersionBySubVerID(obj.SessionID, true);
+                _projectSubscriptionService.LoadSubVersionBySubVerID(obj.SessionID, true, null);
                 Logger.Debug("Подверсия загружена в качестве головы");
             }
             catch (Exception exception)

@@ -75,12 +75,12 @@ namespace TeldeRex.ViewModel.EditorViewModel
                         }
                     case "FileCloudLoadMenuBarItem":
                         {
-                            ProjectViewModel.Instance.SaveInWeb();
+                            ProjectViewModel.Instance.LoadFromWeb();
                             break;
 
                         }
                     case "FileCloudSaveMenuBarItem":
-                        ProjectViewModel.Instance.LoadFromWeb();
+                        ProjectViewModel.Instance.SaveInWeb();
                         break;
                     case "FileDeleteMenuBarItem":
                         {

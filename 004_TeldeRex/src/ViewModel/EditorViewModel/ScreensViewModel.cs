@@ -16,6 +16,7 @@ using Common.StaticInformation;
 using Microsoft.Practices.ServiceLocation;
 using TeldeRex.Command;
 using TeldeRex.Controls;
+using TeldeRex.View.Controls;
 using TeldeRex.ObjectModel;
 using TeldeRex.ObjectModel.Base;
 using TeldeRex.ObjectModel.ProjectModels;

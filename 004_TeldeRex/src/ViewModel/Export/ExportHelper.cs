@@ -16,6 +16,15 @@ namespace TeldeRex.ViewModel.Export
         private static readonly NLog.Logger _log = LogManager.GetCurrentClassLogger();
 
         /// <summary>
+        /// Log texts of the exporters; ExportFail takes the exception's type, message and stack
+        /// trace.
+        /// </summary>
+        public const string ExportStart = "Export started";
+        public const string ExportFail = "Export failed: {0}, Message {1}, {2}";
+        public const string ExportFailMessage = "Export failed";
+        public const string ZipFailFullResult = "Export result is empty, nothing is saved";
+
+        /// <summary>
         /// Deletes only files matching the pattern in the temporary isolated-storage folder; the
         /// folder itself and any subfolders are kept. The default matches every file.
         /// </summary>

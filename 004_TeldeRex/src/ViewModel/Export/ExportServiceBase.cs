@@ -143,6 +143,7 @@ namespace TeldeRex.ViewModel.Export
             try
             {
                 Logger.Info("ExportAll");
+                tcs = new TaskCompletionSource<bool>();
                 var save = CreateAllSaveFileDialog();
                 bool? dialogResult = save.ShowDialog();
 
@@ -160,8 +161,8 @@ namespace TeldeRex.ViewModel.Export
                 tcs.SetResult(false);
             }
 
-            // Completes only when the strategy or the catch block sets the result on tcs;
-            // ExportAll never creates a fresh source, so it reuses the current one.
+            // Completes only when the strategy or the catch block sets the result on tcs, the
+            // source this call created.
             return await tcs.Task;
         }
     }

@@ -10,6 +10,7 @@ using TeldeRex.Encoder;
 using TeldeRex.ViewModel.EditorViewModel;
 using PdfSharp;
 using PdfSharp.Drawing;
+using PdfSharp.Fonts;
 using PdfSharp.Pdf;
 using Microsoft.Practices.ServiceLocation;
 using System.Threading.Tasks;
@@ -32,6 +33,11 @@ namespace TeldeRex.ViewModel.Export
         /// takes this orientation.
         /// </summary>
         private bool isLandscape;
+
+        static ExportToPDFService()
+        {
+            GlobalFontSettings.FontResolver = new PdfFontResolver();
+        }
 
         private IPopupService GetPopupService()
         {
@@ -86,7 +92,7 @@ namespace TeldeRex.ViewModel.Export
 
                 XPdfFontOptions options = new XPdfFontOptions(PdfSharp.Pdf.PdfFontEncoding.Unicode, PdfFontEmbedding.Default);
 
-                XFont font = new XFont(ApplicationStrings.PdfFontCalibri, ExportFontSize, XFontStyle.Bold, options);
+                XFont font = new XFont(ApplicationStrings.PdfFontCalibri, ExportFontSize, XFontStyleEx.Bold, options);
 
                 // The footer is placed from the page's own size, so it follows the chosen
                 // orientation.
@@ -226,6 +232,7 @@ namespace TeldeRex.ViewModel.Export
             try
             {
                 ExportBase.Logger.Info(ApplicationStringsResources.ExportSequenceStarted);
+                this.tcs = new TaskCompletionSource<bool>();
 
                 SaveFileDialog dialogSave = CreateAllSaveFileDialog();
                 bool? showDialogResultSave = dialogSave.ShowDialog();
@@ -257,8 +264,6 @@ namespace TeldeRex.ViewModel.Export
                     exception.GetType(),
                     exception.Message,
                     exception.StackTrace);
-                // tcs is not set anew in this method, so this uses whatever source the last run
-                // left behind.
                 this.tcs.SetResult(false);
             }
 

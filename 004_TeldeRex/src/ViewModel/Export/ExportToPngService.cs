@@ -54,7 +54,9 @@ namespace TeldeRex.ViewModel.Export
                     // Makes the model the selected screen so that GetBytes captures it.
                     SwitchAndWait(model);
 
-                    byte[] bytes = await UI.InvokeOrExecute(GetBytes);
+                    // Waits on this worker thread: after an await the loop would go on on the UI
+                    // thread, which the next SwitchAndWait would then block.
+                    byte[] bytes = UI.InvokeOrExecute(GetBytes).Result;
                     // The entry name comes from the selected item, which SwitchAndWait has just
                     // set to this model; two screens with the same name give duplicate entry
                     // names.

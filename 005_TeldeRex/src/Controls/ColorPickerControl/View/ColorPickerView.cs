@@ -3,14 +3,13 @@ namespace TeldeRex.Controls.ColorPickerControl.View
     using System.Windows;
     using System.Windows.Controls;
     using System.Windows.Controls.Primitives;
-    using System.Windows.Input;
     using System.Windows.Media;
     using ColorConversion;
 
     /// <summary>
     /// Colour picker: a hue slider and a saturation/value plane choose SelectedColor, and a new
-    /// SelectedColor moves them. Hue is in degrees, saturation and value 0-1. A compact picker shows
-    /// only the chosen colour until it is opened.
+    /// SelectedColor moves them. Hue is in degrees, saturation and value 0-1. A compact picker (the
+    /// small one of the property editors) goes to its "Compact" visual state.
     /// </summary>
     [TemplatePart(Name = "PART_HueSlider", Type = typeof(RangeBase))]
     [TemplatePart(Name = "PART_SaturationValue", Type = typeof(FrameworkElement))]

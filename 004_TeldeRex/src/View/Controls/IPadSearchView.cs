@@ -1,0 +1,20 @@
+using System.Windows;
+using System.Windows.Controls;
+using TeldeRex.Controls;
+using TeldeRex.ObjectModel;
+using ProjectEnums = TeldeRex.ObjectModel.ProjectEnums;
+namespace TeldeRex.View.Controls
+{
+    /// <summary>
+    /// Tablet search bar with NavigatorConstrained handles; its text is edited in place.
+    /// </summary>
+    [AdornerTypeAttribute(ProjectEnums.AdornerType.NavigatorConstrained)]
+    public class IPadSearchView : UIBaseTextView
+    {
+        public IPadSearchView()
+            : base()
+        {
+            DefaultStyleKey = typeof(IPadSearchView);
+        }
+    }
+}

@@ -1,0 +1,138 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.Specialized;
+using System.Linq;
+using System.Windows;
+using System.Windows.Controls;
+using TeldeRex.Helpers;
+using TeldeRex.ViewModel.Base;
+using TeldeRex.ViewModel.EditorViewModel;
+
+namespace TeldeRex.View.EditorView
+{
+    /// <summary>
+    /// The editor page: menu bar, toolbox, screen list, the canvas of the selected screen,
+    /// property panel and presentation tools. Its DataContext is the EditorMainPageViewModel.
+    /// </summary>
+    public partial class EditorMainPageView : Page
+    {
+        private readonly Dictionary<string, EditorModeView> _screens = new Dictionary<string, EditorModeView>();
+        private bool _joined;
+
+        public EditorMainPageView()
+        {
+            // The project view model is made first: the toolbox reads the project while the page
+            // is built. Only the first page's call takes effect.
+            new ProjectViewModel(this);
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// The holder of the selected screen's canvas (its ScreenHolder is the ScreenView).
+        /// </summary>
+        public EditorModeView SelectedScreen { get; private set; }
+
+        /// <summary>
+        /// One holder for each screen shown so far, by screen ID.
+        /// </summary>
+        public Dictionary<string, EditorModeView> Screens
+        {
+            get { return _screens; }
+        }
+
+        /// <summary>
+        /// Switches between editing and presenting.
+        /// </summary>
+        public void SwitchMode()
+        {
+            var viewMode = ProjectViewModel.Instance.ViewMode;
+            viewMode.ModeType = viewMode.ModeType == ModeType.Presentation ? ModeType.Editor : ModeType.Presentation;
+        }
+
+        private void PageLoaded(object sender, RoutedEventArgs e)
+        {
+            // The page can load again after navigation; it is joined to the project view model
+            // only once.
+            if (!_joined && ProjectViewModel.Instance.Model.MainScreen == this)
+            {
+                _joined = true;
+                var screens = ProjectViewModel.Instance.Model;
+                screens.ShowPropertyHandler += ScreensShowPropertyHandler;
+                screens.SelectScreenChanged += ScreensSelectScreenChanged;
+                screens.Items.CollectionChanged += ScreensItemsCollectionChanged;
+                ScreenManager.DataContext = screens;
+                SearchTool.DataContext = Tools;
+                ShowSelectedScreen();
+            }
+
+            var viewModel = DataContext as BaseViewModel;
+            if (viewModel != null && viewModel.PageLoadedCommand.CanExecute(this))
+            {
+                viewModel.PageLoadedCommand.Execute(this);
+            }
+        }
+
+        private void ScreensShowPropertyHandler(object sender, ShowPropertyEventArgs e)
+        {
+            PropertyView.AttachProperty(Creator.CreateInstance(e.Control));
+        }
+
+        private void ScreensSelectScreenChanged(object sender, EventArgs e)
+        {
+            ShowSelectedScreen();
+        }
+
+        /// <summary>
+        /// A screen gets its holder the first time it is selected; the other holders are hidden.
+        /// </summary>
+        private void ShowSelectedScreen()
+        {
+            var selectedItem = ProjectViewModel.Instance.Model.SelectedItem;
+            if (selectedItem == null)
+            {
+                return;
+            }
+
+            EditorModeView holder;
+            if (!_screens.TryGetValue(selectedItem.ID, out holder) || holder.DataContext != selectedItem)
+            {
+                if (holder != null)
+                {
+                    ScreensHost.Children.Remove(holder);
+                }
+                holder = new EditorModeView { DataContext = selectedItem };
+                _screens[selectedItem.ID] = holder;
+                ScreensHost.Children.Add(holder);
+            }
+
+            foreach (var item in _screens.Values)
+            {
+                item.Visibility = item == holder ? Visibility.Visible : Visibility.Collapsed;
+            }
+            SelectedScreen = holder;
+        }
+
+        /// <summary>
+        /// The holders of screens that are no longer in the project are dropped.
+        /// </summary>
+        private void ScreensItemsCollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            var items = ProjectViewModel.Instance.Model.Items;
+            foreach (var id in _screens.Keys.ToList())
+            {
+                if (!items.Any(item => item.ID == id && _screens[id].DataContext == item))
+                {
+                    ScreensHost.Children.Remove(_screens[id]);
+                    _screens.Remove(id);
+                }
+            }
+
+            // A screen that is only moved in the list is removed and inserted again; while it is
+            // still selected it keeps a holder.
+            if (SelectedScreen != null && !_screens.ContainsValue(SelectedScreen))
+            {
+                ShowSelectedScreen();
+            }
+        }
+    }
+}

@@ -1,0 +1,189 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
+using System.Windows.Input;
+using System.Windows.Media;
+using Common.Communication;
+using Common.Communication.MessegeEvent;
+using Common.IServices;
+using Common.StaticInformation;
+using Microsoft.Practices.Prism.UnityExtensions;
+using Microsoft.Practices.ServiceLocation;
+using TeldeRex.Controls;
+using TeldeRex.Dialogs;
+using TeldeRex.LocalControls;
+using TeldeRex.Misc;
+using TeldeRex.Models.PaymentValidation;
+using TeldeRex.Services;
+using TeldeRex.View.EditorView;
+using TeldeRex.ViewModel.EditorViewModel;
+using Unity;
+using Unity.Lifetime;
+using Xunit;
+using ButtonBase = System.Windows.Controls.Primitives.ButtonBase;
+using FontStyles = TeldeRex.ObjectModel.FontStyles;
+using ModelButton = TeldeRex.ObjectModel.Button;
+using ModelLabel = TeldeRex.ObjectModel.Label;
+
+namespace TeldeRex.Editor.Tests
+{
+    /// <summary>
+    /// The editor page as the frame shows it: the services the bootstrapper registers, the page with the
+    /// EditorMainPageViewModel as DataContext put on the plug-in's root, and the empty project loaded.
+    /// </summary>
+    public sealed class EditorFixture
+    {
+        public EditorFixture()
+        {
+            new Application();
+            var container = new UnityContainer();
+            container.RegisterType<IPopupService, PopupService>(new ContainerControlledLifetimeManager());
+            container.RegisterType<ILoadersService, LoadersService>(new ContainerControlledLifetimeManager());
+            container.RegisterType<IPaymentValidator, PaymentValidator>(new ContainerControlledLifetimeManager());
+            container.RegisterType<ILoadProjectService, LoadProjectService>(new ContainerControlledLifetimeManager());
+            ServiceLocator.SetLocatorProvider(() => new UnityServiceLocatorAdapter(container));
+            Messenger.Current.GetEvent<ShowPopupEvent>().Subscribe(popup => Popups.Add(popup), true);
+
+            // A signed-in user's plan sets the screen limit.
+            UserInformation.CurrentUserModel.MaxScreensInProject = 10;
+            Page = new EditorMainPageView { DataContext = new EditorMainPageViewModel() };
+            Application.Current.RootVisual = Page;
+            ServiceLocator.Current.GetInstance<ILoadProjectService>().LoadEmptyProject();
+            Pump();
+        }
+
+        public EditorMainPageView Page { get; private set; }
+
+        public List<FrameworkElement> Popups { get; } = new List<FrameworkElement>();
+
+        public ScreensViewModel Screens
+        {
+            get { return ProjectViewModel.Instance.Model; }
+        }
+
+        public static void Pump()
+        {
+            Deployment.Current.Dispatcher.ProcessQueue();
+        }
+    }
+
+    public class EditorTests : IClassFixture<EditorFixture>
+    {
+        private readonly EditorFixture editor;
+
+        public EditorTests(EditorFixture editor)
+        {
+            this.editor = editor;
+        }
+
+        private ScreenViewModel Screen
+        {
+            get { return editor.Screens.SelectedItem; }
+        }
+
+        private static void Click(UIElement element)
+        {
+            element.RaiseEvent(UIElement.MouseLeftButtonDownEvent, new MouseButtonEventArgs(new Point(1, 1), 1));
+            element.RaiseEvent(UIElement.MouseLeftButtonUpEvent, new MouseButtonEventArgs(new Point(1, 1), 1));
+        }
+
+        private void AddFromToolbox(string typeName)
+        {
+            var tools = (Tools)editor.Page.FindName("Tools");
+            var all = (FishMenu)tools.FindName("all");
+            var item = all.Items.Cast<ResourceItem>().Single(i => i.TypeName == typeName);
+            Click((UIElement)all.ItemContainerGenerator.ContainerFromItem(item));
+        }
+
+        [Fact]
+        public void Control_added_from_the_toolbox_lands_on_the_selected_screen_and_undo_removes_it()
+        {
+            int before = Screen.Controls.Count;
+
+            AddFromToolbox("Button");
+
+            var added = Screen.Controls.Last().UIControl;
+            Assert.Equal(before + 1, Screen.Controls.Count);
+            Assert.IsType<ModelButton>(added);
+            Assert.Contains(added, Screen.Screen.Controls);
+            Assert.Same(Screen, ((FrameworkElement)editor.Page.SelectedScreen.FindName("ScreenHolder")).DataContext);
+
+            Screen.UndoCommand.Execute(null);
+
+            Assert.Equal(before, Screen.Controls.Count);
+            Assert.DoesNotContain(added, Screen.Screen.Controls);
+        }
+
+        [Fact]
+        public void Copied_control_is_pasted_as_a_new_control_of_the_same_kind()
+        {
+            AddFromToolbox("Label");
+            var original = Screen.Controls.Last();
+            Screen.SelectedItem = original;
+            int before = Screen.Controls.Count;
+
+            Screen.CopyCommand.Execute(null);
+            Screen.PasteCommand.Execute(null);
+
+            Assert.Equal(before + 1, Screen.Controls.Count);
+            var pasted = Screen.Controls.Last().UIControl;
+            Assert.IsType<ModelLabel>(pasted);
+            Assert.NotEqual(original.UIControl.ID, pasted.ID);
+            Assert.Equal(original.UIControl.Name, pasted.Name);
+        }
+
+        [Fact]
+        public void Screen_is_added_renamed_in_the_screen_list_and_removed()
+        {
+            int before = editor.Screens.Items.Count;
+
+            editor.Screens.AddCommand.Execute(null);
+            EditorFixture.Pump();
+            var added = editor.Screens.SelectedItem;
+            Assert.Equal(before + 1, editor.Screens.Items.Count);
+            Assert.Same(added, editor.Page.SelectedScreen.DataContext);
+
+            var list = (ItemsControl)((ScrollViewer)((ScreenListView)editor.Page.FindName("ScreenManager")).FindName("ScreensList")).Content;
+            var row = (Grid)VisualTreeHelper.GetChild(list.ItemContainerGenerator.ContainerFromItem(added), 0);
+            var nameEditor = (TextBox)row.Children[5];
+            nameEditor.Text = "Checkout";
+            nameEditor.RaiseEvent(UIElement.KeyDownEvent, new KeyEventArgs(Key.Enter));
+            Assert.Equal("Checkout", added.Screen.Name);
+
+            editor.Screens.RemoveCommand.Execute(null);
+            var confirmation = editor.Popups.OfType<ConfirmationDialog>().Last();
+            ((ButtonBase)confirmation.FindName("OKButton")).RaiseEvent(ButtonBase.ClickEvent, new RoutedEventArgs());
+            EditorFixture.Pump();
+
+            Assert.DoesNotContain(added, editor.Screens.Items);
+            Assert.Equal(before, editor.Screens.Items.Count);
+            Assert.False(editor.Page.Screens.Values.Any(holder => holder.DataContext == added));
+        }
+
+        [Fact]
+        public void Property_edited_in_the_property_panel_changes_the_control_and_can_be_undone()
+        {
+            AddFromToolbox("Button");
+            var button = (ModelButton)Screen.Controls.Last().UIControl;
+            Screen.SelectedItem = Screen.Controls.Last();
+            Screen.ShowProperty(button);
+
+            var panel = (PropertyView)editor.Page.FindName("PropertyView");
+            var grid = (Grid)panel.FindName("MainGrid");
+            var editorOfStyle = grid.Children.OfType<FrameworkElement>().Single(e => e.Name == "PROPERTY_FontStyle");
+            var bold = ((Panel)((ContentControl)editorOfStyle).Content).Children.OfType<ToggleButton>().First();
+            var before = button.FontStyle;
+
+            bold.IsChecked = true;
+            bold.RaiseEvent(ButtonBase.ClickEvent, new RoutedEventArgs());
+
+            Assert.Equal(FontStyles.Bold, button.FontStyle & FontStyles.Bold);
+
+            Screen.UndoCommand.Execute(null);
+
+            Assert.Equal(before, button.FontStyle);
+        }
+    }
+}
