@@ -30,10 +30,6 @@ namespace TeldeRex.Dialogs.Tests
             var container = new UnityContainer();
             container.RegisterInstance<ILoadersService>(new LoadersService());
             container.RegisterInstance<IPopupService>(new PopupService());
-            container.RegisterInstance<ILoadProjectService>(new LoadProjectService());
-            container.RegisterInstance<IDomainContextService>(new DomainContextService());
-            container.RegisterInstance<IAccountService>(new AccountService());
-            container.RegisterInstance<IPricingPlanService>(new TeldeRex.Models.PricingPlanService());
             ServiceLocator.SetLocatorProvider(() => new UnityServiceLocatorAdapter(container));
             Deployment.Current.Dispatcher.Thread = Thread.CurrentThread;
             Messenger.Current.GetEvent<ShowPopupEvent>().Subscribe(p => Shown.Add(p), true);

@@ -15,8 +15,10 @@ using TeldeRex.Controls;
 using TeldeRex.Dialogs;
 using TeldeRex.LocalControls;
 using TeldeRex.Misc;
+using TeldeRex.Models;
 using TeldeRex.Models.PaymentValidation;
 using TeldeRex.Services;
+using TeldeRex.ValueEditors;
 using TeldeRex.View.EditorView;
 using TeldeRex.ViewModel.EditorViewModel;
 using Unity;
@@ -39,10 +41,20 @@ namespace TeldeRex.Editor.Tests
         {
             new Application();
             var container = new UnityContainer();
-            container.RegisterType<IPopupService, PopupService>(new ContainerControlledLifetimeManager());
+            // The services the bootstrapper registers.
+            container.RegisterType<IUserModelService, UserModelService>(new ContainerControlledLifetimeManager());
+            container.RegisterType<IUserProjectService, UserProjectService>(new ContainerControlledLifetimeManager());
+            container.RegisterType<IProjectSubscriptionService, ProjectSubscriptionService>(new ContainerControlledLifetimeManager());
+            container.RegisterType<ITemplateService, TemplateService>(new ContainerControlledLifetimeManager());
+            container.RegisterType<IPricingPlanService, PricingPlanService>(new ContainerControlledLifetimeManager());
             container.RegisterType<ILoadersService, LoadersService>(new ContainerControlledLifetimeManager());
             container.RegisterType<IPaymentValidator, PaymentValidator>(new ContainerControlledLifetimeManager());
+            container.RegisterType<IPopupService, PopupService>(new ContainerControlledLifetimeManager());
+            container.RegisterType<IDomainContextService, DomainContextService>(new ContainerControlledLifetimeManager());
             container.RegisterType<ILoadProjectService, LoadProjectService>(new ContainerControlledLifetimeManager());
+            container.RegisterType<IAccountService, AccountService>(new ContainerControlledLifetimeManager());
+            container.RegisterType<INavigationService, NavigationService>(new ContainerControlledLifetimeManager());
+            container.RegisterType<global::Common.Services.ICollaborate, Collaborate>();
             ServiceLocator.SetLocatorProvider(() => new UnityServiceLocatorAdapter(container));
             Messenger.Current.GetEvent<ShowPopupEvent>().Subscribe(popup => Popups.Add(popup), true);
 
@@ -89,6 +101,19 @@ namespace TeldeRex.Editor.Tests
             element.RaiseEvent(UIElement.MouseLeftButtonUpEvent, new MouseButtonEventArgs(new Point(1, 1), 1));
         }
 
+        private static IEnumerable<DependencyObject> Descendants(DependencyObject element)
+        {
+            for (int i = 0; i < VisualTreeHelper.GetChildrenCount(element); i++)
+            {
+                var child = VisualTreeHelper.GetChild(element, i);
+                yield return child;
+                foreach (var descendant in Descendants(child))
+                {
+                    yield return descendant;
+                }
+            }
+        }
+
         private void AddFromToolbox(string typeName)
         {
             var tools = (Tools)editor.Page.FindName("Tools");
@@ -100,6 +125,7 @@ namespace TeldeRex.Editor.Tests
         [Fact]
         public void Control_added_from_the_toolbox_lands_on_the_selected_screen_and_undo_removes_it()
         {
+            Assert.True(((EditorMainPageViewModel)editor.Page.DataContext).Initialized.IsCompleted);
             int before = Screen.Controls.Count;
 
             AddFromToolbox("Button");
@@ -108,7 +134,9 @@ namespace TeldeRex.Editor.Tests
             Assert.Equal(before + 1, Screen.Controls.Count);
             Assert.IsType<ModelButton>(added);
             Assert.Contains(added, Screen.Screen.Controls);
-            Assert.Same(Screen, ((FrameworkElement)editor.Page.SelectedScreen.FindName("ScreenHolder")).DataContext);
+            var canvas = (FrameworkElement)editor.Page.SelectedScreen.FindName("ScreenHolder");
+            Assert.Same(Screen, canvas.DataContext);
+            Assert.Contains(Screen.Controls.Last(), Descendants(canvas));
 
             Screen.UndoCommand.Execute(null);
 
@@ -122,16 +150,16 @@ namespace TeldeRex.Editor.Tests
             AddFromToolbox("Label");
             var original = Screen.Controls.Last();
             Screen.SelectedItem = original;
-            int before = Screen.Controls.Count;
+            var before = Screen.Controls.Select(view => view.UIControl).ToList();
 
             Screen.CopyCommand.Execute(null);
             Screen.PasteCommand.Execute(null);
 
-            Assert.Equal(before + 1, Screen.Controls.Count);
-            var pasted = Screen.Controls.Last().UIControl;
+            var pasted = Screen.Controls.Select(view => view.UIControl).Except(before).Single();
             Assert.IsType<ModelLabel>(pasted);
             Assert.NotEqual(original.UIControl.ID, pasted.ID);
             Assert.Equal(original.UIControl.Name, pasted.Name);
+            Assert.Contains(pasted, Screen.Screen.Controls);
         }
 
         [Fact]
@@ -149,7 +177,6 @@ namespace TeldeRex.Editor.Tests
             var row = (Grid)VisualTreeHelper.GetChild(list.ItemContainerGenerator.ContainerFromItem(added), 0);
             var nameEditor = (TextBox)row.Children[5];
             nameEditor.Text = "Checkout";
-            nameEditor.RaiseEvent(UIElement.KeyDownEvent, new KeyEventArgs(Key.Enter));
             Assert.Equal("Checkout", added.Screen.Name);
 
             editor.Screens.RemoveCommand.Execute(null);
@@ -172,12 +199,11 @@ namespace TeldeRex.Editor.Tests
 
             var panel = (PropertyView)editor.Page.FindName("PropertyView");
             var grid = (Grid)panel.FindName("MainGrid");
-            var editorOfStyle = grid.Children.OfType<FrameworkElement>().Single(e => e.Name == "PROPERTY_FontStyle");
-            var bold = ((Panel)((ContentControl)editorOfStyle).Content).Children.OfType<ToggleButton>().First();
+            var fontStyle = grid.Children.OfType<Border>().Select(border => border.Child).OfType<FontStyleValueEditor>().Single();
+            var bold = ((Panel)fontStyle.Content).Children.OfType<ToggleButton>().First();
             var before = button.FontStyle;
 
-            bold.IsChecked = true;
-            bold.RaiseEvent(ButtonBase.ClickEvent, new RoutedEventArgs());
+            Click(bold);
 
             Assert.Equal(FontStyles.Bold, button.FontStyle & FontStyles.Bold);
 

@@ -1,6 +1,7 @@
 using System.IO;
 using System.Windows;
 using System.Windows.Controls;
+using TeldeRex.Dialogs.UserAuthenticationDialog;
 using TeldeRex.View.EditorView;
 using Xunit;
 
@@ -22,7 +23,7 @@ namespace TeldeRex.Start.Tests
         [Fact]
         public void ListedHostShowsTheShellWhichOpensTheDashboardTheInitParamsAskFor()
         {
-            string output = Start("source=http://localhost/ClientBin/TeldeRex.xap", "ShowDashboard=true", "seconds=2");
+            string output = Start("source=http://localhost/ClientBin/TeldeRex.xap", "ShowDashboard=true", "seconds=1");
 
             var shell = Assert.IsType<MainPage>(System.Windows.Application.Current.RootVisual);
             var frame = (Frame)shell.FindName("ContentFrame");
@@ -30,7 +31,9 @@ namespace TeldeRex.Start.Tests
             // user back to the editor page and asks for sign-in, as in the browser.
             Assert.True(frame.CanGoBack);
             Assert.IsType<EditorMainPageView>(frame.Content);
-            Assert.Equal(Visibility.Visible, ((ContentControl)shell.FindName("CustomPopup")).Visibility);
+            var popup = (ContentControl)shell.FindName("CustomPopup");
+            Assert.Equal(Visibility.Visible, popup.Visibility);
+            Assert.IsType<SignInDialog>(popup.Content);
             Assert.Contains("Root visual: TeldeRex.MainPage", output);
             Assert.Contains("Page shown: TeldeRex.View.EditorView.EditorMainPageView (EditorMainPageView)", output);
         }

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Collections.Specialized;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
@@ -59,7 +58,6 @@ namespace TeldeRex.View.EditorView
                 var screens = ProjectViewModel.Instance.Model;
                 screens.ShowPropertyHandler += ScreensShowPropertyHandler;
                 screens.SelectScreenChanged += ScreensSelectScreenChanged;
-                screens.Items.CollectionChanged += ScreensItemsCollectionChanged;
                 ScreenManager.DataContext = screens;
                 SearchTool.DataContext = Tools;
                 ShowSelectedScreen();
@@ -83,10 +81,21 @@ namespace TeldeRex.View.EditorView
         }
 
         /// <summary>
-        /// A screen gets its holder the first time it is selected; the other holders are hidden.
+        /// A screen gets its holder the first time it is selected; the other holders are hidden,
+        /// and those of screens no longer in the project are dropped.
         /// </summary>
         private void ShowSelectedScreen()
         {
+            var items = ProjectViewModel.Instance.Model.Items;
+            foreach (var id in _screens.Keys.ToList())
+            {
+                if (!items.Contains((ScreenViewModel)_screens[id].DataContext))
+                {
+                    ScreensHost.Children.Remove(_screens[id]);
+                    _screens.Remove(id);
+                }
+            }
+
             var selectedItem = ProjectViewModel.Instance.Model.SelectedItem;
             if (selectedItem == null)
             {
@@ -110,29 +119,6 @@ namespace TeldeRex.View.EditorView
                 item.Visibility = item == holder ? Visibility.Visible : Visibility.Collapsed;
             }
             SelectedScreen = holder;
-        }
-
-        /// <summary>
-        /// The holders of screens that are no longer in the project are dropped.
-        /// </summary>
-        private void ScreensItemsCollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
-        {
-            var items = ProjectViewModel.Instance.Model.Items;
-            foreach (var id in _screens.Keys.ToList())
-            {
-                if (!items.Any(item => item.ID == id && _screens[id].DataContext == item))
-                {
-                    ScreensHost.Children.Remove(_screens[id]);
-                    _screens.Remove(id);
-                }
-            }
-
-            // A screen that is only moved in the list is removed and inserted again; while it is
-            // still selected it keeps a holder.
-            if (SelectedScreen != null && !_screens.ContainsValue(SelectedScreen))
-            {
-                ShowSelectedScreen();
-            }
         }
     }
 }

@@ -16,6 +16,8 @@ using TeldeRex.Helpers;
 using TeldeRex.View.EditorView;
 using TeldeRex.ViewModel.AccountViewModel;
 using TeldeRex.ObjectModel.Base;
+using TeldeRex.ObjectModel;
+using MessegeEvent = Common.Communication.MessegeEvent;
 
 namespace TeldeRex.ViewModel.EditorViewModel
 {
@@ -381,9 +383,6 @@ namespace TeldeRex.ViewModel.EditorViewModel
                     case DialogResult.Cancel:
                     case DialogResult.Yes:
                         Messenger.Current.GetEvent<MessegeEvent.ShowNotificationPopupEvent>().Publish("Предложка успешно открыта для всех желаюших");
-                        break;
-                    case DialogResult.No:
-                        Messenger.Current.GetEvent<MessegeEvent.ShowNotificationPopupEvent>().Publish("Предложка успешно закрыта для комментариев");
                         break;
                 }
             }

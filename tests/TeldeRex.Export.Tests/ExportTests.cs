@@ -1,0 +1,218 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Threading;
+using System.Windows;
+using System.Windows.Controls.Primitives;
+using Common.Communication;
+using Common.Communication.MessegeEvent;
+using Common.IServices;
+using Common.StaticInformation;
+using Microsoft.Practices.Prism.UnityExtensions;
+using Microsoft.Practices.ServiceLocation;
+using PdfSharp.Pdf.IO;
+using Sdcb.SimdCodecs.Png;
+using TeldeRex.Dialogs;
+using TeldeRex.Models;
+using TeldeRex.Models.PaymentValidation;
+using TeldeRex.Services;
+using TeldeRex.View.EditorView;
+using TeldeRex.ViewModel.EditorViewModel;
+using Unity;
+using Unity.Lifetime;
+using VELDATIX.Controls;
+using Xunit;
+
+namespace TeldeRex.Export.Tests
+{
+    /// <summary>
+    /// The editor page with the services the bootstrapper registers and a project of three screens; the save
+    /// dialog "chooses" a file of a temporary folder (the plug-in host's setting).
+    /// </summary>
+    public sealed class ExportFixture : IDisposable
+    {
+        public ExportFixture()
+        {
+            new Application();
+            var container = new UnityContainer();
+            container.RegisterType<IUserModelService, UserModelService>(new ContainerControlledLifetimeManager());
+            container.RegisterType<IUserProjectService, UserProjectService>(new ContainerControlledLifetimeManager());
+            container.RegisterType<IProjectSubscriptionService, ProjectSubscriptionService>(new ContainerControlledLifetimeManager());
+            container.RegisterType<ITemplateService, TemplateService>(new ContainerControlledLifetimeManager());
+            container.RegisterType<IPricingPlanService, PricingPlanService>(new ContainerControlledLifetimeManager());
+            container.RegisterType<ILoadersService, LoadersService>(new ContainerControlledLifetimeManager());
+            container.RegisterType<IPaymentValidator, PaymentValidator>(new ContainerControlledLifetimeManager());
+            container.RegisterType<IPopupService, PopupService>(new ContainerControlledLifetimeManager());
+            container.RegisterType<IDomainContextService, DomainContextService>(new ContainerControlledLifetimeManager());
+            container.RegisterType<ILoadProjectService, LoadProjectService>(new ContainerControlledLifetimeManager());
+            container.RegisterType<IAccountService, AccountService>(new ContainerControlledLifetimeManager());
+            container.RegisterType<INavigationService, NavigationService>(new ContainerControlledLifetimeManager());
+            container.RegisterType<global::Common.Services.ICollaborate, Collaborate>();
+            ServiceLocator.SetLocatorProvider(() => new UnityServiceLocatorAdapter(container));
+            Messenger.Current.GetEvent<ShowPopupEvent>().Subscribe(popup => Popups.Add(popup), true);
+
+            UserInformation.CurrentUserModel.IsAuthorized = true;
+            UserInformation.CurrentUserModel.MaxScreensInProject = 10;
+            Application.Current.RootVisual = new EditorMainPageView { DataContext = new EditorMainPageViewModel() };
+            ServiceLocator.Current.GetInstance<ILoadProjectService>().LoadEmptyProject();
+            Pump(() => ProjectViewModel.Instance != null && Screens.SelectedItem != null);
+            while (Screens.Items.Count < 3)
+            {
+                Screens.AddCommand.Execute(null);
+                Pump(() => true);
+            }
+            Folder = Directory.CreateTempSubdirectory("export").FullName;
+        }
+
+        public List<FrameworkElement> Popups { get; } = new List<FrameworkElement>();
+
+        public string Folder { get; private set; }
+
+        public ScreensViewModel Screens
+        {
+            get { return ProjectViewModel.Instance.Model; }
+        }
+
+        /// <summary>Runs queued work on this thread until done holds (at most 20 s); returns done's last answer.</summary>
+        public static bool Pump(Func<bool> done)
+        {
+            Deployment.Current.Dispatcher.Thread = Thread.CurrentThread;
+            var until = DateTime.UtcNow.AddSeconds(20);
+            do
+            {
+                Deployment.Current.Dispatcher.ProcessQueue();
+                if (done())
+                    return true;
+                Thread.Sleep(10);
+            } while (DateTime.UtcNow < until);
+            return false;
+        }
+
+        /// <summary>Answers the save dialog with this file, then picks the menu item as the menu bar does.</summary>
+        public string Export(string menuItem, string fileName)
+        {
+            string file = Path.Combine(Folder, fileName);
+            PluginHostSettings.SaveFileName = file;
+            Deployment.Current.Dispatcher.Thread = Thread.CurrentThread;
+            MainPageExtansions.SelectionChangedCommandExecute(new MenuBarItem { Name = menuItem });
+            return file;
+        }
+
+        public void Dispose()
+        {
+            Directory.Delete(Folder, true);
+        }
+    }
+
+    public class ExportTests : IClassFixture<ExportFixture>
+    {
+        private readonly ExportFixture export;
+
+        public ExportTests(ExportFixture export)
+        {
+            this.export = export;
+        }
+
+        private static void AssertPng(byte[] png)
+        {
+            byte[] rgba;
+            int width, height;
+            Assert.True(PngImageDecoder.TryDecodeRgba8(png, out rgba, out width, out height));
+            Assert.True(width > 0 && height > 0);
+        }
+
+        /// <summary>The zip's entries once the archive is finished, or null while it is still being written.</summary>
+        private static Dictionary<string, byte[]> ReadZip(string file)
+        {
+            try
+            {
+                using (var zip = ZipFile.OpenRead(file))
+                {
+                    return zip.Entries.ToDictionary(e => e.FullName, e =>
+                    {
+                        var bytes = new MemoryStream();
+                        using (var entry = e.Open()) entry.CopyTo(bytes);
+                        return bytes.ToArray();
+                    });
+                }
+            }
+            catch (Exception)
+            {
+                return null;
+            }
+        }
+
+        private static int PageCount(string file)
+        {
+            try
+            {
+                return PdfReader.Open(file, PdfDocumentOpenMode.Import).PageCount;
+            }
+            catch (Exception)
+            {
+                return -1;
+            }
+        }
+
+        [Fact]
+        public void Selected_screen_exported_to_png_gives_a_png_file()
+        {
+            string file = export.Export("FileExportSelectedToPNGMenuBarItem", "screen.png");
+
+            Assert.True(ExportFixture.Pump(() => File.Exists(file) && new FileInfo(file).Length > 0));
+            AssertPng(File.ReadAllBytes(file));
+        }
+
+        [Fact]
+        public void All_screens_exported_to_png_give_a_zip_with_one_png_per_screen_each_time()
+        {
+            UserInformation.CurrentUserModel.AllowExport = true;
+            var selected = export.Screens.SelectedItem;
+            var names = export.Screens.Items.Select(s => s.Name + ".png").ToList();
+
+            // The second run checks that each "export all" completes its own task.
+            foreach (var zipName in new[] { "all.zip", "again.zip" })
+            {
+                string file = export.Export("FileExportAllToPNGMenuBarItem", zipName);
+                Dictionary<string, byte[]> entries = null;
+
+                Assert.True(ExportFixture.Pump(() => (entries = ReadZip(file)) != null && entries.Count == names.Count));
+                Assert.Equal(names, entries.Keys);
+                foreach (var png in entries.Values)
+                    AssertPng(png);
+                Assert.True(ExportFixture.Pump(() => export.Screens.SelectedItem == selected));
+            }
+        }
+
+        [Fact]
+        public void All_screens_exported_to_pdf_give_one_page_per_screen()
+        {
+            UserInformation.CurrentUserModel.AllowExport = true;
+
+            string file = export.Export("FileExportAllScreensToPdfMenuBarItem", "all.pdf");
+            // The popup asks for the page orientation.
+            Assert.True(ExportFixture.Pump(() => export.Popups.OfType<ConfirmationDialog>().Any()));
+            var orientation = export.Popups.OfType<ConfirmationDialog>().Last();
+            ((ButtonBase)orientation.FindName("OKButton")).RaiseEvent(ButtonBase.ClickEvent, new RoutedEventArgs());
+            export.Popups.Clear();
+
+            Assert.True(ExportFixture.Pump(() => PageCount(file) == export.Screens.Items.Count));
+        }
+
+        [Fact]
+        public void Export_is_refused_when_the_plan_does_not_allow_it()
+        {
+            UserInformation.CurrentUserModel.AllowExport = false;
+
+            string file = export.Export("FileExportAllScreensToPdfMenuBarItem", "refused.pdf");
+            ExportFixture.Pump(() => export.Popups.OfType<PaymentNotificationWindow>().Any());
+
+            Assert.False(File.Exists(file));
+            var refusal = export.Popups.OfType<PaymentNotificationWindow>().Single();
+            refusal.DialogResult = global::Common.DialogResult.Cancel;
+            export.Popups.Clear();
+        }
+    }
+}
