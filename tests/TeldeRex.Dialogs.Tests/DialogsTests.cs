@@ -75,9 +75,11 @@ namespace TeldeRex.Dialogs.Tests
             FrameworkElement view = Views[name]();
             Assert.NotNull(view.GetType().GetProperty("Content").GetValue(view));
             Assert.Empty(PluginHostSettings.XamlWarnings.Skip(warnings));
+            // The XAML step makes an internal field for each x:Name.
             foreach (var field in view.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                         .Where(f => f.DeclaringType == view.GetType() && typeof(DependencyObject).IsAssignableFrom(f.FieldType) && view.FindName(f.Name) != null))
+                         .Where(f => f.IsAssembly && typeof(DependencyObject).IsAssignableFrom(f.FieldType)))
             {
+                Assert.NotNull(field.GetValue(view));
                 Assert.Same(view.FindName(field.Name), field.GetValue(view));
             }
         }

@@ -5,6 +5,7 @@ using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows.Input;
 using System.Windows.Media;
+using Common.Assets.Resources;
 using Common.Communication;
 using Common.Communication.MessegeEvent;
 using Common.IServices;
@@ -22,6 +23,7 @@ using TeldeRex.ValueEditors;
 using TeldeRex.View.EditorView;
 using TeldeRex.ViewModel.EditorViewModel;
 using Unity;
+using VELDATIX.Controls;
 using Unity.Lifetime;
 using Xunit;
 using ButtonBase = System.Windows.Controls.Primitives.ButtonBase;
@@ -210,6 +212,17 @@ namespace TeldeRex.Editor.Tests
             Screen.UndoCommand.Execute(null);
 
             Assert.Equal(before, button.FontStyle);
+        }
+
+        [Fact]
+        public void Cloud_save_in_the_menu_asks_a_guest_to_sign_in()
+        {
+            var signInRequests = new List<string>();
+            Messenger.Current.GetEvent<ShowSignInWindowEvent>().Subscribe(signInRequests.Add, true);
+
+            MainPageExtansions.SelectionChangedCommandExecute(new MenuBarItem { Name = "FileCloudSaveMenuBarItem" });
+
+            Assert.Equal(new[] { DialogMessageResources.SaveProjectLimitation }, signInRequests);
         }
     }
 }

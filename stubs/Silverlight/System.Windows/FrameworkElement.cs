@@ -100,7 +100,29 @@ namespace System.Windows
 
         public event SizeChangedEventHandler SizeChanged;
 
-        public event EventHandler LayoutUpdated;
+        private EventHandler layoutUpdated;
+
+        /// <summary>Raised by each layout pass (LayoutManager), on every element that has a handler.</summary>
+        public event EventHandler LayoutUpdated
+        {
+            add
+            {
+                layoutUpdated += value;
+                LayoutManager.Subscribe(this);
+            }
+            remove { layoutUpdated -= value; }
+        }
+
+        internal bool HasLayoutUpdatedHandlers
+        {
+            get { return layoutUpdated != null; }
+        }
+
+        internal void RaiseLayoutUpdated()
+        {
+            EventHandler handler = layoutUpdated;
+            if (handler != null) handler(this, EventArgs.Empty);
+        }
 
         public object FindName(string name)
         {
@@ -174,7 +196,6 @@ namespace System.Windows
             double h = double.IsNaN(Height) ? Math.Max(0, finalRect.Height - m.Top - m.Bottom) : Height;
             RenderSize = ArrangeOverride(new Size(w, h));
             if (old != RenderSize && SizeChanged != null) SizeChanged(this, new SizeChangedEventArgs(old, RenderSize));
-            if (LayoutUpdated != null) LayoutUpdated(this, EventArgs.Empty);
         }
 
         private static void OnSizePropertyChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
@@ -184,6 +205,7 @@ namespace System.Windows
             Size old = new Size(double.IsNaN(oldW) ? fe.RenderSize.Width : oldW, double.IsNaN(oldH) ? fe.RenderSize.Height : oldH);
             Size now = new Size(fe.ActualWidth, fe.ActualHeight);
             if (fe.isLoaded && old != now && fe.SizeChanged != null) fe.SizeChanged(fe, new SizeChangedEventArgs(old, now));
+            fe.InvalidateMeasure();
         }
 
         private static void OnStyleChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
@@ -227,12 +249,14 @@ namespace System.Windows
             child.InheritanceParent = null;
             var fe = child as FrameworkElement;
             if (fe != null && fe.isLoaded) fe.LeaveTree();
+            InvalidateMeasure();
         }
 
         /// <summary>Called when the element becomes part of the running root's tree: implicit style, template, then Loaded, top-down.</summary>
         internal void JoinTree()
         {
             Prepare();
+            InvalidateMeasure();
             RaiseLoaded();
         }
 

@@ -8,7 +8,7 @@ namespace System.Windows
 {
     public abstract class UIElement : DependencyObject
     {
-        public static readonly DependencyProperty VisibilityProperty = DependencyProperty.Register("Visibility", typeof(Visibility), typeof(UIElement), new PropertyMetadata(Visibility.Visible));
+        public static readonly DependencyProperty VisibilityProperty = DependencyProperty.Register("Visibility", typeof(Visibility), typeof(UIElement), new PropertyMetadata(Visibility.Visible, OnVisibilityChanged));
         public static readonly DependencyProperty OpacityProperty = DependencyProperty.Register("Opacity", typeof(double), typeof(UIElement), new PropertyMetadata(1.0));
         public static readonly DependencyProperty IsHitTestVisibleProperty = DependencyProperty.Register("IsHitTestVisible", typeof(bool), typeof(UIElement), new PropertyMetadata(true));
         public static readonly DependencyProperty RenderTransformProperty = DependencyProperty.Register("RenderTransform", typeof(Transform), typeof(UIElement), new PropertyMetadata(null));
@@ -70,19 +70,29 @@ namespace System.Windows
             RenderSize = new Size(finalRect.Width, finalRect.Height);
         }
 
+        /// <summary>Queues the layout pass (see LayoutManager) when the element is in the running root's tree.</summary>
         public void InvalidateMeasure()
         {
+            var fe = this as FrameworkElement;
+            if (fe != null && fe.IsLoaded) LayoutManager.Invalidate();
         }
 
         public void InvalidateArrange()
         {
+            InvalidateMeasure();
         }
 
-        /// <summary>There is no layout pass; this measures and arranges the element at its own size so DesiredSize/ActualWidth are current.</summary>
+        /// <summary>Measures and arranges the element at its own size so DesiredSize/ActualWidth are current, then runs the layout pass at once.</summary>
         public void UpdateLayout()
         {
             Measure(new Size(double.PositiveInfinity, double.PositiveInfinity));
             Arrange(new Rect(0, 0, DesiredSize.Width, DesiredSize.Height));
+            LayoutManager.RunPass();
+        }
+
+        private static void OnVisibilityChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+        {
+            ((UIElement)d).InvalidateMeasure();
         }
 
         public bool CaptureMouse()

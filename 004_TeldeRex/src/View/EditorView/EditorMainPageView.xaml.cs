@@ -24,6 +24,8 @@ namespace TeldeRex.View.EditorView
             // is built. Only the first page's call takes effect.
             new ProjectViewModel(this);
             InitializeComponent();
+            // The search filters the toolbox's tabs.
+            SearchTool.DataContext = Tools;
         }
 
         /// <summary>
@@ -59,7 +61,6 @@ namespace TeldeRex.View.EditorView
                 screens.ShowPropertyHandler += ScreensShowPropertyHandler;
                 screens.SelectScreenChanged += ScreensSelectScreenChanged;
                 ScreenManager.DataContext = screens;
-                SearchTool.DataContext = Tools;
                 ShowSelectedScreen();
             }
 

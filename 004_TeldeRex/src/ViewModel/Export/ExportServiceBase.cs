@@ -154,6 +154,11 @@ namespace TeldeRex.ViewModel.Export
                     // the UI thread keeps rendering each screen.
                     await Task.Factory.StartNew(() => ExportAllStrategy(saveStream));
                 }
+                else
+                {
+                    // Nothing to export: a cancelled dialog reports true, as in Export.
+                    tcs.SetResult(true);
+                }
             }
             catch (Exception exception)
             {
@@ -161,8 +166,8 @@ namespace TeldeRex.ViewModel.Export
                 tcs.SetResult(false);
             }
 
-            // Completes only when the strategy or the catch block sets the result on tcs, the
-            // source this call created.
+            // Completes when the strategy, a cancelled dialog or the catch block sets the result
+            // on tcs, the source this call created.
             return await tcs.Task;
         }
     }

@@ -255,6 +255,11 @@ namespace TeldeRex.ViewModel.Export
                     // when the export is done; the real end comes from tcs.
                     await Task.Factory.StartNew(() => ExportAllStrategy(saveStream));
                 }
+                else
+                {
+                    // Nothing to export: a cancelled dialog reports true, as in Export.
+                    this.tcs.SetResult(true);
+                }
             }
 
             catch (Exception exception)
