@@ -38,7 +38,9 @@ namespace TeldeRex.Dialogs.Tests
             { "GoogleAuthPopup", () => new GoogleAuthPopup() },
             { "AddNewUserToTeam", () => new AddNewUserToTeam(null) },
             { "EditUserInTeam", () => new EditUserInTeam("anna@example.com", 3) },
+            { "MenuBarControl", () => new MenuBarControl() },
             { "PresentationTools", () => new PresentationTools() },
+            { "ScreenListView", () => new ScreenListView() },
             { "PresentationToolElement", () => new PresentationToolElement() },
             { "PropertyView", () => new PropertyView() },
             { "ProjectSyncView", () => new ProjectSyncView() },
@@ -51,10 +53,12 @@ namespace TeldeRex.Dialogs.Tests
             { "MemorySizeDialog", () => new MemorySizeDialog() },
             { "Update", () => new Update() },
             { "LoginButton", () => new LoginButton() },
+            { "ScreenHeaderView", () => new ScreenHeaderView() },
             { "ScreenHeaderList", () => new ScreenHeaderList() },
             { "LoadProjectProgresDialog", () => new LoadProjectProgresDialog() },
             { "DeleteDialog", () => new DeleteDialog("Delete the screen?") },
             { "ExportTemplateWindow", () => new ExportTemplateWindow() },
+            { "AddProjectToDataBase", () => new AddProjectToDataBase(true) },
             { "NotificationChildWindow", () => new NotificationChildWindow("Unable to login", "Login error", true, false) },
         };
 

@@ -947,7 +947,6 @@ namespace System.Windows.Markup
         internal DependencyObject Build(DependencyObject templatedParent)
         {
             XamlLoader.Context ctx = context.Copy();
-            ctx.Root = null;
             ctx.TemplatedParent = templatedParent;
             ctx.Names = new Dictionary<string, object>();
             object result = XamlLoader.Create(element, ctx);

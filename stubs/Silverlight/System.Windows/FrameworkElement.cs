@@ -252,12 +252,12 @@ namespace System.Windows
             InvalidateMeasure();
         }
 
-        /// <summary>Called when the element becomes part of the running root's tree: implicit style, template, then Loaded, top-down.</summary>
+        /// <summary>Called when the element becomes part of the running root's tree: implicit style and template at once,
+        /// Loaded (top-down) after the layout pass this queues.</summary>
         internal void JoinTree()
         {
             Prepare();
-            InvalidateMeasure();
-            RaiseLoaded();
+            LayoutManager.LoadAfterPass(this);
         }
 
         private void Prepare()
@@ -277,7 +277,7 @@ namespace System.Windows
             }
         }
 
-        private void RaiseLoaded()
+        internal void RaiseLoaded()
         {
             if (!isLoaded || loadedRaised) return;
             loadedRaised = true;

@@ -1,5 +1,6 @@
 // Stand-in for the plug-in's layout pass: no real measuring. A change that invalidates layout queues one pass on the
-// dispatcher (later changes join the pending one); the pass raises LayoutUpdated on every element that has a handler.
+// dispatcher (later changes join the pending one); the pass raises LayoutUpdated on every element that has a handler,
+// then Loaded on the elements that joined the running root's tree.
 using System.Collections.Generic;
 using System.Windows.Threading;
 
@@ -8,6 +9,7 @@ namespace System.Windows
     internal static class LayoutManager
     {
         private static readonly List<WeakReference<FrameworkElement>> subscribers = new List<WeakReference<FrameworkElement>>();
+        private static readonly List<FrameworkElement> joined = new List<FrameworkElement>();
         private static readonly object sync = new object();
         private static Dispatcher pending;
 
@@ -19,6 +21,13 @@ namespace System.Windows
                 FrameworkElement e;
                 if (!subscribers.Exists(w => w.TryGetTarget(out e) && e == element)) subscribers.Add(new WeakReference<FrameworkElement>(element));
             }
+        }
+
+        /// <summary>Queues the pass that then raises Loaded on an element that has joined the running root's tree.</summary>
+        internal static void LoadAfterPass(FrameworkElement element)
+        {
+            lock (sync) joined.Add(element);
+            Invalidate();
         }
 
         /// <summary>Queues a layout pass on the dispatcher unless one is already waiting there.</summary>
@@ -40,13 +49,17 @@ namespace System.Windows
             });
         }
 
-        /// <summary>The pass: LayoutUpdated on each element that still has handlers; a pass queued before is then done.</summary>
+        /// <summary>The pass: LayoutUpdated on each element that still has handlers, then Loaded on the elements that joined
+        /// the tree since the last pass; a pass queued before is then done.</summary>
         internal static void RunPass()
         {
             var elements = new List<FrameworkElement>();
+            FrameworkElement[] loaded;
             lock (sync)
             {
                 pending = null;
+                loaded = joined.ToArray();
+                joined.Clear();
                 subscribers.RemoveAll(w =>
                 {
                     FrameworkElement e;
@@ -56,6 +69,7 @@ namespace System.Windows
                 });
             }
             foreach (FrameworkElement e in elements) e.RaiseLayoutUpdated();
+            foreach (FrameworkElement e in loaded) e.RaiseLoaded();
         }
     }
 }

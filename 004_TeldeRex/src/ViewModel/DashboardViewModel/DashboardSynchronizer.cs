@@ -100,7 +100,7 @@ namespace TeldeRex.ViewModel.DashboardViewModel
                     // the server's value.
                     projectToLoad.Settings.MaxScreensCount = projectDataTask.Result.MaxScreensCount;
 
-                    await dashboard.getProjectDataAndLoadWithWarningsAsync(projectToLoad, projectDataTask.Result.ProjectData, false);
+                    await dashboard.LoadProjectModel(projectToLoad, projectDataTask.Result.ProjectData, false);
                 }
             }
         }
@@ -197,7 +197,7 @@ namespace TeldeRex.ViewModel.DashboardViewModel
 
                 // The locally held bytes are loaded, not the data returned by the server; only the
                 // screen limit comes from the server.
-                await dashboard.getProjectDataAndLoadWithWarningsAsync(project, data, false);
+                await dashboard.LoadProjectModel(project, data, false);
             }
         }
     }
