@@ -12,7 +12,7 @@ namespace TeldeRex.ObjectModel
     /// Every helper serializes as JSON with DataContractJsonSerializer. Only data-contract members
     /// survive a round trip.
     /// </summary>
-    public class Serializer
+    public static class Serializer
     {
         private static readonly Logger Logger = LogManager.GetCurrentClassLogger();
 
@@ -79,7 +79,7 @@ namespace TeldeRex.ObjectModel
             }
         }
 
-        public static T DeSerialize<T> (byte[] content)
+        public static T DeSerialize<T> (this byte[] content)
         {
             using (var stream = new MemoryStream())
             {

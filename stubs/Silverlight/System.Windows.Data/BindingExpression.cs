@@ -183,7 +183,27 @@ namespace System.Windows.Data
                 if (binding.StringFormat != null && value != null) value = string.Format(CultureInfo.CurrentCulture, binding.StringFormat.Contains("{") ? binding.StringFormat : "{0:" + binding.StringFormat + "}", value);
                 if (value is string && property.PropertyType != typeof(string) && property.PropertyType != typeof(object))
                 {
-                    value = XamlValues.Convert((string)value, property.PropertyType, target);
+                    try
+                    {
+                        value = XamlValues.Convert((string)value, property.PropertyType, target);
+                    }
+                    catch (Exception)
+                    {
+                        value = DependencyProperty.UnsetValue;
+                    }
+                }
+                // As in Silverlight, a value of the wrong type fails the binding quietly: the target takes its default.
+                if (value != null && value != DependencyProperty.UnsetValue && !property.PropertyType.IsInstanceOfType(value))
+                {
+                    Type to = Nullable.GetUnderlyingType(property.PropertyType) ?? property.PropertyType;
+                    try
+                    {
+                        value = value is IConvertible && typeof(IConvertible).IsAssignableFrom(to) && !to.IsEnum ? System.Convert.ChangeType(value, to, CultureInfo.CurrentCulture) : DependencyProperty.UnsetValue;
+                    }
+                    catch (Exception)
+                    {
+                        value = DependencyProperty.UnsetValue;
+                    }
                 }
                 if (value == DependencyProperty.UnsetValue) value = property.GetMetadata(target.GetType()).DefaultValue;
             }
