@@ -82,8 +82,8 @@ namespace TeldeRex.View.EditorView
         }
 
         /// <summary>
-        /// A screen gets its holder the first time it is selected; the other holders are hidden,
-        /// and those of screens no longer in the project are dropped.
+        /// A screen gets its holder the first time it is selected and the host shows that holder
+        /// alone; the holders of screens no longer in the project are dropped.
         /// </summary>
         private void ShowSelectedScreen()
         {
@@ -112,13 +112,11 @@ namespace TeldeRex.View.EditorView
                 }
                 holder = new EditorModeView { DataContext = selectedItem };
                 _screens[selectedItem.ID] = holder;
-                ScreensHost.Children.Add(holder);
             }
 
-            foreach (var item in _screens.Values)
-            {
-                item.Visibility = item == holder ? Visibility.Visible : Visibility.Collapsed;
-            }
+            // Only the selected holder is in the tree, so its screen view loads again on each switch.
+            ScreensHost.Children.Clear();
+            ScreensHost.Children.Add(holder);
             SelectedScreen = holder;
         }
     }
