@@ -10,7 +10,6 @@ using Common.Communication;
 using Common.Communication.MessegeEvent;
 using Common.IServices;
 using Common.StaticInformation;
-using Microsoft.Practices.Prism.UnityExtensions;
 using Microsoft.Practices.ServiceLocation;
 using TeldeRex.Controls;
 using TeldeRex.Dialogs;
@@ -22,9 +21,7 @@ using TeldeRex.Services;
 using TeldeRex.ValueEditors;
 using TeldeRex.View.EditorView;
 using TeldeRex.ViewModel.EditorViewModel;
-using Unity;
 using VELDATIX.Controls;
-using Unity.Lifetime;
 using Xunit;
 using ButtonBase = System.Windows.Controls.Primitives.ButtonBase;
 using FontStyles = TeldeRex.ObjectModel.FontStyles;
@@ -42,22 +39,8 @@ namespace TeldeRex.Editor.Tests
         public EditorFixture()
         {
             new Application();
-            var container = new UnityContainer();
             // The services the bootstrapper registers.
-            container.RegisterType<IUserModelService, UserModelService>(new ContainerControlledLifetimeManager());
-            container.RegisterType<IUserProjectService, UserProjectService>(new ContainerControlledLifetimeManager());
-            container.RegisterType<IProjectSubscriptionService, ProjectSubscriptionService>(new ContainerControlledLifetimeManager());
-            container.RegisterType<ITemplateService, TemplateService>(new ContainerControlledLifetimeManager());
-            container.RegisterType<IPricingPlanService, PricingPlanService>(new ContainerControlledLifetimeManager());
-            container.RegisterType<ILoadersService, LoadersService>(new ContainerControlledLifetimeManager());
-            container.RegisterType<IPaymentValidator, PaymentValidator>(new ContainerControlledLifetimeManager());
-            container.RegisterType<IPopupService, PopupService>(new ContainerControlledLifetimeManager());
-            container.RegisterType<IDomainContextService, DomainContextService>(new ContainerControlledLifetimeManager());
-            container.RegisterType<ILoadProjectService, LoadProjectService>(new ContainerControlledLifetimeManager());
-            container.RegisterType<IAccountService, AccountService>(new ContainerControlledLifetimeManager());
-            container.RegisterType<INavigationService, NavigationService>(new ContainerControlledLifetimeManager());
-            container.RegisterType<global::Common.Services.ICollaborate, Collaborate>();
-            ServiceLocator.SetLocatorProvider(() => new UnityServiceLocatorAdapter(container));
+            TeldeRex.Tests.Shared.BootstrapperServices.Register();
             Messenger.Current.GetEvent<ShowPopupEvent>().Subscribe(popup => Popups.Add(popup), true);
 
             // A signed-in user's plan sets the screen limit.

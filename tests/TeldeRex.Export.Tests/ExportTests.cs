@@ -10,7 +10,6 @@ using Common.Communication;
 using Common.Communication.MessegeEvent;
 using Common.IServices;
 using Common.StaticInformation;
-using Microsoft.Practices.Prism.UnityExtensions;
 using Microsoft.Practices.ServiceLocation;
 using PdfSharp.Pdf.IO;
 using Sdcb.SimdCodecs.Png;
@@ -20,8 +19,6 @@ using TeldeRex.Models.PaymentValidation;
 using TeldeRex.Services;
 using TeldeRex.View.EditorView;
 using TeldeRex.ViewModel.EditorViewModel;
-using Unity;
-using Unity.Lifetime;
 using VELDATIX.Controls;
 using Xunit;
 
@@ -36,21 +33,8 @@ namespace TeldeRex.Export.Tests
         public ExportFixture()
         {
             new Application();
-            var container = new UnityContainer();
-            container.RegisterType<IUserModelService, UserModelService>(new ContainerControlledLifetimeManager());
-            container.RegisterType<IUserProjectService, UserProjectService>(new ContainerControlledLifetimeManager());
-            container.RegisterType<IProjectSubscriptionService, ProjectSubscriptionService>(new ContainerControlledLifetimeManager());
-            container.RegisterType<ITemplateService, TemplateService>(new ContainerControlledLifetimeManager());
-            container.RegisterType<IPricingPlanService, PricingPlanService>(new ContainerControlledLifetimeManager());
-            container.RegisterType<ILoadersService, LoadersService>(new ContainerControlledLifetimeManager());
-            container.RegisterType<IPaymentValidator, PaymentValidator>(new ContainerControlledLifetimeManager());
-            container.RegisterType<IPopupService, PopupService>(new ContainerControlledLifetimeManager());
-            container.RegisterType<IDomainContextService, DomainContextService>(new ContainerControlledLifetimeManager());
-            container.RegisterType<ILoadProjectService, LoadProjectService>(new ContainerControlledLifetimeManager());
-            container.RegisterType<IAccountService, AccountService>(new ContainerControlledLifetimeManager());
-            container.RegisterType<INavigationService, NavigationService>(new ContainerControlledLifetimeManager());
-            container.RegisterType<global::Common.Services.ICollaborate, Collaborate>();
-            ServiceLocator.SetLocatorProvider(() => new UnityServiceLocatorAdapter(container));
+            // The services the bootstrapper registers.
+            TeldeRex.Tests.Shared.BootstrapperServices.Register();
             Messenger.Current.GetEvent<ShowPopupEvent>().Subscribe(popup => Popups.Add(popup), true);
 
             UserInformation.CurrentUserModel.IsAuthorized = true;
