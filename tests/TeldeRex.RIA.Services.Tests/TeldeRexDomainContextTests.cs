@@ -74,15 +74,45 @@ namespace TeldeRex.RIA.Services.Tests
             Assert.Single(server.Submitted);
         }
 
+        /// <summary>
+        /// PricingPlanService's plan look-up: the query's names are hidden in this build, so the load fails through its
+        /// own error path on the dispatcher and nothing is sent; the plain-named queries still reach the DomainClient.
+        /// </summary>
+        [Fact]
+        public void Load_OfAQueryWithAHiddenName_FailsOnTheDispatcherWithoutARequest()
+        {
+            var server = new TestDomainClient();
+            var ctx = new TeldeRexDomainContext(server);
+
+            var load = ctx.Load(ctx.GetPricingPlanByUserIDQuery(Guid.NewGuid()), false);
+            var completed = false;
+            load.Completed += (sender, e) => completed = true;
+            Assert.False(completed);
+            Deployment.Current.Dispatcher.ProcessQueue();
+
+            Assert.True(completed);
+            Assert.True(load.HasError);
+            Assert.IsType<DomainOperationException>(load.Error);
+            Assert.Contains("hidden", load.Error.Message);
+            Assert.Empty(server.Queried);
+
+            ctx.Load(ctx.GetTeamByProjectIDQuery(3), false);
+            Deployment.Current.Dispatcher.ProcessQueue();
+            Assert.Equal("GetTeamByProjectID", server.Queried.Single());
+        }
+
         private sealed class TestDomainClient : DomainClient
         {
             public readonly List<EntityChangeSet> Submitted = new List<EntityChangeSet>();
+
+            public readonly List<string> Queried = new List<string>();
 
             public List<ChangeSetEntry> Entries;
 
             public override Task<IEnumerable<Entity>> QueryAsync(EntityQuery query)
             {
-                throw new NotSupportedException();
+                Queried.Add(query.QueryName);
+                return Task.FromResult(Enumerable.Empty<Entity>());
             }
 
             public override Task<object> InvokeAsync(InvokeArgs invokeArgs)

@@ -88,7 +88,10 @@ namespace System.ServiceModel.DomainServices.Client
                 throw new ArgumentNullException("query");
             var operation = new LoadOperation<TEntity>(query, loadBehavior, Wrap(callback), userState, throwOnError);
             activeLoads++;
-            Run(Call(() => DomainClient.QueryAsync(query)), "Load operation failed for query '" + query.QueryName + "'", (entities, error) =>
+            var request = string.IsNullOrEmpty(query.QueryName)
+                ? Task.FromException<IEnumerable<Entity>>(new DomainOperationException("The name of this query operation is hidden in this build.", OperationErrorStatus.ServerError))
+                : Call(() => DomainClient.QueryAsync(query));
+            Run(request, "Load operation failed for query '" + query.QueryName + "'", (entities, error) =>
             {
                 activeLoads--;
                 if (error == null)
