@@ -3,6 +3,8 @@ using System.Windows.Controls;
 using System.Windows.Ink;
 using System.Windows.Input;
 using System.Windows.Media.Animation;
+using TeldeRex.Controls;
+using TeldeRex.ViewModel.EditorViewModel;
 
 namespace TeldeRex.LocalControls
 {
@@ -30,6 +32,14 @@ namespace TeldeRex.LocalControls
             PanelContent.Visibility = Visibility.Collapsed;
             panelButton.Visibility = Visibility.Visible;
 
+        }
+
+        /// <summary>
+        /// The chosen tool item goes to the view model's SelectionChangedCommand.
+        /// </summary>
+        private void ToolsSelectionChanged(object sender, SelectionArgs e)
+        {
+            ((PresentationToolsViewModel)DataContext).SelectionChangedCommand.Execute(sender);
         }
 
 	}

@@ -1,5 +1,6 @@
 // Stand-in for Silverlight's ItemsControl and ItemCollection: items or ItemsSource (followed when it is observable), item containers
-// made for the loaded control (ItemContainerGenerator), element items as children. Nothing is laid out.
+// made for the loaded control (ItemContainerGenerator) and put in the ItemsPanel's panel when there is one, element items as
+// children. Nothing is laid out.
 using System.Collections;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -22,6 +23,7 @@ namespace System.Windows.Controls
         private readonly ItemCollection items;
         private readonly ItemContainerGenerator generator;
         private INotifyCollectionChanged observed;
+        private Panel itemsHost;
 
         public ItemsControl()
         {
@@ -48,7 +50,8 @@ namespace System.Windows.Controls
         public static ItemsControl ItemsControlFromItemContainer(DependencyObject container)
         {
             var fe = container as FrameworkElement;
-            var owner = fe != null ? (fe.Parent ?? fe.VisualParent) as ItemsControl : null;
+            var parent = fe != null ? fe.Parent ?? fe.VisualParent : null;
+            var owner = parent as ItemsControl ?? GetItemsOwner(parent);
             return owner != null && owner.generator.IndexFromContainer(container) >= 0 ? owner : null;
         }
 
@@ -125,10 +128,11 @@ namespace System.Windows.Controls
             get
             {
                 foreach (UIElement e in base.VisualChildren) yield return e;
+                if (itemsHost != null) yield return itemsHost;
                 foreach (DependencyObject c in generator.Containers)
                 {
                     var u = c as UIElement;
-                    if (u != null) yield return u;
+                    if (u != null && (itemsHost == null || u.VisualParent != itemsHost)) yield return u;
                 }
                 if (ItemsSource == null)
                 {
@@ -151,6 +155,45 @@ namespace System.Windows.Controls
         internal void ReleaseContainer(DependencyObject container, object item)
         {
             ClearContainerForItemOverride(container, item);
+        }
+
+        /// <summary>Puts a generated container in the panel the ItemsPanel template builds (made on first use), or under
+        /// this control when there is no ItemsPanel.</summary>
+        internal void AddContainer(UIElement container, int index)
+        {
+            if (itemsHost == null && ItemsPanel != null)
+            {
+                itemsHost = (Panel)ItemsPanel.Build(null);
+                itemsHost.IsItemsHost = true;
+                AddVisualChild(itemsHost);
+            }
+            if (itemsHost != null) itemsHost.Children.Insert(Math.Min(index, itemsHost.Children.Count), container);
+            else AddVisualChild(container);
+        }
+
+        /// <summary>Brings the panel's children in the order of the items after a move.</summary>
+        internal void OrderContainers(List<DependencyObject> containers)
+        {
+            if (itemsHost == null) return;
+            int i = 0;
+            foreach (DependencyObject c in containers)
+            {
+                var u = c as UIElement;
+                int at = u != null ? itemsHost.Children.IndexOf(u) : -1;
+                if (at < 0) continue;
+                if (at != i)
+                {
+                    itemsHost.Children.RemoveAt(at);
+                    itemsHost.Children.Insert(i, u);
+                }
+                i++;
+            }
+        }
+
+        internal void RemoveContainer(UIElement container)
+        {
+            if (itemsHost != null && itemsHost.Children.Contains(container)) itemsHost.Children.Remove(container);
+            else RemoveVisualChild(container);
         }
 
         private static void OnItemsSourceChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
@@ -272,12 +315,13 @@ namespace System.Windows.Controls
                 {
                     container = owner.MakeContainer(item);
                     var u = container as UIElement;
-                    if (u != null && container != item) owner.AddVisualChild(u);
+                    if (u != null && container != item) owner.AddContainer(u, map.Count);
                     else if (u is FrameworkElement && ((FrameworkElement)u).IsLoaded == false && owner.IsLoaded) ((FrameworkElement)u).JoinTree();
                 }
                 map.Add(new KeyValuePair<object, DependencyObject>(item, container));
             }
             foreach (var p in old) Release(p);
+            owner.OrderContainers(Containers);
         }
 
         internal void Clear()
@@ -290,7 +334,7 @@ namespace System.Windows.Controls
         {
             owner.ReleaseContainer(p.Value, p.Key);
             var u = p.Value as UIElement;
-            if (u != null && p.Value != p.Key) owner.RemoveVisualChild(u);
+            if (u != null && p.Value != p.Key) owner.RemoveContainer(u);
         }
 
         public DependencyObject ContainerFromItem(object item)

@@ -96,6 +96,12 @@ namespace System.Windows.Controls.Primitives
             {
                 syncing = false;
             }
+            // A selection made here reaches the TwoWay bindings of the selection properties, as a user's choice does.
+            foreach (DependencyProperty dp in new[] { SelectedIndexProperty, SelectedItemProperty, SelectedValueProperty })
+            {
+                var be = GetBindingExpressionBase(dp) as Data.BindingExpression;
+                if (be != null) be.OnTargetChanged();
+            }
             for (int i = 0; i < Items.Count; i++)
             {
                 var container = ItemContainerGenerator.ContainerFromIndex(i) as ListBoxItem;

@@ -68,6 +68,15 @@ namespace System.Windows.Data
             }
         }
 
+        /// <summary>A binding of DataContext itself starts from the parent's DataContext: it follows the parent's changes.</summary>
+        internal void OnParentDataContextChanged()
+        {
+            if (property == FrameworkElement.DataContextProperty && !binding.HasSource && binding.ElementName == null && binding.RelativeSource == null)
+            {
+                Refresh();
+            }
+        }
+
         /// <summary>The target changed by itself (a TwoWay target set by code or input): write the value to the source.</summary>
         internal void OnTargetChanged()
         {
@@ -154,7 +163,15 @@ namespace System.Windows.Data
                     leafName = parts[i];
                 }
                 bool found;
-                current = GetMember(current, parts[i], out found);
+                try
+                {
+                    current = GetMember(current, parts[i], out found);
+                }
+                catch (TargetInvocationException)
+                {
+                    // As in Silverlight, a source property that throws fails the binding quietly.
+                    found = false;
+                }
                 if (!found)
                 {
                     resolved = false;

@@ -41,6 +41,7 @@ namespace System.Windows
                     object now = GetValue(pair.Key);
                     if (!Equals(now, pair.Value)) OnInheritedValueChanged(pair.Key, pair.Value, now);
                 }
+                ParentDataContextChanged(FrameworkElement.DataContextProperty);
             }
         }
 
@@ -165,8 +166,16 @@ namespace System.Windows
                 foreach (DependencyObject child in GetInheritanceChildren())
                 {
                     if (!child.HasLocalValue(dp)) child.OnInheritedValueChanged(dp, old, now);
+                    else child.ParentDataContextChanged(dp);
                 }
             }
+        }
+
+        /// <summary>Hands a change of the parent's DataContext to a binding of this object's own DataContext.</summary>
+        private void ParentDataContextChanged(DependencyProperty dp)
+        {
+            var be = dp == FrameworkElement.DataContextProperty ? GetBindingExpressionBase(dp) as BindingExpression : null;
+            if (be != null) be.OnParentDataContextChanged();
         }
 
         private void OnInheritedValueChanged(DependencyProperty dp, object old, object now)

@@ -190,6 +190,8 @@ namespace System.Windows
 
         internal override void ArrangeCore(Rect finalRect)
         {
+            // As in Silverlight, a collapsed element and its children are not arranged.
+            if (Visibility == Visibility.Collapsed) return;
             Size old = RenderSize;
             Thickness m = Margin;
             double w = double.IsNaN(Width) ? Math.Max(0, finalRect.Width - m.Left - m.Right) : Width;

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Input;
 using TeldeRex.Helpers;
 using TeldeRex.ViewModel.Base;
 using TeldeRex.ViewModel.EditorViewModel;
@@ -60,7 +61,6 @@ namespace TeldeRex.View.EditorView
                 var screens = ProjectViewModel.Instance.Model;
                 screens.ShowPropertyHandler += ScreensShowPropertyHandler;
                 screens.SelectScreenChanged += ScreensSelectScreenChanged;
-                ScreenManager.DataContext = screens;
                 ShowSelectedScreen();
             }
 
@@ -68,6 +68,17 @@ namespace TeldeRex.View.EditorView
             if (viewModel != null && viewModel.PageLoadedCommand.CanExecute(this))
             {
                 viewModel.PageLoadedCommand.Execute(this);
+            }
+        }
+
+        /// <summary>
+        /// F1 shows the help overlay over the editor.
+        /// </summary>
+        private void PageKeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.Key == Key.F1)
+            {
+                HelpScreen.Show();
             }
         }
 

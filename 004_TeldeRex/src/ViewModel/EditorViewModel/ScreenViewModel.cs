@@ -410,7 +410,7 @@ namespace TeldeRex.ViewModel.EditorViewModel
             set
             {
                 this._ShowGridLines = value;
-                this.OnPropertyChanged("ShowGridlines");
+                this.OnPropertyChanged("ShowGridLines");
             }
         }
 
