@@ -29,9 +29,9 @@ namespace TeldeRex.ObjectModel
                 {
                     object oldValue = icons;
                     icons = value;
-                    // Two events fire: one with the underscore name and the old and new values,
+                    // Two events fire: one with the old and new values,
                     // then a plain "Icons" event, likely for data binding.
-                    OnPropertyChanged("_Icons", value, oldValue);
+                    OnPropertyChanged("Icons", value, oldValue);
                     OnPropertyChanged("Icons");
                 }
             }
@@ -49,8 +49,8 @@ namespace TeldeRex.ObjectModel
                 {
                     object oldValue = iconSize;
                     iconSize = value;
-                    OnPropertyChanged("_IconSize", value, oldValue);
-                    // As with Icons, the plain name follows the underscored change event.
+                    OnPropertyChanged("IconSize", value, oldValue);
+                    // As with Icons, the plain event follows the change event.
                     OnPropertyChanged("IconSize");
                 }
             }

@@ -27,7 +27,7 @@ namespace TeldeRex.ObjectModel
                 {
                     object oldValue = images;
                     images = value;
-                    this.OnPropertyChanged("_Images", value, oldValue);
+                    this.OnPropertyChanged("Images", value, oldValue);
                 }
             }
         }
@@ -43,7 +43,7 @@ namespace TeldeRex.ObjectModel
                 {
                     object oldValue = border;
                     border = value;
-                    this.OnPropertyChanged("_Border", value, oldValue);
+                    this.OnPropertyChanged("Border", value, oldValue);
                 }
             }
         }
@@ -57,7 +57,7 @@ namespace TeldeRex.ObjectModel
         {
             get { return storageSizeChanged; }
             // Raises a change on every assignment, even when the value is the same, and uses the
-            // plain event with no underscore or old value.
+            // plain event with no old value.
             set { storageSizeChanged = value; this.OnPropertyChanged("StorageSizeChanged"); }
         }
     }

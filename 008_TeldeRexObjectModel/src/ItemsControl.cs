@@ -28,9 +28,10 @@ namespace TeldeRex.ObjectModel
         /// </summary>
         public static class PropertyNames
         {
-            public const string Value = "_Value";
+            public const string Value = "Value";
         }
 
+        [Browsable(true, Order = 5)]
         [DataMember(EmitDefaultValue = false, Name = "v")]
         public string Value
         {
@@ -41,9 +42,9 @@ namespace TeldeRex.ObjectModel
                 {
                     object oldValue = this.controlValue;
                     this.controlValue = value;
-                    // The event name carries a leading underscore, and the new value is passed
+                    // The new value is passed
                     // before the old one.
-                    OnPropertyChanged("_Value", value, oldValue);
+                    OnPropertyChanged("Value", value, oldValue);
                 }
             }
         }
@@ -60,7 +61,7 @@ namespace TeldeRex.ObjectModel
                 {
                     object oldValue = itemList;
                     itemList = value;
-                    OnPropertyChanged("_Items", value, oldValue);
+                    OnPropertyChanged("Items", value, oldValue);
                 }
             }
         }

@@ -19,6 +19,7 @@ namespace TeldeRex.ObjectModel
         {
         }
 
+        [Browsable(true, Order = 5)]
         [DataMember(EmitDefaultValue = false, Name = "v")]
         public string Value
         {
@@ -29,9 +30,9 @@ namespace TeldeRex.ObjectModel
                 {
                     object oldValue = controlValue;
                     controlValue = value;
-                    // The same "_Value" and "_Items" event names are used as in ItemsControl, so
+                    // The same "Value" and "Items" event names are used as in ItemsControl, so
                     // listeners handle both kinds alike.
-                    OnPropertyChanged("_Value", value, oldValue);
+                    OnPropertyChanged("Value", value, oldValue);
                 }
             }
         }
@@ -48,7 +49,7 @@ namespace TeldeRex.ObjectModel
                 {
                     object oldValue = itemsList;
                     itemsList = value;
-                    OnPropertyChanged("_Items", value, oldValue);
+                    OnPropertyChanged("Items", value, oldValue);
                 }
             }
         }

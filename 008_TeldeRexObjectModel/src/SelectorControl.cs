@@ -36,7 +36,7 @@ namespace TeldeRex.ObjectModel
                     this.SelectedIndex = Items.IndexOf(Items.FirstOrDefault(x => x.Name.Equals(sel)));
                     // SelectedIndex is updated before the change is raised, so listeners already
                     // see the new index.
-                    OnPropertyChanged("_Selection", value, oldValue);
+                    OnPropertyChanged("Selection", value, oldValue);
                 }
             }
         }

@@ -24,7 +24,7 @@ namespace TeldeRex.ObjectModel
                 {
                     object oldValue = state;
                     state = value;
-                    OnPropertyChanged("_State", value, oldValue);
+                    OnPropertyChanged("State", value, oldValue);
                 }
             }
         }

@@ -25,7 +25,7 @@ namespace TeldeRex.ObjectModel
                 {
                     object oldValue = this.value;
                     this.value = value;
-                    OnPropertyChanged("_Value", value, oldValue);
+                    OnPropertyChanged("Value", value, oldValue);
                 }
             }
         }

@@ -16,8 +16,9 @@ namespace Controls.Tests
             var element = new Calendar { Position = new Position { X = 10, Y = 20 } };
             var view = new Border();
             // Bound as UIBaseView binds the view of an element.
-            view.SetBinding(Canvas.TopProperty, new Binding("Y") { Source = element, Mode = BindingMode.TwoWay, Converter = ConvertersInstaceList.GetConverterInstance("UIComponentTopConverter"), ConverterParameter = element });
-            view.SetBinding(Canvas.LeftProperty, new Binding("X") { Source = element, Mode = BindingMode.TwoWay, Converter = ConvertersInstaceList.GetConverterInstance("UIComponentLeftConverter"), ConverterParameter = element });
+            view.SetBinding(Canvas.TopProperty, new Binding("Position") { Source = element, Mode = BindingMode.TwoWay, Converter = ConvertersInstaceList.GetConverterInstance("UIComponentTopConverter"), ConverterParameter = element });
+            view.SetBinding(Canvas.LeftProperty, new Binding("Position") { Source = element, Mode = BindingMode.TwoWay, Converter = ConvertersInstaceList.GetConverterInstance("UIComponentLeftConverter"), ConverterParameter = element });
+            Assert.Equal(new[] { 10.0, 20.0 }, new[] { Canvas.GetLeft(view), Canvas.GetTop(view) });
 
             Canvas.SetLeft(view, 40.4);
             Assert.Equal(new[] { 40.0, 20.0 }, new[] { element.Position.X, element.Position.Y });

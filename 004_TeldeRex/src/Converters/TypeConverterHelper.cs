@@ -24,8 +24,6 @@ namespace TeldeRex.Converters
         private static TypeConverter GetExactConverter(Type type)
         {
             TypeConverter result = null;
-            // Only the nullable form matches here; plain bool falls through to the assignable
-            // check and gets null.
             if (type == typeof(bool?))
             {
                 return new NullableBoolConverter();
@@ -33,6 +31,14 @@ namespace TeldeRex.Converters
             if (type == typeof(System.Double))
             {
                 return new DoubleConverter();
+            }
+            if (type == typeof(int))
+            {
+                return new Int32Converter();
+            }
+            if (type == typeof(bool))
+            {
+                return new BooleanConverter();
             }
             return result;
         }

@@ -70,7 +70,7 @@ namespace TeldeRex.LocalControls
         public static bool IsVisible(string typeName, Assembly assembly, ProjectFilterType projectType)
         {
             // Tool names map to types in this namespace; unknown names are hidden.
-            Type type = assembly.GetType("TeldeRex.ObjectModel.UIElements." + typeName);
+            Type type = assembly.GetType("TeldeRex.ObjectModel." + typeName);
 
 
             return ((type != null) && IsVisible(type, projectType));

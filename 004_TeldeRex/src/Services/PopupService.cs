@@ -225,7 +225,7 @@ namespace TeldeRex.Services
                         var text =
                             UserInformation.CurrentUserModel.UserpricePlan.Equals("Free Plan",
                                                                                   StringComparison.OrdinalIgnoreCase)
-                                ? DialogMessageResources.PaymenProjectCountValidationMessage_freeplan
+                                ? string.Format(DialogMessageResources.PaymenProjectCountValidationMessage_freeplan, UserSubscriptionsInformation.MaxProjectCount)
                                 : string.Format(DialogMessageResources.PaymenProjectCountValidationMessage,
                                                 UserInformation.CurrentUserModel.UserpricePlan);
                         message = text;

@@ -12,22 +12,24 @@ namespace TeldeRex.ObjectModel.ProjectEnums
         VDuos=4,
         Quatro=6,
         Octos=8,
-        Base,
-        Panel,
-        Image,
-        Img,
-        Menu,
-        Line,
-        DESIGN,
-        INFORMATION,
-        TEXT_BASIC,
-        CONTROLS,
-        DataGrid,
-        DatePicker,
-        DigitalClock,
-        NavigatorConstrained,
-        Selection,
-        normal
+        // The kinds the views' AdornerType attributes name, as the handles their shapes take: horizontal
+        // shapes resize in width, vertical ones in height, devices and icons keep their size.
+        Base = Octos,
+        Panel = Octos,
+        Image = Octos,
+        Img = Octos,
+        Menu = None,
+        Line = HDuos,
+        DESIGN = VDuos,
+        INFORMATION = HDuos,
+        TEXT_BASIC = Octos,
+        CONTROLS = Octos,
+        DataGrid = Octos,
+        DatePicker = HDuos,
+        DigitalClock = Octos,
+        NavigatorConstrained = HDuos,
+        Selection = Octos,
+        normal = Octos
     }
 
     public enum Alignment

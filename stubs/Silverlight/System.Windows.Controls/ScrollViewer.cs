@@ -50,6 +50,21 @@ namespace System.Windows.Controls
         {
         }
 
+        /// <summary>Arrow keys scroll a line and are handled here, so the handlers above see only their KeyUp.</summary>
+        protected override void OnKeyDown(System.Windows.Input.KeyEventArgs e)
+        {
+            if (e.Handled) return;
+            switch (e.Key)
+            {
+                case System.Windows.Input.Key.Left: ScrollToHorizontalOffset(HorizontalOffset - 16); break;
+                case System.Windows.Input.Key.Right: ScrollToHorizontalOffset(HorizontalOffset + 16); break;
+                case System.Windows.Input.Key.Up: ScrollToVerticalOffset(VerticalOffset - 16); break;
+                case System.Windows.Input.Key.Down: ScrollToVerticalOffset(VerticalOffset + 16); break;
+                default: return;
+            }
+            e.Handled = true;
+        }
+
         public static ScrollBarVisibility GetHorizontalScrollBarVisibility(DependencyObject element) { return (ScrollBarVisibility)element.GetValue(HorizontalScrollBarVisibilityProperty); }
         public static void SetHorizontalScrollBarVisibility(DependencyObject element, ScrollBarVisibility value) { element.SetValue(HorizontalScrollBarVisibilityProperty, value); }
         public static ScrollBarVisibility GetVerticalScrollBarVisibility(DependencyObject element) { return (ScrollBarVisibility)element.GetValue(VerticalScrollBarVisibilityProperty); }

@@ -486,6 +486,7 @@ namespace TeldeRex.View.Controls
                 }
                 else
                 {
+                    canvasArea.Children.Add(addCommenttbx);
                     // The button captions are changed only when they differ, and an edit has set
                     // them to Submit/Remove.
                     if (addCommenttbx.AddButtonText != "Add")
@@ -496,7 +497,6 @@ namespace TeldeRex.View.Controls
                     {
                         addCommenttbx.CloseButtonText = "Close";
                     }
-                    canvasArea.Children.Add(addCommenttbx);
                     Canvas.SetLeft(addCommenttbx, prevMousePos.X);
                     Canvas.SetTop(addCommenttbx, prevMousePos.Y);
                     anim.MoveTo = prevMousePos;

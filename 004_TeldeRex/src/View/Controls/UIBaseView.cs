@@ -55,10 +55,10 @@ namespace TeldeRex.View.Controls
                 this.SetBinding(Control.HeightProperty, new Binding("Height") { Source = control, Mode = BindingMode.TwoWay });
 
                 // Top
-                this.SetBinding(Canvas.TopProperty, new Binding("Y") { Source = control, Mode = BindingMode.TwoWay , Converter = Converters.ConverterHelper.ConvertersInstaceList.GetConverterInstance("UIComponentTopConverter"), ConverterParameter = control});
+                this.SetBinding(Canvas.TopProperty, new Binding("Position") { Source = control, Mode = BindingMode.TwoWay , Converter = Converters.ConverterHelper.ConvertersInstaceList.GetConverterInstance("UIComponentTopConverter"), ConverterParameter = control});
 
                 // Left
-                this.SetBinding(Canvas.LeftProperty, new Binding("X") { Source = control, Mode = BindingMode.TwoWay, Converter = Converters.ConverterHelper.ConvertersInstaceList.GetConverterInstance("UIComponentLeftConverter"), ConverterParameter = control });
+                this.SetBinding(Canvas.LeftProperty, new Binding("Position") { Source = control, Mode = BindingMode.TwoWay, Converter = Converters.ConverterHelper.ConvertersInstaceList.GetConverterInstance("UIComponentLeftConverter"), ConverterParameter = control });
             }
             catch (Exception ex)
             {

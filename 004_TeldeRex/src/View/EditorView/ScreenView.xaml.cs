@@ -162,7 +162,7 @@ namespace TeldeRex.View.EditorView
                     _editableControl = null;
                     _multiClick = false;
                     ScreenModel.ShowProperty(text.UIControl);
-
+                    return;
 
 
                 }
@@ -334,10 +334,10 @@ namespace TeldeRex.View.EditorView
                     vm.SelectAll();
                     break;
                 case "LayerUpMenu":
-                    vm.Layer("LayerUp");
+                    vm.Layer("Front");
                     break;
                 case "LayerDownMenu":
-                    vm.Layer("LayerDown");
+                    vm.Layer("Back");
                     break;
 
 
@@ -696,16 +696,17 @@ namespace TeldeRex.View.EditorView
 
             foreach (var fileInfo in fileInfos)
             {
+                var typeExtention = Path.GetExtension(fileInfo.Name);
+                // The extension check ignores case. A matched file skips the image path; the loader
+                // reads and disposes its stream after the close-project question.
+                if (string.Equals(typeExtention, global::Common.Assets.Resources.UserFilePathsResources.TeldeRexExtension, StringComparison.OrdinalIgnoreCase)
+                    || string.Equals(typeExtention, global::Common.Assets.Resources.UserFilePathsResources.TeldeRexZipExtension, StringComparison.OrdinalIgnoreCase))
+                {
+                    ServiceLocator.Current.GetInstance<ILoadProjectService>().LoadProjectFromStream(fileInfo.Name, fileInfo.OpenRead());
+                    continue;
+                }
                 using (FileStream fileStream = fileInfo.OpenRead())
                 {
-                    var typeExtention = Path.GetExtension(fileInfo.Name);
-                    // The extension check ignores case. A matched file skips the image path.
-                    if (string.Equals(typeExtention, ".mbup", StringComparison.OrdinalIgnoreCase)
-                        || string.Equals(typeExtention, ".elu", StringComparison.OrdinalIgnoreCase))
-                    {
-                        ServiceLocator.Current.GetInstance<ILoadProjectService>().LoadProjectFromStream(fileInfo.Name, fileStream);
-                        continue;
-                    }
                     if (Storage.UploadImage(fileStream, fileInfo.Name))
                     {
                         var baseElement = BaseElementExtensions.CreateUIControl("Image");

@@ -426,7 +426,7 @@ namespace TeldeRex.ViewModel.EditorViewModel
             }
         }
 
-        public bool EditFinished { get; set; }
+        public bool EditFinished { get; set; } = true;
 
         public bool IsInEditMode
         {
@@ -1632,10 +1632,10 @@ namespace TeldeRex.ViewModel.EditorViewModel
 
         public void SelectAll()
         {
-            var selected = this.AvailableControls.ToList();
             // One-time groups are split up before a new group is built, so a group is not nested
             // inside another.
-            this.DetachOneTimeGroups(selected);
+            this.DetachOneTimeGroups(this.AvailableControls);
+            var selected = this.AvailableControls.ToList();
             this.Select(selected);
         }
         public void Select(IList<UIBaseView> selected)
@@ -1710,6 +1710,9 @@ namespace TeldeRex.ViewModel.EditorViewModel
                 var polyPropertyHolders = new List<PolyPropertyHolder>();
                 try
                 {
+                    // The extremes are taken once, before any control moves.
+                    double minX = cloneControls.Min(a => a.Position.X), maxX = cloneControls.Max(a => a.Position.X + a.Width);
+                    double minY = cloneControls.Min(a => a.Position.Y), maxY = cloneControls.Max(a => a.Position.Y + a.Height);
                     foreach (var holderUiControl in cloneControls.ToArray())
                     {
                         var holder = new PolyPropertyHolder(holderUiControl);
@@ -1718,9 +1721,7 @@ namespace TeldeRex.ViewModel.EditorViewModel
                         switch (p)
                         {
                             case ObjectModel.ProjectEnums.Alignment.Left:
-                                // The extremes are computed again for each control from positions
-                                // already moved, so later controls see the updated layout.
-                                double min = cloneControls.Min(a => a.Position.X);
+                                double min = minX;
                                 holderUiControl.Position = new Position
                                 {
                                     X = min,
@@ -1728,7 +1729,7 @@ namespace TeldeRex.ViewModel.EditorViewModel
                                 };
                                 break;
                             case ObjectModel.ProjectEnums.Alignment.Right:
-                                double max = cloneControls.Max(a => a.Position.X + a.Width);
+                                double max = maxX;
                                 double end = holderUiControl.Position.X + holderUiControl.Width;
 
                                 // A control whose right edge already sits on the maximum is not
@@ -1743,7 +1744,7 @@ namespace TeldeRex.ViewModel.EditorViewModel
                                 };
                                 break;
                             case ObjectModel.ProjectEnums.Alignment.Top:
-                                min = cloneControls.Min(a => a.Position.Y);
+                                min = minY;
                                 holderUiControl.Position = new Position
                                 {
                                     X = holderUiControl.Position.X,
@@ -1751,7 +1752,7 @@ namespace TeldeRex.ViewModel.EditorViewModel
                                 };
                                 break;
                             case ObjectModel.ProjectEnums.Alignment.Bottom:
-                                max = cloneControls.Max(a => a.Position.Y + a.Height);
+                                max = maxY;
                                 end = holderUiControl.Position.Y + holderUiControl.Height;
 
                                 if (end != max)
@@ -1764,10 +1765,10 @@ namespace TeldeRex.ViewModel.EditorViewModel
                                 };
                                 break;
                             case ObjectModel.ProjectEnums.Alignment.Center:
-                                max = cloneControls.Max(a => a.Position.Y + a.Height);
-                                min = cloneControls.Min(a => a.Position.Y);
-                                double max2 = cloneControls.Max(a => a.Position.X + a.Width);
-                                double min2 = cloneControls.Min(a => a.Position.X);
+                                max = maxY;
+                                min = minY;
+                                double max2 = maxX;
+                                double min2 = minX;
 
                                 holderUiControl.Position = new Position
                                 {
@@ -1776,8 +1777,8 @@ namespace TeldeRex.ViewModel.EditorViewModel
                                 };
                                 break;
                             case ObjectModel.ProjectEnums.Alignment.Horizantal:
-                                max = cloneControls.Max(a => a.Position.X + a.Width);
-                                min = cloneControls.Min(a => a.Position.X);
+                                max = maxX;
+                                min = minX;
                                 holderUiControl.Position = new Position
                                 {
                                     X = min + ((max - min) / 2) - (holderUiControl.Width / 2),
@@ -1785,8 +1786,8 @@ namespace TeldeRex.ViewModel.EditorViewModel
                                 };
                                 break;
                             case ObjectModel.ProjectEnums.Alignment.Vertical:
-                                max = cloneControls.Max(a => a.Position.Y + a.Height);
-                                min = cloneControls.Min(a => a.Position.Y);
+                                max = maxY;
+                                min = minY;
 
                                 holderUiControl.Position = new Position
                                 {
@@ -1877,6 +1878,7 @@ namespace TeldeRex.ViewModel.EditorViewModel
                         Y = uiControl.Position.Y + y
                     };
                     holder.AddNewValue(uiControl.Position);
+                    holderList.Add(holder);
                 }
                 this._UndoManager.AddCommandToHistory(new PolyPropertyChangedCommand(holderList));
             }

@@ -659,7 +659,7 @@ namespace TeldeRex.ViewModel.EditorViewModel
                 // Anonymous users are offered sign-in instead of plan selection.
                 var result = await GetPopupService().PaymentConfirmationChildWindowShow(
                   MessageFactory.Create
-                  (DialogMessageResources.PaymentScreensValidationMessage,
+                  (string.Format(DialogMessageResources.PaymentScreensValidationMessage, StaticInformation.UserInformation.CurrentUserModel.MaxScreensInProject),
                   DialogMessageResources.NotificationChildWindowTitle, ButtonPattern.YesNo, ProjectInformation.PriceSingleProject), this);
                 if (result == DialogResult.Yes)
                 {

@@ -9,7 +9,7 @@ namespace TeldeRex.Controls.Converters
     /// <summary>
     /// Canvas.Top of an element's view: the Y of the element (the ConverterParameter) Position.
     /// Back, a new top moves the element to that Y and keeps its X; the element's Position setter
-    /// then rounds and clamps it.
+    /// then rounds and clamps it, and the Position itself goes back to the bound path.
     /// </summary>
     public class UIComponentTopConverter : IValueConverter
     {
@@ -25,7 +25,7 @@ namespace TeldeRex.Controls.Converters
             var element = (BaseElement)parameter;
             double x = element.Position != null ? element.Position.X : 0;
             element.Position = new Position { X = x, Y = (double)value };
-            return element.Position.Y;
+            return element.Position;
         }
     }
 }

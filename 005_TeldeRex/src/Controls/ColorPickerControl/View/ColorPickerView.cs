@@ -11,6 +11,7 @@ namespace TeldeRex.Controls.ColorPickerControl.View
     /// SelectedColor moves them. Hue is in degrees, saturation and value 0-1. A compact picker (the
     /// small one of the property editors) goes to its "Compact" visual state.
     /// </summary>
+    [TemplatePart(Name = "PART_Swatch", Type = typeof(FrameworkElement))]
     [TemplatePart(Name = "PART_HueSlider", Type = typeof(RangeBase))]
     [TemplatePart(Name = "PART_SaturationValue", Type = typeof(FrameworkElement))]
     public class ColorPickerView : Control
@@ -21,6 +22,11 @@ namespace TeldeRex.Controls.ColorPickerControl.View
         /// Set while the picker itself moves SelectedColor or the slider, so the change does not come back.
         /// </summary>
         private bool _updating;
+
+        /// <summary>
+        /// Whether a compact picker shows its chooser.
+        /// </summary>
+        private bool _open;
 
         public event ColorSelectedHandler ColorSelected;
 
@@ -65,6 +71,12 @@ namespace TeldeRex.Controls.ColorPickerControl.View
         {
             base.OnApplyTemplate();
             VisualStateManager.GoToState(this, IsCompact ? "Compact" : "Full", false);
+            FrameworkElement swatch = GetTemplateChild("PART_Swatch") as FrameworkElement;
+            if (swatch != null && IsCompact)
+            {
+                // A click on the swatch of a compact picker opens its chooser, the next one closes it.
+                swatch.MouseLeftButtonDown += (sender, e) => VisualStateManager.GoToState(this, (_open = !_open) ? "Full" : "Compact", false);
+            }
             _hueSlider = GetTemplateChild("PART_HueSlider") as RangeBase;
             if (_hueSlider != null)
             {
