@@ -77,38 +77,20 @@ namespace Common
         None,
 
         /// <summary>
-        /// Project loaded from Sqlite; an unhandled exception saves it at once
-        /// </summary>
-        Sqlite,
-
-        /// <summary>
-        /// Project whose user is offered to upload it to the cloud
-        /// </summary>
-        Cloud,
-
-        /// <summary>
         /// Master project; presentation tools leave its feedback mode unchanged
         /// </summary>
         Master,
-
-        /// <summary>
-        /// Local project; auto-saved to isolated storage
-        /// </summary>
-        Local,
-
-        /// <summary>
-        /// External project; auto-saved to isolated storage
-        /// </summary>
-        External,
 
         /// <summary>
         /// Example project from the web; auto-saved to the web
         /// </summary>
         ExamplesWeb,
 
-        /// <summary>
-        /// Project of the user; auto-saved to the web
-        /// </summary>
-        User
+        // Names the autosave, the exit and crash saves and the upload offer use for the load types above.
+        Local = LoadPreviousSession,
+        External = LoadFromFileSystem,
+        Cloud = LoadFromFileSystem,
+        Sqlite = LoadFromDataBaseProject,
+        User = LoadFromDataBaseProject
     }
 }

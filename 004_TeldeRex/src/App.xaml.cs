@@ -57,7 +57,7 @@ namespace TeldeRex
                 {
                     if (y.UpdateAvailable)
                     {
-                        ServiceLocator.Current.GetInstance<IPopupService>().ShowNotificationWindow(DialogMessageResources.NotificationChildWindowNewVersion, DialogMessageResources.SaveInWebDialogTitle);
+                        ServiceLocator.Current.GetInstance<IPopupService>().ShowNotificationWindow(DialogMessageResources.NotificationChildWindowNewVersion, DialogMessageResources.NotificationChildWindowTitle);
 
                     }
                 };
@@ -184,7 +184,7 @@ namespace TeldeRex
 
         private void Application_UnhandledException(object sender, ApplicationUnhandledExceptionEventArgs e)
         {
-            // Emergency save and ending collaboration apply only to projects loaded from Sqlite.
+            // Emergency save and ending collaboration apply only to projects loaded from the database.
             if (ServiceLocator.Current.GetInstance<ILoadProjectService>().LoadedProjectInformation.CurrentLoadProjectType == CurrentLoadProjectType.Sqlite)
             {
                 UnexpectedSave.Save();

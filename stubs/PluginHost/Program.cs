@@ -23,8 +23,9 @@ namespace PluginHost
 
         /// <summary>
         /// Arguments are key=value: source (the application's address), cookies ("a=1; b=2"), query ("a=1&amp;b=2"),
-        /// seconds (how long the loop runs; 0 runs until Ctrl+C), log (how many log lines to print); any other key is an
-        /// init parameter (projectTemplate, balsamicUrl, bgUrl, TemplateGallery, ShowDashboard).
+        /// seconds (how long the loop runs; 0 runs until Ctrl+C), log (how many log lines to print), updateAvailable (true:
+        /// the update check finds a newer version); any other key is an init parameter (projectTemplate, balsamicUrl, bgUrl,
+        /// TemplateGallery, ShowDashboard).
         /// </summary>
         public static int Main(string[] args)
         {
@@ -54,6 +55,7 @@ namespace PluginHost
                     case "query": PluginHostSettings.QueryString = ParseQuery(value); break;
                     case "seconds": seconds = double.Parse(value, System.Globalization.CultureInfo.InvariantCulture); break;
                     case "log": logLines = int.Parse(value); break;
+                    case "updateAvailable": PluginHostSettings.UpdateAvailable = bool.Parse(value); break;
                     default: initParams[key] = value; break;
                 }
             }
@@ -134,6 +136,7 @@ namespace PluginHost
             output.WriteLine("Host: " + source);
             output.WriteLine("Root visual: " + (root != null ? root.GetType().FullName : "none"));
             output.WriteLine("Page shown: " + (frame == null || frame.Content == null ? "none" : frame.Content.GetType().FullName + " (" + frame.CurrentSource + ")"));
+            output.WriteLine("Cookies: " + PluginHostSettings.Cookies);
             List<string> lines = ReadLog(logStart);
             output.WriteLine("Log, last " + Math.Min(logLines, lines.Count) + " of " + lines.Count + " lines of this run (" + IsolatedStorageTarget.DefaultFileName + " in the isolated store):");
             foreach (string line in lines.Skip(Math.Max(0, lines.Count - logLines)))

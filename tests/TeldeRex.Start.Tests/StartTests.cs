@@ -1,23 +1,118 @@
+using System;
+using System.Collections.Generic;
 using System.IO;
+using System.IO.IsolatedStorage;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Input;
+using System.Windows.Threading;
+using Common;
+using Common.Assets.Resources;
+using Common.Communication;
+using Common.Communication.MessegeEvent;
+using Common.IServices;
+using Common.StaticInformation;
+using Microsoft.Practices.ServiceLocation;
+using TeldeRex.Controls;
+using TeldeRex.Dialogs;
 using TeldeRex.Dialogs.UserAuthenticationDialog;
+using TeldeRex.LocalControls;
+using TeldeRex.Misc;
 using TeldeRex.View.EditorView;
+using TeldeRex.ViewModel;
+using TeldeRex.ViewModel.EditorViewModel;
+using TeldeRex.ViewModel.ProjectSyncViewModel;
 using Xunit;
+using ModelButton = TeldeRex.ObjectModel.Button;
 
 namespace TeldeRex.Start.Tests
 {
     /// <summary>
-    /// Starts the application the way README's start command does (PluginHost), once on a host the App lists and once
-    /// on a host it does not.
+    /// Starts the application the way README's start command does (PluginHost), on a host the App lists and on a host
+    /// it does not; the sessions that draw between start and exit do the host's part step by step.
     /// </summary>
-    public class StartTests
+    public class StartTests : IDisposable
     {
+        private static readonly string SessionFile = Path.Combine(ApplicationStringsResources.IsoStoreDirectoryPath, ApplicationStringsResources.DefaultProjectName);
+
+        public StartTests()
+        {
+            // Each test starts from a store with no previous session, and as a fresh plug-in process: the shell's view
+            // model, the messenger and the init parameters the program keeps for its process start anew.
+            Dispose();
+            typeof(MainPageViewModel).GetField("instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            typeof(Messenger).GetField("_current", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            InicializeParameters.ShowDashboard = false;
+        }
+
+        public void Dispose()
+        {
+            using (var store = IsolatedStorageFile.GetUserStoreForApplication())
+            {
+                if (store.FileExists(SessionFile)) store.DeleteFile(SessionFile);
+            }
+        }
+
         private static string Start(params string[] args)
         {
             var output = new StringWriter();
             Assert.Equal(0, PluginHost.Program.Run(args, output));
             return output.ToString();
+        }
+
+        private static bool Pump(Func<bool> done)
+        {
+            var until = DateTime.UtcNow.AddSeconds(20);
+            do
+            {
+                PluginHostSettings.RunDispatcher();
+                if (done()) return true;
+                Thread.Sleep(10);
+            } while (DateTime.UtcNow < until);
+            return false;
+        }
+
+        /// <summary>Runs the work as the host does its start: on the dispatcher's thread and synchronization context.</summary>
+        private static void OnTheHostThread(Action work)
+        {
+            SynchronizationContext testContext = SynchronizationContext.Current;
+            Deployment.Current.Dispatcher.Thread = Thread.CurrentThread;
+            SynchronizationContext.SetSynchronizationContext(new DispatcherSynchronizationContext());
+            try
+            {
+                work();
+            }
+            finally
+            {
+                SynchronizationContext.SetSynchronizationContext(testContext);
+            }
+        }
+
+        /// <summary>Creates the App, raises Startup and runs the loop until the editor shows the previous session.</summary>
+        private static Application Open()
+        {
+            var app = new TeldeRex.App();
+            app.Host.Source = new Uri(PluginHost.Program.DefaultSource);
+            PluginHostSettings.Start(app, new Dictionary<string, string>());
+            Assert.True(Pump(() => Editor() != null && ProjectViewModel.Instance != null && ProjectViewModel.Instance.AutoSaveService != null));
+            return app;
+        }
+
+        private static EditorMainPageView Editor()
+        {
+            var shell = System.Windows.Application.Current.RootVisual as MainPage;
+            return shell == null ? null : ((Frame)shell.FindName("ContentFrame")).Content as EditorMainPageView;
+        }
+
+        private static void AddFromToolbox(string typeName)
+        {
+            var all = (FishMenu)((Tools)Editor().FindName("Tools")).FindName("all");
+            var item = (UIElement)all.ItemContainerGenerator.ContainerFromItem(all.Items.Cast<ResourceItem>().Single(i => i.TypeName == typeName));
+            item.RaiseEvent(UIElement.MouseLeftButtonDownEvent, new MouseButtonEventArgs(new Point(1, 1), 1));
+            item.RaiseEvent(UIElement.MouseLeftButtonUpEvent, new MouseButtonEventArgs(new Point(1, 1), 1));
         }
 
         [Fact]
@@ -36,6 +131,112 @@ namespace TeldeRex.Start.Tests
             Assert.IsType<SignInDialog>(popup.Content);
             Assert.Contains("Root visual: TeldeRex.MainPage", output);
             Assert.Contains("Page shown: TeldeRex.View.EditorView.EditorMainPageView (EditorMainPageView)", output);
+            // The editor it returns to holds the previous session, as a start without ShowDashboard.
+            Assert.Single(ProjectViewModel.Instance.Model.Items);
+        }
+
+        [Fact]
+        public void Damaged_previous_session_file_starts_on_the_empty_project()
+        {
+            using (var store = IsolatedStorageFile.GetUserStoreForApplication())
+            {
+                store.CreateDirectory(ApplicationStringsResources.IsoStoreDirectoryPath);
+                using (var file = store.CreateFile(SessionFile))
+                {
+                    file.Write(new byte[] { 0x7b, 0x22, 0x73, 0x63 }, 0, 4);
+                }
+            }
+
+            string output = Start("seconds=1", "log=100");
+
+            Assert.Contains("The project was loaded", output);
+            Assert.Empty(ProjectViewModel.Instance.Model.Items.Single().Controls);
+        }
+
+        [Fact]
+        public void Drawing_is_saved_at_exit_and_the_next_start_brings_it_back_with_the_recent_tools()
+        {
+            OnTheHostThread(() =>
+            {
+                Application app = Open();
+                AddFromToolbox("Button");
+                PluginHostSettings.Stop(app);
+            });
+
+            Start("seconds=1");
+
+            Assert.IsType<ModelButton>(ProjectViewModel.Instance.Model.Items.Single().Controls.Single().UIControl);
+            Assert.Contains("Button", ((Tools)Editor().FindName("Tools")).RecentList.Select(i => i.TypeName));
+        }
+
+        [Fact]
+        public void Drawing_is_saved_when_the_autosave_interval_passes()
+        {
+            OnTheHostThread(() =>
+            {
+                Application app = Open();
+                AddFromToolbox("Button");
+                ProjectViewModel.Instance.AutoSaveService.StartAutoSave(TimeSpan.FromMilliseconds(50));
+
+                using (var store = IsolatedStorageFile.GetUserStoreForApplication())
+                {
+                    Assert.True(Pump(() => store.FileExists(SessionFile)));
+                }
+                PluginHostSettings.Stop(app);
+            });
+        }
+
+        [Fact]
+        public void Work_saved_at_a_crash_is_offered_back_when_the_next_project_starts()
+        {
+            var popups = new List<FrameworkElement>();
+            Messenger.Current.GetEvent<ShowPopupEvent>().Subscribe(popups.Add, true);
+            UserInformation.CurrentUserModel.IsAuthorized = true;
+            UserInformation.CurrentUserModel.UserId = Guid.NewGuid();
+            try
+            {
+                OnTheHostThread(() =>
+                {
+                    Application app = Open();
+                    // The project of a signed-in user, as a load from the database leaves it.
+                    var loadProjectService = ServiceLocator.Current.GetInstance<ILoadProjectService>();
+                    loadProjectService.LoadedProjectInformation.SetProjectInformation(7, "Shop", CurrentLoadProjectType.DataBaseProject, false);
+                    AddFromToolbox("Button");
+                    Deployment.Current.Dispatcher.BeginInvoke(() => { throw new InvalidOperationException("crash"); });
+                    Pump(() => true);
+
+                    loadProjectService.LoadPreviouseSession();
+
+                    Assert.True(Pump(() => popups.OfType<ProjectSyncView>().Any()));
+                    var offered = (ProjectSyncViewModel)popups.OfType<ProjectSyncView>().First().DataContext;
+                    Assert.Equal(new[] { "7:Shop" }, offered.ProjectList.Select(p => p.ProjectId + ":" + p.ProjectName));
+                });
+            }
+            finally
+            {
+                UserInformation.CurrentUserModel.IsAuthorized = false;
+                UserInformation.CurrentUserModel.UserId = Guid.Empty;
+                IsolatedStorageSettings.ApplicationSettings.Remove(ApplicationStringsResources.PrivateProjects);
+            }
+        }
+
+        [Fact]
+        public void Host_announcing_an_update_gets_the_new_version_notice()
+        {
+            PluginHostSettings.UpdateAvailable = false;
+            try
+            {
+                Start("updateAvailable=true", "seconds=1");
+            }
+            finally
+            {
+                PluginHostSettings.UpdateAvailable = false;
+            }
+
+            var popup = (ContentControl)((MainPage)System.Windows.Application.Current.RootVisual).FindName("CustomPopup");
+            var notice = Assert.IsType<NotificationChildWindow>(popup.Content);
+            Assert.Equal(DialogMessageResources.NotificationChildWindowNewVersion, ((TextBlock)notice.FindName("MessageTextBlock")).Text);
+            Assert.Equal(DialogMessageResources.NotificationChildWindowTitle, ((TextBlock)notice.FindName("TitleTextBlock")).Text);
         }
 
         [Fact]

@@ -5,7 +5,7 @@ namespace Common.Assets.Resources
     /// </summary>
     public static class UserFilePathsResources
     {
-        public const string TeldeRexExtension = ".mbp";
+        public const string TeldeRexExtension = ".mbx";
         public const string TeldeRexZipExtension = ".zip";
     }
 }

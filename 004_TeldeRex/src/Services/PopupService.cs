@@ -223,7 +223,7 @@ namespace TeldeRex.Services
                         // gets its own resource text, and any other plan has its name put into the
                         // generic message.
                         var text =
-                            UserInformation.CurrentUserModel.UserpricePlan.Equals("Free Plan",
+                            string.Equals(UserInformation.CurrentUserModel.UserpricePlan, "Free Plan",
                                                                                   StringComparison.OrdinalIgnoreCase)
                                 ? DialogMessageResources.PaymenProjectCountValidationMessage_freeplan
                                 : string.Format(DialogMessageResources.PaymenProjectCountValidationMessage,
@@ -246,7 +246,7 @@ namespace TeldeRex.Services
                 case PaymentValidationResult.WrongRole:
                     {
                         var text =
-                            UserInformation.CurrentUserModel.UserpricePlan.Equals("Free Plan",
+                            string.Equals(UserInformation.CurrentUserModel.UserpricePlan, "Free Plan",
                                                                                   StringComparison.OrdinalIgnoreCase)
                                 ? DialogMessageResources.PaymentAccessDeniedValidationMessage_freeplan
                                 : string.Format(DialogMessageResources.PaymentAccessDeniedValidationMessage,
@@ -269,7 +269,7 @@ namespace TeldeRex.Services
             }
 
             // Only authorized users are shown the payment dialog. Everyone else is sent to sign-in
-            // through the messenger event instead.
+            // through the messenger event instead, with the refusal as the dialog's message.
             if (UserInformation.CurrentUserModel.IsAuthorized)
             {
                 var result = await PaymentConfirmationChildWindowShow(MessageFactory.Create(message, DialogMessageResources.NotificationChildWindowTitle, ButtonPattern.LeftRightOkCancel),
@@ -285,7 +285,7 @@ namespace TeldeRex.Services
             }
             else
             {
-                Messenger.Current.GetEvent<ShowSignInWindowEvent>().Publish("true");
+                Messenger.Current.GetEvent<ShowSignInWindowEvent>().Publish(message);
             }
         }
         #endregion

@@ -389,6 +389,9 @@ namespace TeldeRex.ViewModel
                 {
                     MainPagePageSelector.SelectPage(MockupPages.ProjectEditor);
                     EditorMainPageViewModel.AccountViewModel.LoginCommand.Execute();
+                    // The editor opens on the previous session, as a start without ShowDashboard.
+                    await EditorMainPageViewModel.Initialized;
+                    loadProjectService.LoadPreviouseSession();
                 }
             }
         }

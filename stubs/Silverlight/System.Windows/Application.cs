@@ -55,12 +55,13 @@ namespace System.Windows
 
         public event EventHandler InstallStateChanged;
 
-        /// <summary>There is no update server: completes (on the dispatcher) with no update available.</summary>
+        /// <summary>There is no update server: completes (on the dispatcher) with an update available as the host says
+        /// (PluginHostSettings.UpdateAvailable).</summary>
         public void CheckAndDownloadUpdateAsync()
         {
             DependencyObject.MainDispatcher.BeginInvoke(() =>
             {
-                if (CheckAndDownloadUpdateCompleted != null) CheckAndDownloadUpdateCompleted(this, new CheckAndDownloadUpdateCompletedEventArgs(false, null));
+                if (CheckAndDownloadUpdateCompleted != null) CheckAndDownloadUpdateCompleted(this, new CheckAndDownloadUpdateCompletedEventArgs(PluginHostSettings.UpdateAvailable, null));
             });
         }
 

@@ -61,6 +61,9 @@ namespace System.Windows
         /// <summary>Whether Clipboard access is allowed by the "user".</summary>
         public static bool ClipboardAllowed { get; set; }
 
+        /// <summary>Whether the update check (Application.CheckAndDownloadUpdateAsync) finds a newer version.</summary>
+        public static bool UpdateAvailable { get; set; }
+
         /// <summary>Folder of the isolated store used by IsolatedStorageSettings (null: the .NET user store for the application).</summary>
         public static string IsolatedStorageFolder { get; set; }
 

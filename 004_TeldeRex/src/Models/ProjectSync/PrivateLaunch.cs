@@ -83,10 +83,11 @@ namespace TeldeRex.Models.ProjectSync
             try
             {
                 var st = ProjectSyncBase.IsoStore;
-                // Expected layout: TeldeRex/ProjectData/{userId}/{projectId} as a directory.
-                if (st.DirectoryExists(@"TeldeRex/ProjectData"))
+                // Expected layout: privateProjects/{userId}/{projectId} as a directory, as
+                // UnexpectedSave writes it.
+                if (st.DirectoryExists(PrivateLaunch.PrivateProjectPath))
                 {
-                    var projectDirectoryPath = Path.Combine(@"TeldeRex/ProjectData", UserInformation.CurrentUserModel.UserId.ToString());
+                    var projectDirectoryPath = Path.Combine(PrivateLaunch.PrivateProjectPath, UserInformation.CurrentUserModel.UserId.ToString());
 
                     if (st.DirectoryExists(projectDirectoryPath))
                     {

@@ -29,9 +29,9 @@ namespace TeldeRex.Models.ProjectSync
         private const string ProjectFileName = "project.mbp";
 
         /// <summary>
-        ///     The setting prefix to store project to project settings
+        ///     The separator of the fields of one project entry in the project settings
         /// </summary>
-        private const string ProjectSettingPrefix = "privateString";
+        private const string ProjectSettingSeparator = "*";
 
         /// <summary>
         /// The empty description
@@ -46,9 +46,9 @@ namespace TeldeRex.Models.ProjectSync
             ProjectViewModel model = ProjectSyncBase.Root;
             IsolatedStorageFile store = ProjectSyncBase.IsoStore;
 
-            // The emergency copy is written only when no item has undo history; any screen with
-            // history makes this overload do nothing.
-            if (model.Model.Items.Any(a => a.UndoManager.GetHistoryCount() > 0))
+            // The emergency copy is written only when some screen has undo history; a project with
+            // no changes makes this overload do nothing.
+            if (!model.Model.Items.Any(a => a.UndoManager.GetHistoryCount() > 0))
             {
                 return;
             }
@@ -124,15 +124,15 @@ namespace TeldeRex.Models.ProjectSync
 
         private static void SaveProjectToSetting()
         {
-            // Example entry: a user id, then "privateString", then 42_Name_ followed by the
-            // invariant-culture time, so repeated saves give distinct entries.
-            string keyName = StaticInformation.UserInformation.CurrentUserModel.UserId + UnexpectedSave.ProjectSettingPrefix + ProjectInfo.ProjectID.ToString(CultureInfo.InvariantCulture)
-                             + "_" + ProjectInfo.ProjectName + "_" + DateTime.Now.ToString(CultureInfo.InvariantCulture);
+            // Example entry: userId*42*Name*time, as PrivateLaunch and ProjectSyncViewModel read it,
+            // so repeated saves give distinct entries.
+            string keyName = StaticInformation.UserInformation.CurrentUserModel.UserId + UnexpectedSave.ProjectSettingSeparator + ProjectInfo.ProjectID.ToString(CultureInfo.InvariantCulture)
+                             + UnexpectedSave.ProjectSettingSeparator + ProjectInfo.ProjectName + UnexpectedSave.ProjectSettingSeparator + DateTime.Now;
             if (ProjectSyncBase.IsoSettings.Contains(ApplicationStringsResources.PrivateProjects))
             {
-                // Entries accumulate in one ';'-separated string that is never trimmed, so it
+                // Entries accumulate in one '@'-separated string that is never trimmed, so it
                 // grows with every save.
-                ProjectSyncBase.IsoSettings[ApplicationStringsResources.PrivateProjects] += ";" + keyName;
+                ProjectSyncBase.IsoSettings[ApplicationStringsResources.PrivateProjects] += "@" + keyName;
             }
             else
             {
@@ -156,11 +156,11 @@ namespace TeldeRex.Models.ProjectSync
 
         private static void SaveProjectToSetting(string projectName)
         {
-            string keyName = StaticInformation.UserInformation.CurrentUserModel.UserId + UnexpectedSave.ProjectSettingPrefix + ProjectInfo.ProjectID.ToString(CultureInfo.InvariantCulture)
-                             + "_" + projectName + "_" + DateTime.Now.ToString(CultureInfo.InvariantCulture);
+            string keyName = StaticInformation.UserInformation.CurrentUserModel.UserId + UnexpectedSave.ProjectSettingSeparator + ProjectInfo.ProjectID.ToString(CultureInfo.InvariantCulture)
+                             + UnexpectedSave.ProjectSettingSeparator + projectName + UnexpectedSave.ProjectSettingSeparator + DateTime.Now;
             if (ProjectSyncBase.IsoSettings.Contains(ApplicationStringsResources.PrivateProjects))
             {
-                ProjectSyncBase.IsoSettings[ApplicationStringsResources.PrivateProjects] += ";" + keyName;
+                ProjectSyncBase.IsoSettings[ApplicationStringsResources.PrivateProjects] += "@" + keyName;
             }
             else
             {

@@ -4,6 +4,7 @@ using Common.Models;
 using Common.Assets.Resources;
 using TeldeRex.Helpers;
 using System.Text;
+using TeldeRex.ObjectModel;
 
 namespace TeldeRex.Services.LoadProjectServiceLoadExtensions
 {
@@ -31,11 +32,11 @@ namespace TeldeRex.Services.LoadProjectServiceLoadExtensions
                 if(!string.IsNullOrEmpty(ProjectName) && !string.IsNullOrEmpty(isoStoreProjectPath))
                 {
                     var path = System.IO.Path.Combine(isoStoreProjectPath, ProjectName);
-                    // With no stored file the empty-project template is loaded instead, so a first
-                    // run still opens the editor.
+                    // With no stored file, or one that does not read as a project, the empty-project
+                    // template is loaded instead, so the editor still opens.
                     byte[] fileFromIsolatedStore = IsolatedStorageFileHelper.GetFileFromIsoStor(path);
-                    SetProjectData(fileFromIsolatedStore ?? 
-                                   Encoding.UTF8.GetBytes(ApplicationStringsResources.EmptyProject));
+                    SetProjectData((fileFromIsolatedStore != null ? fileFromIsolatedStore.DeSerialize<Project>() : null) ??
+                                   Encoding.UTF8.GetBytes(ApplicationStringsResources.EmptyProject).DeSerialize<Project>());
                     LoadComplete(true, null);
                     return;
                 }

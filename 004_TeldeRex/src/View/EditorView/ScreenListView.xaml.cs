@@ -481,8 +481,10 @@ namespace TeldeRex.View.EditorView
 
                 Rect rect = new Rect(minPoint, maxPooint);
 
-                int imageWidth = (int)rect.Width;
-                int imageHeight = (int)rect.Height;
+                // With no positioned control the box is unbounded; Silverlight converted such a
+                // size to int.MinValue, which takes the 800x600 window below.
+                int imageWidth = rect.Width < int.MaxValue ? (int)rect.Width : int.MinValue;
+                int imageHeight = rect.Height < int.MaxValue ? (int)rect.Height : int.MinValue;
 
                 // Narrow content is centred in an 800 px wide window. Example: for a box of
                 // 60..340 the centre is 200, so the left edge would be -200 and is clamped to 0.

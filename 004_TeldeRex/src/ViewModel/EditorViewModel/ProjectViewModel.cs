@@ -265,6 +265,7 @@ namespace TeldeRex.ViewModel.EditorViewModel
 			if (!CollaborationCommon.CollaborationStarted && !_projectInfo.IsReadOnly)
 			{
 				AutoSaveService = new AutoSaveService(_projectInfo);
+				AutoSaveService.StartAutoSave();
 				
 
 				if (_projectInfo.CurrentLoadProjectType == CurrentLoadProjectType.Cloud)
@@ -583,22 +584,22 @@ namespace TeldeRex.ViewModel.EditorViewModel
 		private void PrivateLaunch()
 		{
 			var storage = IsolatedStorageSettings.ApplicationSettings;
-			if (storage.Contains("RecentProjects"))
+			if (storage.Contains("RecentTools"))
 			{
-				var listString = (string)storage["RecentProjects"];
-				if (listString != null)
+				var listString = (string)storage["RecentTools"];
+				if (!string.IsNullOrEmpty(listString))
 				{
-					// The recent list is stored as one string separated by '@'. It is cleared
+					// The recent list is stored as one string separated by ';'. It is cleared
 					// after reading, so it is applied only once per stored value.
-					Model.MainScreen.Tools.SetRecentList(listString.Split('@'));
-					storage["RecentProjects"] = string.Empty;
+					Model.MainScreen.Tools.SetRecentList(listString.Split(';'));
+					storage["RecentTools"] = string.Empty;
 				}
 			}
 			if (StaticInformation.UserInformation.CurrentUserModel.IsAuthorized)
 			{
-				if (storage.Contains("UnsavedProjects"))
+				if (storage.Contains(ApplicationStringsResources.PrivateProjects))
 				{
-					var listString = storage["UnsavedProjects"];
+					var listString = storage[ApplicationStringsResources.PrivateProjects];
 					// Unsaved projects are restored only for authorized users. The key is left in
 					// place, so every later launch restores them again.
 					TeldeRex.Models.ProjectSync.PrivateLaunch.Load(listString.ToString());

@@ -47,7 +47,9 @@ namespace TeldeRex.ViewModel.Export
 
         protected virtual void ScreenView_LayoutUpdated(object sender, EventArgs e)
         {
-            if (UI == null)
+            // A screen not shown since the project was loaded has no view until its first load;
+            // the wait stays on the layout passes until it has one.
+            if (UI == null || ProjectViewModel.Instance.Model.SelectedItem.ScreenView == null)
                 return;
 
             // Unhooked on the first layout pass so one switch signals once; the wait then moves to
@@ -81,6 +83,9 @@ namespace TeldeRex.ViewModel.Export
 
         protected virtual void SwitchAndWait(ScreenViewModel screenViewModel)
         {
+            // The screen already selected is already shown: no switch, nothing to wait for.
+            if (ProjectViewModel.Instance.Model.SelectedItem == screenViewModel)
+                return;
             UI.InvokeOrExecute(() =>
                                    {
                                        ProjectViewModel.Instance.Model.SelectedItem = screenViewModel;

@@ -43,7 +43,7 @@ namespace TeldeRex.ViewModel.ProjectSyncViewModel
 
         private const string ProjectName = "project.mbp";
 
-        private const string UserStore = "privateString";
+        private static readonly string UserStore = global::Common.Assets.Resources.ApplicationStringsResources.PrivateProjects;
 
         /// <summary>
         /// Field separator inside one stored entry; entries themselves are joined with '@'.
