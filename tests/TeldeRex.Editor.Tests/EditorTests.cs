@@ -207,5 +207,19 @@ namespace TeldeRex.Editor.Tests
 
             Assert.Equal(new[] { DialogMessageResources.SaveProjectLimitation }, signInRequests);
         }
+
+        [Fact]
+        public void Local_save_refused_by_a_guest_plan_shows_the_refusal_in_the_sign_in_dialog()
+        {
+            var signInRequests = new List<string>();
+            Messenger.Current.GetEvent<ShowSignInWindowEvent>().Subscribe(signInRequests.Add, true);
+            UserInformation.CurrentUserModel.AllowLocalLoad = false;
+
+            // A guest has no plan name yet.
+            MainPageExtansions.SelectionChangedCommandExecute(new MenuBarItem { Name = "FileLocalSaveMenuBarItem" });
+
+            Assert.Null(UserInformation.CurrentUserModel.UserpricePlan);
+            Assert.Equal(new[] { string.Format(DialogMessageResources.PaymentAccessDeniedValidationMessage, (object)null) }, signInRequests);
+        }
     }
 }

@@ -6,6 +6,7 @@ using System.Linq;
 using System.Threading;
 using System.Windows;
 using System.Windows.Controls.Primitives;
+using Common.Assets.Resources;
 using Common.Communication;
 using Common.Communication.MessegeEvent;
 using Common.IServices;
@@ -82,6 +83,15 @@ namespace TeldeRex.Export.Tests
             Deployment.Current.Dispatcher.Thread = Thread.CurrentThread;
             MainPageExtansions.SelectionChangedCommandExecute(new MenuBarItem { Name = menuItem });
             return file;
+        }
+
+        /// <summary>Waits for the popup of this kind and clicks its button, as the user answers it.</summary>
+        public void Answer<T>(string button) where T : FrameworkElement
+        {
+            Assert.True(Pump(() => Popups.OfType<T>().Any()));
+            var popup = Popups.OfType<T>().Last();
+            Popups.Remove(popup);
+            ((ButtonBase)popup.FindName(button)).RaiseEvent(ButtonBase.ClickEvent, new RoutedEventArgs());
         }
 
         public void Dispose()
@@ -167,6 +177,60 @@ namespace TeldeRex.Export.Tests
                 foreach (var png in entries.Values)
                     AssertPng(png);
                 Assert.True(ExportFixture.Pump(() => export.Screens.SelectedItem == selected));
+            }
+        }
+
+        [Fact]
+        public void Project_saved_to_a_local_file_in_each_offered_format_loads_back_and_exports_every_screen()
+        {
+            UserInformation.CurrentUserModel.AllowLocalLoad = true;
+            UserInformation.CurrentUserModel.AllowExport = true;
+            var names = export.Screens.Items.Select(s => s.Name).ToList();
+            var offered = ApplicationStringsResources.SaveFileDialogFilter.Split('|').Where((part, i) => i % 2 == 1).ToList();
+            Assert.Equal(offered, ApplicationStringsResources.OpenFileDialogFilter.Split('|').Where((part, i) => i % 2 == 1));
+
+            foreach (var extension in offered.Select(pattern => pattern.TrimStart('*')))
+            {
+                string file = export.Export("FileLocalSaveMenuBarItem", "project" + extension);
+                export.Answer<NotificationChildWindow>("OKButton");
+                Assert.True(new FileInfo(file).Length > 0);
+
+                ServiceLocator.Current.GetInstance<ILoadProjectService>().LoadEmptyProject();
+                Assert.True(ExportFixture.Pump(() => export.Screens.Items.Count == 1));
+                PluginHostSettings.OpenFileNames = new List<string> { file };
+                MainPageExtansions.SelectionChangedCommandExecute(new MenuBarItem { Name = "FileLocalLoadMenuBarItem" });
+                // "Close the current project?", then the offer to upload the local project.
+                export.Answer<ConfirmationDialog>("OKButton");
+                export.Answer<ConfirmationDialog>("CancelButton");
+
+                Assert.Equal(names, export.Screens.Items.Select(s => s.Name));
+            }
+
+            // Only the first screen was shown since the load, and it is the selected one.
+            Assert.Same(export.Screens.Items[0], export.Screens.SelectedItem);
+            string zip = export.Export("FileExportAllToPNGMenuBarItem", "loaded.zip");
+            Dictionary<string, byte[]> entries = null;
+            Assert.True(ExportFixture.Pump(() => (entries = ReadZip(zip)) != null && entries.Count == names.Count));
+            string pdf = export.Export("FileExportAllScreensToPdfMenuBarItem", "loaded.pdf");
+            export.Answer<ConfirmationDialog>("OKButton");
+            Assert.True(ExportFixture.Pump(() => PageCount(pdf) == names.Count));
+        }
+
+        [Fact]
+        public void All_screens_of_a_one_screen_project_exported_to_png_give_a_zip_of_that_screen()
+        {
+            UserInformation.CurrentUserModel.AllowExport = true;
+            ServiceLocator.Current.GetInstance<ILoadProjectService>().LoadEmptyProject();
+            Assert.True(ExportFixture.Pump(() => export.Screens.Items.Count == 1));
+
+            string file = export.Export("FileExportAllToPNGMenuBarItem", "one.zip");
+            Dictionary<string, byte[]> entries = null;
+
+            Assert.True(ExportFixture.Pump(() => (entries = ReadZip(file)) != null && entries.Count == 1));
+            while (export.Screens.Items.Count < 3)
+            {
+                export.Screens.AddCommand.Execute(null);
+                ExportFixture.Pump(() => true);
             }
         }
 

@@ -47,22 +47,21 @@ namespace TeldeRex.ViewModel.Export
 
         protected virtual void ScreenView_LayoutUpdated(object sender, EventArgs e)
         {
-            // A screen not shown since the project was loaded has no view until its first load;
-            // the wait stays on the layout passes until it has one.
-            if (UI == null || ProjectViewModel.Instance.Model.SelectedItem.ScreenView == null)
+            if (UI == null)
                 return;
 
             // Unhooked on the first layout pass so one switch signals once; the wait then moves to
-            // RootLoaded of the newly selected screen.
+            // RootLoaded of the view the page shows for the newly selected screen (a screen not
+            // shown since the project was loaded has no ScreenView of its own until then).
             UI.LayoutUpdated -= ScreenView_LayoutUpdated;
-            ProjectViewModel.Instance.Model.SelectedItem.ScreenView.RootLoaded += View_LayoutUpdated;
-            ProjectViewModel.Instance.Model.SelectedItem.ScreenView.UpdateLayout();
-            ProjectViewModel.Instance.Model.SelectedItem.ScreenView.InvalidateMeasure();
+            ProjectViewModel.Instance.Model.MainScreen.SelectedScreen.ScreenHolder.RootLoaded += View_LayoutUpdated;
+            ProjectViewModel.Instance.Model.MainScreen.SelectedScreen.ScreenHolder.UpdateLayout();
+            ProjectViewModel.Instance.Model.MainScreen.SelectedScreen.ScreenHolder.InvalidateMeasure();
         }
 
         protected virtual void View_LayoutUpdated(object sender, EventArgs e)
         {
-            ProjectViewModel.Instance.Model.SelectedItem.ScreenView.RootLoaded -= View_LayoutUpdated;
+            ProjectViewModel.Instance.Model.MainScreen.SelectedScreen.ScreenHolder.RootLoaded -= View_LayoutUpdated;
             // Releases the single waiter in SwitchAndWait; the event resets itself, so each switch
             // needs its own signal.
             Locker.Set();
