@@ -51,16 +51,17 @@ namespace TeldeRex.ViewModel.Export
                 return;
 
             // Unhooked on the first layout pass so one switch signals once; the wait then moves to
-            // RootLoaded of the newly selected screen.
+            // RootLoaded of the view the page shows for the newly selected screen (a screen not
+            // shown since the project was loaded has no ScreenView of its own until then).
             UI.LayoutUpdated -= ScreenView_LayoutUpdated;
-            ProjectViewModel.Instance.Model.SelectedItem.ScreenView.RootLoaded += View_LayoutUpdated;
-            ProjectViewModel.Instance.Model.SelectedItem.ScreenView.UpdateLayout();
-            ProjectViewModel.Instance.Model.SelectedItem.ScreenView.InvalidateMeasure();
+            ProjectViewModel.Instance.Model.MainScreen.SelectedScreen.ScreenHolder.RootLoaded += View_LayoutUpdated;
+            ProjectViewModel.Instance.Model.MainScreen.SelectedScreen.ScreenHolder.UpdateLayout();
+            ProjectViewModel.Instance.Model.MainScreen.SelectedScreen.ScreenHolder.InvalidateMeasure();
         }
 
         protected virtual void View_LayoutUpdated(object sender, EventArgs e)
         {
-            ProjectViewModel.Instance.Model.SelectedItem.ScreenView.RootLoaded -= View_LayoutUpdated;
+            ProjectViewModel.Instance.Model.MainScreen.SelectedScreen.ScreenHolder.RootLoaded -= View_LayoutUpdated;
             // Releases the single waiter in SwitchAndWait; the event resets itself, so each switch
             // needs its own signal.
             Locker.Set();
@@ -81,6 +82,9 @@ namespace TeldeRex.ViewModel.Export
 
         protected virtual void SwitchAndWait(ScreenViewModel screenViewModel)
         {
+            // The screen already selected is already shown: no switch, nothing to wait for.
+            if (ProjectViewModel.Instance.Model.SelectedItem == screenViewModel)
+                return;
             UI.InvokeOrExecute(() =>
                                    {
                                        ProjectViewModel.Instance.Model.SelectedItem = screenViewModel;
