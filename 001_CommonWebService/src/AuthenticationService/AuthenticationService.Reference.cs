@@ -27,7 +27,7 @@ namespace CommonWebService.AuthenticationService {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [DataContract(Namespace="http://tempuri.org/")]
     public class SignInResponseBody {
-        [DataMember(Order=0)] public bool SignInResult;
+        [DataMember(EmitDefaultValue=false, Order=0)] public string SignInResult;
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
@@ -60,7 +60,7 @@ namespace CommonWebService.AuthenticationService {
     public class SignInCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
         public SignInCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-        public bool Result { get { base.RaiseExceptionIfNecessary(); return ((bool)(this.results[0])); } }
+        public string Result { get { base.RaiseExceptionIfNecessary(); return ((string)(this.results[0])); } }
     }
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]

@@ -67,7 +67,7 @@ namespace CommonWebService.AuthenticationService {
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        private bool EndSignIn(System.IAsyncResult result) {
+        private string EndSignIn(System.IAsyncResult result) {
             CommonWebService.AuthenticationService.SignInResponse retVal = ((CommonWebService.AuthenticationService.AuthenticationServiceSoap)(this)).EndSignIn(result);
             return retVal.Body.SignInResult;
         }
@@ -80,7 +80,7 @@ namespace CommonWebService.AuthenticationService {
         }
         
         private object[] OnEndSignIn(System.IAsyncResult result) {
-            bool retVal = this.EndSignIn(result);
+            string retVal = this.EndSignIn(result);
             return new object[] {
                     retVal};
         }

@@ -1,6 +1,7 @@
 using System.Windows;
 using System.Windows.Input;
 using TeldeRex.LocalControls.Popups;
+using TeldeRex.ViewModel.AccountViewModel;
 
 namespace TeldeRex.Dialogs.UserAuthenticationDialog {
     public partial class SignInDialog : BasePopup {
@@ -24,7 +25,8 @@ namespace TeldeRex.Dialogs.UserAuthenticationDialog {
         }
 
         private void LoginPasswordGotFocus(object sender, RoutedEventArgs routedEventArgs) {
-            this.InvalidLoginPassword.Text = string.Empty;
+            // Cleared in the view model: a value set on the TextBlock would replace its binding to the message.
+            ((SignInViewModel)DataContext).ErrorMessage = string.Empty;
         }
 
         private void PasswordKeyDown(object sender, KeyEventArgs e) {
