@@ -1,6 +1,8 @@
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
+using System.Windows.Input;
 using Common.Assets.Resources;
 using TeldeRex.Dialogs.UserAuthenticationDialog;
 using TeldeRex.ObjectModel.ProjectEnums;
@@ -43,6 +45,25 @@ namespace TeldeRex.Dialogs.Tests
             var other = new SignInDialog { DataContext = new SignInViewModel(null, results.Add) };
             DialogFixture.Click((Button)other.FindName("ForgotPasswordButton"));
             Assert.Equal(SignInPopupResult.RestorePassword, results[1]);
+        }
+
+        /// <summary>
+        /// Enter in the opened dialog signs in; the error shows although the login box cleared the text when it took
+        /// the focus on Loaded.
+        /// </summary>
+        [Fact]
+        public void Enter_signs_in_and_shows_the_error_after_the_login_box_took_the_focus()
+        {
+            var dialog = new SignInDialog { DataContext = new SignInViewModel(null, result => { }) };
+            var error = (TextBlock)dialog.FindName("InvalidLoginPassword");
+            ((SignInViewModel)dialog.DataContext).ErrorMessage = "old";
+            new Popup { Child = dialog, IsOpen = true };
+            Deployment.Current.Dispatcher.ProcessQueue();
+            Assert.Equal(string.Empty, error.Text);
+
+            ((UIElement)dialog.FindName("Password")).RaiseEvent(UIElement.KeyUpEvent, new KeyEventArgs(Key.Enter));
+
+            Assert.Equal(ApplicationStringsResources.SignInErrorUserName, error.Text);
         }
     }
 }

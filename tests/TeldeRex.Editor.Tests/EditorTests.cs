@@ -5,6 +5,7 @@ using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows.Input;
 using System.Windows.Media;
+using Common;
 using Common.Assets.Resources;
 using Common.Communication;
 using Common.Communication.MessegeEvent;
@@ -13,17 +14,23 @@ using Common.StaticInformation;
 using Microsoft.Practices.ServiceLocation;
 using TeldeRex.Controls;
 using TeldeRex.Dialogs;
+using TeldeRex.Dialogs.UserAuthenticationDialog;
+using TeldeRex.Dialogs.UserRegistrationDialog;
 using TeldeRex.LocalControls;
+using TeldeRex.LocalControls.Login;
 using TeldeRex.Misc;
 using TeldeRex.Models;
 using TeldeRex.Models.PaymentValidation;
 using TeldeRex.Services;
+using TeldeRex.ObjectModel.ProjectEnums;
 using TeldeRex.ValueEditors;
+using TeldeRex.ViewModel;
 using TeldeRex.View.EditorView;
 using TeldeRex.ViewModel.EditorViewModel;
 using VELDATIX.Controls;
 using Xunit;
 using ButtonBase = System.Windows.Controls.Primitives.ButtonBase;
+using FeedBackModes = TeldeRex.ObjectModel.FeedBackModes;
 using FontStyles = TeldeRex.ObjectModel.FontStyles;
 using ModelButton = TeldeRex.ObjectModel.Button;
 using ModelLabel = TeldeRex.ObjectModel.Label;
@@ -99,6 +106,37 @@ namespace TeldeRex.Editor.Tests
             }
         }
 
+        private static void Press(UIElement element, double y)
+        {
+            element.RaiseEvent(UIElement.MouseLeftButtonDownEvent, new MouseButtonEventArgs(new Point(10, y), 1));
+        }
+
+        private T Find<T>(string name) where T : class
+        {
+            return editor.Page.FindName(name) as T;
+        }
+
+        private void ClickMenuItem(string name)
+        {
+            Press((UIElement)Find<MenuBarControl>("MenuBar").FindName(name), 1);
+            EditorFixture.Pump();
+        }
+
+        private void ClickPresentationTool(string icon)
+        {
+            var presentation = Find<PresentationTools>("Presentation");
+            ((UIElement)presentation.FindName("LayoutRoot")).RaiseEvent(UIElement.MouseMoveEvent, new MouseEventArgs(new Point(1, 1)));
+            var tools = (FishMenu)presentation.FindName("Tools");
+            var item = tools.Items.Cast<ResourceItem>().Single(i => i.ImageUrl.EndsWith("/" + icon));
+            Click((UIElement)tools.ItemContainerGenerator.ContainerFromItem(item));
+            EditorFixture.Pump();
+        }
+
+        private static void Choose(Selector selector, object item)
+        {
+            Click((UIElement)selector.ItemContainerGenerator.ContainerFromItem(item));
+        }
+
         private void AddFromToolbox(string typeName)
         {
             var tools = (Tools)editor.Page.FindName("Tools");
@@ -148,30 +186,67 @@ namespace TeldeRex.Editor.Tests
         }
 
         [Fact]
-        public void Screen_is_added_renamed_in_the_screen_list_and_removed()
+        public void Screen_is_added_renamed_duplicated_and_removed_from_the_screen_list()
         {
+            var screenList = Find<ScreenListView>("ScreenManager");
             int before = editor.Screens.Items.Count;
 
-            editor.Screens.AddCommand.Execute(null);
+            Click((Button)screenList.FindName("AddButton"));
             EditorFixture.Pump();
             var added = editor.Screens.SelectedItem;
             Assert.Equal(before + 1, editor.Screens.Items.Count);
             Assert.Same(added, editor.Page.SelectedScreen.DataContext);
 
-            var list = (ItemsControl)((ScrollViewer)((ScreenListView)editor.Page.FindName("ScreenManager")).FindName("ScreensList")).Content;
+            var list = (ItemsControl)((ScrollViewer)screenList.FindName("ScreensList")).Content;
             var row = (Grid)VisualTreeHelper.GetChild(list.ItemContainerGenerator.ContainerFromItem(added), 0);
             var nameEditor = (TextBox)row.Children[5];
             nameEditor.Text = "Checkout";
             Assert.Equal("Checkout", added.Screen.Name);
 
-            editor.Screens.RemoveCommand.Execute(null);
-            var confirmation = editor.Popups.OfType<ConfirmationDialog>().Last();
-            ((ButtonBase)confirmation.FindName("OKButton")).RaiseEvent(ButtonBase.ClickEvent, new RoutedEventArgs());
+            var beforeCopy = editor.Screens.Items.ToList();
+            Click((Button)screenList.FindName("DuplicateButton"));
             EditorFixture.Pump();
+            var copy = editor.Screens.Items.Except(beforeCopy).Single();
+            Assert.NotEqual(added.ID, copy.ID);
+
+            foreach (var screen in new[] { copy, added })
+            {
+                editor.Screens.SelectedItem = screen;
+                Click((Button)screenList.FindName("RemoveButton"));
+                var confirmation = editor.Popups.OfType<ConfirmationDialog>().Last();
+                ((ButtonBase)confirmation.FindName("OKButton")).RaiseEvent(ButtonBase.ClickEvent, new RoutedEventArgs());
+                EditorFixture.Pump();
+            }
 
             Assert.DoesNotContain(added, editor.Screens.Items);
             Assert.Equal(before, editor.Screens.Items.Count);
             Assert.False(editor.Page.Screens.Values.Any(holder => holder.DataContext == added));
+        }
+
+        /// <summary>
+        /// A row dragged down the screen list lands where it is dropped. The list's panel places the rows in its
+        /// layout pass, which the plug-in runs after each change of the drag (here UpdateLayout).
+        /// </summary>
+        [Fact]
+        public void Screen_dragged_in_the_screen_list_moves_to_the_row_it_is_dropped_on()
+        {
+            while (editor.Screens.Items.Count < 3)
+            {
+                editor.Screens.AddCommand.Execute(null);
+                EditorFixture.Pump();
+            }
+            var order = editor.Screens.Items.ToList();
+            var list = (ItemsControl)((ScrollViewer)Find<ScreenListView>("ScreenManager").FindName("ScreensList")).Content;
+            var panel = (ScreenItemPanel)VisualTreeHelper.GetChild(list, 0);
+            var row = (Grid)VisualTreeHelper.GetChild(list.ItemContainerGenerator.ContainerFromItem(order[0]), 0);
+            panel.UpdateLayout();
+
+            Press(row, 5);
+            row.RaiseEvent(UIElement.MouseMoveEvent, new MouseEventArgs(new Point(10, 65)));
+            panel.UpdateLayout();
+            row.RaiseEvent(UIElement.MouseLeftButtonUpEvent, new MouseButtonEventArgs(new Point(10, 65), 1));
+
+            Assert.Equal(new[] { order[1], order[2], order[0] }, editor.Screens.Items.Take(3));
         }
 
         [Fact]
@@ -195,6 +270,171 @@ namespace TeldeRex.Editor.Tests
             Screen.UndoCommand.Execute(null);
 
             Assert.Equal(before, button.FontStyle);
+        }
+
+        [Fact]
+        public void New_in_the_file_menu_replaces_the_project_with_an_empty_one()
+        {
+            AddFromToolbox("Button");
+            var project = ProjectViewModel.Instance.Project;
+
+            ClickMenuItem("FileNewMenuBarItem");
+
+            Assert.NotSame(project, ProjectViewModel.Instance.Project);
+            Assert.Single(editor.Screens.Items);
+            Assert.Empty(Screen.Controls);
+        }
+
+        [Fact]
+        public void Help_menu_shows_the_about_box_and_opens_the_support_page()
+        {
+            ClickMenuItem("HelpAboutMenuBarItem");
+            var about = VisualTreeHelper.GetOpenPopups().Select(popup => popup.Child).OfType<ChildWindow>().Last();
+            Assert.Equal("About TeldeRex", about.Title);
+            about.Close();
+
+            ClickMenuItem("HelpSupportMenuBarItem");
+            Assert.StartsWith("http://www.app-site.example/support/", PluginHostSettings.Navigations.Last());
+        }
+
+        [Fact]
+        public void Zoom_scales_the_canvas_and_the_grid_toggle_hides_the_grid_lines()
+        {
+            ClickMenuItem("MainViewActualSizeMenuBarItem");
+            ClickMenuItem("MainViewZoomInMenuBarItem");
+            var screenView = (FrameworkElement)editor.Page.SelectedScreen.FindName("ScreenHolder");
+            var root = (UIElement)screenView.FindName("Root");
+            Assert.Equal(1.1, Screen.Zoom, 3);
+            Assert.Equal(Screen.Zoom, ((ScaleTransform)root.RenderTransform).ScaleX);
+
+            var panel = Find<ScreenProppertyPanel>("ScreenPropertyPanel");
+            Click((UIElement)panel.FindName("Zoom"));
+            Assert.True(Find<Popup>("ZoomPopup").IsOpen);
+            Find<Slider>("ZoomSlider").Value = 0.5;
+            Assert.Equal(0.5, ((ScaleTransform)root.RenderTransform).ScaleX);
+
+            var gridView = (UIElement)screenView.FindName("GridView");
+            Assert.Equal(Visibility.Visible, gridView.Visibility);
+            Click((UIElement)panel.FindName("GridLines"));
+            Assert.False(Screen.ShowGridLines);
+            Assert.Equal(Visibility.Collapsed, gridView.Visibility);
+            Click((UIElement)panel.FindName("GridLines"));
+            Click((UIElement)panel.FindName("Zoom"));
+        }
+
+        [Fact]
+        public void Control_is_linked_to_a_screen_chosen_in_the_link_panel_and_unlinked()
+        {
+            AddFromToolbox("Button");
+            Screen.SelectedItem = Screen.Controls.Last();
+            editor.Screens.AddCommand.Execute(null);
+            EditorFixture.Pump();
+            var target = editor.Screens.SelectedItem;
+            editor.Screens.SelectedItem = editor.Screens.Items.First();
+            var linkView = Find<LinkView>("LinkView");
+
+            Choose((ComboBox)linkView.FindName("ControlLink"), target);
+
+            Assert.Equal(target.ID, Screen.SelectedItem.UIControl.LinkID);
+            Click((Button)linkView.FindName("RemoveLink"));
+            Assert.Null(Screen.SelectedItem.UIControl.LinkID);
+        }
+
+        [Fact]
+        public void Edit_tool_of_the_presentation_strip_switches_to_presentation_and_back()
+        {
+            var mode = ProjectViewModel.Instance.ViewMode;
+            Assert.Equal(ModeType.Editor, mode.ModeType);
+
+            ClickPresentationTool("edit.png");
+            Assert.Equal(ModeType.Presentation, mode.ModeType);
+            Assert.Equal(ModeType.Presentation, Screen.CurrentMode);
+
+            ClickPresentationTool("edit.png");
+            Assert.Equal(ModeType.Editor, mode.ModeType);
+        }
+
+        [Fact]
+        public void Review_tools_of_the_presentation_strip_set_the_feedback_mode()
+        {
+            ClickPresentationTool("CommentIcon.png");
+            Assert.Equal(FeedBackModes.Comment, Screen.FeedBackInstance.Mode);
+
+            ClickPresentationTool("LinkIcon.png");
+            Assert.Equal(FeedBackModes.Link, Screen.FeedBackInstance.Mode);
+        }
+
+        [Fact]
+        public void Refresh_tool_reloads_the_last_session()
+        {
+            var project = ProjectViewModel.Instance.Project;
+
+            ClickPresentationTool("Rfresh.png");
+
+            Assert.NotSame(project, ProjectViewModel.Instance.Project);
+            Assert.Equal(CurrentLoadProjectType.PreviouseSesstion, ProjectInfo.CurrentLoadProjectType);
+        }
+
+        [Fact]
+        public void Share_button_opens_the_share_popup()
+        {
+            Click(Find<Button>("ShareButton"));
+
+            var share = editor.Popups.OfType<ShareScreen>().Last();
+            share.Close();
+        }
+
+        [Fact]
+        public void Font_and_style_chosen_in_the_header_apply_to_the_project()
+        {
+            var fonts = Find<ComboBox>("SystemFonts");
+            Choose(fonts, "Verdana");
+            Assert.Equal("Verdana", ProjectViewModel.Instance.SystemFont);
+            Assert.Equal("Verdana", Screen.SystemFontFamily);
+
+            var styles = Find<ComboBox>("ControlStyles");
+            Choose(styles, ControlStyle.iOS7);
+            Assert.Equal(ControlStyle.iOS7, MainPageViewModel.Instance.ControlStyle);
+            Choose(styles, ControlStyle.Default);
+        }
+
+        [Fact]
+        public void F1_shows_the_help_overlay_and_a_click_on_it_hides_it()
+        {
+            var help = Find<HelpScreen>("HelpScreen");
+            Assert.Equal(Visibility.Collapsed, help.Visibility);
+
+            editor.Page.RaiseEvent(UIElement.KeyDownEvent, new KeyEventArgs(Key.F1));
+
+            Assert.Equal(Visibility.Visible, help.Visibility);
+            Assert.NotEmpty(help.ToolTips);
+            Press((UIElement)help.FindName("LayoutRoot"), 1);
+            Assert.Equal(Visibility.Collapsed, help.Visibility);
+        }
+
+        [Fact]
+        public void Sign_in_button_opens_the_sign_in_dialog_which_leads_on_to_sign_up()
+        {
+            var login = Find<LoginButton>("Login");
+            Click((Button)login.FindName("SignInButton"));
+            var signIn = editor.Popups.OfType<SignInDialog>().Last();
+
+            Click((Button)signIn.FindName("SignUpButton"));
+
+            Assert.IsType<UserRegistrationDialog>(editor.Popups.Last());
+            Click((Button)editor.Popups.Last().FindName("CancelButton"));
+        }
+
+        [Fact]
+        public void Upgrade_now_asks_a_guest_to_sign_in()
+        {
+            var signInRequests = new List<string>();
+            Messenger.Current.GetEvent<ShowSignInWindowEvent>().Subscribe(signInRequests.Add, true);
+            Assert.Equal(Visibility.Visible, Find<StackPanel>("UpgradeNow").Visibility);
+
+            Click(Find<Button>("UpgradeNowButton"));
+
+            Assert.Equal(new[] { string.Empty }, signInRequests);
         }
 
         [Fact]

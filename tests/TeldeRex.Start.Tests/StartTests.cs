@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.IO.IsolatedStorage;
 using System.Linq;
+using System.Net.NetworkInformation;
 using System.Reflection;
 using System.Threading;
 using System.Windows;
@@ -20,7 +21,9 @@ using TeldeRex.Controls;
 using TeldeRex.Dialogs;
 using TeldeRex.Dialogs.UserAuthenticationDialog;
 using TeldeRex.LocalControls;
+using TeldeRex.LocalControls.Login;
 using TeldeRex.Misc;
+using TeldeRex.View.DashboardView;
 using TeldeRex.View.EditorView;
 using TeldeRex.ViewModel;
 using TeldeRex.ViewModel.EditorViewModel;
@@ -133,6 +136,56 @@ namespace TeldeRex.Start.Tests
             Assert.Contains("Page shown: TeldeRex.View.EditorView.EditorMainPageView (EditorMainPageView)", output);
             // The editor it returns to holds the previous session, as a start without ShowDashboard.
             Assert.Single(ProjectViewModel.Instance.Model.Items);
+        }
+
+        [Fact]
+        public void ShellShowsTheLoaderAndTheConnectionState()
+        {
+            Start("seconds=0.5");
+
+            var shell = (MainPage)System.Windows.Application.Current.RootVisual;
+            var loader = (FrameworkElement)((FrameworkElement)shell.FindName("MockupLoader")).FindName("LayoutRoot");
+            var loaders = ServiceLocator.Current.GetInstance<ILoadersService>();
+            loaders.ShowTeldeRexLoader(true);
+            Assert.Equal(Visibility.Visible, loader.Visibility);
+            loaders.CloseTeldeRexLoader(true);
+            Assert.Equal(Visibility.Collapsed, loader.Visibility);
+            var online = (UIElement)((FrameworkElement)shell.FindName("OfflineNotification")).FindName("OnlineGrid");
+            Assert.Equal(NetworkInterface.GetIsNetworkAvailable() ? Visibility.Visible : Visibility.Collapsed, online.Visibility);
+        }
+
+        /// <summary>
+        /// A signed-in user sees the name in the editor's header, and Home there opens the dashboard.
+        /// </summary>
+        [Fact]
+        public void HeaderShowsTheSignedInNameAndHomeOpensTheDashboard()
+        {
+            Start("seconds=0.5");
+            var frame = (Frame)((MainPage)System.Windows.Application.Current.RootVisual).FindName("ContentFrame");
+            var login = (LoginButton)((EditorMainPageView)frame.Content).FindName("Login");
+            UserInformation.CurrentUserModel.Name = "anna";
+            UserInformation.CurrentUserModel.IsInformed = true;
+            UserInformation.CurrentUserModel.IsAuthorized = true;
+            OnTheHostThread(() =>
+            {
+                try
+                {
+                    UserInformation.LogIn();
+                    Assert.Equal("anna", ((TextBlock)login.FindName("UserNameText")).Text);
+                    Assert.Equal(Visibility.Visible, ((UIElement)login.FindName("StatusPanel")).Visibility);
+
+                    var home = (Button)login.FindName("HomeButton");
+                    home.RaiseEvent(UIElement.MouseLeftButtonDownEvent, new MouseButtonEventArgs(new Point(1, 1), 1));
+                    home.RaiseEvent(UIElement.MouseLeftButtonUpEvent, new MouseButtonEventArgs(new Point(1, 1), 1));
+
+                    Assert.IsType<DashboardMainPageView>(frame.Content);
+                }
+                finally
+                {
+                    UserInformation.LogOut();
+                    UserInformation.LogOutCompleted();
+                }
+            });
         }
 
         [Fact]
