@@ -12,7 +12,7 @@ namespace System.Windows.Controls.Primitives
     {
         public static readonly DependencyProperty SelectedIndexProperty = DependencyProperty.Register("SelectedIndex", typeof(int), typeof(Selector), new PropertyMetadata(-1, OnSelectedIndexChanged));
         public static readonly DependencyProperty SelectedItemProperty = DependencyProperty.Register("SelectedItem", typeof(object), typeof(Selector), new PropertyMetadata(null, OnSelectedItemChanged));
-        public static readonly DependencyProperty SelectedValueProperty = DependencyProperty.Register("SelectedValue", typeof(object), typeof(Selector), new PropertyMetadata(null));
+        public static readonly DependencyProperty SelectedValueProperty = DependencyProperty.Register("SelectedValue", typeof(object), typeof(Selector), new PropertyMetadata(null, OnSelectedValueChanged));
         public static readonly DependencyProperty SelectedValuePathProperty = DependencyProperty.Register("SelectedValuePath", typeof(string), typeof(Selector), new PropertyMetadata(""));
 
         private bool syncing;
@@ -65,6 +65,22 @@ namespace System.Windows.Controls.Primitives
                 return;
             }
             s.Select(i, s.SelectedIndex, e.OldValue);
+        }
+
+        /// <summary>A value set from outside selects the item whose SelectedValuePath value it is (none when no item has it).</summary>
+        private static void OnSelectedValueChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+        {
+            var s = (Selector)d;
+            if (s.syncing) return;
+            string path = s.SelectedValuePath;
+            bool found;
+            int index = -1;
+            for (int i = 0; i < s.Items.Count && index < 0; i++)
+            {
+                object item = s.Items[i];
+                if (Equals(item == null || string.IsNullOrEmpty(path) ? item : Data.BindingExpression.GetMember(item, path, out found), e.NewValue)) index = i;
+            }
+            if (index != s.SelectedIndex) s.Select(index);
         }
 
         internal void ContainerSelected(ListBoxItem container, bool selected)
