@@ -209,6 +209,37 @@ namespace TeldeRex.Editor.Tests
         }
 
         [Fact]
+        public void Screen_with_no_positioned_control_is_shared_as_a_template_with_its_preview()
+        {
+            UserInformation.CurrentUserModel.IsAuthorized = true;
+            try
+            {
+                var screenList = (FrameworkElement)editor.Page.FindName("ScreenManager");
+                Click((UIElement)screenList.FindName("GalleryTemplateButton"));
+                var window = VisualTreeHelper.GetOpenPopups().Select(p => p.Child).OfType<ExportTemplateWindow>().Single();
+                ((TextBox)window.FindName("TemplateName")).Text = "Empty screen";
+                var category = (ComboBox)window.FindName("Category");
+                category.SelectedItem = category.Items[0];
+                var ok = Descendants(window).OfType<Button>().Single(b => "OK".Equals(b.Content));
+                ok.RaiseEvent(ButtonBase.ClickEvent, new RoutedEventArgs());
+                for (int i = 0; i < 500 && !editor.Popups.OfType<NotificationChildWindow>().Any(); i++)
+                {
+                    EditorFixture.Pump();
+                    System.Threading.Thread.Sleep(10);
+                }
+
+                // The preview is made; with no server the upload then reports its failure.
+                var notice = editor.Popups.OfType<NotificationChildWindow>().Last();
+                Assert.Equal(DialogMessageResources.ShareTemplateFailedMessage, ((TextBlock)notice.FindName("MessageTextBlock")).Text);
+                notice.Close();
+            }
+            finally
+            {
+                UserInformation.CurrentUserModel.IsAuthorized = false;
+            }
+        }
+
+        [Fact]
         public void Local_save_refused_by_a_guest_plan_shows_the_refusal_in_the_sign_in_dialog()
         {
             var signInRequests = new List<string>();
