@@ -24,8 +24,8 @@ namespace PluginHost
         /// <summary>
         /// Arguments are key=value: source (the application's address), cookies ("a=1; b=2"), query ("a=1&amp;b=2"),
         /// seconds (how long the loop runs; 0 runs until Ctrl+C), log (how many log lines to print), updateAvailable (true:
-        /// the update check finds a newer version); any other key is an init parameter (projectTemplate, balsamicUrl, bgUrl,
-        /// TemplateGallery, ShowDashboard).
+        /// the update check finds a newer version), quota (the isolated store's quota in MB); any other key is an init
+        /// parameter (projectTemplate, balsamicUrl, bgUrl, TemplateGallery, ShowDashboard).
         /// </summary>
         public static int Main(string[] args)
         {
@@ -56,6 +56,7 @@ namespace PluginHost
                     case "seconds": seconds = double.Parse(value, System.Globalization.CultureInfo.InvariantCulture); break;
                     case "log": logLines = int.Parse(value); break;
                     case "updateAvailable": PluginHostSettings.UpdateAvailable = bool.Parse(value); break;
+                    case "quota": PluginHostSettings.IsolatedStorageQuota = long.Parse(value) * 1024 * 1024; break;
                     default: initParams[key] = value; break;
                 }
             }

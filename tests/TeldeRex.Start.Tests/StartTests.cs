@@ -40,8 +40,10 @@ namespace TeldeRex.Start.Tests
 
         public StartTests()
         {
-            // Each test starts from a store with no previous session, and as a fresh plug-in process: the shell's view
-            // model, the messenger and the init parameters the program keeps for its process start anew.
+            // Each test starts from a store of its own with no previous session, and as a fresh plug-in process: the
+            // shell's view model, the messenger and the init parameters the program keeps for its process start anew.
+            PluginHostSettings.IsolatedStorageFolder = Path.Combine(Path.GetTempPath(), "TeldeRex.Start.Tests", "IsolatedStorage");
+            PluginHostSettings.IsolatedStorageQuota = long.MaxValue;
             Dispose();
             typeof(MainPageViewModel).GetField("instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
             typeof(Messenger).GetField("_current", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
@@ -218,6 +220,44 @@ namespace TeldeRex.Start.Tests
                 UserInformation.CurrentUserModel.UserId = Guid.Empty;
                 IsolatedStorageSettings.ApplicationSettings.Remove(ApplicationStringsResources.PrivateProjects);
             }
+        }
+
+        [Fact]
+        public void Nearly_full_store_offers_more_room_before_the_project_opens()
+        {
+            var popups = new List<FrameworkElement>();
+            Messenger.Current.GetEvent<ShowPopupEvent>().Subscribe(popups.Add, true);
+            // The host's quota leaves less than 100 MB free; the user agrees to a larger one.
+            PluginHostSettings.IsolatedStorageQuota = 50L * 1024 * 1024;
+            PluginHostSettings.MessageBoxResult = MessageBoxResult.OK;
+
+            OnTheHostThread(() =>
+            {
+                var app = new TeldeRex.App();
+                app.Host.Source = new Uri(PluginHost.Program.DefaultSource);
+                PluginHostSettings.Start(app, new Dictionary<string, string>());
+                Assert.True(Pump(() => popups.OfType<MemorySizeDialog>().Any()));
+
+                var dialog = popups.OfType<MemorySizeDialog>().Single();
+                var add = FindButton(dialog, "Add 100 MB");
+                add.RaiseEvent(System.Windows.Controls.Primitives.ButtonBase.ClickEvent, new RoutedEventArgs());
+
+                Assert.Equal(200L * 1024 * 1024, IsolatedStorageFile.GetUserStoreForApplication().Quota);
+                Assert.True(Pump(() => ProjectViewModel.Instance != null && ProjectViewModel.Instance.AutoSaveService != null));
+            });
+        }
+
+        private static Button FindButton(DependencyObject element, string content)
+        {
+            for (int i = 0; i < System.Windows.Media.VisualTreeHelper.GetChildrenCount(element); i++)
+            {
+                var child = System.Windows.Media.VisualTreeHelper.GetChild(element, i);
+                var button = child as Button;
+                if (button != null && content.Equals(button.Content)) return button;
+                button = FindButton(child, content);
+                if (button != null) return button;
+            }
+            return null;
         }
 
         [Fact]

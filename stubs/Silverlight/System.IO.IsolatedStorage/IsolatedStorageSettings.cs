@@ -1,5 +1,5 @@
-// Stand-in for Silverlight's IsolatedStorageSettings: a key/value store kept in a file of the user's isolated store
-// (or PluginHostSettings.IsolatedStorageFolder) and written by Save.
+// Stand-in for Silverlight's IsolatedStorageSettings: a key/value store kept in a file of the application's isolated store
+// and written by Save.
 using System.Collections;
 using System.Collections.Generic;
 using System.IO;
@@ -120,12 +120,6 @@ namespace System.IO.IsolatedStorage
 
         private static Stream Open(FileMode mode, string name = FileName)
         {
-            string folder = PluginHostSettings.IsolatedStorageFolder;
-            if (folder != null)
-            {
-                Directory.CreateDirectory(folder);
-                return new FileStream(Path.Combine(folder, name), mode, mode == FileMode.Open ? FileAccess.Read : FileAccess.Write);
-            }
             IsolatedStorageFile store = IsolatedStorageFile.GetUserStoreForApplication();
             if (mode == FileMode.Open && !store.FileExists(name)) throw new FileNotFoundException(name);
             return store.OpenFile(name, mode, mode == FileMode.Open ? FileAccess.Read : FileAccess.Write);

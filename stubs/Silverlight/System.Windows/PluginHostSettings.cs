@@ -22,6 +22,7 @@ namespace System.Windows
             Evaluations = new List<string>();
             MessageBoxes = new List<string>();
             OpenFileNames = new List<string>();
+            IsolatedStorageQuota = long.MaxValue;
         }
 
         /// <summary>document.cookie of the hosting page ("a=1; b=2").</summary>
@@ -64,7 +65,11 @@ namespace System.Windows
         /// <summary>Whether the update check (Application.CheckAndDownloadUpdateAsync) finds a newer version.</summary>
         public static bool UpdateAvailable { get; set; }
 
-        /// <summary>Folder of the isolated store used by IsolatedStorageSettings (null: the .NET user store for the application).</summary>
+        /// <summary>The isolated store's quota in bytes (long.MaxValue, the default: no limit).</summary>
+        public static long IsolatedStorageQuota { get; set; }
+
+        /// <summary>Folder of the isolated store (IsolatedStorageFile, IsolatedStorageSettings); null: "TeldeRex/IsolatedStorage/&lt;entry
+        /// assembly&gt;" in the user's local application data.</summary>
         public static string IsolatedStorageFolder { get; set; }
 
         /// <summary>Window.Navigate calls ("uri|target"), recorded, not executed.</summary>
