@@ -234,9 +234,13 @@ namespace Server
 
     public static class Accounts
     {
-        /// <summary>The activation link of the mail: GET /Account/Activate?key=...</summary>
+        /// <summary>
+        /// The activation link of the mail (GET /Account/Activate?key=...) and the page the Google sign-in button opens,
+        /// which cannot reach Google.
+        /// </summary>
         public static void Map(WebApplication app)
         {
+            app.MapGet("/GoogleAccount/LogOn", () => Results.Text("Sign-in with Google is not available: this server cannot reach Google. Sign in with your user name and password."));
             app.MapGet("/Account/Activate", (string key, Store store) =>
             {
                 lock (store)

@@ -1,61 +1,229 @@
 using System;
-using System.Collections.Generic;
-using System.Diagnostics;
+using System.IO;
 using System.Linq;
-using System.Threading;
+using System.Net.Http;
+using System.Text.RegularExpressions;
 using System.Windows;
-using System.Windows.Automation.Peers;
-using System.Windows.Automation.Provider;
 using System.Windows.Controls;
-using System.Windows.Threading;
 using Common.Assets.Resources;
+using Common;
 using Common.Helpers;
+using Common.StaticInformation;
 using TeldeRex;
+using TeldeRex.Dialogs;
+using TeldeRex.Dialogs.PricePlan;
 using TeldeRex.Dialogs.UserAuthenticationDialog;
+using TeldeRex.Dialogs.UserRegistrationDialog;
+using TeldeRex.ObjectModel.ProjectEnums;
 using TeldeRex.RIA.Services.Web.DTO;
+using TeldeRex.Services;
 using TeldeRex.Tests.Shared;
 using TeldeRex.ViewModel;
+using TeldeRex.ViewModel.AccountViewModel;
 using Xunit;
+using static TeldeRex.Tests.Shared.ServerSite;
 
 namespace Server.Tests
 {
     /// <summary>
-    /// The account jobs as a user runs them: the program started as stubs/PluginHost starts it, loaded from the
-    /// replacement server started in this process, and driven through the dialogs the page shows.
+    /// The account jobs as a user runs them: the program started from the replacement server and driven through the
+    /// dialogs the page shows. With ShowDashboard=true and nobody signed in, the page asks for a sign-in at start.
     /// </summary>
-    public class AccountTests : IDisposable
+    [Collection("Server")]
+    public class AccountTests
     {
-        private readonly ServerSite site = new ServerSite();
+        private static readonly HttpClient http = new HttpClient();
+        private readonly ServerSite site;
 
-        public void Dispose()
+        public AccountTests(ServerSite site)
         {
-            site.Dispose();
+            this.site = site;
+        }
+
+        [Fact]
+        public void B5_SignUp_ATakenNameKeepsTheDialogOpen_TheLinkMailedToANewUserActivatesIt()
+        {
+            MainPage page = site.Start("ShowDashboard=true");
+            Register(SignUpDialog(page), "anna", "anna@example.org");
+            Click((Button)Wait(() => Popup(page) as NotificationChildWindow).FindName("OKButton"));
+
+            var registration = SignUpDialog(page);
+            Register(registration, "Anna", "bob@example.org");
+            Wait(() => ((SignUpViewModel)registration.DataContext).ValidateStatus.UserNameStatus == ValidateUserStatus.EmptyInput);
+            Assert.Same(registration, Popup(page));
+            ((TextBox)registration.FindName("UsernameTextBox")).Text = "bob";
+            Click((Button)registration.FindName("RegisterButton"));
+            Wait(() => Popup(page) is NotificationChildWindow);
+
+            Assert.Single(site.Store.Users, u => u.UserName.Equals("anna", StringComparison.OrdinalIgnoreCase));
+            Assert.Contains("anna@example.org", site.Store.Subscribers);
+            Assert.False(site.Store.FindUser("anna").IsActivated);
+            string link = Regex.Match(site.Outbox.Mails.Single(m => m.To == "anna@example.org" && m.Body.Contains("activate")).Body, @"http://\S+").Value;
+            Assert.True(http.GetAsync(link).Result.IsSuccessStatusCode);
+            Assert.True(site.Store.FindUser("anna").IsActivated);
+            Assert.False(site.Store.FindUser("bob").IsActivated);
         }
 
         [Fact]
         public void B2_SignIn_AWrongPasswordGetsTheCodesMessage_TheRightOneShowsTheSignedInName()
         {
-            AddUser("anna", "secret1");
-            MainPage page = Start("ShowDashboard=true");
-            var dialog = Wait(() => page.FindName("CustomPopup") is ContentControl popup ? popup.Content as SignInDialog : null);
+            AddUser("carl", "secret1", true);
+            MainPage page = site.Start("ShowDashboard=true");
+            var dialog = Wait(() => Popup(page) as SignInDialog);
 
-            SignIn(dialog, "anna", "wrong");
+            SignIn(dialog, "carl", "wrong");
             Wait(() => ((TextBlock)dialog.FindName("InvalidLoginPassword")).Text == ApplicationStringsResources.SignInErrorUserName);
 
-            SignIn(dialog, "anna", "secret1");
-            Wait(() => ((MainPageViewModel)page.DataContext).EditorMainPageViewModel.AccountViewModel.UserName == "anna");
+            SignIn(dialog, "carl", "secret1");
+            Wait(() => Account(page).UserName == "carl");
         }
 
-        private UserDTO AddUser(string name, string password)
+        [Fact]
+        public void B3_AUserNotYetActivated_IsOfferedTheActivationMailAgain()
         {
-            var user = new UserDTO
-            {
-                UserId = Guid.NewGuid(), UserName = name, Email = name + "@example.org", UserPassword = PasswordHash.CreateHash(password), IsActivated = true,
-                UserDetailsDTO = new UserDetailsDTO { MaxScreensCount = 5, UserPricePlanName = "Free Plan" }
-            };
+            AddUser("dora", "secret1", false);
+            MainPage page = site.Start("ShowDashboard=true");
+            SignIn(Wait(() => Popup(page) as SignInDialog), "dora", "secret1");
+
+            var offer = Wait(() => Popup(page) as ConfirmationDialog);
+            Assert.Equal(ApplicationStringsResources.MessageYouNotActivatedText, ((TextBlock)offer.FindName("MessageTextBlock")).Text);
+            Click((Button)offer.FindName("OKButton"));
+
+            Wait(() => site.Outbox.Mails.Any(m => m.To == "dora@example.org" && m.Body.Contains("/Account/Activate?key=")));
+            Assert.NotEqual("dora", Account(page).UserName);
+        }
+
+        [Fact]
+        public void B6_ForgotPassword_TheMailedPasswordSignsIn()
+        {
+            AddUser("emma", "secret1", true);
+            MainPage page = site.Start("ShowDashboard=true");
+            Click((Button)Wait(() => Popup(page) as SignInDialog).FindName("ForgotPasswordButton"));
+            var forgot = Wait(() => Popup(page) as FrogotPasswordEnterEmailView);
+            ((TextBox)forgot.FindName("Login")).Text = "emma@example.org";
+            Click((Button)forgot.FindName("Helper"));
+            Click((Button)Wait(() => Popup(page) as NotificationChildWindow).FindName("OKButton"));
+
+            string password = Regex.Match(site.Outbox.Mails.Single(m => m.To == "emma@example.org").Body, @"password is: (\S+)").Groups[1].Value;
+            Account(page).LoginCommand.Execute();
+            SignIn(Wait(() => Popup(page) as SignInDialog), "emma", password);
+            Wait(() => Account(page).UserName == "emma");
+        }
+
+        [Fact]
+        public void B7_ASecondStartWithTheCookieTheFirstWrote_IsSignedIn()
+        {
+            AddUser("fred", "secret1", true);
+            MainPage page = site.Start("ShowDashboard=true");
+            SignIn(Wait(() => Popup(page) as SignInDialog), "fred", "secret1");
+            Wait(() => Account(page).UserName == "fred");
+            string cookies = PluginHostSettings.Cookies;
+            Assert.StartsWith("UserLogin=", cookies);
+
+            NewPageLoad();
+            var output = new StringWriter();
+            Assert.Equal(0, PluginHost.Program.Run(new[] { "source=" + site.Source, "cookies=" + cookies, "seconds=2" }, output));
+
+            Assert.Equal("fred", MainPageViewModel.Instance.EditorMainPageViewModel.AccountViewModel.UserName);
+            Assert.Contains("Cookies: " + cookies, output.ToString());
+        }
+
+        [Fact]
+        public void B9_TheProfilesNameAndColour_ComeBackOnTheNextSignIn()
+        {
+            AddUser("gina", "secret1", true);
+            MainPage page = site.Start("ShowDashboard=true");
+            SignIn(Wait(() => Popup(page) as SignInDialog), "gina", "secret1");
+            Wait(() => Account(page).UserName == "gina");
+
+            var profile = ((MainPageViewModel)page.DataContext).DashboardMainPageViewModel.ProfileViewModel;
+            profile.NicName = "Gigi";
+            profile.Color = 0x3366CC;
+            profile.SaveChangesCommand.Execute(null);
+            Wait(() => site.Store.FindUser("gina").NickName == "Gigi");
+
+            Click(((Grid)Wait(() => Popup(page) as SelectPlanPopup).FindName("LayoutRoot")).Children.OfType<Button>().Single());
+            Account(page).LoginCommand.Execute();
+            SignIn(Wait(() => Popup(page) as SignInDialog), "gina", "secret1");
+            Wait(() => !(Popup(page) is SignInDialog));
+            Assert.Equal("Gigi", UserInformation.CurrentUserModel.NickName);
+            Assert.Equal(0x3366CC, UserInformation.CurrentUserModel.Color);
+        }
+
+        [Fact]
+        public void B4_Google_OpensTheServersPage_WhichSignsNobodyIn()
+        {
+            MainPage page = site.Start("ShowDashboard=true", "balsamicUrl=" + site.Address, "bgUrl=" + site.Address + "bg.png");
+            Click((Button)Wait(() => Popup(page) as SignInDialog).FindName("GoogleButton"));
+
+            string google = PluginHostSettings.Navigations.Last().Split('|')[0];
+            Assert.Equal(site.Address + "GoogleAccount/LogOn", google);
+            Assert.Contains("not available", http.GetStringAsync(google).Result);
+            var signedIn = new MembershipService().ValidateSocialUser("code", true);
+            Wait(() => signedIn.IsCompleted);
+            Assert.False(signedIn.Result);
+        }
+
+        [Fact]
+        public void PasswordHash_OnlyTheHashIsStored_AndOnlyTheRightPasswordSignsIn()
+        {
+            site.Start();
+            var membership = new MembershipService();
+            MembershipCreateStatus? status = null;
+
+            membership.CreateUser("hans", "secret1", "hans@example.org", false, s => status = s);
+            Assert.Equal(MembershipCreateStatus.Success, Wait(() => status));
+            Assert.DoesNotContain("secret1", site.Store.FindUser("hans").UserPassword);
+            Assert.Equal("hans", Completed(membership.ValidateUser("hans", "secret1")).UserName);
+            Assert.Null(Completed(membership.ValidateUser("hans", "secret2")));
+
+            bool? changed = null;
+            membership.ChangePassword("hans", "secret2", "secret3", r => changed = r);
+            Wait(() => changed.HasValue);
+            Assert.False(changed);
+            Assert.NotNull(Completed(membership.ValidateUser("hans", "secret1")));
+
+            changed = null;
+            membership.ChangePassword("hans", "secret1", "secret3", r => changed = r);
+            Assert.True(Wait(() => changed));
+            Assert.NotNull(Completed(membership.ValidateUser("hans", "secret3")));
+            Assert.Null(Completed(membership.ValidateUser("hans", "secret1")));
+        }
+
+        private static T Completed<T>(System.Threading.Tasks.Task<T> task)
+        {
+            Wait(() => task.IsCompleted);
+            return task.Result;
+        }
+
+        private void AddUser(string name, string password, bool activated)
+        {
             lock (site.Store)
-                site.Store.Users.Add(user);
-            return user;
+                site.Store.Users.Add(new UserDTO
+                {
+                    UserId = Guid.NewGuid(), UserName = name, Email = name + "@example.org", UserPassword = PasswordHash.CreateHash(password),
+                    IsActivated = activated, UserDetailsDTO = new UserDetailsDTO { MaxScreensCount = 5, UserPricePlanName = "Free Plan" }
+                });
+        }
+
+        private static AccountViewModel Account(MainPage page)
+        {
+            return ((MainPageViewModel)page.DataContext).EditorMainPageViewModel.AccountViewModel;
+        }
+
+        private static UserRegistrationDialog SignUpDialog(MainPage page)
+        {
+            Account(page).LoginCommand.Execute();
+            Click((Button)Wait(() => Popup(page) as SignInDialog).FindName("SignUpButton"));
+            return Wait(() => Popup(page) as UserRegistrationDialog);
+        }
+
+        private static void Register(UserRegistrationDialog dialog, string name, string email)
+        {
+            ((TextBox)dialog.FindName("UsernameTextBox")).Text = name;
+            ((TextBox)dialog.FindName("EmailTextBox")).Text = email;
+            ((PasswordBox)dialog.FindName("PasswordBox")).Password = "secret1";
+            Click((Button)dialog.FindName("RegisterButton"));
         }
 
         private static void SignIn(SignInDialog dialog, string name, string password)
@@ -63,36 +231,6 @@ namespace Server.Tests
             ((TextBox)dialog.FindName("Login")).Text = name;
             ((PasswordBox)dialog.FindName("Password")).Password = password;
             Click((Button)dialog.FindName("SignInButton"));
-        }
-
-        private static void Click(Button button)
-        {
-            ((IInvokeProvider)new ButtonAutomationPeer(button).GetPattern(PatternInterface.Invoke)).Invoke();
-        }
-
-        /// <summary>Starts the program as stubs/PluginHost does, loaded from the server's site.</summary>
-        private MainPage Start(params string[] initParams)
-        {
-            Deployment.Current.Dispatcher.Thread = Thread.CurrentThread;
-            SynchronizationContext.SetSynchronizationContext(new DispatcherSynchronizationContext());
-            var app = new TeldeRex.App();
-            app.Host.Source = new Uri(site.Source);
-            PluginHostSettings.Start(app, initParams.Select(p => p.Split('=')).ToDictionary(p => p[0], p => p[1]));
-            return Wait(() => app.RootVisual as MainPage);
-        }
-
-        /// <summary>Runs the program's dispatcher loop until the value is there.</summary>
-        private static T Wait<T>(Func<T> value)
-        {
-            var clock = Stopwatch.StartNew();
-            T result;
-            while ((result = value()) == null || result.Equals(false))
-            {
-                Assert.True(clock.Elapsed < TimeSpan.FromSeconds(20), "The program did not get there in time.");
-                if (PluginHostSettings.RunDispatcher() == 0)
-                    Thread.Sleep(10);
-            }
-            return result;
         }
     }
 }

@@ -1,14 +1,29 @@
 using System;
+using System.Diagnostics;
 using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Windows;
+using System.Windows.Automation.Peers;
+using System.Windows.Automation.Provider;
+using System.Windows.Controls;
+using System.Windows.Threading;
+using Common.Communication;
+using Common.StaticInformation;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.Extensions.DependencyInjection;
 using Server;
+using TeldeRex.ViewModel;
+using Xunit;
 
 namespace TeldeRex.Tests.Shared
 {
     /// <summary>
     /// The replacement server (stubs/Server) started in this process on a free port of this machine, with a data folder
-    /// of its own; the application is loaded from it at Source.
+    /// of its own, and the program started from it as stubs/PluginHost starts it. The program keeps its service
+    /// addresses for the process, so the tests of a process share one site.
     /// </summary>
     public sealed class ServerSite : IDisposable
     {
@@ -41,10 +56,68 @@ namespace TeldeRex.Tests.Shared
             get { return App.Services.GetRequiredService<Outbox>(); }
         }
 
+        /// <summary>
+        /// Starts the program as stubs/PluginHost does, loaded from this site with the given init parameters ("key=value"),
+        /// on this thread, which then runs its dispatcher through Wait.
+        /// </summary>
+        public MainPage Start(params string[] initParams)
+        {
+            NewPageLoad();
+            Deployment.Current.Dispatcher.Thread = Thread.CurrentThread;
+            SynchronizationContext.SetSynchronizationContext(new DispatcherSynchronizationContext());
+            var app = new TeldeRex.App();
+            app.Host.Source = new Uri(Source);
+            PluginHostSettings.Start(app, initParams.Select(p => p.Split(new[] { '=' }, 2)).ToDictionary(p => p[0], p => p[1]));
+            return Wait(() => app.RootVisual as MainPage);
+        }
+
+        /// <summary>Each page load of the plug-in starts with the program's static state anew, and the page's cookies empty.</summary>
+        public static void NewPageLoad()
+        {
+            typeof(Messenger).GetField("_current", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
+            typeof(MainPageViewModel).GetField("instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
+            foreach (FieldInfo handlers in typeof(UserInformation).GetFields(BindingFlags.Static | BindingFlags.NonPublic).Where(f => f.FieldType.IsSubclassOf(typeof(Delegate))))
+                handlers.SetValue(null, null);
+            typeof(UserInformation).GetField("loadCompletionSource", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, new TaskCompletionSource<bool>());
+            UserInformation.ClearUserInformation();
+            PluginHostSettings.Cookies = "";
+        }
+
+        /// <summary>Runs the program's dispatcher loop until the value is there (not null, not false).</summary>
+        public static T Wait<T>(Func<T> value)
+        {
+            var clock = Stopwatch.StartNew();
+            T result;
+            while ((result = value()) == null || result.Equals(false))
+            {
+                Assert.True(clock.Elapsed < TimeSpan.FromSeconds(20), "The program did not get there in time.");
+                if (PluginHostSettings.RunDispatcher() == 0)
+                    Thread.Sleep(10);
+            }
+            return result;
+        }
+
+        /// <summary>The popup the page shows.</summary>
+        public static object Popup(MainPage page)
+        {
+            return ((ContentControl)page.FindName("CustomPopup")).Content;
+        }
+
+        /// <summary>A click of the user on the button.</summary>
+        public static void Click(Button button)
+        {
+            ((IInvokeProvider)new ButtonAutomationPeer(button).GetPattern(PatternInterface.Invoke)).Invoke();
+        }
+
         public void Dispose()
         {
             App.StopAsync().Wait();
             Directory.Delete(DataFolder, true);
         }
+    }
+
+    [CollectionDefinition("Server")]
+    public sealed class ServerCollection : ICollectionFixture<ServerSite>
+    {
     }
 }

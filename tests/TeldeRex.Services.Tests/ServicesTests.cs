@@ -63,33 +63,6 @@ namespace TeldeRex.Services.Tests
         }
 
         [Fact]
-        public void PasswordHash_OnlyTheHashIsStored_AndOnlyTheRightPasswordSignsIn()
-        {
-            var membership = new MembershipService();
-            MembershipCreateStatus? status = null;
-
-            membership.CreateUser("anna", "secret1", "anna@example.org", false, s => status = s);
-            Deployment.Current.Dispatcher.ProcessQueue();
-
-            Assert.Equal(MembershipCreateStatus.Success, status);
-            Assert.DoesNotContain("secret1", server.Users["anna"].UserPassword);
-            Assert.Equal("anna", Pump(membership.ValidateUser("anna", "secret1")).UserName);
-            Assert.Null(Pump(membership.ValidateUser("anna", "secret2")));
-
-            bool? changed = null;
-            membership.ChangePassword("anna", "secret2", "secret3", r => changed = r);
-            Deployment.Current.Dispatcher.ProcessQueue();
-            Assert.False(changed);
-            Assert.NotNull(Pump(membership.ValidateUser("anna", "secret1")));
-
-            membership.ChangePassword("anna", "secret1", "secret3", r => changed = r);
-            Deployment.Current.Dispatcher.ProcessQueue();
-            Assert.True(changed);
-            Assert.NotNull(Pump(membership.ValidateUser("anna", "secret3")));
-            Assert.Null(Pump(membership.ValidateUser("anna", "secret1")));
-        }
-
-        [Fact]
         public void PaymentValidator_RefusesPastThePlansLimit_AndWhenTheServerCannotAnswer()
         {
             var validator = ServiceLocator.Current.GetInstance<IPaymentValidator>();

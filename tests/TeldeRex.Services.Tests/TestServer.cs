@@ -14,7 +14,6 @@ namespace TeldeRex.Services.Tests
     /// </summary>
     internal sealed class TestServer : DomainClient
     {
-        public readonly Dictionary<string, UserDTO> Users = new Dictionary<string, UserDTO>();
         public readonly List<ProjectItemDTO> Projects = new List<ProjectItemDTO>();
         public int ProjectLimit;
         public int ProjectCount;
@@ -32,21 +31,6 @@ namespace TeldeRex.Services.Tests
             var p = invokeArgs.Parameters;
             switch (invokeArgs.OperationName)
             {
-                case "ValidateUserDataForSignUp":
-                    if (Users.ContainsKey((string)p["userName"]))
-                        return Answer("DuplicateUserName");
-                    return Answer(Users.Values.Any(u => u.Email == (string)p["userEmail"]) ? "DuplicateEmail" : null);
-                case "CreateNewUser":
-                    var user = new UserDTO { UserId = Guid.NewGuid(), UserName = (string)p["userName"], UserPassword = (string)p["password"], Email = (string)p["email"] };
-                    Users[user.UserName] = user;
-                    return Answer(Copy(user));
-                case "GetUserByLogin":
-                    UserDTO found;
-                    return Answer(Users.TryGetValue((string)p["login"], out found) ? Copy(found) : null);
-                case "SaveUserChanges":
-                    var changed = (UserDTO)p["userDTO"];
-                    Users[changed.UserName] = Copy(changed);
-                    return Answer(true);
                 case "ValidateProjectCount":
                     return Answer(ProjectCount < ProjectLimit);
                 case "ValidateProjectToLoad":
@@ -69,11 +53,6 @@ namespace TeldeRex.Services.Tests
         private static Task<object> Answer(object value)
         {
             return Task.FromResult(value);
-        }
-
-        private static UserDTO Copy(UserDTO user)
-        {
-            return new UserDTO { UserId = user.UserId, UserName = user.UserName, UserPassword = user.UserPassword, Email = user.Email, NickName = user.NickName };
         }
     }
 }

@@ -153,7 +153,7 @@ namespace TeldeRex.ViewModel.AccountViewModel
             if (serviceResult)
             {
                 CancelRestoreUserPasswordCommandCallback(true);
-                ServiceLocator.Current.GetInstance<IPopupService>().ShowNotificationWindow(StringResources.MessageHeaderPasswordResotr, StringResources.MessagePasswordResotr);
+                ServiceLocator.Current.GetInstance<IPopupService>().ShowNotificationWindow(StringResources.MessagePasswordResotr, StringResources.MessageHeaderPasswordResotr);
                 return;
             }
             ErrorMessage = ErrorResources.InvalidUserEmail;

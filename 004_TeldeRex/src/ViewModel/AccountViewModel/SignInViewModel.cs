@@ -315,8 +315,8 @@ namespace TeldeRex.ViewModel.AccountViewModel
         /// </summary>
         private async void AllowResendingConfirmationEmail(Guid userId)
         {
-            var result = await ServiceLocator.Current.GetInstance<IPopupService>().ConfirmationChildWindowShow(MessageFactory.Create(ApplicationStringsResources.MessageYouNotActivatedTitle, 
-                                                                                                                             ApplicationStringsResources.MessageYouNotActivatedText, 
+            var result = await ServiceLocator.Current.GetInstance<IPopupService>().ConfirmationChildWindowShow(MessageFactory.Create(ApplicationStringsResources.MessageYouNotActivatedText, 
+                                                                                                                             ApplicationStringsResources.MessageYouNotActivatedTitle, 
                                                                                                                              ButtonPattern.YesNo), this);
             if (result == DialogResult.Yes)
             {
