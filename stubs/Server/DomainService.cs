@@ -70,7 +70,7 @@ namespace Server
                     object result = Call(context, method, arguments);
                     Type entity = method.ReturnType.IsGenericType ? method.ReturnType.GetGenericArguments()[0] : null;
                     answer = entity != null && entity.IsSubclassOf(typeof(Entity))
-                        ? "{\"Results\":" + Write(((IEnumerable<Entity>)result).ToArray(), entity.MakeArrayType()) + "}"
+                        ? "{\"Results\":" + Write(Activator.CreateInstance(typeof(List<>).MakeGenericType(entity), result), typeof(List<>).MakeGenericType(entity)) + "}"
                         : "{\"Result\":" + (method.ReturnType == typeof(void) ? "null" : Write(result, method.ReturnType)) + "}";
                 }
             }
