@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Net.Http;
+using System.ServiceModel.DomainServices.Client;
 using System.Text.RegularExpressions;
 using System.Windows;
 using System.Windows.Controls;
@@ -15,6 +16,7 @@ using TeldeRex.Dialogs.PricePlan;
 using TeldeRex.Dialogs.UserAuthenticationDialog;
 using TeldeRex.Dialogs.UserRegistrationDialog;
 using TeldeRex.ObjectModel.ProjectEnums;
+using TeldeRex.RIA.Services.Web;
 using TeldeRex.RIA.Services.Web.DTO;
 using TeldeRex.Services;
 using TeldeRex.Tests.Shared;
@@ -188,6 +190,24 @@ namespace Server.Tests
             Assert.True(Wait(() => changed));
             Assert.NotNull(Completed(membership.ValidateUser("hans", "secret3")));
             Assert.Null(Completed(membership.ValidateUser("hans", "secret1")));
+        }
+
+        /// <summary>A name taken meanwhile: the server refuses the operation and the client reads its message as the error.</summary>
+        [Fact]
+        public void CreateNewUser_ForATakenName_FailsThroughTheOperationsErrorWithTheServersMessage()
+        {
+            site.Start();
+            var ctx = new TeldeRexDomainContext();
+            var first = ctx.CreateNewUser("ivan", PasswordHash.CreateHash("secret1"), "ivan@example.org", false, false);
+            Wait(() => first.IsComplete);
+            var second = ctx.CreateNewUser("IVAN", PasswordHash.CreateHash("secret1"), "other@example.org", false, false);
+            Wait(() => second.IsComplete);
+
+            Assert.False(first.HasError);
+            var error = Assert.IsType<DomainOperationException>(second.Error);
+            Assert.Contains("exists already", error.Message);
+            Assert.Equal(OperationErrorStatus.ServerError, error.Status);
+            Assert.Single(site.Store.Users, u => u.UserName.Equals("ivan", StringComparison.OrdinalIgnoreCase));
         }
 
         private static T Completed<T>(System.Threading.Tasks.Task<T> task)
