@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Linq;
 using System.Net.Http;
 using System.ServiceModel.DomainServices.Client;
@@ -122,12 +121,8 @@ namespace Server.Tests
             string cookies = PluginHostSettings.Cookies;
             Assert.StartsWith("UserLogin=", cookies);
 
-            NewPageLoad();
-            var output = new StringWriter();
-            Assert.Equal(0, PluginHost.Program.Run(new[] { "source=" + site.Source, "cookies=" + cookies, "seconds=2" }, output));
-
-            Assert.Equal("fred", MainPageViewModel.Instance.EditorMainPageViewModel.AccountViewModel.UserName);
-            Assert.Contains("Cookies: " + cookies, output.ToString());
+            page = site.Start("cookies=" + cookies);
+            Wait(() => Account(page).UserName == "fred");
         }
 
         [Fact]

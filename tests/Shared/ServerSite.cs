@@ -57,8 +57,8 @@ namespace TeldeRex.Tests.Shared
         }
 
         /// <summary>
-        /// Starts the program as stubs/PluginHost does, loaded from this site with the given init parameters ("key=value"),
-        /// on this thread, which then runs its dispatcher through Wait.
+        /// Starts the program as stubs/PluginHost does, loaded from this site with the given init parameters ("key=value";
+        /// cookies= sets the page's cookies), on this thread, which then runs its dispatcher through Wait.
         /// </summary>
         public MainPage Start(params string[] initParams)
         {
@@ -67,7 +67,10 @@ namespace TeldeRex.Tests.Shared
             SynchronizationContext.SetSynchronizationContext(new DispatcherSynchronizationContext());
             var app = new TeldeRex.App();
             app.Host.Source = new Uri(Source);
-            PluginHostSettings.Start(app, initParams.Select(p => p.Split(new[] { '=' }, 2)).ToDictionary(p => p[0], p => p[1]));
+            var parameters = initParams.Select(p => p.Split(new[] { '=' }, 2)).ToDictionary(p => p[0], p => p[1]);
+            if (parameters.Remove("cookies", out string cookies))
+                PluginHostSettings.Cookies = cookies;
+            PluginHostSettings.Start(app, parameters);
             return Wait(() => app.RootVisual as MainPage);
         }
 
