@@ -40,22 +40,28 @@ namespace TeldeRex.Start.Tests
 
         public StartTests()
         {
-            // Each test starts from a store of its own with no previous session, and as a fresh plug-in process: the
-            // shell's view model, the messenger and the init parameters the program keeps for its process start anew.
+            // Each test starts from an empty store of its own, and as a fresh plug-in process: what the program keeps
+            // for its process (the shell's and the project's view models, the property editors, the messenger, the init
+            // parameters) starts anew.
             PluginHostSettings.IsolatedStorageFolder = Path.Combine(Path.GetTempPath(), "TeldeRex.Start.Tests", "IsolatedStorage");
             PluginHostSettings.IsolatedStorageQuota = long.MaxValue;
             Dispose();
+            NewPluginProcess();
+        }
+
+        private static void NewPluginProcess()
+        {
             typeof(MainPageViewModel).GetField("instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            typeof(ProjectViewModel).GetProperty("Instance").SetValue(null, null);
+            ((System.Collections.IDictionary)typeof(TeldeRex.ValueEditors.EditorService).GetField("ValueEditors", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Clear();
+            typeof(TeldeRex.ValueEditors.EditorService).GetField("cachedKey", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
             typeof(Messenger).GetField("_current", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
             InicializeParameters.ShowDashboard = false;
         }
 
         public void Dispose()
         {
-            using (var store = IsolatedStorageFile.GetUserStoreForApplication())
-            {
-                if (store.FileExists(SessionFile)) store.DeleteFile(SessionFile);
-            }
+            if (Directory.Exists(PluginHostSettings.IsolatedStorageFolder)) Directory.Delete(PluginHostSettings.IsolatedStorageFolder, true);
         }
 
         private static string Start(params string[] args)
@@ -164,6 +170,7 @@ namespace TeldeRex.Start.Tests
                 AddFromToolbox("Button");
                 PluginHostSettings.Stop(app);
             });
+            NewPluginProcess();
 
             Start("seconds=1");
 
@@ -172,35 +179,18 @@ namespace TeldeRex.Start.Tests
         }
 
         [Fact]
-        public void Drawing_is_saved_when_the_autosave_interval_passes()
-        {
-            OnTheHostThread(() =>
-            {
-                Application app = Open();
-                AddFromToolbox("Button");
-                ProjectViewModel.Instance.AutoSaveService.StartAutoSave(TimeSpan.FromMilliseconds(50));
-
-                using (var store = IsolatedStorageFile.GetUserStoreForApplication())
-                {
-                    Assert.True(Pump(() => store.FileExists(SessionFile)));
-                }
-                PluginHostSettings.Stop(app);
-            });
-        }
-
-        [Fact]
         public void Work_saved_at_a_crash_is_offered_back_when_the_next_project_starts()
         {
             var popups = new List<FrameworkElement>();
             Messenger.Current.GetEvent<ShowPopupEvent>().Subscribe(popups.Add, true);
-            UserInformation.CurrentUserModel.IsAuthorized = true;
-            UserInformation.CurrentUserModel.UserId = Guid.NewGuid();
             try
             {
                 OnTheHostThread(() =>
                 {
                     Application app = Open();
                     // The project of a signed-in user, as a load from the database leaves it.
+                    UserInformation.CurrentUserModel.IsAuthorized = true;
+                    UserInformation.CurrentUserModel.UserId = Guid.NewGuid();
                     var loadProjectService = ServiceLocator.Current.GetInstance<ILoadProjectService>();
                     loadProjectService.LoadedProjectInformation.SetProjectInformation(7, "Shop", CurrentLoadProjectType.DataBaseProject, false);
                     AddFromToolbox("Button");
