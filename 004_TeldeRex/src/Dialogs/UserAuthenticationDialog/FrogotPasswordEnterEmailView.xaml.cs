@@ -2,6 +2,7 @@ using System.Windows;
 using TeldeRex.LocalControls.Popups;
 using Common;
 using System.Windows.Input;
+using TeldeRex.ViewModel.AccountViewModel;
 
 namespace TeldeRex.Dialogs.UserAuthenticationDialog {
     public partial class FrogotPasswordEnterEmailView : BasePopup {
@@ -16,7 +17,8 @@ namespace TeldeRex.Dialogs.UserAuthenticationDialog {
             this.Login.Focus();
         }
         private void LoginPasswordGotFocus(object sender, RoutedEventArgs routedEventArgs) {
-            this.InvalidLoginPassword.Text = string.Empty;
+            // Cleared in the view model: a value set on the TextBlock would replace its binding to the message.
+            ((ForgotPasswordViewModel)DataContext).ErrorMessage = string.Empty;
         }
         void LayoutRoot_KeyDown(object sender, KeyEventArgs e) {
             if (e.Key == Key.Enter) {
