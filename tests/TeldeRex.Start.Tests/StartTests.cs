@@ -213,6 +213,30 @@ namespace TeldeRex.Start.Tests
         }
 
         [Fact]
+        public void Damaged_unsaved_work_entry_is_dropped_when_a_project_starts()
+        {
+            var settings = IsolatedStorageSettings.ApplicationSettings;
+            try
+            {
+                OnTheHostThread(() =>
+                {
+                    Open();
+                    UserInformation.CurrentUserModel.IsAuthorized = true;
+                    settings[ApplicationStringsResources.PrivateProjects] = "no user*7*Shop*no date";
+
+                    ServiceLocator.Current.GetInstance<ILoadProjectService>().LoadPreviouseSession();
+
+                    Assert.True(Pump(() => !settings.Contains(ApplicationStringsResources.PrivateProjects)));
+                });
+            }
+            finally
+            {
+                UserInformation.CurrentUserModel.IsAuthorized = false;
+                settings.Remove(ApplicationStringsResources.PrivateProjects);
+            }
+        }
+
+        [Fact]
         public void Nearly_full_store_offers_more_room_before_the_project_opens()
         {
             var popups = new List<FrameworkElement>();

@@ -9,6 +9,7 @@ namespace TeldeRex.Models.ProjectSync
 {
     using System.IO;
     using System.IO.IsolatedStorage;
+    using global::Common.Assets.Resources;
     using global::Common.StaticInformation;
 
     using TeldeRex.ViewModel.EditorViewModel;
@@ -71,9 +72,9 @@ namespace TeldeRex.Models.ProjectSync
                 // On any failure the stored private project key is dropped, so a bad entry is not
                 // tried again.
                 var iso = ProjectSyncBase.IsoSettings;
-                if (iso.Contains(PrivateLaunch.PrivateProjectPath))
+                if (iso.Contains(ApplicationStringsResources.PrivateProjects))
                 {
-                    iso.Remove(PrivateLaunch.PrivateProjectPath);
+                    iso.Remove(ApplicationStringsResources.PrivateProjects);
                 }
             }
         }
@@ -102,9 +103,9 @@ namespace TeldeRex.Models.ProjectSync
             catch (Exception)
             {
                 var iso = ProjectSyncBase.IsoSettings;
-                if (iso.Contains(PrivateLaunch.PrivateProjectPath))
+                if (iso.Contains(ApplicationStringsResources.PrivateProjects))
                 {
-                    iso.Remove(PrivateLaunch.PrivateProjectPath);
+                    iso.Remove(ApplicationStringsResources.PrivateProjects);
                 }
 
                 // Rethrown after clearing the key so Load's catch also runs.
@@ -151,9 +152,9 @@ namespace TeldeRex.Models.ProjectSync
             catch (Exception)
             {
                 var iso = ProjectSyncBase.IsoSettings;
-                if (iso.Contains(PrivateLaunch.PrivateProjectPath))
+                if (iso.Contains(ApplicationStringsResources.PrivateProjects))
                 {
-                    iso.Remove(PrivateLaunch.PrivateProjectPath);
+                    iso.Remove(ApplicationStringsResources.PrivateProjects);
                 }
             }
 
