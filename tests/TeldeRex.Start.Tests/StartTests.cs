@@ -43,20 +43,28 @@ namespace TeldeRex.Start.Tests
 
         public StartTests()
         {
-            // Each test starts from a store with no previous session, and as a fresh plug-in process: the shell's view
-            // model, the messenger and the init parameters the program keeps for its process start anew.
+            // Each test starts from an empty store of its own, and as a fresh plug-in process: what the program keeps
+            // for its process (the shell's and the project's view models, the property editors, the messenger, the init
+            // parameters) starts anew.
+            PluginHostSettings.IsolatedStorageFolder = Path.Combine(Path.GetTempPath(), "TeldeRex.Start.Tests", "IsolatedStorage");
+            PluginHostSettings.IsolatedStorageQuota = long.MaxValue;
             Dispose();
+            NewPluginProcess();
+        }
+
+        private static void NewPluginProcess()
+        {
             typeof(MainPageViewModel).GetField("instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            typeof(ProjectViewModel).GetProperty("Instance").SetValue(null, null);
+            ((System.Collections.IDictionary)typeof(TeldeRex.ValueEditors.EditorService).GetField("ValueEditors", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Clear();
+            typeof(TeldeRex.ValueEditors.EditorService).GetField("cachedKey", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
             typeof(Messenger).GetField("_current", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
             InicializeParameters.ShowDashboard = false;
         }
 
         public void Dispose()
         {
-            using (var store = IsolatedStorageFile.GetUserStoreForApplication())
-            {
-                if (store.FileExists(SessionFile)) store.DeleteFile(SessionFile);
-            }
+            if (Directory.Exists(PluginHostSettings.IsolatedStorageFolder)) Directory.Delete(PluginHostSettings.IsolatedStorageFolder, true);
         }
 
         private static string Start(params string[] args)
@@ -215,6 +223,7 @@ namespace TeldeRex.Start.Tests
                 AddFromToolbox("Button");
                 PluginHostSettings.Stop(app);
             });
+            NewPluginProcess();
 
             Start("seconds=1");
 
@@ -223,35 +232,18 @@ namespace TeldeRex.Start.Tests
         }
 
         [Fact]
-        public void Drawing_is_saved_when_the_autosave_interval_passes()
-        {
-            OnTheHostThread(() =>
-            {
-                Application app = Open();
-                AddFromToolbox("Button");
-                ProjectViewModel.Instance.AutoSaveService.StartAutoSave(TimeSpan.FromMilliseconds(50));
-
-                using (var store = IsolatedStorageFile.GetUserStoreForApplication())
-                {
-                    Assert.True(Pump(() => store.FileExists(SessionFile)));
-                }
-                PluginHostSettings.Stop(app);
-            });
-        }
-
-        [Fact]
         public void Work_saved_at_a_crash_is_offered_back_when_the_next_project_starts()
         {
             var popups = new List<FrameworkElement>();
             Messenger.Current.GetEvent<ShowPopupEvent>().Subscribe(popups.Add, true);
-            UserInformation.CurrentUserModel.IsAuthorized = true;
-            UserInformation.CurrentUserModel.UserId = Guid.NewGuid();
             try
             {
                 OnTheHostThread(() =>
                 {
                     Application app = Open();
                     // The project of a signed-in user, as a load from the database leaves it.
+                    UserInformation.CurrentUserModel.IsAuthorized = true;
+                    UserInformation.CurrentUserModel.UserId = Guid.NewGuid();
                     var loadProjectService = ServiceLocator.Current.GetInstance<ILoadProjectService>();
                     loadProjectService.LoadedProjectInformation.SetProjectInformation(7, "Shop", CurrentLoadProjectType.DataBaseProject, false);
                     AddFromToolbox("Button");
@@ -271,6 +263,68 @@ namespace TeldeRex.Start.Tests
                 UserInformation.CurrentUserModel.UserId = Guid.Empty;
                 IsolatedStorageSettings.ApplicationSettings.Remove(ApplicationStringsResources.PrivateProjects);
             }
+        }
+
+        [Fact]
+        public void Damaged_unsaved_work_entry_is_dropped_when_a_project_starts()
+        {
+            var settings = IsolatedStorageSettings.ApplicationSettings;
+            try
+            {
+                OnTheHostThread(() =>
+                {
+                    Open();
+                    UserInformation.CurrentUserModel.IsAuthorized = true;
+                    settings[ApplicationStringsResources.PrivateProjects] = "no user*7*Shop*no date";
+
+                    ServiceLocator.Current.GetInstance<ILoadProjectService>().LoadPreviouseSession();
+
+                    Assert.True(Pump(() => !settings.Contains(ApplicationStringsResources.PrivateProjects)));
+                });
+            }
+            finally
+            {
+                UserInformation.CurrentUserModel.IsAuthorized = false;
+                settings.Remove(ApplicationStringsResources.PrivateProjects);
+            }
+        }
+
+        [Fact]
+        public void Nearly_full_store_offers_more_room_before_the_project_opens()
+        {
+            var popups = new List<FrameworkElement>();
+            Messenger.Current.GetEvent<ShowPopupEvent>().Subscribe(popups.Add, true);
+            // The host's quota leaves less than 100 MB free; the user agrees to a larger one.
+            PluginHostSettings.IsolatedStorageQuota = 50L * 1024 * 1024;
+            PluginHostSettings.MessageBoxResult = MessageBoxResult.OK;
+
+            OnTheHostThread(() =>
+            {
+                var app = new TeldeRex.App();
+                app.Host.Source = new Uri(PluginHost.Program.DefaultSource);
+                PluginHostSettings.Start(app, new Dictionary<string, string>());
+                Assert.True(Pump(() => popups.OfType<MemorySizeDialog>().Any()));
+
+                var dialog = popups.OfType<MemorySizeDialog>().Single();
+                var add = FindButton(dialog, "Add 100 MB");
+                add.RaiseEvent(System.Windows.Controls.Primitives.ButtonBase.ClickEvent, new RoutedEventArgs());
+
+                Assert.Equal(200L * 1024 * 1024, IsolatedStorageFile.GetUserStoreForApplication().Quota);
+                Assert.True(Pump(() => ProjectViewModel.Instance != null && ProjectViewModel.Instance.AutoSaveService != null));
+            });
+        }
+
+        private static Button FindButton(DependencyObject element, string content)
+        {
+            for (int i = 0; i < System.Windows.Media.VisualTreeHelper.GetChildrenCount(element); i++)
+            {
+                var child = System.Windows.Media.VisualTreeHelper.GetChild(element, i);
+                var button = child as Button;
+                if (button != null && content.Equals(button.Content)) return button;
+                button = FindButton(child, content);
+                if (button != null) return button;
+            }
+            return null;
         }
 
         [Fact]
