@@ -43,13 +43,18 @@ namespace Server
             builder.Services.AddSoapCore();
             builder.Services.AddSingleton<AuthenticationService>();
             builder.Services.AddSingleton<AuthenticationHelperService>();
+            builder.Services.AddSingleton<ProjectSharingService>();
+            builder.Services.AddSingleton<TeldeRexFTPService>();
 
             WebApplication app = builder.Build();
             IEndpointRouteBuilder endpoints = app;
             endpoints.UseSoapEndpoint<AuthenticationService>("/Services/AuthenticationService.asmx", new SoapEncoderOptions(), SoapSerializer.DataContractSerializer);
             endpoints.UseSoapEndpoint<AuthenticationHelperService>("/Services/AuthenticationHelperService.asmx", new SoapEncoderOptions(), SoapSerializer.DataContractSerializer);
+            endpoints.UseSoapEndpoint<ProjectSharingService>("/Services/ProjectSharingService.svc", new SoapEncoderOptions(), SoapSerializer.DataContractSerializer);
+            endpoints.UseSoapEndpoint<TeldeRexFTPService>("/Services/TeldeRexFTPService.svc", new SoapEncoderOptions(), SoapSerializer.DataContractSerializer);
             DomainService.Map(app);
             Accounts.Map(app);
+            Files.Map(app);
             return app;
         }
 
