@@ -167,7 +167,7 @@ namespace Server
                 AllowWebSave = true,
                 AllowLocalSave = true,
                 ChangeLog = project.ChangeLog,
-                FtpSettings = project.FtpSettings,
+                FtpSettings = project.FtpSettings ?? new FtpSettingsDTO(),
                 TeamUsers = project.Team.Select(TeamUser).ToList(),
                 SubVersions = project.Versions.ToList()
             };

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Text;
 using System.Windows;
@@ -8,6 +9,7 @@ using System.Windows.Media;
 using Common.Assets.Resources;
 using Common.Helpers;
 using TeldeRex;
+using TeldeRex.Dialogs;
 using TeldeRex.Dialogs.UserAuthenticationDialog;
 using TeldeRex.LocalControls.Login;
 using TeldeRex.RIA.Services.Web.DTO;
@@ -54,6 +56,119 @@ namespace Server.Tests
             Assert.Equal(new[] { "Old" }, Names(dashboard, "ArchivedProjects"));
         }
 
+        [Fact]
+        public void C5_C9_TheProjectPageOpensFromTheList_ItsSettingsRenameTheProject()
+        {
+            StoredProject project = AddProject("Alpha");
+            ProjectMainPageView projectPage = OpenProjectPage("Alpha");
+            Wait(() => Section<OverviewView>(projectPage));
+
+            Click(Find<Button>(projectPage, "Settings"));
+            SettingsView settings = Wait(() => Section<SettingsView>(projectPage));
+            Find<TextBox>(settings, "ProjectName").Text = "Beta";
+            Click(Find<Button>(settings, "SaveChanges"));
+            Wait(() => project.Name == "Beta");
+        }
+
+        [Fact]
+        public void C9_ABackupOnFtp_RestoresTheProject()
+        {
+            StoredProject project = AddProject("Gamma");
+            byte[] backedUp = project.Data;
+            ProjectMainPageView projectPage = OpenProjectPage("Gamma");
+            Click(Find<Button>(projectPage, "Settings"));
+            SettingsView settings = Wait(() => Section<SettingsView>(projectPage));
+            Find<TextBox>(settings, "FTPAdress").Text = "ftp.example.org";
+            Find<TextBox>(settings, "FTPUserLogin").Text = "backup";
+            Find<TextBox>(settings, "FTPUserPassword").Text = "secret";
+
+            Click(Find<Button>(settings, "CreateBackup"));
+            Click((Button)Wait(() => Popup(page) as NotificationChildWindow).FindName("OKButton"));
+            Assert.True(File.Exists(Path.Combine(site.DataFolder, "ftp", "ftp.example.org", "backup", "Gamma")));
+            lock (site.Store)
+                project.Data = Encoding.UTF8.GetBytes("{}");
+            Click(Find<Button>(settings, "Restore"));
+            Wait(() => Popup(page) is NotificationChildWindow);
+            Assert.Equal(backedUp, project.Data);
+        }
+
+        [Fact]
+        public void C8_APublicLinkIsMadeAndRemovedFromTheList()
+        {
+            StoredProject project = AddProject("Delta");
+            DashboardView dashboard = OpenDashboard();
+
+            Click(Wait(() => RowButton(dashboard, "Projects", "Delta", "Share")));
+            Wait(() => project.PublicLink != null && Row(dashboard, "Projects", "Delta").Children.OfType<TextBlock>().Any(t => t.Text == project.PublicLink));
+            Click(RowButton(dashboard, "Projects", "Delta", "UnShare"));
+            Wait(() => project.PublicLink == null);
+        }
+
+        [Fact]
+        public void C7_AProjectArchivedFromTheList_MovesToTheArchive()
+        {
+            StoredProject project = AddProject("Epsilon");
+            DashboardView dashboard = OpenDashboard();
+
+            Click(Wait(() => RowButton(dashboard, "Projects", "Epsilon", "Archive")));
+            Click((Button)Wait(() => Popup(page) as ConfirmationDialog).FindName("OKButton"));
+            Wait(() => project.IsArchive && Names(dashboard, "ArchivedProjects").Contains("Epsilon"));
+            Assert.DoesNotContain("Epsilon", Names(dashboard, "Projects"));
+        }
+
+        [Fact]
+        public void C6_TheOwnerDeletesAProject_AMemberLeavesOne()
+        {
+            StoredProject own = AddProject("Zeta");
+            StoredProject shared = AddProject("Eta", AddUser("owner" + user.UserName));
+            lock (site.Store)
+                shared.Team.Add(new TeamMember { UserId = user.UserId, Email = user.Email, RoleId = 3 });
+            DashboardView dashboard = OpenDashboard();
+
+            Click(Wait(() => RowButton(dashboard, "Projects", "Zeta", "Remove")));
+            Click((Button)Wait(() => Popup(page) as ConfirmationDialog).FindName("OKButton"));
+            Wait(() => !site.Store.Projects.Contains(own) && !Names(dashboard, "Projects").Contains("Zeta"));
+
+            Click(Wait(() => RowButton(dashboard, "Projects", "Eta", "Remove")));
+            Click((Button)Wait(() => Popup(page) as ConfirmationDialog).FindName("OKButton"));
+            Wait(() => shared.Team.Count == 0 && !Names(dashboard, "Projects").Contains("Eta"));
+            Assert.Contains(shared, site.Store.Projects);
+        }
+
+        private StoredProject AddProject(string name, UserDTO owner = null)
+        {
+            lock (site.Store)
+                return site.Store.AddProject(name, (owner ?? user).UserId, EmptyProject());
+        }
+
+        /// <summary>The project page the list's Overview button opens for the project.</summary>
+        private ProjectMainPageView OpenProjectPage(string name)
+        {
+            DashboardView dashboard = OpenDashboard();
+            Click(Wait(() => RowButton(dashboard, "Projects", name, "Overview")));
+            return Wait(() => ((ContentControl)Find<DashboardMainPageView>(page, null).FindName("CurrentPage")).Content as ProjectMainPageView);
+        }
+
+        /// <summary>The section of the project page shown.</summary>
+        private static T Section<T>(ProjectMainPageView projectPage) where T : FrameworkElement
+        {
+            return ((ContentControl)projectPage.FindName("CurrentProjectPage")).Content as T;
+        }
+
+        /// <summary>The row of the project in a list of the dashboard.</summary>
+        private static StackPanel Row(FrameworkElement dashboard, string list, string name)
+        {
+            ItemsControl items = Find<ItemsControl>(dashboard, list);
+            return items == null ? null : Descendants(items).OfType<StackPanel>()
+                .FirstOrDefault(r => r.Children.OfType<TextBlock>().Any(t => t.Name == "ProjectName" && t.Text == name));
+        }
+
+        private static Button RowButton(FrameworkElement dashboard, string list, string name, string button)
+        {
+            StackPanel row = Row(dashboard, list, name);
+            return row == null ? null : row.Children.OfType<Button>().FirstOrDefault(b => b.Name == button);
+        }
+
         private DashboardView OpenDashboard()
         {
             page = site.Start("ShowDashboard=true");
@@ -91,10 +206,10 @@ namespace Server.Tests
             return Encoding.UTF8.GetBytes(ApplicationStringsResources.EmptyProject);
         }
 
-        /// <summary>The element of this name below the root, searched through the tree as shown (item templates included).</summary>
+        /// <summary>The element of this name (or the first of its type) below the root, searched through the tree as shown (item templates included).</summary>
         private static T Find<T>(DependencyObject root, string name) where T : FrameworkElement
         {
-            return Descendants(root).OfType<T>().FirstOrDefault(e => e.Name == name);
+            return Descendants(root).OfType<T>().FirstOrDefault(e => name == null || e.Name == name);
         }
 
         private static IEnumerable<DependencyObject> Descendants(DependencyObject root)
