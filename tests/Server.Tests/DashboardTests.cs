@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.IO.IsolatedStorage;
 using System.Linq;
 using System.Text;
 using System.Windows;
@@ -163,14 +164,22 @@ namespace Server.Tests
                 .FirstOrDefault(r => r.Children.OfType<TextBlock>().Any(t => t.Name == "ProjectName" && t.Text == name));
         }
 
+        /// <summary>The button of the project's row, once its command is bound (when the row is loaded).</summary>
         private static Button RowButton(FrameworkElement dashboard, string list, string name, string button)
         {
             StackPanel row = Row(dashboard, list, name);
-            return row == null ? null : row.Children.OfType<Button>().FirstOrDefault(b => b.Name == button);
+            return row == null ? null : row.Children.OfType<Button>().FirstOrDefault(b => b.Name == button && b.Command != null);
         }
 
         private DashboardView OpenDashboard()
         {
+            // A start with no previous session: the editor's project is empty, so the dashboard asks nothing about it.
+            using (var store = IsolatedStorageFile.GetUserStoreForApplication())
+            {
+                string session = Path.Combine(ApplicationStringsResources.IsoStoreDirectoryPath, ApplicationStringsResources.DefaultProjectName);
+                if (store.FileExists(session))
+                    store.DeleteFile(session);
+            }
             page = site.Start("ShowDashboard=true");
             var login = Wait(() => Find<LoginButton>(page, "Login"));
             var dialog = Wait(() => Popup(page) as SignInDialog);
@@ -193,7 +202,7 @@ namespace Server.Tests
         {
             var added = new UserDTO
             {
-                UserId = Guid.NewGuid(), UserName = name, Email = name + "@example.org", UserPassword = PasswordHash.CreateHash("secret1"), IsActivated = true,
+                UserId = Guid.NewGuid(), UserName = name, Email = name + "@example.org", UserPassword = PasswordHash.CreateHash("secret1"), IsActivated = true, IsInformed = true,
                 UserDetailsDTO = new UserDetailsDTO { MaxScreensCount = 5, UserPricePlanName = "Free Plan", AllowArchivation = true, AllowSubversion = true, AllowFtpBackup = true }
             };
             lock (site.Store)
