@@ -9,6 +9,7 @@ using System.Windows.Controls;
 using System.Windows.Media;
 using Common.Assets.Resources;
 using Common.Helpers;
+using Common.StaticInformation;
 using TeldeRex;
 using TeldeRex.Dialogs;
 using TeldeRex.Dialogs.UserAuthenticationDialog;
@@ -16,6 +17,7 @@ using TeldeRex.LocalControls.Login;
 using TeldeRex.RIA.Services.Web.DTO;
 using TeldeRex.Tests.Shared;
 using TeldeRex.View.DashboardView;
+using TeldeRex.View.EditorView;
 using Xunit;
 using static TeldeRex.Tests.Shared.ServerSite;
 
@@ -134,6 +136,37 @@ namespace Server.Tests
             Click((Button)Wait(() => Popup(page) as ConfirmationDialog).FindName("OKButton"));
             Wait(() => shared.Team.Count == 0 && !Names(dashboard, "Projects").Contains("Eta"));
             Assert.Contains(shared, site.Store.Projects);
+        }
+
+        [Fact]
+        public void C13_TheHeaderShowsEachPage_GoesBackToTheEditor_AndHome()
+        {
+            OpenDashboard();
+            var main = Find<DashboardMainPageView>(page, null);
+            Func<object> shown = () => ((ContentControl)main.FindName("CurrentPage")).Content;
+
+            Click((Button)main.FindName("Store"));
+            Wait(() => shown() is TeldeRex.View.StoreView.StoreView);
+            Click((Button)main.FindName("Profile"));
+            Assert.Equal(user.UserName, Find<TextBox>(Wait(() => shown() as ProfileView), "UserName").Text);
+            Click((Button)main.FindName("Dashboard"));
+            Wait(() => shown() is DashboardView);
+
+            Click((Button)main.FindName("Home"));
+            Assert.StartsWith(UrlHelper.GetBaseUrl().ToString(), PluginHostSettings.Navigations.Last());
+            Click((Button)main.FindName("BackToEditor"));
+            Wait(() => ((ContentControl)page.FindName("ContentFrame")).Content is EditorMainPageView);
+        }
+
+        [Fact]
+        public void B8_SignOutFromTheDashboard_ReturnsToTheEditorSignedOut()
+        {
+            OpenDashboard();
+            Click((Button)Find<DashboardMainPageView>(page, null).FindName("Logout"));
+
+            Wait(() => ((ContentControl)page.FindName("ContentFrame")).Content is EditorMainPageView);
+            Wait(() => !UserInformation.CurrentUserModel.IsAuthorized);
+            Assert.Equal(Visibility.Visible, Find<Button>(Find<LoginButton>(page, "Login"), "SignInButton").Visibility);
         }
 
         private StoredProject AddProject(string name, UserDTO owner = null)

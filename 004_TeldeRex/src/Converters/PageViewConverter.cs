@@ -18,6 +18,7 @@ namespace TeldeRex.Converters
         {
             { typeof(DashboardViewModel), () => new DashboardView() },
             { typeof(TeldeRex.ViewModel.StoreViewModel.StoreViewModel), () => new TeldeRex.View.StoreView.StoreView() },
+            { typeof(ProfileViewModel), () => new ProfileView() },
             { typeof(ProjectMainPageViewModel), () => new ProjectMainPageView() },
             { typeof(OverviewViewModel), () => new OverviewView() },
             { typeof(MembersViewModel), () => new MembersView() },
