@@ -14,10 +14,14 @@ using TeldeRex;
 using TeldeRex.Dialogs;
 using TeldeRex.Dialogs.UserAuthenticationDialog;
 using TeldeRex.LocalControls.Login;
+using Project = TeldeRex.ObjectModel.Project;
+using Screen = TeldeRex.ObjectModel.Screen;
+using Serializer = TeldeRex.ObjectModel.Serializer;
 using TeldeRex.RIA.Services.Web.DTO;
 using TeldeRex.Tests.Shared;
 using TeldeRex.View.DashboardView;
 using TeldeRex.View.EditorView;
+using TeldeRex.ViewModel.EditorViewModel;
 using Xunit;
 using static TeldeRex.Tests.Shared.ServerSite;
 
@@ -167,6 +171,29 @@ namespace Server.Tests
             Wait(() => ((ContentControl)page.FindName("ContentFrame")).Content is EditorMainPageView);
             Wait(() => !UserInformation.CurrentUserModel.IsAuthorized);
             Assert.Equal(Visibility.Visible, Find<Button>(Find<LoginButton>(page, "Login"), "SignInButton").Visibility);
+        }
+
+        [Fact]
+        public void F5_AStartWithAProjectsPublicLink_OpensThatProject()
+        {
+            var shared = new Project { Name = "Brochure" };
+            shared.Screens.Add(new Screen { Name = "Cover" });
+            StoredProject project;
+            lock (site.Store)
+            {
+                project = site.Store.AddProject("Brochure", user.UserId, Serializer.ToBytes(shared));
+                project.PublicLink = "link" + user.UserName;
+            }
+            try
+            {
+                page = site.Start("projectTemplate=" + project.PublicLink);
+                Wait(() => ProjectViewModel.Instance != null && ProjectViewModel.Instance.Project != null
+                    && ProjectViewModel.Instance.Project.Screens.Any(s => s.Name == "Cover"));
+            }
+            finally
+            {
+                InicializeParameters.ProjectTemplate = null;
+            }
         }
 
         private StoredProject AddProject(string name, UserDTO owner = null)
