@@ -50,6 +50,7 @@ namespace Server
             endpoints.UseSoapEndpoint<AuthenticationHelperService>("/Services/AuthenticationHelperService.asmx", new SoapEncoderOptions(), SoapSerializer.DataContractSerializer);
             DomainService.Map(app);
             Accounts.Map(app);
+            Plans.Map(app);
             return app;
         }
 

@@ -21,12 +21,14 @@ namespace TeldeRex.Dialogs.PricePlan
         public SelectPlanPopup()
         {
             InitializeComponent();
+            DataContext = PricingPlans.DataContext;
         }
 
 
         public SelectPlanPopup(string validationMessage)
         {
             InitializeComponent();
+            DataContext = PricingPlans.DataContext;
             _validationMessage = validationMessage;
         }
 

@@ -249,7 +249,7 @@ namespace TeldeRex.ViewModel.PricePlan
             }
 
             OnPropertyChanged("PaidPricingPeriodModels");
-            OnPropertyChanged("Plans");
+            OnPropertyChanged("PaidPricingPlanModels");
         }
 
         async void ChooseFreePlanCommandAsync()
@@ -359,7 +359,7 @@ namespace TeldeRex.ViewModel.PricePlan
                 OnPropertyChanged("ExpirationLeft");
                 OnPropertyChanged("CanTrial");
                 OnPropertyChanged("PaidPricingPeriodModels");
-                OnPropertyChanged("Plans");
+                OnPropertyChanged("PaidPricingPlanModels");
                 OnPropertyChanged("CurrentPricingPeriod");
                 OnPropertyChanged("CurrentPlanModel");
                 

@@ -7,7 +7,7 @@ namespace TeldeRex.ViewModel.PricePlan
     {
         public enum Plans
         {
-            Free = 1
+            Free = 5
         }
     }
 }

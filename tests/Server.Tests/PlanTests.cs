@@ -1,0 +1,53 @@
+using System;
+using System.Linq;
+using System.Net.Http;
+using System.Windows;
+using System.Windows.Controls;
+using TeldeRex;
+using TeldeRex.Dialogs.PricePlan;
+using TeldeRex.RIA.Services.Web;
+using TeldeRex.RIA.Services.Web.DTO;
+using TeldeRex.Tests.Shared;
+using Xunit;
+
+namespace Server.Tests
+{
+    /// <summary>The plan jobs against the server: the plans it offers, its limits, and billing standing in unpaid.</summary>
+    public class PlanTests : IDisposable
+    {
+        private readonly ServerSite site = new ServerSite();
+
+        public void Dispose()
+        {
+            site.Dispose();
+            Run.NewProcess();
+        }
+
+        [Fact]
+        public void H1_ThePlanPopupShowsThePlans_TheFreePlanIsTaken_APaidPlanAndTheTrialAreRefusedAsUnpaid()
+        {
+            UserDTO user = Run.AddUser(site, "anna", "secret1");
+            lock (site.Store)
+                site.Store.Accounts[user.UserId] = new Account { UserId = user.UserId, PricingPlanId = 1, PricingPeriod = 1, ExpiredDate = DateTime.Now.AddHours(-1) };
+            MainPage page = Run.Start(site, "ShowDashboard=true", "balsamicUrl=" + site.Address, "bgUrl=" + site.Address);
+            Run.SignIn(page, "anna", "secret1");
+
+            // A user not yet informed gets the plan popup after signing in.
+            var popup = Run.Popup<SelectPlanPopup>(page);
+            var plans = Run.Wait(() => Run.Below<ItemsControl>(popup).FirstOrDefault(c => c.Name == "PaidPlans" && c.Items.Count == 3));
+            Assert.Equal(new[] { "Personal", "Team", "Business" }, plans.Items.Cast<Common.Models.PricingPlanModel>().Select(p => p.Name));
+            Button[] choose = Run.Below<Button>(plans).Where(b => b.Name == "ChoosePlan").ToArray(), trial = Run.Below<Button>(plans).Where(b => b.Name == "StartTrial").ToArray();
+
+            Run.Click(choose[0]);
+            string payment = PluginHostSettings.Navigations.Last();
+            Assert.StartsWith(site.Address + "Pricing/Payment", payment);
+            Assert.Contains("not available", new HttpClient().GetStringAsync(payment).Result);
+
+            Run.Click(trial[1]);
+            Run.Click(Run.Below<Button>(popup).Single(b => b.Name == "ChooseFreePlan"));
+            Run.Wait(() => { lock (site.Store) return site.Store.Accounts[user.UserId].PricingPlanId == Store.FreePlanId; });
+            lock (site.Store)
+                Assert.Null(site.Store.Accounts[user.UserId].TrialExpirationDate);
+        }
+    }
+}

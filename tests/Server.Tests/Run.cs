@@ -1,0 +1,126 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Windows;
+using System.Windows.Automation.Peers;
+using System.Windows.Automation.Provider;
+using System.Windows.Controls;
+using System.Windows.Media;
+using System.Windows.Threading;
+using Common;
+using Common.Communication;
+using Common.Helpers;
+using Common.StaticInformation;
+using TeldeRex;
+using TeldeRex.Dialogs.UserAuthenticationDialog;
+using TeldeRex.RIA.Services.Web.DTO;
+using TeldeRex.Tests.Shared;
+using TeldeRex.ViewModel;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Server.Tests
+{
+    /// <summary>
+    /// The program as a user runs it against the server started in this process: started as stubs/PluginHost starts
+    /// it, signed in from the page's dialog, driven through the controls the page shows.
+    /// </summary>
+    public static class Run
+    {
+        /// <summary>Starts the program as stubs/PluginHost does, loaded from the server's site.</summary>
+        public static MainPage Start(ServerSite site, params string[] initParams)
+        {
+            NewProcess();
+            Deployment.Current.Dispatcher.Thread = Thread.CurrentThread;
+            SynchronizationContext.SetSynchronizationContext(new DispatcherSynchronizationContext());
+            var app = new TeldeRex.App();
+            app.Host.Source = new Uri(site.Source);
+            PluginHostSettings.Start(app, initParams.Select(p => p.Split(new[] { '=' }, 2)).ToDictionary(p => p[0], p => p[1]));
+            return Wait(() => app.RootVisual as MainPage);
+        }
+
+        /// <summary>
+        /// As a fresh plug-in process: the state the program keeps for its process starts anew. A test class that starts
+        /// the program calls it when it ends too, so the next class's start finds no signed-in user of this one.
+        /// </summary>
+        public static void NewProcess()
+        {
+            typeof(MainPageViewModel).GetField("instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            typeof(Messenger).GetField("_current", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            foreach (FieldInfo field in typeof(UserInformation).GetFields(BindingFlags.NonPublic | BindingFlags.Static).Where(f => f.FieldType == typeof(EventHandler)))
+                field.SetValue(null, null);
+            typeof(UserInformation).GetField("loadCompletionSource", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, new TaskCompletionSource<bool>());
+            UserInformation.ClearUserInformation();
+            foreach (FieldInfo field in typeof(CommonWebService.ServiceFactory).GetFields(BindingFlags.NonPublic | BindingFlags.Static))
+                field.SetValue(null, null);
+            InicializeParameters.ShowDashboard = false;
+            PluginHostSettings.Cookies = "";
+            InicializeParameters.GallertTemplate = InicializeParameters.ProjectTemplate = null;
+        }
+
+        /// <summary>A user the server holds, activated, on the free plan.</summary>
+        public static UserDTO AddUser(ServerSite site, string name, string password)
+        {
+            var user = new UserDTO
+            {
+                UserId = Guid.NewGuid(), UserName = name, Email = name + "@example.org", UserPassword = PasswordHash.CreateHash(password), IsActivated = true,
+                UserDetailsDTO = new UserDetailsDTO { MaxScreensCount = 5, UserPricePlanName = "Free Plan" }
+            };
+            lock (site.Store)
+                site.Store.Users.Add(user);
+            return user;
+        }
+
+        /// <summary>Signs in from the dialog the page shows with ShowDashboard=true.</summary>
+        public static void SignIn(MainPage page, string name, string password)
+        {
+            var dialog = Wait(() => page.FindName("CustomPopup") is ContentControl popup ? popup.Content as SignInDialog : null);
+            ((TextBox)dialog.FindName("Login")).Text = name;
+            ((PasswordBox)dialog.FindName("Password")).Password = password;
+            Click((Button)dialog.FindName("SignInButton"));
+        }
+
+        /// <summary>The popup the page shows, once it is of this type.</summary>
+        public static T Popup<T>(MainPage page) where T : class
+        {
+            return Wait(() => ((ContentControl)page.FindName("CustomPopup")).Content as T);
+        }
+
+        public static void Click(Button button)
+        {
+            ((IInvokeProvider)new ButtonAutomationPeer(button).GetPattern(PatternInterface.Invoke)).Invoke();
+        }
+
+        /// <summary>The elements of this type below the element, in tree order.</summary>
+        public static IEnumerable<T> Below<T>(DependencyObject element) where T : DependencyObject
+        {
+            for (int i = 0; i < VisualTreeHelper.GetChildrenCount(element); i++)
+            {
+                DependencyObject child = VisualTreeHelper.GetChild(element, i);
+                if (child is T)
+                    yield return (T)child;
+                foreach (T below in Below<T>(child))
+                    yield return below;
+            }
+        }
+
+        /// <summary>Runs the program's dispatcher loop until the value is there.</summary>
+        public static T Wait<T>(Func<T> value)
+        {
+            var clock = Stopwatch.StartNew();
+            T result;
+            while ((result = value()) == null || result.Equals(false))
+            {
+                Assert.True(clock.Elapsed < TimeSpan.FromSeconds(20), "The program did not get there in time.");
+                if (PluginHostSettings.RunDispatcher() == 0)
+                    Thread.Sleep(10);
+            }
+            return result;
+        }
+    }
+}
