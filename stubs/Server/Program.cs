@@ -55,6 +55,7 @@ namespace Server
             DomainService.Map(app);
             Accounts.Map(app);
             Files.Map(app);
+            Plans.Map(app);
             return app;
         }
 
