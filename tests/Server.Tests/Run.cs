@@ -1,18 +1,11 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
-using System.Threading.Tasks;
 using System.Windows;
-using System.Windows.Automation.Peers;
-using System.Windows.Automation.Provider;
 using System.Windows.Controls;
 using System.Windows.Media;
-using System.Windows.Threading;
 using Common;
-using Common.Communication;
 using Common.Helpers;
 using Common.StaticInformation;
 using TeldeRex;
@@ -36,12 +29,7 @@ namespace Server.Tests
         public static MainPage Start(ServerSite site, params string[] initParams)
         {
             NewProcess();
-            Deployment.Current.Dispatcher.Thread = Thread.CurrentThread;
-            SynchronizationContext.SetSynchronizationContext(new DispatcherSynchronizationContext());
-            var app = new TeldeRex.App();
-            app.Host.Source = new Uri(site.Source);
-            PluginHostSettings.Start(app, initParams.Select(p => p.Split(new[] { '=' }, 2)).ToDictionary(p => p[0], p => p[1]));
-            return Wait(() => app.RootVisual as MainPage);
+            return site.Start(initParams);
         }
 
         /// <summary>
@@ -50,16 +38,10 @@ namespace Server.Tests
         /// </summary>
         public static void NewProcess()
         {
-            typeof(MainPageViewModel).GetField("instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
-            typeof(Messenger).GetField("_current", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
-            foreach (FieldInfo field in typeof(UserInformation).GetFields(BindingFlags.NonPublic | BindingFlags.Static).Where(f => f.FieldType == typeof(EventHandler)))
-                field.SetValue(null, null);
-            typeof(UserInformation).GetField("loadCompletionSource", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, new TaskCompletionSource<bool>());
-            UserInformation.ClearUserInformation();
+            ServerSite.NewPageLoad();
             foreach (FieldInfo field in typeof(CommonWebService.ServiceFactory).GetFields(BindingFlags.NonPublic | BindingFlags.Static))
                 field.SetValue(null, null);
             InicializeParameters.ShowDashboard = false;
-            PluginHostSettings.Cookies = "";
             InicializeParameters.GallertTemplate = InicializeParameters.ProjectTemplate = null;
         }
 
@@ -93,7 +75,7 @@ namespace Server.Tests
 
         public static void Click(Button button)
         {
-            ((IInvokeProvider)new ButtonAutomationPeer(button).GetPattern(PatternInterface.Invoke)).Invoke();
+            ServerSite.Click(button);
         }
 
         /// <summary>The elements of this type below the element, in tree order.</summary>
@@ -112,15 +94,7 @@ namespace Server.Tests
         /// <summary>Runs the program's dispatcher loop until the value is there.</summary>
         public static T Wait<T>(Func<T> value)
         {
-            var clock = Stopwatch.StartNew();
-            T result;
-            while ((result = value()) == null || result.Equals(false))
-            {
-                Assert.True(clock.Elapsed < TimeSpan.FromSeconds(20), "The program did not get there in time.");
-                if (PluginHostSettings.RunDispatcher() == 0)
-                    Thread.Sleep(10);
-            }
-            return result;
+            return ServerSite.Wait(value);
         }
     }
 }

@@ -26,12 +26,15 @@ namespace StatService.Tests
             if (Application.Current == null)
                 new Application();
             Deployment.Current.Dispatcher.Thread = Thread.CurrentThread;
+            // A store of its own: the test projects run at once, and a program started by another one writes its events too.
+            PluginHostSettings.IsolatedStorageFolder = Path.Combine(Path.GetTempPath(), "StatService.Tests." + Guid.NewGuid().ToString("N"));
             ClearStorage();
         }
 
         public void Dispose()
         {
             ClearStorage();
+            Directory.Delete(PluginHostSettings.IsolatedStorageFolder, true);
         }
 
         [Fact]
