@@ -95,11 +95,36 @@ namespace Server
             return null;
         }
 
+        /// <summary>One more project fits the plan: the user's own projects, archived ones aside, are under its limit.</summary>
+        public bool ValidateProjectCount(Guid userId)
+        {
+            return Store.Projects.Count(p => p.OwnerId == userId && !p.IsArchive) < Store.Limit(userId, "Projects");
+        }
+
+        /// <summary>One more editor fits the plan: the editors of the user's own projects are under its limit.</summary>
+        public bool ValidateEditorsCount(Guid userId)
+        {
+            return Members(userId, ProjectOperations.EditorRole) < Store.Limit(userId, "Editors");
+        }
+
+        /// <summary>One more reviewer fits the plan: the reviewers of the user's own projects are under its limit.</summary>
+        public bool ValidateReviewersCount(Guid userId)
+        {
+            return Members(userId, ProjectOperations.ReviewerRole) < Store.Limit(userId, "Reviewers");
+        }
+
         /// <summary>A project can be loaded unless its owner's paid time has run out.</summary>
         public PaymentValidationResult ValidateProjectToLoad(Guid ownerId)
         {
             Account account = Store.AccountOf(ownerId);
             return account.ExpiredDate < DateTime.Now ? PaymentValidationResult.OwnerExpiration : PaymentValidationResult.Allowed;
+        }
+
+        /// <summary>The members (users or invited addresses) who hold the role in the owner's projects.</summary>
+        private int Members(Guid ownerId, int role)
+        {
+            return Store.Projects.Where(p => p.OwnerId == ownerId).SelectMany(p => p.Team)
+                .Where(m => m.RoleId == role).Select(m => m.IsTempUser ? m.Email : m.UserId.ToString()).Distinct().Count();
         }
     }
 

@@ -3,11 +3,15 @@ using System.Linq;
 using System.Net.Http;
 using System.Windows;
 using System.Windows.Controls;
+using Common.Assets.Resources;
+using Common.StaticInformation;
 using TeldeRex;
+using TeldeRex.Dialogs;
 using TeldeRex.Dialogs.PricePlan;
 using TeldeRex.RIA.Services.Web;
 using TeldeRex.RIA.Services.Web.DTO;
 using TeldeRex.Tests.Shared;
+using TeldeRex.View.DashboardView;
 using Xunit;
 
 namespace Server.Tests
@@ -48,6 +52,27 @@ namespace Server.Tests
             Run.Wait(() => { lock (site.Store) return site.Store.Accounts[user.UserId].PricingPlanId == Store.FreePlanId; });
             lock (site.Store)
                 Assert.Null(site.Store.Accounts[user.UserId].TrialExpirationDate);
+        }
+
+        [Fact]
+        public void H2_H3_AFreeUserAtTheProjectLimitGetsTheCodesMessageAndThePlanPopup()
+        {
+            UserDTO user = Run.AddUser(site, "anna", "secret1");
+            user.IsInformed = true;
+            lock (site.Store)
+                for (int i = 0; i < site.Store.Limit(user.UserId, "Projects"); i++)
+                    site.Store.AddProject("Project " + i, user.UserId, new byte[0]);
+            MainPage page = Run.Start(site, "ShowDashboard=true");
+            DashboardView dashboard = Run.Dashboard(page, "anna", "secret1");
+
+            Run.Click(Run.Below<Button>(dashboard).Single(b => b.Name == "AddNewProject"));
+            var message = Run.Popup<PaymentNotificationWindow>(page);
+            Assert.Equal(string.Format(DialogMessageResources.PaymenProjectCountValidationMessage_freeplan, UserSubscriptionsInformation.MaxProjectCount),
+                ((TextBlock)message.FindName("MessageTextBlock")).Text);
+            Run.Click((Button)message.FindName("_okButton"));
+            Run.Popup<SelectPlanPopup>(page);
+            lock (site.Store)
+                Assert.Equal(3, site.Store.Projects.Count);
         }
     }
 }

@@ -18,11 +18,11 @@ using Common.StaticInformation;
 using TeldeRex;
 using TeldeRex.Dialogs.UserAuthenticationDialog;
 using TeldeRex.RIA.Services.Web.DTO;
+using TeldeRex.LocalControls.Login;
 using TeldeRex.Tests.Shared;
+using TeldeRex.View.DashboardView;
 using TeldeRex.ViewModel;
 using Xunit;
-
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace Server.Tests
 {
@@ -83,6 +83,17 @@ namespace Server.Tests
             ((TextBox)dialog.FindName("Login")).Text = name;
             ((PasswordBox)dialog.FindName("Password")).Password = password;
             Click((Button)dialog.FindName("SignInButton"));
+        }
+
+        /// <summary>Signs in, then takes the Home button of the page's login control to the dashboard.</summary>
+        public static DashboardView Dashboard(MainPage page, string name, string password)
+        {
+            SignIn(page, name, password);
+            var login = Wait(() => Below<LoginButton>(page).FirstOrDefault());
+            Wait(() => Below<TextBlock>(login).Single(t => t.Name == "UserNameText").Text == name);
+            Click(Below<Button>(login).Single(b => b.Name == "HomeButton"));
+            return Wait(() => ((ContentControl)page.FindName("ContentFrame")).Content is DashboardMainPageView main
+                ? ((ContentControl)main.FindName("CurrentPage")).Content as DashboardView : null);
         }
 
         /// <summary>The popup the page shows, once it is of this type.</summary>
