@@ -43,6 +43,7 @@ namespace Server
             builder.Services.AddSoapCore();
             builder.Services.AddSingleton<AuthenticationService>();
             builder.Services.AddSingleton<AuthenticationHelperService>();
+            builder.Services.AddSingleton<ChatHub>();
 
             WebApplication app = builder.Build();
             IEndpointRouteBuilder endpoints = app;
@@ -50,6 +51,7 @@ namespace Server
             endpoints.UseSoapEndpoint<AuthenticationHelperService>("/Services/AuthenticationHelperService.asmx", new SoapEncoderOptions(), SoapSerializer.DataContractSerializer);
             DomainService.Map(app);
             Accounts.Map(app);
+            ChatHub.Map(app);
             return app;
         }
 

@@ -9,12 +9,12 @@ using Common.IServices;
 using Common.Models;
 using Common.Services;
 using Common.StaticInformation;
-using Microsoft.Practices.Prism.UnityExtensions;
-using Microsoft.Practices.ServiceLocation;
+using SignalRProxies;
 using TeldeRex.Collaboration;
 using TeldeRex.Collaboration.History;
 using TeldeRex.Collaboration.ViewModel;
 using TeldeRex.RIA.Services.Web.DTO;
+using TeldeRex.Tests.Shared;
 using Unity;
 using Xunit;
 
@@ -64,16 +64,20 @@ namespace Collaboration.Tests
         [Fact]
         public void Commands_go_through_the_hub_and_come_back_equal_recorded_in_order()
         {
-            using (var hub = new ChatHubServer())
+            using (var site = new ServerSite())
             {
                 Application application = Application.Current ?? new Application();
-                application.Host.Source = new Uri("http://127.0.0.1:" + hub.Port + "/ClientBin/TeldeRex.xap");
-                var container = new UnityContainer();
+                application.Host.Source = new Uri(site.Source);
+                UnityContainer container = BootstrapperServices.Register();
                 container.RegisterInstance<ILoadProjectService>(new LoadedProject { LoadedProjectInformation = new ProjectInfoModel { ProjectID = 7 } });
-                ServiceLocator.SetLocatorProvider(() => new UnityServiceLocatorAdapter(container));
                 UserInformation.CurrentUserModel.Name = "anna";
                 UserInformation.CurrentUserModel.IsAuthorized = true;
                 Deployment.Current.Dispatcher.Thread = Thread.CurrentThread;
+                // Another member of the project, on the server's hub, sends back each command it gets.
+                ChatHubProxy member = HubFactory.Create();
+                member.CommandRecieved += (s, e) => member.SendCommand(e.ProjectId, "bob", e.Type, e.Command);
+                member.Start().Wait();
+                member.ConnectToProject("bob", "7").Wait();
 
                 var viewModel = (CollaborationViewModel)fixture.Page.DataContext;
                 var sent = new CommandMessage
@@ -119,6 +123,7 @@ namespace Collaboration.Tests
                     CollaborationCommon.ProjectSaveToDBStartEventHandler -= onSave;
                     if (CollaborationCommon.CollaborationStarted)
                         CollaborationCommon.FinishColaboration();
+                    member.Stop();
                 }
             }
         }

@@ -49,9 +49,9 @@ namespace Common.Services
         public static ObservableCollection<TeamUser> TeamList { get; set; }
 
         /// <summary>
-        /// Setting true blocks until the hub has started, then clears LostConnection and raises
-        /// Start. Setting false raises Finish before the hub is stopped, so Finish handlers still
-        /// see a live Chat.
+        /// Setting true blocks until the hub has started and joined the user to the project's team,
+        /// then clears LostConnection and raises Start. Setting false raises Finish before the hub
+        /// is stopped, so Finish handlers still see a live Chat.
         /// </summary>
         public static bool Instance
         {
@@ -64,6 +64,7 @@ namespace Common.Services
                     // Wait() blocks the calling thread until the connection is up. A failed start
                     // throws here, and Start is then not raised.
                     InstanceChat().Wait();
+                    Chat.ConnectToProject(StaticInformation.UserInformation.CurrentUserModel.Name, ProjectId.ToString()).Wait();
                     LostConnection = false;
                     OnStart(new CollaborationStartEventArgs(ProjectId, UserId));
                 }
@@ -304,13 +305,14 @@ namespace Common.Services
         }
 
         /// <summary>
-        /// ProjectId must be set before Instance, because the Start event carries ProjectId.
+        /// ProjectId must be set before Instance, because the Start event carries ProjectId. The
+        /// session counts as started only once the hub has started.
         /// </summary>
         public static void StartColaboration(int projectId)
         {
-            CollaborationStarted = true;
             ProjectId = projectId;
             Instance = true;
+            CollaborationStarted = true;
         }
 
         /// <summary>

@@ -1,0 +1,96 @@
+using System;
+using System.Diagnostics;
+using System.Linq;
+using System.Threading;
+using System.Windows;
+using System.Windows.Controls;
+using Common.Helpers;
+using Common.Services;
+using SignalRProxies;
+using TeldeRex;
+using TeldeRex.Dialogs.UserAuthenticationDialog;
+using TeldeRex.RIA.Services.Web.DTO;
+using TeldeRex.Tests.Shared;
+using TeldeRex.ViewModel;
+using Xunit;
+using static TeldeRex.Tests.Shared.ServerSite;
+
+namespace Server.Tests
+{
+    /// <summary>
+    /// Co-editing presence through the server's hub: the program, signed in, starts the project's session as the editor's
+    /// project start does; the other member is the hub of another program on the same site.
+    /// </summary>
+    [Collection("Server")]
+    public class HubTests
+    {
+        private readonly ServerSite site;
+
+        public HubTests(ServerSite site)
+        {
+            this.site = site;
+        }
+
+        [Fact]
+        public void G5_TwoSignedInUsersOnOneProject_EachGetTheOther_AndTheOneWhoLeavesIsGone()
+        {
+            UserDTO owner = AddUser("hanna"), editor = AddUser("olaf");
+            int projectId;
+            lock (site.Store)
+            {
+                StoredProject project = site.Store.AddProject("Team", owner.UserId, new byte[0]);
+                project.Team.Add(new TeamMember { UserId = editor.UserId, Email = editor.Email, RoleId = 3 });
+                projectId = project.Id;
+            }
+            MainPage page = site.Start("ShowDashboard=true");
+            var dialog = Wait(() => Popup(page) as SignInDialog);
+            ((TextBox)dialog.FindName("Login")).Text = "hanna";
+            ((PasswordBox)dialog.FindName("Password")).Password = "secret1";
+            Click((Button)dialog.FindName("SignInButton"));
+            Wait(() => ((MainPageViewModel)page.DataContext).EditorMainPageViewModel.AccountViewModel.UserName == "hanna");
+            // The sign-in's own work (the project it opens) ends first.
+            var idle = Stopwatch.StartNew();
+            while (idle.ElapsedMilliseconds < 500)
+                if (PluginHostSettings.RunDispatcher() > 0)
+                    idle.Restart();
+                else
+                    Thread.Sleep(10);
+
+            ChatHubProxy other = HubFactory.Create();
+            ConnectedEventArgs otherSaw = null;
+            other.Connected += (s, e) => otherSaw = e;
+            other.Start().Wait();
+            other.ConnectToProject("olaf", projectId.ToString()).Wait();
+            try
+            {
+                CollaborationCommon.StartColaboration(projectId);
+                Assert.True(CollaborationCommon.CollaborationStarted);
+
+                TeamUser member = Wait(() => CollaborationCommon.TeamList.SingleOrDefault());
+                Assert.Equal(new { UserId = editor.UserId, UserName = "olaf", RoleId = 3 }, new { member.UserId, member.UserName, member.RoleId });
+                Wait(() => otherSaw);
+                Assert.Equal(new { UserName = "hanna", ProjectId = projectId.ToString() }, new { otherSaw.UserName, otherSaw.ProjectId });
+
+                other.Stop();
+                Wait(() => CollaborationCommon.TeamList.Count == 0);
+            }
+            finally
+            {
+                if (CollaborationCommon.CollaborationStarted)
+                    CollaborationCommon.FinishColaboration();
+            }
+        }
+
+        private UserDTO AddUser(string name)
+        {
+            var user = new UserDTO
+            {
+                UserId = Guid.NewGuid(), UserName = name, Email = name + "@example.org", UserPassword = PasswordHash.CreateHash("secret1"),
+                IsActivated = true, UserDetailsDTO = new UserDetailsDTO { MaxScreensCount = 5, UserPricePlanName = "Free Plan" }
+            };
+            lock (site.Store)
+                site.Store.Users.Add(user);
+            return user;
+        }
+    }
+}
