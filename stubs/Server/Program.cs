@@ -45,6 +45,7 @@ namespace Server
             builder.Services.AddSingleton<AuthenticationHelperService>();
             builder.Services.AddSingleton<ProjectSharingService>();
             builder.Services.AddSingleton<TeldeRexFTPService>();
+            builder.Services.AddSingleton<ChatHub>();
 
             WebApplication app = builder.Build();
             IEndpointRouteBuilder endpoints = app;
@@ -56,6 +57,7 @@ namespace Server
             Accounts.Map(app);
             Files.Map(app);
             Plans.Map(app);
+            ChatHub.Map(app);
             return app;
         }
 
