@@ -33,6 +33,8 @@ namespace TeldeRex.Export.Tests
     {
         public ExportFixture()
         {
+            // A store of its own: the test projects run at once, and the others' images and sessions would join the saves.
+            PluginHostSettings.IsolatedStorageFolder = Directory.CreateTempSubdirectory("export-store").FullName;
             new Application();
             // The services the bootstrapper registers.
             TeldeRex.Tests.Shared.BootstrapperServices.Register();
@@ -97,6 +99,7 @@ namespace TeldeRex.Export.Tests
         public void Dispose()
         {
             Directory.Delete(Folder, true);
+            Directory.Delete(PluginHostSettings.IsolatedStorageFolder, true);
         }
     }
 
