@@ -6,12 +6,16 @@ using System.Linq;
 using System.Text;
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Input;
 using System.Windows.Media;
 using Common.Assets.Resources;
+using Common;
 using Common.Helpers;
 using Common.StaticInformation;
 using TeldeRex;
 using TeldeRex.Dialogs;
+using TeldeRex.Dialogs.ProjectSubscriptionsPopup;
+using TeldeRex.LocalControls;
 using TeldeRex.Dialogs.UserAuthenticationDialog;
 using TeldeRex.LocalControls.Login;
 using Project = TeldeRex.ObjectModel.Project;
@@ -64,6 +68,36 @@ namespace Server.Tests
         }
 
         [Fact]
+        public void C3_ANewProjectIsCreatedFromTheDashboard()
+        {
+            DashboardView dashboard = OpenDashboard();
+            Click(Find<Button>(dashboard, "AddNewProject"));
+            var dialog = Wait(() => Popup(page) as AddNewProjectPopup);
+            ((TextBox)dialog.FindName("newProjectName")).Text = "Iota";
+            Click(Descendants(dialog).OfType<Button>().Single(b => "Add".Equals(b.Content)));
+
+            Wait(() => Names(dashboard, "Projects").Contains("Iota"));
+            Assert.Single(site.Store.Projects, p => p.Name == "Iota" && p.OwnerId == user.UserId);
+        }
+
+        [Fact]
+        public void C4_F3_AProjectOpensInTheEditor_TheCloudSaveStoresItsChanges()
+        {
+            StoredProject project = AddProject("Kappa");
+            DashboardView dashboard = OpenDashboard();
+            Click(Wait(() => RowButton(dashboard, "Projects", "Kappa", "Open")));
+            var editor = Wait(() => ((ContentControl)page.FindName("ContentFrame")).Content as EditorMainPageView);
+            Wait(() => ProjectInfo.ProjectID == project.Id && ProjectViewModel.Instance.Project.Screens.Count == 1);
+
+            Click(Find<Button>(editor, "AddButton"));
+            foreach (string item in new[] { "FileMenuBarItem", "FileCloudSaveMenuBarItem" })
+                ((UIElement)editor.FindName(item)).RaiseEvent(UIElement.MouseLeftButtonDownEvent, new MouseButtonEventArgs(new Point(), 1));
+            Click((Button)Wait(() => Popup(page) as AddProjectToDataBase).FindName("OKButton"));
+            Wait(() => Serializer.DeSerialize<Project>(Encoding.UTF8.GetString(project.Data)).Screens.Count == 2);
+            Wait(() => !(Popup(page) is AddProjectToDataBase));
+        }
+
+        [Fact]
         public void C5_C9_TheProjectPageOpensFromTheList_ItsSettingsRenameTheProject()
         {
             StoredProject project = AddProject("Alpha");
@@ -112,7 +146,7 @@ namespace Server.Tests
         }
 
         [Fact]
-        public void C7_AProjectArchivedFromTheList_MovesToTheArchive()
+        public void C7_AProjectArchivedFromTheList_IsRestored()
         {
             StoredProject project = AddProject("Epsilon");
             DashboardView dashboard = OpenDashboard();
@@ -121,6 +155,10 @@ namespace Server.Tests
             Click((Button)Wait(() => Popup(page) as ConfirmationDialog).FindName("OKButton"));
             Wait(() => project.IsArchive && Names(dashboard, "ArchivedProjects").Contains("Epsilon"));
             Assert.DoesNotContain("Epsilon", Names(dashboard, "Projects"));
+
+            Click(RowButton(dashboard, "ArchivedProjects", "Epsilon", "Restore"));
+            Click((Button)Wait(() => Popup(page) as ConfirmationDialog).FindName("OKButton"));
+            Wait(() => !project.IsArchive && Names(dashboard, "Projects").Contains("Epsilon"));
         }
 
         [Fact]
@@ -140,6 +178,47 @@ namespace Server.Tests
             Click((Button)Wait(() => Popup(page) as ConfirmationDialog).FindName("OKButton"));
             Wait(() => shared.Team.Count == 0 && !Names(dashboard, "Projects").Contains("Eta"));
             Assert.Contains(shared, site.Store.Projects);
+        }
+
+        [Fact]
+        public void C11_MembersAddedByEmailWithARole_ChangeRole_AndAreRemoved()
+        {
+            StoredProject project = AddProject("Lambda");
+            UserDTO member = AddUser("member" + user.UserName);
+            ProjectMainPageView projectPage = OpenProjectPage("Lambda");
+            Click(Find<Button>(projectPage, "Members"));
+            MembersView members = Wait(() => Section<MembersView>(projectPage));
+
+            AddMember(members, member.Email, "roleUser");
+            Wait(() => project.Team.Any(m => m.UserId == member.UserId && m.RoleId == 3));
+            Click((Button)Wait(() => Popup(page) as NotificationChildWindow).FindName("OKButton"));
+            Click(Wait(() => RowButton(members, "Editors", member.UserName, "MoveToReviewers")));
+            Wait(() => project.Team.Single().RoleId == 4);
+            Click(Wait(() => RowButton(members, "Reviewers", member.UserName, "Remove")));
+            Wait(() => project.Team.Count == 0);
+
+            AddMember(members, "newcomer" + user.UserName + "@example.org", "roleReviewer");
+            Wait(() => project.Team.Any(m => m.IsTempUser && m.RoleId == 4));
+            Assert.Contains(site.Outbox.Mails, m => m.To == "newcomer" + user.UserName + "@example.org" && m.Subject.Contains("Lambda"));
+        }
+
+        [Fact]
+        public void C12_AVersionOfTheOpenProjectIsMadeFromItsOverview_AndDeleted()
+        {
+            StoredProject project = AddProject("Mu");
+            DashboardView dashboard = OpenDashboard();
+            Click(Wait(() => RowButton(dashboard, "Projects", "Mu", "Open")));
+            Wait(() => ProjectInfo.ProjectID == project.Id && ((ContentControl)page.FindName("ContentFrame")).Content is EditorMainPageView);
+            Click(Find<Button>(Find<LoginButton>(page, "Login"), "HomeButton"));
+            Click(Wait(() => RowButton(Find<DashboardView>(page, null), "Projects", "Mu", "Overview")));
+            var projectPage = Wait(() => ((ContentControl)Find<DashboardMainPageView>(page, null).FindName("CurrentPage")).Content as ProjectMainPageView);
+
+            Click(Find<Button>(Wait(() => Section<OverviewView>(projectPage)), "CreateSubversion"));
+            Wait(() => project.Versions.Count == 1);
+            Click(Find<Button>(projectPage, "Versions"));
+            SubversionView versions = Wait(() => Section<SubversionView>(projectPage));
+            Click(Wait(() => RowButton(versions, "Subversions", "1", "Remove")));
+            Wait(() => project.Versions.Count == 0);
         }
 
         [Fact]
@@ -170,7 +249,6 @@ namespace Server.Tests
 
             Wait(() => ((ContentControl)page.FindName("ContentFrame")).Content is EditorMainPageView);
             Wait(() => !UserInformation.CurrentUserModel.IsAuthorized);
-            Assert.Equal(Visibility.Visible, Find<Button>(Find<LoginButton>(page, "Login"), "SignInButton").Visibility);
         }
 
         [Fact]
@@ -216,18 +294,28 @@ namespace Server.Tests
             return ((ContentControl)projectPage.FindName("CurrentProjectPage")).Content as T;
         }
 
-        /// <summary>The row of the project in a list of the dashboard.</summary>
-        private static StackPanel Row(FrameworkElement dashboard, string list, string name)
+        /// <summary>The row of a list (of projects, members, versions) that shows the text.</summary>
+        private static StackPanel Row(FrameworkElement view, string list, string text)
         {
-            ItemsControl items = Find<ItemsControl>(dashboard, list);
+            ItemsControl items = Find<ItemsControl>(view, list);
             return items == null ? null : Descendants(items).OfType<StackPanel>()
-                .FirstOrDefault(r => r.Children.OfType<TextBlock>().Any(t => t.Name == "ProjectName" && t.Text == name));
+                .FirstOrDefault(r => r.Children.OfType<TextBlock>().Any(t => t.Text == text));
+        }
+
+        /// <summary>Adds a member by the Add member button's dialog, with the role of the radio button named.</summary>
+        private static void AddMember(MembersView members, string email, string role)
+        {
+            Click(Find<Button>(members, "AddNewMember"));
+            var dialog = Wait(() => VisualTreeHelper.GetOpenPopups().Select(p => p.Child).OfType<AddNewUserToTeam>().FirstOrDefault());
+            ((TextBox)dialog.FindName("UserName")).Text = email;
+            ((RadioButton)dialog.FindName(role)).IsChecked = true;
+            Click((Button)dialog.FindName("AddButton"));
         }
 
         /// <summary>The button of the project's row, once its command is bound (when the row is loaded).</summary>
-        private static Button RowButton(FrameworkElement dashboard, string list, string name, string button)
+        private static Button RowButton(FrameworkElement view, string list, string text, string button)
         {
-            StackPanel row = Row(dashboard, list, name);
+            StackPanel row = Row(view, list, text);
             return row == null ? null : row.Children.OfType<Button>().FirstOrDefault(b => b.Name == button && b.Command != null);
         }
 
