@@ -222,6 +222,27 @@ namespace Server.Tests
         }
 
         [Fact]
+        public void G1_AScreenSharedByEmail_IsMailedWithItsLink()
+        {
+            SignIn();
+            var frame = (ContentControl)page.FindName("ContentFrame");
+            if (Wait(() => frame.Content as FrameworkElement) is DashboardMainPageView dashboardPage)
+                Click((Button)dashboardPage.FindName("BackToEditor"));
+            var editor = Wait(() => frame.Content as EditorMainPageView);
+            Click(Find<Button>(editor, "ShareButton"));
+            var share = Wait(() => Popup(page) as ShareScreen);
+            ((TextBox)share.FindName("Email")).Text = "friend" + user.UserName + "@example.org";
+            ((TextBox)share.FindName("Comment")).Text = "Have a look";
+            Click(Descendants(share).OfType<Button>().Single(b => "Send".Equals(b.Content)));
+
+            Mail mail = Wait(() => site.Outbox.Mails.FirstOrDefault(m => m.To == "friend" + user.UserName + "@example.org"));
+            Assert.Contains("Have a look", mail.Body);
+            StoredProject shared = site.Store.Projects.Single(p => p.PublicLink != null && mail.Body.Contains(p.PublicLink));
+            Assert.NotEqual(user.UserId, shared.OwnerId);
+            Wait(() => !(Popup(page) is ShareScreen));
+        }
+
+        [Fact]
         public void C13_TheHeaderShowsEachPage_GoesBackToTheEditor_AndHome()
         {
             OpenDashboard();
@@ -321,6 +342,14 @@ namespace Server.Tests
 
         private DashboardView OpenDashboard()
         {
+            Click(Find<Button>(SignIn(), "HomeButton"));
+            return Wait(() => ((ContentControl)page.FindName("ContentFrame")).Content is DashboardMainPageView main
+                ? ((ContentControl)main.FindName("CurrentPage")).Content as DashboardView : null);
+        }
+
+        /// <summary>Starts the program and signs the user in from the dialog it shows; the editor's login button.</summary>
+        private LoginButton SignIn()
+        {
             // A start with no previous session: the editor's project is empty, so the dashboard asks nothing about it.
             using (var store = IsolatedStorageFile.GetUserStoreForApplication())
             {
@@ -335,9 +364,7 @@ namespace Server.Tests
             ((PasswordBox)dialog.FindName("Password")).Password = "secret1";
             Click((Button)dialog.FindName("SignInButton"));
             Wait(() => Find<TextBlock>(login, "UserNameText").Text == user.UserName);
-            Click(Find<Button>(login, "HomeButton"));
-            return Wait(() => ((ContentControl)page.FindName("ContentFrame")).Content is DashboardMainPageView main
-                ? ((ContentControl)main.FindName("CurrentPage")).Content as DashboardView : null);
+            return login;
         }
 
         private static IEnumerable<string> Names(FrameworkElement view, string list)
