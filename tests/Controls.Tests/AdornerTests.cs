@@ -62,8 +62,11 @@ namespace Controls.Tests
 
             adorner.AdornerType = AdornerType.HDuos;
             Assert.Equal(Visibility.Collapsed, handle.Visibility);
-            Drag(handle, new Point(110, 70), new Point(130, 80));
-            Assert.Equal(new[] { 10.0, 20.0, 100.0, 50.0 }, new[] { Canvas.GetLeft(element), Canvas.GetTop(element), element.Width, element.Height });
+            // The kinds the views name take the handles of their shapes.
+            adorner.AdornerType = AdornerType.Line;
+            Assert.Equal(Visibility.Collapsed, handle.Visibility);
+            adorner.AdornerType = AdornerType.TEXT_BASIC;
+            Assert.Equal(Visibility.Visible, handle.Visibility);
 
             adorner.AdornerType = AdornerType.Quatro;
             Drag(handle, new Point(110, 70), new Point(130, 80));

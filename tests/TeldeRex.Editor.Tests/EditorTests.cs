@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
@@ -19,6 +20,7 @@ using TeldeRex.Models;
 using TeldeRex.Models.PaymentValidation;
 using TeldeRex.Services;
 using TeldeRex.ValueEditors;
+using TeldeRex.View.Controls;
 using TeldeRex.View.EditorView;
 using TeldeRex.ViewModel.EditorViewModel;
 using VELDATIX.Controls;
@@ -127,6 +129,89 @@ namespace TeldeRex.Editor.Tests
 
             Assert.Equal(before, Screen.Controls.Count);
             Assert.DoesNotContain(added, Screen.Screen.Controls);
+        }
+
+        private ScreenView ScreenView
+        {
+            get { return (ScreenView)editor.Page.SelectedScreen.FindName("ScreenHolder"); }
+        }
+
+        private static void Press(UIElement element, Point at, bool up = true)
+        {
+            element.RaiseEvent(UIElement.MouseLeftButtonDownEvent, new MouseButtonEventArgs(at, 1));
+            if (up)
+                element.RaiseEvent(UIElement.MouseLeftButtonUpEvent, new MouseButtonEventArgs(at, 1));
+        }
+
+        private static void Key(UIElement element, Key key, ModifierKeys modifiers = ModifierKeys.None)
+        {
+            Keyboard.Modifiers = modifiers;
+            element.RaiseEvent(UIElement.KeyDownEvent, new KeyEventArgs(key));
+            element.RaiseEvent(UIElement.KeyUpEvent, new KeyEventArgs(key));
+            Keyboard.Modifiers = ModifierKeys.None;
+        }
+
+        private UIBaseView AddAt(string typeName, double x, double y)
+        {
+            AddFromToolbox(typeName);
+            var view = Screen.Controls.Last();
+            view.UIControl.Position = new ObjectModel.Position { X = x, Y = y };
+            EditorFixture.Pump();
+            return view;
+        }
+
+        [Fact]
+        public void Toolbox_shows_its_tiles_and_a_search_narrows_them()
+        {
+            var tools = (Tools)editor.Page.FindName("Tools");
+            var all = (FishMenu)tools.FindName("all");
+            var search = (SearchTool)editor.Page.FindName("SearchTool");
+            Func<int> shown = () => all.Items.Cast<object>().Count(item => Descendants(all.ItemContainerGenerator.ContainerFromItem(item)).OfType<ToolElement>().Single().Visibility == Visibility.Visible);
+            Assert.Equal(Visibility.Visible, all.Visibility);
+            Assert.InRange(shown(), 50, all.Items.Count);
+
+            ((ButtonBase)search.FindName("SearchButton")).RaiseEvent(ButtonBase.ClickEvent, new RoutedEventArgs());
+            ((TextBox)search.FindName("SearchTextBox")).Text = "check";
+
+            Assert.Equal(all.Items.Cast<ResourceItem>().Count(item => item.TypeName.ToLower().Contains("check")), shown());
+            Assert.InRange(shown(), 1, 5);
+            ((ButtonBase)search.FindName("SearchButton")).RaiseEvent(ButtonBase.ClickEvent, new RoutedEventArgs());
+        }
+
+        [Fact]
+        public void Control_is_dragged_nudged_and_resized_on_the_canvas_and_each_step_undoes()
+        {
+            var view = AddAt("Button", 300, 200);
+            var button = view.UIControl;
+            Assert.Equal(new[] { 300.0, 200.0 }, new[] { Canvas.GetLeft(view), Canvas.GetTop(view) });
+            Assert.True(view.ActualWidth > 0 && view.ActualHeight > 0);
+
+            // Drag by the control itself.
+            Press(view, new Point(305, 205), false);
+            view.RaiseEvent(UIElement.MouseMoveEvent, new MouseEventArgs(new Point(345, 215)));
+            view.RaiseEvent(UIElement.MouseLeftButtonUpEvent, new MouseButtonEventArgs(new Point(345, 215), 1));
+            Assert.Equal(new[] { 340.0, 210.0 }, new[] { button.Position.X, button.Position.Y });
+
+            // One nudge a key, even though the key goes down and up.
+            Key(view, System.Windows.Input.Key.Right);
+            Assert.Equal(342.0, button.Position.X);
+            Screen.UndoCommand.Execute(null);
+            Assert.Equal(340.0, button.Position.X);
+            Assert.Equal(340.0, Canvas.GetLeft(view));
+
+            // A resize handle, pressed after the double-click time.
+            System.Threading.Thread.Sleep(250);
+            PluginHostSettings.RunDispatcher();
+            var adorner = (Adorner)ScreenView.FindName("Adorner");
+            var corner = (UIElement)((FrameworkElement)VisualTreeHelper.GetChild(adorner, 0)).FindName("PART_BottomRight");
+            Assert.Equal(Visibility.Visible, corner.Visibility);
+            double width = view.ActualWidth, height = view.ActualHeight;
+            Press(corner, new Point(340 + width, 210 + height), false);
+            view.RaiseEvent(UIElement.MouseMoveEvent, new MouseEventArgs(new Point(360 + width, 230 + height)));
+            view.RaiseEvent(UIElement.MouseLeftButtonUpEvent, new MouseButtonEventArgs(new Point(360 + width, 230 + height), 1));
+            Assert.Equal(width + 20, button.Width, 6);
+            Screen.UndoCommand.Execute(null);
+            Assert.Equal(width, button.Width, 6);
         }
 
         [Fact]

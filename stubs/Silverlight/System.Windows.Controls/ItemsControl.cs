@@ -272,7 +272,8 @@ namespace System.Windows.Controls
                 {
                     container = owner.MakeContainer(item);
                     var u = container as UIElement;
-                    if (u != null && container != item) owner.AddVisualChild(u);
+                    // An element item is its own container and, from an ItemsSource, has no parent yet: it joins the host.
+                    if (u != null && (container != item || u.VisualParent == null)) owner.AddVisualChild(u);
                     else if (u is FrameworkElement && ((FrameworkElement)u).IsLoaded == false && owner.IsLoaded) ((FrameworkElement)u).JoinTree();
                 }
                 map.Add(new KeyValuePair<object, DependencyObject>(item, container));
@@ -290,7 +291,7 @@ namespace System.Windows.Controls
         {
             owner.ReleaseContainer(p.Value, p.Key);
             var u = p.Value as UIElement;
-            if (u != null && p.Value != p.Key) owner.RemoveVisualChild(u);
+            if (u != null && (p.Value != p.Key || owner.ItemsSource != null)) owner.RemoveVisualChild(u);
         }
 
         public DependencyObject ContainerFromItem(object item)

@@ -1,4 +1,4 @@
-// Stand-in for Silverlight's TextBlock: text, inlines and font values (nothing is drawn or measured).
+// Stand-in for Silverlight's TextBlock: text, inlines and font values (nothing is drawn; the size is estimated from the text).
 using System.Windows;
 using System.Windows.Documents;
 using System.Windows.Markup;
@@ -50,6 +50,17 @@ namespace System.Windows.Controls
             syncing = true;
             try { Text = inlines.GetText(); }
             finally { syncing = false; }
+        }
+
+        /// <summary>No fonts here: while an element on a Canvas takes its content's size (see LayoutManager), each character
+        /// is taken as 0.6 and each line as 1.33 of the font size; otherwise the text takes no room.</summary>
+        protected override Size MeasureOverride(Size availableSize)
+        {
+            if (!LayoutManager.SizingOnCanvas) return new Size();
+            string[] lines = (Text ?? "").Split('\n');
+            int longest = 0;
+            foreach (string line in lines) longest = Math.Max(longest, line.Length);
+            return new Size(longest * FontSize * 0.6, lines.Length * FontSize * 1.33);
         }
 
         private static void OnTextChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)

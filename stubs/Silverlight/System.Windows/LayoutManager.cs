@@ -1,4 +1,5 @@
-// Stand-in for the plug-in's layout pass: no real measuring. A change that invalidates layout queues one pass on the
+// Stand-in for the plug-in's layout pass: no real measuring, but an element joining a Canvas or a list without a set size
+// takes the size its content wants. A change that invalidates layout queues one pass on the
 // dispatcher (later changes join the pending one); the pass raises LayoutUpdated on every element that has a handler,
 // then Loaded on the elements that joined the running root's tree.
 using System.Collections.Generic;
@@ -68,8 +69,22 @@ namespace System.Windows
                     return false;
                 });
             }
+            foreach (FrameworkElement e in loaded) SizeOnCanvas(e);
             foreach (FrameworkElement e in elements) e.RaiseLayoutUpdated();
             foreach (FrameworkElement e in loaded) e.RaiseLoaded();
         }
+
+        /// <summary>An element without a set size on a Canvas, or an item of a list, takes the size its content wants.</summary>
+        private static void SizeOnCanvas(FrameworkElement e)
+        {
+            if (!(e.VisualParent is Controls.Canvas || e.VisualParent is Controls.ItemsControl) || !(double.IsNaN(e.Width) || double.IsNaN(e.Height))) return;
+            SizingOnCanvas = true;
+            e.Measure(new Size(double.PositiveInfinity, double.PositiveInfinity));
+            SizingOnCanvas = false;
+            e.Arrange(new Rect(0, 0, e.DesiredSize.Width, e.DesiredSize.Height));
+        }
+
+        /// <summary>True while SizeOnCanvas measures an element.</summary>
+        [ThreadStatic] internal static bool SizingOnCanvas;
     }
 }
