@@ -6,6 +6,7 @@ using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows.Input;
 using System.Windows.Media;
+using Common;
 using Common.Assets.Resources;
 using Common.Communication;
 using Common.Communication.MessegeEvent;
@@ -14,18 +15,26 @@ using Common.StaticInformation;
 using Microsoft.Practices.ServiceLocation;
 using TeldeRex.Controls;
 using TeldeRex.Dialogs;
+using TeldeRex.Dialogs.UserAuthenticationDialog;
+using TeldeRex.Dialogs.UserRegistrationDialog;
 using TeldeRex.LocalControls;
+using TeldeRex.LocalControls.Login;
 using TeldeRex.Misc;
 using TeldeRex.Models;
 using TeldeRex.Models.PaymentValidation;
 using TeldeRex.Services;
+using TeldeRex.ObjectModel.ProjectEnums;
 using TeldeRex.ValueEditors;
 using TeldeRex.View.Controls;
+using TeldeRex.ViewModel;
 using TeldeRex.View.EditorView;
 using TeldeRex.ViewModel.EditorViewModel;
 using VELDATIX.Controls;
 using Xunit;
 using ButtonBase = System.Windows.Controls.Primitives.ButtonBase;
+using ColorPickerView = TeldeRex.Controls.ColorPickerControl.View.ColorPickerView;
+using ControlStates = TeldeRex.ObjectModel.ControlStates;
+using FeedBackModes = TeldeRex.ObjectModel.FeedBackModes;
 using FontStyles = TeldeRex.ObjectModel.FontStyles;
 using ModelButton = TeldeRex.ObjectModel.Button;
 using ModelLabel = TeldeRex.ObjectModel.Label;
@@ -101,6 +110,37 @@ namespace TeldeRex.Editor.Tests
             }
         }
 
+        private static void Press(UIElement element, double y)
+        {
+            element.RaiseEvent(UIElement.MouseLeftButtonDownEvent, new MouseButtonEventArgs(new Point(10, y), 1));
+        }
+
+        private T Find<T>(string name) where T : class
+        {
+            return editor.Page.FindName(name) as T;
+        }
+
+        private void ClickMenuItem(string name)
+        {
+            Press((UIElement)Find<MenuBarControl>("MenuBar").FindName(name), 1);
+            EditorFixture.Pump();
+        }
+
+        private void ClickPresentationTool(string icon)
+        {
+            var presentation = Find<PresentationTools>("Presentation");
+            ((UIElement)presentation.FindName("LayoutRoot")).RaiseEvent(UIElement.MouseMoveEvent, new MouseEventArgs(new Point(1, 1)));
+            var tools = (FishMenu)presentation.FindName("Tools");
+            var item = tools.Items.Cast<ResourceItem>().Single(i => i.ImageUrl.EndsWith("/" + icon));
+            Click((UIElement)tools.ItemContainerGenerator.ContainerFromItem(item));
+            EditorFixture.Pump();
+        }
+
+        private static void Choose(Selector selector, object item)
+        {
+            Click((UIElement)selector.ItemContainerGenerator.ContainerFromItem(item));
+        }
+
         private void AddFromToolbox(string typeName)
         {
             var tools = (Tools)editor.Page.FindName("Tools");
@@ -143,7 +183,7 @@ namespace TeldeRex.Editor.Tests
                 element.RaiseEvent(UIElement.MouseLeftButtonUpEvent, new MouseButtonEventArgs(at, 1));
         }
 
-        private static void Key(UIElement element, Key key, ModifierKeys modifiers = ModifierKeys.None)
+        private static void Press(UIElement element, Key key, ModifierKeys modifiers = ModifierKeys.None)
         {
             Keyboard.Modifiers = modifiers;
             element.RaiseEvent(UIElement.KeyDownEvent, new KeyEventArgs(key));
@@ -193,7 +233,7 @@ namespace TeldeRex.Editor.Tests
             Assert.Equal(new[] { 340.0, 210.0 }, new[] { button.Position.X, button.Position.Y });
 
             // One nudge a key, even though the key goes down and up.
-            Key(view, System.Windows.Input.Key.Right);
+            Press(view, Key.Right);
             Assert.Equal(342.0, button.Position.X);
             Screen.UndoCommand.Execute(null);
             Assert.Equal(340.0, button.Position.X);
@@ -212,6 +252,161 @@ namespace TeldeRex.Editor.Tests
             Assert.Equal(width + 20, button.Width, 6);
             Screen.UndoCommand.Execute(null);
             Assert.Equal(width, button.Width, 6);
+        }
+
+        private ValueEditorBase Row(ObjectModel.Base.BaseElement control, string property)
+        {
+            Screen.ShowProperty(control);
+            var grid = (Grid)((PropertyView)editor.Page.FindName("PropertyView")).FindName("MainGrid");
+            return grid.Children.OfType<Border>().Select(border => border.Child).OfType<ValueEditorBase>().First(row => row.Property.Name == property);
+        }
+
+        [Fact]
+        public void State_and_item_text_set_in_the_panel_reach_the_control_and_undo_and_redo()
+        {
+            var button = (ModelButton)AddAt("Button", 100, 400).UIControl;
+            Row(button, "State").Property.Value = ControlStates.Disabled;
+            Assert.Equal(ControlStates.Disabled, button.State);
+            Screen.UndoCommand.Execute(null);
+            Assert.Equal(ControlStates.Normal, button.State);
+            Screen.RedoCommand.Execute(null);
+            Assert.Equal(ControlStates.Disabled, button.State);
+
+            var menu = (ObjectModel.ItemsControl)AddAt("MenuBar", 100, 450).UIControl;
+            Row(menu, "Value").Property.Value = "File,Edit,Help";
+            Assert.Equal(new[] { "File", "Edit", "Help" }, menu.Items.Select(item => item.Name));
+        }
+
+        [Fact]
+        public void Font_size_and_auto_size_typed_in_the_panel_reach_the_control()
+        {
+            var label = (ObjectModel.UIControl)AddAt("Label", 100, 500).UIControl;
+            Row(label, "FontSize").Property.Value = "22";
+            Row(label, "AutoSize").Property.Value = "False";
+            Assert.Equal(22, label.FontSize);
+            Screen.UndoCommand.Execute(null);
+            Assert.NotEqual(22, label.FontSize);
+        }
+
+        [Fact]
+        public void Colour_chosen_in_the_panel_reaches_the_control()
+        {
+            var button = (ModelButton)AddAt("Button", 100, 550).UIControl;
+            var picker = Descendants(Row(button, "Color")).OfType<ColorPickerView>().Single();
+            var chooser = (UIElement)((FrameworkElement)VisualTreeHelper.GetChild(picker, 0)).FindName("Chooser");
+            Assert.Equal(Visibility.Collapsed, chooser.Visibility);
+
+            Click((UIElement)((FrameworkElement)VisualTreeHelper.GetChild(picker, 0)).FindName("PART_Swatch"));
+            Assert.Equal(Visibility.Visible, chooser.Visibility);
+            Click((UIElement)((FrameworkElement)VisualTreeHelper.GetChild(picker, 0)).FindName("PART_SaturationValue"));
+
+            Assert.NotEqual(-16777216, button.Color);
+        }
+
+        [Fact]
+        public void Bring_to_most_front_in_the_context_menu_layers_the_control_and_undoes()
+        {
+            var back = AddAt("Button", 600, 100);
+            AddAt("Label", 600, 150);
+            Screen.SelectedItem = back;
+            var menu = (ContextMenu)ContextMenuService.GetContextMenu((DependencyObject)ScreenView.FindName("Adorner"));
+            var front = menu.Items.Cast<MenuItem>().Single(item => item.Name == "LayerUpMenu");
+
+            Click(front);
+
+            Assert.Same(back, Screen.Controls.Last());
+            Screen.UndoCommand.Execute(null);
+            Assert.NotSame(back, Screen.Controls.Last());
+            Assert.Contains(back, Screen.Controls);
+        }
+
+        [Fact]
+        public void Selected_controls_centred_by_the_keyboard_share_one_centre()
+        {
+            editor.Screens.AddCommand.Execute(null);
+            EditorFixture.Pump();
+            var top = AddAt("Button", 100, 100);
+            var low = AddAt("Button", 300, 240);
+
+            var canvas = (UIElement)ScreenView.FindName("Canvas");
+            Press(canvas, Key.A, ModifierKeys.Control);
+            var grouped = new[] { top.UIControl.Position.Y, low.UIControl.Position.Y };
+            // Select all again, with the one-time group selected, moves nothing.
+            Press(canvas, Key.A, ModifierKeys.Control);
+            Assert.Equal(grouped, new[] { top.UIControl.Position.Y, low.UIControl.Position.Y });
+            Press(canvas, Key.D6, ModifierKeys.Control | ModifierKeys.Alt);
+
+            Assert.Equal(top.UIControl.Position.Y, low.UIControl.Position.Y);
+            Assert.NotEqual(grouped[0], top.UIControl.Position.Y);
+            Screen.UndoCommand.Execute(null);
+            Assert.Equal(grouped, new[] { top.UIControl.Position.Y, low.UIControl.Position.Y });
+            editor.Screens.SelectedItem = editor.Screens.Items.First();
+        }
+
+        [Fact]
+        public void Text_typed_after_a_double_click_reaches_the_control_and_enter_ends_the_edit()
+        {
+            var view = AddAt("Button", 500, 400);
+            Press(view, new Point(502, 402));
+            Press(view, new Point(502, 402));
+            Assert.Equal(Visibility.Visible, view.UIControl.IsEditing);
+
+            view.TextBoxEditor.Text = "Checkout";
+            Press(view, Key.Enter);
+
+            Assert.Equal("Checkout", view.UIControl.Name);
+            Assert.Equal(Visibility.Collapsed, view.UIControl.IsEditing);
+            System.Threading.Thread.Sleep(250);
+            PluginHostSettings.RunDispatcher();
+        }
+
+        private sealed class DroppedFiles : IDataObject
+        {
+            private readonly System.IO.FileInfo[] files;
+
+            public DroppedFiles(params string[] paths)
+            {
+                files = paths.Select(path => new System.IO.FileInfo(path)).ToArray();
+            }
+
+            public object GetData(string format) { return format == "FileName" ? files : null; }
+            public string[] GetFormats() { return new[] { "FileName" }; }
+            public bool GetDataPresent(string format) { return format == "FileName"; }
+            public void SetData(string format, object data) { }
+        }
+
+        [Fact]
+        public void Comment_written_in_comment_mode_is_kept_with_the_screen()
+        {
+            ClickPresentationTool("edit.png");
+            ClickPresentationTool("CommentIcon.png");
+            var feedback = Screen.FeedBackInstance;
+
+            Press(feedback, new Point(40, 60));
+            var box = Descendants(feedback).OfType<FeedBackTextBoxView>().Single();
+            box.Text = "Move this up";
+            Click((UIElement)((FrameworkElement)VisualTreeHelper.GetChild(box, 0)).FindName("AddButtonText"));
+
+            Assert.Equal("Move this up", ((ObjectModel.FeedBack)feedback.UIControl).Comments.Single().Text);
+            ClickPresentationTool("edit.png");
+        }
+
+        [Fact]
+        public void Image_dropped_on_the_canvas_is_offered_by_the_picker()
+        {
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "picked.png");
+            System.IO.File.WriteAllBytes(file, TeldeRex.Helpers.ScreenToPng.GetBuffer(new System.Windows.Media.Imaging.WriteableBitmap(2, 2), true));
+            ((UIElement)ScreenView.FindName("Root")).RaiseEvent(UIElement.DropEvent, new DragEventArgs(new DroppedFiles(file), new Point(700, 500)));
+            var image = (ObjectModel.Image)Screen.Controls.Last().UIControl;
+            Assert.Equal("picked.png", image.Images);
+            image.Images = null;
+
+            Press(Screen.Controls.Last(), new Point(700, 500));
+            Press(Screen.Controls.Last(), new Point(700, 500));
+            var picker = editor.Popups.OfType<TeldeRex.ValueEditorView.ImageValueEditorView>().Last();
+            var list = (ListBox)picker.FindName("ImageCollection");
+
+            Assert.Contains("picked.png", list.Items.Cast<ObjectModel.ImageItem>().Select(item => item.Name));
         }
 
         [Fact]
@@ -233,30 +428,67 @@ namespace TeldeRex.Editor.Tests
         }
 
         [Fact]
-        public void Screen_is_added_renamed_in_the_screen_list_and_removed()
+        public void Screen_is_added_renamed_duplicated_and_removed_from_the_screen_list()
         {
+            var screenList = Find<ScreenListView>("ScreenManager");
             int before = editor.Screens.Items.Count;
 
-            editor.Screens.AddCommand.Execute(null);
+            Click((Button)screenList.FindName("AddButton"));
             EditorFixture.Pump();
             var added = editor.Screens.SelectedItem;
             Assert.Equal(before + 1, editor.Screens.Items.Count);
             Assert.Same(added, editor.Page.SelectedScreen.DataContext);
 
-            var list = (ItemsControl)((ScrollViewer)((ScreenListView)editor.Page.FindName("ScreenManager")).FindName("ScreensList")).Content;
+            var list = (ItemsControl)((ScrollViewer)screenList.FindName("ScreensList")).Content;
             var row = (Grid)VisualTreeHelper.GetChild(list.ItemContainerGenerator.ContainerFromItem(added), 0);
             var nameEditor = (TextBox)row.Children[5];
             nameEditor.Text = "Checkout";
             Assert.Equal("Checkout", added.Screen.Name);
 
-            editor.Screens.RemoveCommand.Execute(null);
-            var confirmation = editor.Popups.OfType<ConfirmationDialog>().Last();
-            ((ButtonBase)confirmation.FindName("OKButton")).RaiseEvent(ButtonBase.ClickEvent, new RoutedEventArgs());
+            var beforeCopy = editor.Screens.Items.ToList();
+            Click((Button)screenList.FindName("DuplicateButton"));
             EditorFixture.Pump();
+            var copy = editor.Screens.Items.Except(beforeCopy).Single();
+            Assert.NotEqual(added.ID, copy.ID);
+
+            foreach (var screen in new[] { copy, added })
+            {
+                editor.Screens.SelectedItem = screen;
+                Click((Button)screenList.FindName("RemoveButton"));
+                var confirmation = editor.Popups.OfType<ConfirmationDialog>().Last();
+                ((ButtonBase)confirmation.FindName("OKButton")).RaiseEvent(ButtonBase.ClickEvent, new RoutedEventArgs());
+                EditorFixture.Pump();
+            }
 
             Assert.DoesNotContain(added, editor.Screens.Items);
             Assert.Equal(before, editor.Screens.Items.Count);
             Assert.False(editor.Page.Screens.Values.Any(holder => holder.DataContext == added));
+        }
+
+        /// <summary>
+        /// A row dragged down the screen list lands where it is dropped. The list's panel places the rows in its
+        /// layout pass, which the plug-in runs after each change of the drag (here UpdateLayout).
+        /// </summary>
+        [Fact]
+        public void Screen_dragged_in_the_screen_list_moves_to_the_row_it_is_dropped_on()
+        {
+            while (editor.Screens.Items.Count < 3)
+            {
+                editor.Screens.AddCommand.Execute(null);
+                EditorFixture.Pump();
+            }
+            var order = editor.Screens.Items.ToList();
+            var list = (ItemsControl)((ScrollViewer)Find<ScreenListView>("ScreenManager").FindName("ScreensList")).Content;
+            var panel = (ScreenItemPanel)VisualTreeHelper.GetChild(list, 0);
+            var row = (Grid)VisualTreeHelper.GetChild(list.ItemContainerGenerator.ContainerFromItem(order[0]), 0);
+            panel.UpdateLayout();
+
+            Press(row, 5);
+            row.RaiseEvent(UIElement.MouseMoveEvent, new MouseEventArgs(new Point(10, 65)));
+            panel.UpdateLayout();
+            row.RaiseEvent(UIElement.MouseLeftButtonUpEvent, new MouseButtonEventArgs(new Point(10, 65), 1));
+
+            Assert.Equal(new[] { order[1], order[2], order[0] }, editor.Screens.Items.Take(3));
         }
 
         [Fact]
@@ -283,6 +515,171 @@ namespace TeldeRex.Editor.Tests
         }
 
         [Fact]
+        public void New_in_the_file_menu_replaces_the_project_with_an_empty_one()
+        {
+            AddFromToolbox("Button");
+            var project = ProjectViewModel.Instance.Project;
+
+            ClickMenuItem("FileNewMenuBarItem");
+
+            Assert.NotSame(project, ProjectViewModel.Instance.Project);
+            Assert.Single(editor.Screens.Items);
+            Assert.Empty(Screen.Controls);
+        }
+
+        [Fact]
+        public void Help_menu_shows_the_about_box_and_opens_the_support_page()
+        {
+            ClickMenuItem("HelpAboutMenuBarItem");
+            var about = VisualTreeHelper.GetOpenPopups().Select(popup => popup.Child).OfType<ChildWindow>().Last();
+            Assert.Equal("About TeldeRex", about.Title);
+            about.Close();
+
+            ClickMenuItem("HelpSupportMenuBarItem");
+            Assert.StartsWith("http://www.app-site.example/support/", PluginHostSettings.Navigations.Last());
+        }
+
+        [Fact]
+        public void Zoom_scales_the_canvas_and_the_grid_toggle_hides_the_grid_lines()
+        {
+            ClickMenuItem("MainViewActualSizeMenuBarItem");
+            ClickMenuItem("MainViewZoomInMenuBarItem");
+            var screenView = (FrameworkElement)editor.Page.SelectedScreen.FindName("ScreenHolder");
+            var root = (UIElement)screenView.FindName("Root");
+            Assert.Equal(1.1, Screen.Zoom, 3);
+            Assert.Equal(Screen.Zoom, ((ScaleTransform)root.RenderTransform).ScaleX);
+
+            var panel = Find<ScreenProppertyPanel>("ScreenPropertyPanel");
+            Click((UIElement)panel.FindName("Zoom"));
+            Assert.True(Find<Popup>("ZoomPopup").IsOpen);
+            Find<Slider>("ZoomSlider").Value = 0.5;
+            Assert.Equal(0.5, ((ScaleTransform)root.RenderTransform).ScaleX);
+
+            var gridView = (UIElement)screenView.FindName("GridView");
+            Assert.Equal(Visibility.Visible, gridView.Visibility);
+            Click((UIElement)panel.FindName("GridLines"));
+            Assert.False(Screen.ShowGridLines);
+            Assert.Equal(Visibility.Collapsed, gridView.Visibility);
+            Click((UIElement)panel.FindName("GridLines"));
+            Click((UIElement)panel.FindName("Zoom"));
+        }
+
+        [Fact]
+        public void Control_is_linked_to_a_screen_chosen_in_the_link_panel_and_unlinked()
+        {
+            AddFromToolbox("Button");
+            Screen.SelectedItem = Screen.Controls.Last();
+            editor.Screens.AddCommand.Execute(null);
+            EditorFixture.Pump();
+            var target = editor.Screens.SelectedItem;
+            editor.Screens.SelectedItem = editor.Screens.Items.First();
+            var linkView = Find<LinkView>("LinkView");
+
+            Choose((ComboBox)linkView.FindName("ControlLink"), target);
+
+            Assert.Equal(target.ID, Screen.SelectedItem.UIControl.LinkID);
+            Click((Button)linkView.FindName("RemoveLink"));
+            Assert.Null(Screen.SelectedItem.UIControl.LinkID);
+        }
+
+        [Fact]
+        public void Edit_tool_of_the_presentation_strip_switches_to_presentation_and_back()
+        {
+            var mode = ProjectViewModel.Instance.ViewMode;
+            Assert.Equal(ModeType.Editor, mode.ModeType);
+
+            ClickPresentationTool("edit.png");
+            Assert.Equal(ModeType.Presentation, mode.ModeType);
+            Assert.Equal(ModeType.Presentation, Screen.CurrentMode);
+
+            ClickPresentationTool("edit.png");
+            Assert.Equal(ModeType.Editor, mode.ModeType);
+        }
+
+        [Fact]
+        public void Review_tools_of_the_presentation_strip_set_the_feedback_mode()
+        {
+            ClickPresentationTool("CommentIcon.png");
+            Assert.Equal(FeedBackModes.Comment, Screen.FeedBackInstance.Mode);
+
+            ClickPresentationTool("LinkIcon.png");
+            Assert.Equal(FeedBackModes.Link, Screen.FeedBackInstance.Mode);
+        }
+
+        [Fact]
+        public void Refresh_tool_reloads_the_last_session()
+        {
+            var project = ProjectViewModel.Instance.Project;
+
+            ClickPresentationTool("Rfresh.png");
+
+            Assert.NotSame(project, ProjectViewModel.Instance.Project);
+            Assert.Equal(CurrentLoadProjectType.PreviouseSesstion, ProjectInfo.CurrentLoadProjectType);
+        }
+
+        [Fact]
+        public void Share_button_opens_the_share_popup()
+        {
+            Click(Find<Button>("ShareButton"));
+
+            var share = editor.Popups.OfType<ShareScreen>().Last();
+            share.Close();
+        }
+
+        [Fact]
+        public void Font_and_style_chosen_in_the_header_apply_to_the_project()
+        {
+            var fonts = Find<ComboBox>("SystemFonts");
+            Choose(fonts, "Verdana");
+            Assert.Equal("Verdana", ProjectViewModel.Instance.SystemFont);
+            Assert.Equal("Verdana", Screen.SystemFontFamily);
+
+            var styles = Find<ComboBox>("ControlStyles");
+            Choose(styles, ControlStyle.iOS7);
+            Assert.Equal(ControlStyle.iOS7, MainPageViewModel.Instance.ControlStyle);
+            Choose(styles, ControlStyle.Default);
+        }
+
+        [Fact]
+        public void F1_shows_the_help_overlay_and_a_click_on_it_hides_it()
+        {
+            var help = Find<HelpScreen>("HelpScreen");
+            Assert.Equal(Visibility.Collapsed, help.Visibility);
+
+            editor.Page.RaiseEvent(UIElement.KeyDownEvent, new KeyEventArgs(Key.F1));
+
+            Assert.Equal(Visibility.Visible, help.Visibility);
+            Assert.NotEmpty(help.ToolTips);
+            Press((UIElement)help.FindName("LayoutRoot"), 1);
+            Assert.Equal(Visibility.Collapsed, help.Visibility);
+        }
+
+        [Fact]
+        public void Sign_in_button_opens_the_sign_in_dialog_which_leads_on_to_sign_up()
+        {
+            var login = Find<LoginButton>("Login");
+            Click((Button)login.FindName("SignInButton"));
+            var signIn = editor.Popups.OfType<SignInDialog>().Last();
+
+            Click((Button)signIn.FindName("SignUpButton"));
+
+            Assert.IsType<UserRegistrationDialog>(editor.Popups.Last());
+            Click((Button)editor.Popups.Last().FindName("CancelButton"));
+        }
+
+        [Fact]
+        public void Upgrade_now_asks_a_guest_to_sign_in()
+        {
+            var signInRequests = new List<string>();
+            Messenger.Current.GetEvent<ShowSignInWindowEvent>().Subscribe(signInRequests.Add, true);
+            Assert.Equal(Visibility.Visible, Find<StackPanel>("UpgradeNow").Visibility);
+
+            Click(Find<Button>("UpgradeNowButton"));
+
+            Assert.Equal(new[] { string.Empty }, signInRequests);
+        }
+
+        [Fact]
         public void Cloud_save_in_the_menu_asks_a_guest_to_sign_in()
         {
             var signInRequests = new List<string>();
@@ -291,6 +688,51 @@ namespace TeldeRex.Editor.Tests
             MainPageExtansions.SelectionChangedCommandExecute(new MenuBarItem { Name = "FileCloudSaveMenuBarItem" });
 
             Assert.Equal(new[] { DialogMessageResources.SaveProjectLimitation }, signInRequests);
+        }
+
+        [Fact]
+        public void Screen_with_no_positioned_control_is_shared_as_a_template_with_its_preview()
+        {
+            UserInformation.CurrentUserModel.IsAuthorized = true;
+            try
+            {
+                var screenList = (FrameworkElement)editor.Page.FindName("ScreenManager");
+                Click((UIElement)screenList.FindName("GalleryTemplateButton"));
+                var window = VisualTreeHelper.GetOpenPopups().Select(p => p.Child).OfType<ExportTemplateWindow>().Single();
+                ((TextBox)window.FindName("TemplateName")).Text = "Empty screen";
+                var category = (ComboBox)window.FindName("Category");
+                category.SelectedItem = category.Items[0];
+                var ok = Descendants(window).OfType<Button>().Single(b => "OK".Equals(b.Content));
+                ok.RaiseEvent(ButtonBase.ClickEvent, new RoutedEventArgs());
+                for (int i = 0; i < 500 && !editor.Popups.OfType<NotificationChildWindow>().Any(); i++)
+                {
+                    EditorFixture.Pump();
+                    System.Threading.Thread.Sleep(10);
+                }
+
+                // The preview is made; with no server the upload then reports its failure.
+                var notice = editor.Popups.OfType<NotificationChildWindow>().Last();
+                Assert.Equal(DialogMessageResources.ShareTemplateFailedMessage, ((TextBlock)notice.FindName("MessageTextBlock")).Text);
+                notice.Close();
+            }
+            finally
+            {
+                UserInformation.CurrentUserModel.IsAuthorized = false;
+            }
+        }
+
+        [Fact]
+        public void Local_save_refused_by_a_guest_plan_shows_the_refusal_in_the_sign_in_dialog()
+        {
+            var signInRequests = new List<string>();
+            Messenger.Current.GetEvent<ShowSignInWindowEvent>().Subscribe(signInRequests.Add, true);
+            UserInformation.CurrentUserModel.AllowLocalLoad = false;
+
+            // A guest has no plan name yet.
+            MainPageExtansions.SelectionChangedCommandExecute(new MenuBarItem { Name = "FileLocalSaveMenuBarItem" });
+
+            Assert.Null(UserInformation.CurrentUserModel.UserpricePlan);
+            Assert.Equal(new[] { string.Format(DialogMessageResources.PaymentAccessDeniedValidationMessage, (object)null) }, signInRequests);
         }
     }
 }

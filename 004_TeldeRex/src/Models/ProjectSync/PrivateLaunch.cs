@@ -9,6 +9,7 @@ namespace TeldeRex.Models.ProjectSync
 {
     using System.IO;
     using System.IO.IsolatedStorage;
+    using global::Common.Assets.Resources;
     using global::Common.StaticInformation;
 
     using TeldeRex.ViewModel.EditorViewModel;
@@ -71,9 +72,9 @@ namespace TeldeRex.Models.ProjectSync
                 // On any failure the stored private project key is dropped, so a bad entry is not
                 // tried again.
                 var iso = ProjectSyncBase.IsoSettings;
-                if (iso.Contains(PrivateLaunch.PrivateProjectPath))
+                if (iso.Contains(ApplicationStringsResources.PrivateProjects))
                 {
-                    iso.Remove(PrivateLaunch.PrivateProjectPath);
+                    iso.Remove(ApplicationStringsResources.PrivateProjects);
                 }
             }
         }
@@ -83,10 +84,11 @@ namespace TeldeRex.Models.ProjectSync
             try
             {
                 var st = ProjectSyncBase.IsoStore;
-                // Expected layout: TeldeRex/ProjectData/{userId}/{projectId} as a directory.
-                if (st.DirectoryExists(@"TeldeRex/ProjectData"))
+                // Expected layout: privateProjects/{userId}/{projectId} as a directory, as
+                // UnexpectedSave writes it.
+                if (st.DirectoryExists(PrivateLaunch.PrivateProjectPath))
                 {
-                    var projectDirectoryPath = Path.Combine(@"TeldeRex/ProjectData", UserInformation.CurrentUserModel.UserId.ToString());
+                    var projectDirectoryPath = Path.Combine(PrivateLaunch.PrivateProjectPath, UserInformation.CurrentUserModel.UserId.ToString());
 
                     if (st.DirectoryExists(projectDirectoryPath))
                     {
@@ -101,9 +103,9 @@ namespace TeldeRex.Models.ProjectSync
             catch (Exception)
             {
                 var iso = ProjectSyncBase.IsoSettings;
-                if (iso.Contains(PrivateLaunch.PrivateProjectPath))
+                if (iso.Contains(ApplicationStringsResources.PrivateProjects))
                 {
-                    iso.Remove(PrivateLaunch.PrivateProjectPath);
+                    iso.Remove(ApplicationStringsResources.PrivateProjects);
                 }
 
                 // Rethrown after clearing the key so Load's catch also runs.
@@ -150,9 +152,9 @@ namespace TeldeRex.Models.ProjectSync
             catch (Exception)
             {
                 var iso = ProjectSyncBase.IsoSettings;
-                if (iso.Contains(PrivateLaunch.PrivateProjectPath))
+                if (iso.Contains(ApplicationStringsResources.PrivateProjects))
                 {
-                    iso.Remove(PrivateLaunch.PrivateProjectPath);
+                    iso.Remove(ApplicationStringsResources.PrivateProjects);
                 }
             }
 

@@ -1,0 +1,295 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.IO.IsolatedStorage;
+using System.Linq;
+using System.Text;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Media;
+using Common.Assets.Resources;
+using Common.Helpers;
+using Common.StaticInformation;
+using TeldeRex;
+using TeldeRex.Dialogs;
+using TeldeRex.Dialogs.UserAuthenticationDialog;
+using TeldeRex.LocalControls.Login;
+using Project = TeldeRex.ObjectModel.Project;
+using Screen = TeldeRex.ObjectModel.Screen;
+using Serializer = TeldeRex.ObjectModel.Serializer;
+using TeldeRex.RIA.Services.Web.DTO;
+using TeldeRex.Tests.Shared;
+using TeldeRex.View.DashboardView;
+using TeldeRex.View.EditorView;
+using TeldeRex.ViewModel.EditorViewModel;
+using Xunit;
+using static TeldeRex.Tests.Shared.ServerSite;
+
+namespace Server.Tests
+{
+    /// <summary>
+    /// The dashboard and project jobs as a user runs them: the program started from the replacement server, signed in
+    /// from the dialog a start on the dashboard shows, taken to the dashboard by the editor's Home button and driven
+    /// through the dashboard page's own controls.
+    /// </summary>
+    [Collection("Server")]
+    public class DashboardTests
+    {
+        private readonly ServerSite site;
+        private readonly UserDTO user;
+        private MainPage page;
+
+        public DashboardTests(ServerSite site)
+        {
+            this.site = site;
+            user = AddUser("user" + Guid.NewGuid().ToString("N").Substring(0, 8));
+        }
+
+        [Fact]
+        public void C1_TheDashboardListsTheUsersOwnSharedAndArchivedProjects()
+        {
+            UserDTO other = AddUser("other" + user.UserName);
+            lock (site.Store)
+            {
+                site.Store.AddProject("Own", user.UserId, EmptyProject());
+                site.Store.AddProject("Old", user.UserId, EmptyProject()).IsArchive = true;
+                site.Store.AddProject("Shared", other.UserId, EmptyProject()).Team.Add(new TeamMember { UserId = user.UserId, Email = user.Email, RoleId = 4 });
+                site.Store.AddProject("Not the user's", other.UserId, EmptyProject());
+            }
+            DashboardView dashboard = OpenDashboard();
+
+            Wait(() => Names(dashboard, "Projects").Count() == 2);
+            Assert.Equal(new[] { "Own", "Shared" }, Names(dashboard, "Projects"));
+            Assert.Equal(new[] { "Old" }, Names(dashboard, "ArchivedProjects"));
+        }
+
+        [Fact]
+        public void C5_C9_TheProjectPageOpensFromTheList_ItsSettingsRenameTheProject()
+        {
+            StoredProject project = AddProject("Alpha");
+            ProjectMainPageView projectPage = OpenProjectPage("Alpha");
+            Wait(() => Section<OverviewView>(projectPage));
+
+            Click(Find<Button>(projectPage, "Settings"));
+            SettingsView settings = Wait(() => Section<SettingsView>(projectPage));
+            Find<TextBox>(settings, "ProjectName").Text = "Beta";
+            Click(Find<Button>(settings, "SaveChanges"));
+            Wait(() => project.Name == "Beta");
+        }
+
+        [Fact]
+        public void C9_ABackupOnFtp_RestoresTheProject()
+        {
+            StoredProject project = AddProject("Gamma");
+            byte[] backedUp = project.Data;
+            ProjectMainPageView projectPage = OpenProjectPage("Gamma");
+            Click(Find<Button>(projectPage, "Settings"));
+            SettingsView settings = Wait(() => Section<SettingsView>(projectPage));
+            Find<TextBox>(settings, "FTPAdress").Text = "ftp.example.org";
+            Find<TextBox>(settings, "FTPUserLogin").Text = "backup";
+            Find<TextBox>(settings, "FTPUserPassword").Text = "secret";
+
+            Click(Find<Button>(settings, "CreateBackup"));
+            Click((Button)Wait(() => Popup(page) as NotificationChildWindow).FindName("OKButton"));
+            Assert.True(File.Exists(Path.Combine(site.DataFolder, "ftp", "ftp.example.org", "backup", "Gamma")));
+            lock (site.Store)
+                project.Data = Encoding.UTF8.GetBytes("{}");
+            Click(Find<Button>(settings, "Restore"));
+            Wait(() => Popup(page) is NotificationChildWindow);
+            Assert.Equal(backedUp, project.Data);
+        }
+
+        [Fact]
+        public void C8_APublicLinkIsMadeAndRemovedFromTheList()
+        {
+            StoredProject project = AddProject("Delta");
+            DashboardView dashboard = OpenDashboard();
+
+            Click(Wait(() => RowButton(dashboard, "Projects", "Delta", "Share")));
+            Wait(() => project.PublicLink != null && Row(dashboard, "Projects", "Delta").Children.OfType<TextBlock>().Any(t => t.Text == project.PublicLink));
+            Click(RowButton(dashboard, "Projects", "Delta", "UnShare"));
+            Wait(() => project.PublicLink == null);
+        }
+
+        [Fact]
+        public void C7_AProjectArchivedFromTheList_MovesToTheArchive()
+        {
+            StoredProject project = AddProject("Epsilon");
+            DashboardView dashboard = OpenDashboard();
+
+            Click(Wait(() => RowButton(dashboard, "Projects", "Epsilon", "Archive")));
+            Click((Button)Wait(() => Popup(page) as ConfirmationDialog).FindName("OKButton"));
+            Wait(() => project.IsArchive && Names(dashboard, "ArchivedProjects").Contains("Epsilon"));
+            Assert.DoesNotContain("Epsilon", Names(dashboard, "Projects"));
+        }
+
+        [Fact]
+        public void C6_TheOwnerDeletesAProject_AMemberLeavesOne()
+        {
+            StoredProject own = AddProject("Zeta");
+            StoredProject shared = AddProject("Eta", AddUser("owner" + user.UserName));
+            lock (site.Store)
+                shared.Team.Add(new TeamMember { UserId = user.UserId, Email = user.Email, RoleId = 3 });
+            DashboardView dashboard = OpenDashboard();
+
+            Click(Wait(() => RowButton(dashboard, "Projects", "Zeta", "Remove")));
+            Click((Button)Wait(() => Popup(page) as ConfirmationDialog).FindName("OKButton"));
+            Wait(() => !site.Store.Projects.Contains(own) && !Names(dashboard, "Projects").Contains("Zeta"));
+
+            Click(Wait(() => RowButton(dashboard, "Projects", "Eta", "Remove")));
+            Click((Button)Wait(() => Popup(page) as ConfirmationDialog).FindName("OKButton"));
+            Wait(() => shared.Team.Count == 0 && !Names(dashboard, "Projects").Contains("Eta"));
+            Assert.Contains(shared, site.Store.Projects);
+        }
+
+        [Fact]
+        public void C13_TheHeaderShowsEachPage_GoesBackToTheEditor_AndHome()
+        {
+            OpenDashboard();
+            var main = Find<DashboardMainPageView>(page, null);
+            Func<object> shown = () => ((ContentControl)main.FindName("CurrentPage")).Content;
+
+            Click((Button)main.FindName("Store"));
+            Wait(() => shown() is TeldeRex.View.StoreView.StoreView);
+            Click((Button)main.FindName("Profile"));
+            Assert.Equal(user.UserName, Find<TextBox>(Wait(() => shown() as ProfileView), "UserName").Text);
+            Click((Button)main.FindName("Dashboard"));
+            Wait(() => shown() is DashboardView);
+
+            Click((Button)main.FindName("Home"));
+            Assert.StartsWith(UrlHelper.GetBaseUrl().ToString(), PluginHostSettings.Navigations.Last());
+            Click((Button)main.FindName("BackToEditor"));
+            Wait(() => ((ContentControl)page.FindName("ContentFrame")).Content is EditorMainPageView);
+        }
+
+        [Fact]
+        public void B8_SignOutFromTheDashboard_ReturnsToTheEditorSignedOut()
+        {
+            OpenDashboard();
+            Click((Button)Find<DashboardMainPageView>(page, null).FindName("Logout"));
+
+            Wait(() => ((ContentControl)page.FindName("ContentFrame")).Content is EditorMainPageView);
+            Wait(() => !UserInformation.CurrentUserModel.IsAuthorized);
+            Assert.Equal(Visibility.Visible, Find<Button>(Find<LoginButton>(page, "Login"), "SignInButton").Visibility);
+        }
+
+        [Fact]
+        public void F5_AStartWithAProjectsPublicLink_OpensThatProject()
+        {
+            var shared = new Project { Name = "Brochure" };
+            shared.Screens.Add(new Screen { Name = "Cover" });
+            StoredProject project;
+            lock (site.Store)
+            {
+                project = site.Store.AddProject("Brochure", user.UserId, Serializer.ToBytes(shared));
+                project.PublicLink = "link" + user.UserName;
+            }
+            try
+            {
+                page = site.Start("projectTemplate=" + project.PublicLink);
+                Wait(() => ProjectViewModel.Instance != null && ProjectViewModel.Instance.Project != null
+                    && ProjectViewModel.Instance.Project.Screens.Any(s => s.Name == "Cover"));
+            }
+            finally
+            {
+                InicializeParameters.ProjectTemplate = null;
+            }
+        }
+
+        private StoredProject AddProject(string name, UserDTO owner = null)
+        {
+            lock (site.Store)
+                return site.Store.AddProject(name, (owner ?? user).UserId, EmptyProject());
+        }
+
+        /// <summary>The project page the list's Overview button opens for the project.</summary>
+        private ProjectMainPageView OpenProjectPage(string name)
+        {
+            DashboardView dashboard = OpenDashboard();
+            Click(Wait(() => RowButton(dashboard, "Projects", name, "Overview")));
+            return Wait(() => ((ContentControl)Find<DashboardMainPageView>(page, null).FindName("CurrentPage")).Content as ProjectMainPageView);
+        }
+
+        /// <summary>The section of the project page shown.</summary>
+        private static T Section<T>(ProjectMainPageView projectPage) where T : FrameworkElement
+        {
+            return ((ContentControl)projectPage.FindName("CurrentProjectPage")).Content as T;
+        }
+
+        /// <summary>The row of the project in a list of the dashboard.</summary>
+        private static StackPanel Row(FrameworkElement dashboard, string list, string name)
+        {
+            ItemsControl items = Find<ItemsControl>(dashboard, list);
+            return items == null ? null : Descendants(items).OfType<StackPanel>()
+                .FirstOrDefault(r => r.Children.OfType<TextBlock>().Any(t => t.Name == "ProjectName" && t.Text == name));
+        }
+
+        /// <summary>The button of the project's row, once its command is bound (when the row is loaded).</summary>
+        private static Button RowButton(FrameworkElement dashboard, string list, string name, string button)
+        {
+            StackPanel row = Row(dashboard, list, name);
+            return row == null ? null : row.Children.OfType<Button>().FirstOrDefault(b => b.Name == button && b.Command != null);
+        }
+
+        private DashboardView OpenDashboard()
+        {
+            // A start with no previous session: the editor's project is empty, so the dashboard asks nothing about it.
+            using (var store = IsolatedStorageFile.GetUserStoreForApplication())
+            {
+                string session = Path.Combine(ApplicationStringsResources.IsoStoreDirectoryPath, ApplicationStringsResources.DefaultProjectName);
+                if (store.FileExists(session))
+                    store.DeleteFile(session);
+            }
+            page = site.Start("ShowDashboard=true");
+            var login = Wait(() => Find<LoginButton>(page, "Login"));
+            var dialog = Wait(() => Popup(page) as SignInDialog);
+            ((TextBox)dialog.FindName("Login")).Text = user.UserName;
+            ((PasswordBox)dialog.FindName("Password")).Password = "secret1";
+            Click((Button)dialog.FindName("SignInButton"));
+            Wait(() => Find<TextBlock>(login, "UserNameText").Text == user.UserName);
+            Click(Find<Button>(login, "HomeButton"));
+            return Wait(() => ((ContentControl)page.FindName("ContentFrame")).Content is DashboardMainPageView main
+                ? ((ContentControl)main.FindName("CurrentPage")).Content as DashboardView : null);
+        }
+
+        private static IEnumerable<string> Names(FrameworkElement view, string list)
+        {
+            ItemsControl items = Find<ItemsControl>(view, list);
+            return items == null ? Enumerable.Empty<string>() : Descendants(items).OfType<TextBlock>().Where(t => t.Name == "ProjectName").Select(t => t.Text);
+        }
+
+        private UserDTO AddUser(string name)
+        {
+            var added = new UserDTO
+            {
+                UserId = Guid.NewGuid(), UserName = name, Email = name + "@example.org", UserPassword = PasswordHash.CreateHash("secret1"), IsActivated = true, IsInformed = true,
+                UserDetailsDTO = new UserDetailsDTO { MaxScreensCount = 5, UserPricePlanName = "Free Plan", AllowArchivation = true, AllowSubversion = true, AllowFtpBackup = true }
+            };
+            lock (site.Store)
+                site.Store.Users.Add(added);
+            return added;
+        }
+
+        private static byte[] EmptyProject()
+        {
+            return Encoding.UTF8.GetBytes(ApplicationStringsResources.EmptyProject);
+        }
+
+        /// <summary>The element of this name (or the first of its type) below the root, searched through the tree as shown (item templates included).</summary>
+        private static T Find<T>(DependencyObject root, string name) where T : FrameworkElement
+        {
+            return Descendants(root).OfType<T>().FirstOrDefault(e => name == null || e.Name == name);
+        }
+
+        private static IEnumerable<DependencyObject> Descendants(DependencyObject root)
+        {
+            for (int i = 0; i < VisualTreeHelper.GetChildrenCount(root); i++)
+            {
+                DependencyObject child = VisualTreeHelper.GetChild(root, i);
+                yield return child;
+                foreach (DependencyObject below in Descendants(child))
+                    yield return below;
+            }
+        }
+    }
+}
