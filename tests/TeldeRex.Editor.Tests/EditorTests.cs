@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
@@ -24,12 +25,15 @@ using TeldeRex.Models.PaymentValidation;
 using TeldeRex.Services;
 using TeldeRex.ObjectModel.ProjectEnums;
 using TeldeRex.ValueEditors;
+using TeldeRex.View.Controls;
 using TeldeRex.ViewModel;
 using TeldeRex.View.EditorView;
 using TeldeRex.ViewModel.EditorViewModel;
 using VELDATIX.Controls;
 using Xunit;
 using ButtonBase = System.Windows.Controls.Primitives.ButtonBase;
+using ColorPickerView = TeldeRex.Controls.ColorPickerControl.View.ColorPickerView;
+using ControlStates = TeldeRex.ObjectModel.ControlStates;
 using FeedBackModes = TeldeRex.ObjectModel.FeedBackModes;
 using FontStyles = TeldeRex.ObjectModel.FontStyles;
 using ModelButton = TeldeRex.ObjectModel.Button;
@@ -165,6 +169,244 @@ namespace TeldeRex.Editor.Tests
 
             Assert.Equal(before, Screen.Controls.Count);
             Assert.DoesNotContain(added, Screen.Screen.Controls);
+        }
+
+        private ScreenView ScreenView
+        {
+            get { return (ScreenView)editor.Page.SelectedScreen.FindName("ScreenHolder"); }
+        }
+
+        private static void Press(UIElement element, Point at, bool up = true)
+        {
+            element.RaiseEvent(UIElement.MouseLeftButtonDownEvent, new MouseButtonEventArgs(at, 1));
+            if (up)
+                element.RaiseEvent(UIElement.MouseLeftButtonUpEvent, new MouseButtonEventArgs(at, 1));
+        }
+
+        private static void Press(UIElement element, Key key, ModifierKeys modifiers = ModifierKeys.None)
+        {
+            Keyboard.Modifiers = modifiers;
+            element.RaiseEvent(UIElement.KeyDownEvent, new KeyEventArgs(key));
+            element.RaiseEvent(UIElement.KeyUpEvent, new KeyEventArgs(key));
+            Keyboard.Modifiers = ModifierKeys.None;
+        }
+
+        private UIBaseView AddAt(string typeName, double x, double y)
+        {
+            AddFromToolbox(typeName);
+            var view = Screen.Controls.Last();
+            view.UIControl.Position = new ObjectModel.Position { X = x, Y = y };
+            EditorFixture.Pump();
+            return view;
+        }
+
+        [Fact]
+        public void Toolbox_shows_its_tiles_and_a_search_narrows_them()
+        {
+            var tools = (Tools)editor.Page.FindName("Tools");
+            var all = (FishMenu)tools.FindName("all");
+            var search = (SearchTool)editor.Page.FindName("SearchTool");
+            Func<int> shown = () => all.Items.Cast<object>().Count(item => Descendants(all.ItemContainerGenerator.ContainerFromItem(item)).OfType<ToolElement>().Single().Visibility == Visibility.Visible);
+            Assert.Equal(Visibility.Visible, all.Visibility);
+            Assert.InRange(shown(), 50, all.Items.Count);
+
+            ((ButtonBase)search.FindName("SearchButton")).RaiseEvent(ButtonBase.ClickEvent, new RoutedEventArgs());
+            ((TextBox)search.FindName("SearchTextBox")).Text = "check";
+
+            Assert.Equal(all.Items.Cast<ResourceItem>().Count(item => item.TypeName.ToLower().Contains("check")), shown());
+            Assert.InRange(shown(), 1, 5);
+            ((ButtonBase)search.FindName("SearchButton")).RaiseEvent(ButtonBase.ClickEvent, new RoutedEventArgs());
+        }
+
+        [Fact]
+        public void Control_is_dragged_nudged_and_resized_on_the_canvas_and_each_step_undoes()
+        {
+            var view = AddAt("Button", 300, 200);
+            var button = view.UIControl;
+            Assert.Equal(new[] { 300.0, 200.0 }, new[] { Canvas.GetLeft(view), Canvas.GetTop(view) });
+            Assert.True(view.ActualWidth > 0 && view.ActualHeight > 0);
+
+            // Drag by the control itself.
+            Press(view, new Point(305, 205), false);
+            view.RaiseEvent(UIElement.MouseMoveEvent, new MouseEventArgs(new Point(345, 215)));
+            view.RaiseEvent(UIElement.MouseLeftButtonUpEvent, new MouseButtonEventArgs(new Point(345, 215), 1));
+            Assert.Equal(new[] { 340.0, 210.0 }, new[] { button.Position.X, button.Position.Y });
+
+            // One nudge a key, even though the key goes down and up.
+            Press(view, Key.Right);
+            Assert.Equal(342.0, button.Position.X);
+            Screen.UndoCommand.Execute(null);
+            Assert.Equal(340.0, button.Position.X);
+            Assert.Equal(340.0, Canvas.GetLeft(view));
+
+            // A resize handle, pressed after the double-click time.
+            System.Threading.Thread.Sleep(250);
+            PluginHostSettings.RunDispatcher();
+            var adorner = (Adorner)ScreenView.FindName("Adorner");
+            var corner = (UIElement)((FrameworkElement)VisualTreeHelper.GetChild(adorner, 0)).FindName("PART_BottomRight");
+            Assert.Equal(Visibility.Visible, corner.Visibility);
+            double width = view.ActualWidth, height = view.ActualHeight;
+            Press(corner, new Point(340 + width, 210 + height), false);
+            view.RaiseEvent(UIElement.MouseMoveEvent, new MouseEventArgs(new Point(360 + width, 230 + height)));
+            view.RaiseEvent(UIElement.MouseLeftButtonUpEvent, new MouseButtonEventArgs(new Point(360 + width, 230 + height), 1));
+            Assert.Equal(width + 20, button.Width, 6);
+            Screen.UndoCommand.Execute(null);
+            Assert.Equal(width, button.Width, 6);
+        }
+
+        private ValueEditorBase Row(ObjectModel.Base.BaseElement control, string property)
+        {
+            Screen.ShowProperty(control);
+            var grid = (Grid)((PropertyView)editor.Page.FindName("PropertyView")).FindName("MainGrid");
+            return grid.Children.OfType<Border>().Select(border => border.Child).OfType<ValueEditorBase>().First(row => row.Property.Name == property);
+        }
+
+        [Fact]
+        public void State_and_item_text_set_in_the_panel_reach_the_control_and_undo_and_redo()
+        {
+            var button = (ModelButton)AddAt("Button", 100, 400).UIControl;
+            Row(button, "State").Property.Value = ControlStates.Disabled;
+            Assert.Equal(ControlStates.Disabled, button.State);
+            Screen.UndoCommand.Execute(null);
+            Assert.Equal(ControlStates.Normal, button.State);
+            Screen.RedoCommand.Execute(null);
+            Assert.Equal(ControlStates.Disabled, button.State);
+
+            var menu = (ObjectModel.ItemsControl)AddAt("MenuBar", 100, 450).UIControl;
+            Row(menu, "Value").Property.Value = "File,Edit,Help";
+            Assert.Equal(new[] { "File", "Edit", "Help" }, menu.Items.Select(item => item.Name));
+        }
+
+        [Fact]
+        public void Font_size_and_auto_size_typed_in_the_panel_reach_the_control()
+        {
+            var label = (ObjectModel.UIControl)AddAt("Label", 100, 500).UIControl;
+            Row(label, "FontSize").Property.Value = "22";
+            Row(label, "AutoSize").Property.Value = "False";
+            Assert.Equal(22, label.FontSize);
+            Screen.UndoCommand.Execute(null);
+            Assert.NotEqual(22, label.FontSize);
+        }
+
+        [Fact]
+        public void Colour_chosen_in_the_panel_reaches_the_control()
+        {
+            var button = (ModelButton)AddAt("Button", 100, 550).UIControl;
+            var picker = Descendants(Row(button, "Color")).OfType<ColorPickerView>().Single();
+            var chooser = (UIElement)((FrameworkElement)VisualTreeHelper.GetChild(picker, 0)).FindName("Chooser");
+            Assert.Equal(Visibility.Collapsed, chooser.Visibility);
+
+            Click((UIElement)((FrameworkElement)VisualTreeHelper.GetChild(picker, 0)).FindName("PART_Swatch"));
+            Assert.Equal(Visibility.Visible, chooser.Visibility);
+            Click((UIElement)((FrameworkElement)VisualTreeHelper.GetChild(picker, 0)).FindName("PART_SaturationValue"));
+
+            Assert.NotEqual(-16777216, button.Color);
+        }
+
+        [Fact]
+        public void Bring_to_most_front_in_the_context_menu_layers_the_control_and_undoes()
+        {
+            var back = AddAt("Button", 600, 100);
+            AddAt("Label", 600, 150);
+            Screen.SelectedItem = back;
+            var menu = (ContextMenu)ContextMenuService.GetContextMenu((DependencyObject)ScreenView.FindName("Adorner"));
+            var front = menu.Items.Cast<MenuItem>().Single(item => item.Name == "LayerUpMenu");
+
+            Click(front);
+
+            Assert.Same(back, Screen.Controls.Last());
+            Screen.UndoCommand.Execute(null);
+            Assert.NotSame(back, Screen.Controls.Last());
+            Assert.Contains(back, Screen.Controls);
+        }
+
+        [Fact]
+        public void Selected_controls_centred_by_the_keyboard_share_one_centre()
+        {
+            editor.Screens.AddCommand.Execute(null);
+            EditorFixture.Pump();
+            var top = AddAt("Button", 100, 100);
+            var low = AddAt("Button", 300, 240);
+
+            var canvas = (UIElement)ScreenView.FindName("Canvas");
+            Press(canvas, Key.A, ModifierKeys.Control);
+            var grouped = new[] { top.UIControl.Position.Y, low.UIControl.Position.Y };
+            // Select all again, with the one-time group selected, moves nothing.
+            Press(canvas, Key.A, ModifierKeys.Control);
+            Assert.Equal(grouped, new[] { top.UIControl.Position.Y, low.UIControl.Position.Y });
+            Press(canvas, Key.D6, ModifierKeys.Control | ModifierKeys.Alt);
+
+            Assert.Equal(top.UIControl.Position.Y, low.UIControl.Position.Y);
+            Assert.NotEqual(grouped[0], top.UIControl.Position.Y);
+            Screen.UndoCommand.Execute(null);
+            Assert.Equal(grouped, new[] { top.UIControl.Position.Y, low.UIControl.Position.Y });
+            editor.Screens.SelectedItem = editor.Screens.Items.First();
+        }
+
+        [Fact]
+        public void Text_typed_after_a_double_click_reaches_the_control_and_enter_ends_the_edit()
+        {
+            var view = AddAt("Button", 500, 400);
+            Press(view, new Point(502, 402));
+            Press(view, new Point(502, 402));
+            Assert.Equal(Visibility.Visible, view.UIControl.IsEditing);
+
+            view.TextBoxEditor.Text = "Checkout";
+            Press(view, Key.Enter);
+
+            Assert.Equal("Checkout", view.UIControl.Name);
+            Assert.Equal(Visibility.Collapsed, view.UIControl.IsEditing);
+            System.Threading.Thread.Sleep(250);
+            PluginHostSettings.RunDispatcher();
+        }
+
+        private sealed class DroppedFiles : IDataObject
+        {
+            private readonly System.IO.FileInfo[] files;
+
+            public DroppedFiles(params string[] paths)
+            {
+                files = paths.Select(path => new System.IO.FileInfo(path)).ToArray();
+            }
+
+            public object GetData(string format) { return format == "FileName" ? files : null; }
+            public string[] GetFormats() { return new[] { "FileName" }; }
+            public bool GetDataPresent(string format) { return format == "FileName"; }
+            public void SetData(string format, object data) { }
+        }
+
+        [Fact]
+        public void Comment_written_in_comment_mode_is_kept_with_the_screen()
+        {
+            ClickPresentationTool("edit.png");
+            ClickPresentationTool("CommentIcon.png");
+            var feedback = Screen.FeedBackInstance;
+
+            Press(feedback, new Point(40, 60));
+            var box = Descendants(feedback).OfType<FeedBackTextBoxView>().Single();
+            box.Text = "Move this up";
+            Click((UIElement)((FrameworkElement)VisualTreeHelper.GetChild(box, 0)).FindName("AddButtonText"));
+
+            Assert.Equal("Move this up", ((ObjectModel.FeedBack)feedback.UIControl).Comments.Single().Text);
+            ClickPresentationTool("edit.png");
+        }
+
+        [Fact]
+        public void Image_dropped_on_the_canvas_is_offered_by_the_picker()
+        {
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "picked.png");
+            System.IO.File.WriteAllBytes(file, TeldeRex.Helpers.ScreenToPng.GetBuffer(new System.Windows.Media.Imaging.WriteableBitmap(2, 2), true));
+            ((UIElement)ScreenView.FindName("Root")).RaiseEvent(UIElement.DropEvent, new DragEventArgs(new DroppedFiles(file), new Point(700, 500)));
+            var image = (ObjectModel.Image)Screen.Controls.Last().UIControl;
+            Assert.Equal("picked.png", image.Images);
+            image.Images = null;
+
+            Press(Screen.Controls.Last(), new Point(700, 500));
+            Press(Screen.Controls.Last(), new Point(700, 500));
+            var picker = editor.Popups.OfType<TeldeRex.ValueEditorView.ImageValueEditorView>().Last();
+            var list = (ListBox)picker.FindName("ImageCollection");
+
+            Assert.Contains("picked.png", list.Items.Cast<ObjectModel.ImageItem>().Select(item => item.Name));
         }
 
         [Fact]
