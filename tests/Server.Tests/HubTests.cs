@@ -1,9 +1,11 @@
 using System;
 using System.Diagnostics;
 using System.Linq;
+using System.Text;
 using System.Threading;
 using System.Windows;
 using System.Windows.Controls;
+using Common.Assets.Resources;
 using Common.Helpers;
 using Common.Services;
 using SignalRProxies;
@@ -38,7 +40,7 @@ namespace Server.Tests
             int projectId;
             lock (site.Store)
             {
-                StoredProject project = site.Store.AddProject("Team", owner.UserId, new byte[0]);
+                StoredProject project = site.Store.AddProject("Team", owner.UserId, Encoding.UTF8.GetBytes(ApplicationStringsResources.EmptyProject));
                 project.Team.Add(new TeamMember { UserId = editor.UserId, Email = editor.Email, RoleId = 3 });
                 projectId = project.Id;
             }
@@ -49,12 +51,7 @@ namespace Server.Tests
             Click((Button)dialog.FindName("SignInButton"));
             Wait(() => ((MainPageViewModel)page.DataContext).EditorMainPageViewModel.AccountViewModel.UserName == "hanna");
             // The sign-in's own work (the project it opens) ends first.
-            var idle = Stopwatch.StartNew();
-            while (idle.ElapsedMilliseconds < 500)
-                if (PluginHostSettings.RunDispatcher() > 0)
-                    idle.Restart();
-                else
-                    Thread.Sleep(10);
+            Settle();
 
             ChatHubProxy other = HubFactory.Create();
             ConnectedEventArgs otherSaw = null;
@@ -78,7 +75,19 @@ namespace Server.Tests
             {
                 if (CollaborationCommon.CollaborationStarted)
                     CollaborationCommon.FinishColaboration();
+                Settle();
             }
+        }
+
+        /// <summary>Runs the program's dispatcher until it has had nothing to do for half a second.</summary>
+        private static void Settle()
+        {
+            var idle = Stopwatch.StartNew();
+            while (idle.ElapsedMilliseconds < 500)
+                if (PluginHostSettings.RunDispatcher() > 0)
+                    idle.Restart();
+                else
+                    Thread.Sleep(10);
         }
 
         private UserDTO AddUser(string name)
