@@ -58,6 +58,7 @@ namespace Server
             Files.Map(app);
             Plans.Map(app);
             ChatHub.Map(app);
+            Statistics.Map(app);
             return app;
         }
 

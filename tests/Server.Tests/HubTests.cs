@@ -36,7 +36,7 @@ namespace Server.Tests
         [Fact]
         public void G5_TwoSignedInUsersOnOneProject_EachGetTheOther_AndTheOneWhoLeavesIsGone()
         {
-            UserDTO owner = AddUser("hanna"), editor = AddUser("olaf");
+            UserDTO editor = AddUser("hanna"), owner = AddUser("olaf");
             int projectId;
             lock (site.Store)
             {
@@ -64,7 +64,7 @@ namespace Server.Tests
                 Assert.True(CollaborationCommon.CollaborationStarted);
 
                 TeamUser member = Wait(() => CollaborationCommon.TeamList.SingleOrDefault());
-                Assert.Equal(new { UserId = editor.UserId, UserName = "olaf", RoleId = 3 }, new { member.UserId, member.UserName, member.RoleId });
+                Assert.Equal(new { UserId = owner.UserId, UserName = "olaf", RoleId = 2 }, new { member.UserId, member.UserName, member.RoleId });
                 Wait(() => otherSaw);
                 Assert.Equal(new { UserName = "hanna", ProjectId = projectId.ToString() }, new { otherSaw.UserName, otherSaw.ProjectId });
 
@@ -80,7 +80,7 @@ namespace Server.Tests
         }
 
         /// <summary>Runs the program's dispatcher until it has had nothing to do for half a second.</summary>
-        private static void Settle()
+        internal static void Settle()
         {
             var idle = Stopwatch.StartNew();
             while (idle.ElapsedMilliseconds < 500)
