@@ -17,9 +17,6 @@ using TeldeRex.ViewModel;
 using Xunit;
 using static TeldeRex.Tests.Shared.ServerSite;
 
-// The program's state is static (the application, the signed-in user): one test at a time.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace Server.Tests
 {
     /// <summary>

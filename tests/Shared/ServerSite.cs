@@ -79,6 +79,7 @@ namespace TeldeRex.Tests.Shared
         {
             typeof(Messenger).GetField("_current", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
             typeof(MainPageViewModel).GetField("instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
+            typeof(TeldeRex.ViewModel.EditorViewModel.ProjectViewModel).GetProperty("Instance").SetValue(null, null);
             foreach (FieldInfo handlers in typeof(UserInformation).GetFields(BindingFlags.Static | BindingFlags.NonPublic).Where(f => f.FieldType.IsSubclassOf(typeof(Delegate))))
                 handlers.SetValue(null, null);
             typeof(UserInformation).GetField("loadCompletionSource", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, new TaskCompletionSource<bool>());
