@@ -39,6 +39,7 @@ namespace Server.Tests
         public AccountTests(ServerSite site)
         {
             this.site = site;
+            site.NewStore();
         }
 
         [Fact]

@@ -46,6 +46,7 @@ namespace Server.Tests
         public DashboardTests(ServerSite site)
         {
             this.site = site;
+            site.NewStore();
             user = AddUser("user" + Guid.NewGuid().ToString("N").Substring(0, 8));
         }
 

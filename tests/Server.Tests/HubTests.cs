@@ -31,6 +31,7 @@ namespace Server.Tests
         public HubTests(ServerSite site)
         {
             this.site = site;
+            site.NewStore();
         }
 
         [Fact]

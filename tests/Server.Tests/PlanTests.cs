@@ -17,24 +17,30 @@ using Xunit;
 namespace Server.Tests
 {
     /// <summary>The plan jobs against the server: the plans it offers, its limits, and billing standing in unpaid.</summary>
+    [Collection("Server")]
     public class PlanTests : IDisposable
     {
-        private readonly ServerSite site = new ServerSite();
+        private readonly ServerSite site;
+
+        public PlanTests(ServerSite site)
+        {
+            this.site = site;
+            site.NewStore();
+        }
 
         public void Dispose()
         {
-            site.Dispose();
             Run.NewProcess();
         }
 
         [Fact]
         public void H1_ThePlanPopupShowsThePlans_TheFreePlanIsTaken_APaidPlanAndTheTrialAreRefusedAsUnpaid()
         {
-            UserDTO user = Run.AddUser(site, "anna", "secret1");
+            UserDTO user = Run.AddUser(site, "ida", "secret1");
             lock (site.Store)
                 site.Store.Accounts[user.UserId] = new Account { UserId = user.UserId, PricingPlanId = 1, PricingPeriod = 1, ExpiredDate = DateTime.Now.AddHours(-1) };
             MainPage page = Run.Start(site, "ShowDashboard=true", "balsamicUrl=" + site.Address, "bgUrl=" + site.Address);
-            Run.SignIn(page, "anna", "secret1");
+            Run.SignIn(page, "ida", "secret1");
 
             // A user not yet informed gets the plan popup after signing in.
             var popup = Run.Popup<SelectPlanPopup>(page);
@@ -57,13 +63,13 @@ namespace Server.Tests
         [Fact]
         public void H2_H3_AFreeUserAtTheProjectLimitGetsTheCodesMessageAndThePlanPopup()
         {
-            UserDTO user = Run.AddUser(site, "anna", "secret1");
+            UserDTO user = Run.AddUser(site, "jan", "secret1");
             user.IsInformed = true;
             lock (site.Store)
                 for (int i = 0; i < site.Store.Limit(user.UserId, "Projects"); i++)
                     site.Store.AddProject("Project " + i, user.UserId, new byte[0]);
             MainPage page = Run.Start(site, "ShowDashboard=true");
-            DashboardView dashboard = Run.Dashboard(page, "anna", "secret1");
+            DashboardView dashboard = Run.Dashboard(page, "jan", "secret1");
 
             Run.Click(Run.Below<Button>(dashboard).Single(b => b.Name == "AddNewProject"));
             var message = Run.Popup<PaymentNotificationWindow>(page);
@@ -72,7 +78,7 @@ namespace Server.Tests
             Run.Click((Button)message.FindName("_okButton"));
             Run.Popup<SelectPlanPopup>(page);
             lock (site.Store)
-                Assert.Equal(3, site.Store.Projects.Count);
+                Assert.Equal(3, site.Store.Projects.Count(p => p.OwnerId == user.UserId));
         }
     }
 }

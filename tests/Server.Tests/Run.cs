@@ -17,8 +17,7 @@ using TeldeRex.View.DashboardView;
 using TeldeRex.ViewModel;
 using Xunit;
 
-// The program's state is static (the application, the signed-in user): PlanTests' own site and the "Server" collection
-// take turns.
+// The program's state is static (the application, the signed-in user): the test classes take turns.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace Server.Tests
@@ -43,10 +42,6 @@ namespace Server.Tests
         public static void NewProcess()
         {
             ServerSite.NewPageLoad();
-            foreach (FieldInfo field in typeof(CommonWebService.ServiceFactory).GetFields(BindingFlags.NonPublic | BindingFlags.Static))
-                field.SetValue(null, null);
-            InicializeParameters.ShowDashboard = false;
-            InicializeParameters.GallertTemplate = InicializeParameters.ProjectTemplate = null;
         }
 
         /// <summary>A user the server holds, activated, on the free plan.</summary>

@@ -27,6 +27,7 @@ namespace Server.Tests
         public StatisticsTests(ServerSite site)
         {
             this.site = site;
+            site.NewStore();
         }
 
         [Fact]

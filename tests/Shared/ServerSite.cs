@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.IO.IsolatedStorage;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -74,16 +75,32 @@ namespace TeldeRex.Tests.Shared
             return Wait(() => app.RootVisual as MainPage);
         }
 
+        /// <summary>A user's first visit: the plug-in's isolated store for this site is empty.</summary>
+        public void NewStore()
+        {
+            PluginHostSettings.IsolatedStorageFolder = DataFolder + ".IsolatedStorage";
+            if (Directory.Exists(PluginHostSettings.IsolatedStorageFolder))
+                Directory.Delete(PluginHostSettings.IsolatedStorageFolder, true);
+        }
+
         /// <summary>Each page load of the plug-in starts with the program's static state anew, and the page's cookies empty.</summary>
         public static void NewPageLoad()
         {
             typeof(Messenger).GetField("_current", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
             typeof(MainPageViewModel).GetField("instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
             typeof(TeldeRex.ViewModel.EditorViewModel.ProjectViewModel).GetProperty("Instance").SetValue(null, null);
+            ((System.Collections.IDictionary)typeof(TeldeRex.ValueEditors.EditorService).GetField("ValueEditors", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Clear();
+            typeof(TeldeRex.ValueEditors.EditorService).GetField("cachedKey", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            foreach (FieldInfo settings in typeof(IsolatedStorageSettings).GetFields(BindingFlags.NonPublic | BindingFlags.Static).Where(f => f.FieldType == typeof(IsolatedStorageSettings)))
+                settings.SetValue(null, null);
             foreach (FieldInfo handlers in typeof(UserInformation).GetFields(BindingFlags.Static | BindingFlags.NonPublic).Where(f => f.FieldType.IsSubclassOf(typeof(Delegate))))
                 handlers.SetValue(null, null);
             typeof(UserInformation).GetField("loadCompletionSource", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, new TaskCompletionSource<bool>());
             UserInformation.ClearUserInformation();
+            foreach (FieldInfo field in typeof(CommonWebService.ServiceFactory).GetFields(BindingFlags.NonPublic | BindingFlags.Static))
+                field.SetValue(null, null);
+            InicializeParameters.ShowDashboard = false;
+            InicializeParameters.GallertTemplate = InicializeParameters.ProjectTemplate = null;
             PluginHostSettings.Cookies = "";
         }
 
@@ -117,6 +134,7 @@ namespace TeldeRex.Tests.Shared
         {
             App.StopAsync().Wait();
             Directory.Delete(DataFolder, true);
+            NewStore();
         }
     }
 

@@ -49,6 +49,8 @@ namespace TeldeRex.Editor.Tests
     {
         public EditorFixture()
         {
+            // A store of its own: the test projects run at once, and another's session would be the one reloaded here.
+            PluginHostSettings.IsolatedStorageFolder = System.IO.Directory.CreateTempSubdirectory("editor-store").FullName;
             new Application();
             // The services the bootstrapper registers.
             TeldeRex.Tests.Shared.BootstrapperServices.Register();
