@@ -214,12 +214,9 @@ namespace Server.Tests
 
         private void AddUser(string name, string password, bool activated)
         {
+            UserDTO user = Run.AddUser(site, name, password);
             lock (site.Store)
-                site.Store.Users.Add(new UserDTO
-                {
-                    UserId = Guid.NewGuid(), UserName = name, Email = name + "@example.org", UserPassword = PasswordHash.CreateHash(password),
-                    IsActivated = activated, UserDetailsDTO = new UserDetailsDTO { MaxScreensCount = 5, UserPricePlanName = "Free Plan" }
-                });
+                user.IsActivated = activated;
         }
 
         private static AccountViewModel Account(MainPage page)

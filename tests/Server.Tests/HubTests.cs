@@ -37,7 +37,7 @@ namespace Server.Tests
         [Fact]
         public void G5_TwoSignedInUsersOnOneProject_EachGetTheOther_AndTheOneWhoLeavesIsGone()
         {
-            UserDTO editor = AddUser("hanna"), owner = AddUser("olaf");
+            UserDTO editor = Run.AddUser(site, "hanna", "secret1"), owner = Run.AddUser(site, "olaf", "secret1");
             int projectId;
             lock (site.Store)
             {
@@ -89,18 +89,6 @@ namespace Server.Tests
                     idle.Restart();
                 else
                     Thread.Sleep(10);
-        }
-
-        private UserDTO AddUser(string name)
-        {
-            var user = new UserDTO
-            {
-                UserId = Guid.NewGuid(), UserName = name, Email = name + "@example.org", UserPassword = PasswordHash.CreateHash("secret1"),
-                IsActivated = true, UserDetailsDTO = new UserDetailsDTO { MaxScreensCount = 5, UserPricePlanName = "Free Plan" }
-            };
-            lock (site.Store)
-                site.Store.Users.Add(user);
-            return user;
         }
     }
 }

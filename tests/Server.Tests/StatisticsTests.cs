@@ -33,12 +33,7 @@ namespace Server.Tests
         [Fact]
         public void I2_TheStatisticsPackagesOfARun_ArriveAtTheServer_WithTheSignInEvent()
         {
-            lock (site.Store)
-                site.Store.Users.Add(new UserDTO
-                {
-                    UserId = Guid.NewGuid(), UserName = "ines", Email = "ines@example.org", UserPassword = PasswordHash.CreateHash("secret1"),
-                    IsActivated = true, UserDetailsDTO = new UserDetailsDTO { MaxScreensCount = 5, UserPricePlanName = "Free Plan" }
-                });
+            Run.AddUser(site, "ines", "secret1");
             // The tracker is made once a process, beside the page that made it first; this page is loaded from this site.
             if (SoftwareStatisticsService.IsCreated)
                 SoftwareStatisticsService.SoftwareStatisticsTracker.ServerUrl = site.Address + "Services/StatService.ashx";
