@@ -17,39 +17,44 @@ using Xunit;
 namespace Server.Tests
 {
     /// <summary>The plan jobs against the server: the plans it offers, its limits, and billing standing in unpaid.</summary>
+    [Collection("Server")]
     public class PlanTests : IDisposable
     {
-        private readonly ServerSite site = new ServerSite();
+        private readonly ServerSite site;
+
+        public PlanTests(ServerSite site)
+        {
+            this.site = site;
+        }
 
         public void Dispose()
         {
-            site.Dispose();
-            Run.NewProcess();
+            Run.Idle();
         }
 
         [Fact]
         public void H1_ThePlanPopupShowsThePlans_TheFreePlanIsTaken_APaidPlanAndTheTrialAreRefusedAsUnpaid()
         {
-            UserDTO user = Run.AddUser(site, "anna", "secret1");
+            UserDTO user = Run.AddUser(site, "paula", "secret1");
             lock (site.Store)
                 site.Store.Accounts[user.UserId] = new Account { UserId = user.UserId, PricingPlanId = 1, PricingPeriod = 1, ExpiredDate = DateTime.Now.AddHours(-1) };
-            MainPage page = Run.Start(site, "ShowDashboard=true", "balsamicUrl=" + site.Address, "bgUrl=" + site.Address);
-            Run.SignIn(page, "anna", "secret1");
+            MainPage page = site.Start("ShowDashboard=true", "balsamicUrl=" + site.Address, "bgUrl=" + site.Address);
+            Run.SignIn(page, "paula", "secret1");
 
             // A user not yet informed gets the plan popup after signing in.
             var popup = Run.Popup<SelectPlanPopup>(page);
-            var plans = Run.Wait(() => Run.Below<ItemsControl>(popup).FirstOrDefault(c => c.Name == "PaidPlans" && c.Items.Count == 3));
+            var plans = ServerSite.Wait(() => Run.Below<ItemsControl>(popup).FirstOrDefault(c => c.Name == "PaidPlans" && c.Items.Count == 3));
             Assert.Equal(new[] { "Personal", "Team", "Business" }, plans.Items.Cast<Common.Models.PricingPlanModel>().Select(p => p.Name));
-            Button[] choose = Run.Below<Button>(plans).Where(b => b.Name == "ChoosePlan").ToArray(), trial = Run.Below<Button>(plans).Where(b => b.Name == "StartTrial").ToArray();
+            Button[] choose = Run.Below<Button>(plans).Where(b => (string)b.Content == "Choose").ToArray(), trial = Run.Below<Button>(plans).Where(b => (string)b.Content == "Free trial").ToArray();
 
-            Run.Click(choose[0]);
+            ServerSite.Click(choose[0]);
             string payment = PluginHostSettings.Navigations.Last();
             Assert.StartsWith(site.Address + "Pricing/Payment", payment);
             Assert.Contains("not available", new HttpClient().GetStringAsync(payment).Result);
 
-            Run.Click(trial[1]);
-            Run.Click(Run.Below<Button>(popup).Single(b => b.Name == "ChooseFreePlan"));
-            Run.Wait(() => { lock (site.Store) return site.Store.Accounts[user.UserId].PricingPlanId == Store.FreePlanId; });
+            ServerSite.Click(trial[1]);
+            ServerSite.Click(Run.Below<Button>(popup).Single(b => b.Name == "ChooseFreePlan"));
+            ServerSite.Wait(() => { lock (site.Store) return site.Store.Accounts[user.UserId].PricingPlanId == Store.FreePlanId; });
             lock (site.Store)
                 Assert.Null(site.Store.Accounts[user.UserId].TrialExpirationDate);
         }
@@ -57,22 +62,23 @@ namespace Server.Tests
         [Fact]
         public void H2_H3_AFreeUserAtTheProjectLimitGetsTheCodesMessageAndThePlanPopup()
         {
-            UserDTO user = Run.AddUser(site, "anna", "secret1");
+            UserDTO user = Run.AddUser(site, "petra", "secret1");
             user.IsInformed = true;
             lock (site.Store)
                 for (int i = 0; i < site.Store.Limit(user.UserId, "Projects"); i++)
                     site.Store.AddProject("Project " + i, user.UserId, new byte[0]);
-            MainPage page = Run.Start(site, "ShowDashboard=true");
-            DashboardView dashboard = Run.Dashboard(page, "anna", "secret1");
+            MainPage page = site.Start("ShowDashboard=true");
+            DashboardView dashboard = Run.Dashboard(page, "petra", "secret1");
 
-            Run.Click(Run.Below<Button>(dashboard).Single(b => b.Name == "AddNewProject"));
+            ServerSite.Click(Run.Below<Button>(dashboard).Single(b => b.Name == "AddNewProject"));
             var message = Run.Popup<PaymentNotificationWindow>(page);
             Assert.Equal(string.Format(DialogMessageResources.PaymenProjectCountValidationMessage_freeplan, UserSubscriptionsInformation.MaxProjectCount),
                 ((TextBlock)message.FindName("MessageTextBlock")).Text);
-            Run.Click((Button)message.FindName("_okButton"));
-            Run.Popup<SelectPlanPopup>(page);
+            ServerSite.Click((Button)message.FindName("_okButton"));
+            var plans = Run.Popup<SelectPlanPopup>(page);
             lock (site.Store)
-                Assert.Equal(3, site.Store.Projects.Count);
+                Assert.Equal(3, site.Store.Projects.Count(p => p.OwnerId == user.UserId));
+            ServerSite.Click(Run.Below<Button>(plans).Single(b => (string)b.Content == "Close"));
         }
     }
 }

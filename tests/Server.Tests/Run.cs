@@ -21,46 +21,27 @@ using TeldeRex.RIA.Services.Web.DTO;
 using TeldeRex.LocalControls.Login;
 using TeldeRex.Tests.Shared;
 using TeldeRex.View.DashboardView;
+using TeldeRex.View.EditorView;
 using TeldeRex.ViewModel;
 using Xunit;
 
 namespace Server.Tests
 {
     /// <summary>
-    /// The program as a user runs it against the server started in this process: started as stubs/PluginHost starts
-    /// it, signed in from the page's dialog, driven through the controls the page shows.
+    /// The program as a user runs it against the server's site (ServerSite): signed in from the page's dialog, driven
+    /// through the controls the page shows.
     /// </summary>
     public static class Run
     {
-        /// <summary>Starts the program as stubs/PluginHost does, loaded from the server's site.</summary>
-        public static MainPage Start(ServerSite site, params string[] initParams)
+        /// <summary>The work the program still has queued ends with its page, as a test of the shared site leaves it.</summary>
+        public static void Idle()
         {
-            NewProcess();
-            Deployment.Current.Dispatcher.Thread = Thread.CurrentThread;
-            SynchronizationContext.SetSynchronizationContext(new DispatcherSynchronizationContext());
-            var app = new TeldeRex.App();
-            app.Host.Source = new Uri(site.Source);
-            PluginHostSettings.Start(app, initParams.Select(p => p.Split(new[] { '=' }, 2)).ToDictionary(p => p[0], p => p[1]));
-            return Wait(() => app.RootVisual as MainPage);
-        }
-
-        /// <summary>
-        /// As a fresh plug-in process: the state the program keeps for its process starts anew. A test class that starts
-        /// the program calls it when it ends too, so the next class's start finds no signed-in user of this one.
-        /// </summary>
-        public static void NewProcess()
-        {
-            typeof(MainPageViewModel).GetField("instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
-            typeof(Messenger).GetField("_current", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
-            foreach (FieldInfo field in typeof(UserInformation).GetFields(BindingFlags.NonPublic | BindingFlags.Static).Where(f => f.FieldType == typeof(EventHandler)))
-                field.SetValue(null, null);
-            typeof(UserInformation).GetField("loadCompletionSource", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, new TaskCompletionSource<bool>());
-            UserInformation.ClearUserInformation();
-            foreach (FieldInfo field in typeof(CommonWebService.ServiceFactory).GetFields(BindingFlags.NonPublic | BindingFlags.Static))
-                field.SetValue(null, null);
-            InicializeParameters.ShowDashboard = false;
-            PluginHostSettings.Cookies = "";
-            InicializeParameters.GallertTemplate = InicializeParameters.ProjectTemplate = null;
+            var idle = Stopwatch.StartNew();
+            while (idle.ElapsedMilliseconds < 300)
+                if (PluginHostSettings.RunDispatcher() > 0)
+                    idle.Restart();
+                else
+                    Thread.Sleep(10);
         }
 
         /// <summary>A user the server holds, activated, on the free plan.</summary>
@@ -79,32 +60,45 @@ namespace Server.Tests
         /// <summary>Signs in from the dialog the page shows with ShowDashboard=true.</summary>
         public static void SignIn(MainPage page, string name, string password)
         {
-            var dialog = Wait(() => page.FindName("CustomPopup") is ContentControl popup ? popup.Content as SignInDialog : null);
+            var dialog = ServerSite.Wait(() => page.FindName("CustomPopup") is ContentControl popup ? popup.Content as SignInDialog : null);
             ((TextBox)dialog.FindName("Login")).Text = name;
             ((PasswordBox)dialog.FindName("Password")).Password = password;
-            Click((Button)dialog.FindName("SignInButton"));
+            ServerSite.Click((Button)dialog.FindName("SignInButton"));
         }
 
         /// <summary>Signs in, then takes the Home button of the page's login control to the dashboard.</summary>
         public static DashboardView Dashboard(MainPage page, string name, string password)
         {
             SignIn(page, name, password);
-            var login = Wait(() => Below<LoginButton>(page).FirstOrDefault());
-            Wait(() => Below<TextBlock>(login).Single(t => t.Name == "UserNameText").Text == name);
-            Click(Below<Button>(login).Single(b => b.Name == "HomeButton"));
-            return Wait(() => ((ContentControl)page.FindName("ContentFrame")).Content is DashboardMainPageView main
-                ? ((ContentControl)main.FindName("CurrentPage")).Content as DashboardView : null);
+            DashboardMainPageView main = Home(page, name);
+            return ServerSite.Wait(() => ((ContentControl)main.FindName("CurrentPage")).Content as DashboardView);
+        }
+
+        /// <summary>Once the user is signed in, the Home button of the editor's login control to the dashboard page.</summary>
+        public static DashboardMainPageView Home(MainPage page, string name)
+        {
+            var login = ServerSite.Wait(() => Below<LoginButton>(page).FirstOrDefault());
+            ServerSite.Wait(() => Below<TextBlock>(login).Single(t => t.Name == "UserNameText").Text == name);
+            ServerSite.Click(Below<Button>(login).Single(b => b.Name == "HomeButton"));
+            return ServerSite.Wait(() => ((ContentControl)page.FindName("ContentFrame")).Content as DashboardMainPageView);
+        }
+
+        /// <summary>The editor page, once the frame shows it.</summary>
+        public static EditorMainPageView Editor(MainPage page)
+        {
+            return ServerSite.Wait(() => ((ContentControl)page.FindName("ContentFrame")).Content as EditorMainPageView);
+        }
+
+        /// <summary>The child window of this type open over the page.</summary>
+        public static T Window<T>() where T : class
+        {
+            return ServerSite.Wait(() => VisualTreeHelper.GetOpenPopups().Select(p => p.Child).OfType<T>().FirstOrDefault());
         }
 
         /// <summary>The popup the page shows, once it is of this type.</summary>
         public static T Popup<T>(MainPage page) where T : class
         {
-            return Wait(() => ((ContentControl)page.FindName("CustomPopup")).Content as T);
-        }
-
-        public static void Click(Button button)
-        {
-            ((IInvokeProvider)new ButtonAutomationPeer(button).GetPattern(PatternInterface.Invoke)).Invoke();
+            return ServerSite.Wait(() => ((ContentControl)page.FindName("CustomPopup")).Content as T);
         }
 
         /// <summary>The elements of this type below the element, in tree order.</summary>
@@ -118,20 +112,6 @@ namespace Server.Tests
                 foreach (T below in Below<T>(child))
                     yield return below;
             }
-        }
-
-        /// <summary>Runs the program's dispatcher loop until the value is there.</summary>
-        public static T Wait<T>(Func<T> value)
-        {
-            var clock = Stopwatch.StartNew();
-            T result;
-            while ((result = value()) == null || result.Equals(false))
-            {
-                Assert.True(clock.Elapsed < TimeSpan.FromSeconds(20), "The program did not get there in time.");
-                if (PluginHostSettings.RunDispatcher() == 0)
-                    Thread.Sleep(10);
-            }
-            return result;
         }
     }
 }

@@ -1,4 +1,6 @@
+using System;
 using System.Windows;
+using TeldeRex.ObjectModel.ProjectEnums;
 using System.Windows.Controls;
 using System.Windows.Input;
 using TeldeRex.ViewModel.StoreViewModel;
@@ -10,6 +12,10 @@ namespace TeldeRex.View.StoreView
         public StoreView()
         {
             InitializeComponent();
+            foreach (var category in Enum.GetValues(typeof(GalleryTemplateCategory)))
+                Category.Items.Add(category);
+            foreach (var order in Enum.GetValues(typeof(GalleryOrderParameter)))
+                Order.Items.Add(order);
         }
 
         private void TextBoxKeyUp(object sender, KeyEventArgs e)
