@@ -1,9 +1,11 @@
 using System;
 using System.Diagnostics;
 using System.Linq;
+using System.Text;
 using System.Threading;
 using System.Windows;
 using System.Windows.Controls;
+using Common.Assets.Resources;
 using Common.Helpers;
 using Common.Services;
 using SignalRProxies;
@@ -34,11 +36,11 @@ namespace Server.Tests
         [Fact]
         public void G5_TwoSignedInUsersOnOneProject_EachGetTheOther_AndTheOneWhoLeavesIsGone()
         {
-            UserDTO owner = AddUser("hanna"), editor = AddUser("olaf");
+            UserDTO editor = AddUser("hanna"), owner = AddUser("olaf");
             int projectId;
             lock (site.Store)
             {
-                StoredProject project = site.Store.AddProject("Team", owner.UserId, new byte[0]);
+                StoredProject project = site.Store.AddProject("Team", owner.UserId, Encoding.UTF8.GetBytes(ApplicationStringsResources.EmptyProject));
                 project.Team.Add(new TeamMember { UserId = editor.UserId, Email = editor.Email, RoleId = 3 });
                 projectId = project.Id;
             }
@@ -49,12 +51,7 @@ namespace Server.Tests
             Click((Button)dialog.FindName("SignInButton"));
             Wait(() => ((MainPageViewModel)page.DataContext).EditorMainPageViewModel.AccountViewModel.UserName == "hanna");
             // The sign-in's own work (the project it opens) ends first.
-            var idle = Stopwatch.StartNew();
-            while (idle.ElapsedMilliseconds < 500)
-                if (PluginHostSettings.RunDispatcher() > 0)
-                    idle.Restart();
-                else
-                    Thread.Sleep(10);
+            Settle();
 
             ChatHubProxy other = HubFactory.Create();
             ConnectedEventArgs otherSaw = null;
@@ -67,7 +64,7 @@ namespace Server.Tests
                 Assert.True(CollaborationCommon.CollaborationStarted);
 
                 TeamUser member = Wait(() => CollaborationCommon.TeamList.SingleOrDefault());
-                Assert.Equal(new { UserId = editor.UserId, UserName = "olaf", RoleId = 3 }, new { member.UserId, member.UserName, member.RoleId });
+                Assert.Equal(new { UserId = owner.UserId, UserName = "olaf", RoleId = 2 }, new { member.UserId, member.UserName, member.RoleId });
                 Wait(() => otherSaw);
                 Assert.Equal(new { UserName = "hanna", ProjectId = projectId.ToString() }, new { otherSaw.UserName, otherSaw.ProjectId });
 
@@ -78,7 +75,19 @@ namespace Server.Tests
             {
                 if (CollaborationCommon.CollaborationStarted)
                     CollaborationCommon.FinishColaboration();
+                Settle();
             }
+        }
+
+        /// <summary>Runs the program's dispatcher until it has had nothing to do for half a second.</summary>
+        internal static void Settle()
+        {
+            var idle = Stopwatch.StartNew();
+            while (idle.ElapsedMilliseconds < 500)
+                if (PluginHostSettings.RunDispatcher() > 0)
+                    idle.Restart();
+                else
+                    Thread.Sleep(10);
         }
 
         private UserDTO AddUser(string name)
