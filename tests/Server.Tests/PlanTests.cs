@@ -25,6 +25,7 @@ namespace Server.Tests
         public PlanTests(ServerSite site)
         {
             this.site = site;
+            site.NewStore();
         }
 
         public void Dispose()

@@ -28,6 +28,7 @@ namespace Server.Tests
         public TemplateTests(ServerSite site)
         {
             this.site = site;
+            site.NewStore();
         }
 
         public void Dispose()
