@@ -70,11 +70,17 @@ namespace Server.Tests
         public static DashboardView Dashboard(MainPage page, string name, string password)
         {
             SignIn(page, name, password);
+            DashboardMainPageView main = Home(page, name);
+            return Wait(() => ((ContentControl)main.FindName("CurrentPage")).Content as DashboardView);
+        }
+
+        /// <summary>Once the user is signed in, the Home button of the editor's login control to the dashboard page.</summary>
+        public static DashboardMainPageView Home(MainPage page, string name)
+        {
             var login = Wait(() => Below<LoginButton>(page).FirstOrDefault());
             Wait(() => Below<TextBlock>(login).Single(t => t.Name == "UserNameText").Text == name);
             Click(Below<Button>(login).Single(b => b.Name == "HomeButton"));
-            return Wait(() => ((ContentControl)page.FindName("ContentFrame")).Content is DashboardMainPageView main
-                ? ((ContentControl)main.FindName("CurrentPage")).Content as DashboardView : null);
+            return Wait(() => ((ContentControl)page.FindName("ContentFrame")).Content as DashboardMainPageView);
         }
 
         /// <summary>The popup the page shows, once it is of this type.</summary>

@@ -34,9 +34,6 @@ namespace Server.Tests
         public void I2_TheStatisticsPackagesOfARun_ArriveAtTheServer_WithTheSignInEvent()
         {
             Run.AddUser(site, "ines", "secret1");
-            // The tracker is made once a process, beside the page that made it first; this page is loaded from this site.
-            if (SoftwareStatisticsService.IsCreated)
-                SoftwareStatisticsService.SoftwareStatisticsTracker.ServerUrl = site.Address + "Services/StatService.ashx";
             int before = Packages().Count;
 
             MainPage page = site.Start("ShowDashboard=true");
