@@ -291,6 +291,21 @@ namespace TeldeRex.Editor.Tests
         }
 
         [Fact]
+        public void Position_set_in_the_panel_moves_the_control_and_undoes()
+        {
+            var view = AddAt("Label", 150, 600);
+            var spinners = ((Panel)Row(view.UIControl, "PositionForPropertyGrid").Content).Children.OfType<NumericUpDown>().ToList();
+            Assert.Equal(new[] { 150.0, 600.0 }, spinners.Select(spinner => spinner.Value));
+
+            spinners[0].Value = 180;
+
+            Assert.Equal(new[] { 180.0, 600.0 }, new[] { view.UIControl.Position.X, view.UIControl.Position.Y });
+            Assert.Equal(180.0, Canvas.GetLeft(view));
+            Screen.UndoCommand.Execute(null);
+            Assert.Equal(150.0, Canvas.GetLeft(view));
+        }
+
+        [Fact]
         public void Colour_chosen_in_the_panel_reaches_the_control()
         {
             var button = (ModelButton)AddAt("Button", 100, 550).UIControl;
@@ -408,7 +423,37 @@ namespace TeldeRex.Editor.Tests
             var picker = editor.Popups.OfType<TeldeRex.ValueEditorView.ImageValueEditorView>().Last();
             var list = (ListBox)picker.FindName("ImageCollection");
 
-            Assert.Contains("picked.png", list.Items.Cast<ObjectModel.ImageItem>().Select(item => item.Name));
+            // The page shows the picker over the editor, as MainPage's popup host does.
+            var host = new Popup { Child = picker, IsOpen = true };
+            EditorFixture.Pump();
+            var picked = list.Items.Cast<ObjectModel.ImageItem>().Single(item => item.Name == "picked.png");
+            Click(Descendants(list.ItemContainerGenerator.ContainerFromItem(picked)).OfType<System.Windows.Controls.Image>().Single());
+
+            Assert.Equal("picked.png", image.Images);
+            host.IsOpen = false;
+        }
+
+        [Fact]
+        public void Project_file_dropped_on_the_screen_opens_once_closing_the_project_is_confirmed()
+        {
+            AddAt("Label", 50, 50).UIControl.Name = "Saved label";
+            PluginHostSettings.SaveFileName = System.IO.Path.Combine(System.IO.Directory.CreateTempSubdirectory("dropped").FullName, "project" + global::Common.Assets.Resources.UserFilePathsResources.TeldeRexExtension);
+            TeldeRex.ViewModel.SaveProject.SaveProjectLocalService.Save();
+            var saved = editor.Popups.OfType<NotificationChildWindow>().Last();
+            editor.Popups.Remove(saved);
+            ((ButtonBase)saved.FindName("OKButton")).RaiseEvent(ButtonBase.ClickEvent, new RoutedEventArgs());
+            ServiceLocator.Current.GetInstance<ILoadProjectService>().LoadEmptyProject();
+            EditorFixture.Pump();
+
+            ((UIElement)ScreenView.FindName("Root")).RaiseEvent(UIElement.DropEvent, new DragEventArgs(new DroppedFiles(PluginHostSettings.SaveFileName), new Point(10, 10)));
+            // "Close the current project?", then the offer to upload the opened project.
+            foreach (string answer in new[] { "OKButton", "CancelButton" })
+            {
+                ((ButtonBase)editor.Popups.OfType<ConfirmationDialog>().Last().FindName(answer)).RaiseEvent(ButtonBase.ClickEvent, new RoutedEventArgs());
+                EditorFixture.Pump();
+            }
+
+            Assert.Contains("Saved label", editor.Screens.Items.SelectMany(screen => screen.Screen.Controls).Select(control => control.Name));
         }
 
         [Fact]

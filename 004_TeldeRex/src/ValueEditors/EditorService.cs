@@ -401,6 +401,16 @@ namespace TeldeRex.ValueEditors
                 ValueEditors[property.Name].UpdateEditor(label, property);
                 return ValueEditors[property.Name];
             }
+            // A control's position is edited as its X and Y.
+            if (property.PropertyType == typeof(ObjectModel.Position))
+            {
+                if (!ValueEditors.ContainsKey(property.Name))
+                {
+                    ValueEditors.Add(property.Name, new PairNumericUpDownValueEditor(label, property));
+                }
+                ValueEditors[property.Name].UpdateEditor(label, property);
+                return ValueEditors[property.Name];
+            }
             if (property.Name.Equals(StringValues.ArrowWidthValue))
             {
                 if (!ValueEditors.ContainsKey(property.Name))

@@ -399,7 +399,8 @@ namespace TeldeRex.ObjectModel.Base
         }
 
         // This shares _position with Position but skips the rounding and clamping. Values set from
-        // the grid are stored exactly as given, and only this property's change is raised.
+        // the grid are stored exactly as given; the change is recorded under this name, and
+        // Position is raised too so that the control's view follows.
         [Browsable(true, Order = 2)]
         public Position PositionForPropertyGrid
         {
@@ -411,6 +412,7 @@ namespace TeldeRex.ObjectModel.Base
                     var oldValue = _position;
                     _position = value;
                     this.OnPropertyChanged("PositionForPropertyGrid", value, oldValue);
+                    this.OnPropertyChanged("Position");
                 }
             }
         }

@@ -24,7 +24,20 @@ namespace System.Windows.Controls
             var c = (ContentControl)d;
             if (e.OldValue is UIElement) c.RemoveLogicalChild(e.OldValue);
             if (e.NewValue is UIElement) c.AddLogicalChild(e.NewValue);
+            if (c.presenter != null) c.presenter.Content = e.NewValue is UIElement ? null : e.NewValue;
             c.OnContentChanged(e.OldValue, e.NewValue);
+        }
+
+        // The runtime's own templates are not here: a control without one shows a data content through its
+        // ContentTemplate, as the ContentPresenter of the runtime's default template does.
+        private ContentPresenter presenter;
+
+        internal override void OnJoiningTree()
+        {
+            base.OnJoiningTree();
+            if (TemplateRoot != null || ContentTemplate == null || presenter != null) return;
+            presenter = new ContentPresenter { ContentTemplate = ContentTemplate, Content = Content is UIElement ? null : Content };
+            AddVisualChild(presenter);
         }
 
         internal override IEnumerable<UIElement> VisualChildren
@@ -34,6 +47,7 @@ namespace System.Windows.Controls
                 foreach (UIElement e in base.VisualChildren) yield return e;
                 var content = Content as UIElement;
                 if (content != null) yield return content;
+                else if (presenter != null) yield return presenter;
             }
         }
     }
