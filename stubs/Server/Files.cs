@@ -229,6 +229,14 @@ namespace Server
                 return File.Exists(file) ? Results.File(file, "application/octet-stream") : Results.NotFound();
             });
             // The address the picker shows an uploaded image at: PrivateProject<user id>/<project id>/<file> of the picker's folder.
+            // The client puts it after the site address with a slash of its own (".../" + "/telderex/..."), which a path takes as one.
+            app.Use((context, next) =>
+            {
+                if (context.Request.Path.Value.StartsWith("//"))
+                    context.Request.Path = new PathString(context.Request.Path.Value.Substring(1));
+                return next();
+            });
+            app.UseRouting();
             app.MapGet("/telderex/{owner}/{projectId}/{file}", (string owner, string projectId, string file, Store store) =>
             {
                 string path = Path.Combine(store.FilesFolder("App", "telderex", owner.Replace("PrivateProject", ""), projectId, "Image", "Preview"), Path.GetFileName(store.FilesFolder(file)));

@@ -18,6 +18,8 @@ using TeldeRex.Dialogs.ProjectSubscriptionsPopup;
 using TeldeRex.LocalControls;
 using TeldeRex.Dialogs.UserAuthenticationDialog;
 using TeldeRex.LocalControls.Login;
+using TeldeRex.ObjectModel.Base;
+using TeldeRex.ValueEditorView;
 using Project = TeldeRex.ObjectModel.Project;
 using Screen = TeldeRex.ObjectModel.Screen;
 using Serializer = TeldeRex.ObjectModel.Serializer;
@@ -82,7 +84,7 @@ namespace Server.Tests
         }
 
         [Fact]
-        public void C4_F3_AProjectOpensInTheEditor_TheCloudSaveStoresItsChanges()
+        public void C4_F3_AProjectOpensInTheEditor_TheCloudSaveStoresItsChanges_AndItOpensAgainAsSaved()
         {
             StoredProject project = AddProject("Kappa");
             DashboardView dashboard = OpenDashboard();
@@ -96,6 +98,61 @@ namespace Server.Tests
             Click((Button)Wait(() => Popup(page) as AddProjectToDataBase).FindName("OKButton"));
             Wait(() => Serializer.DeSerialize<Project>(Encoding.UTF8.GetString(project.Data)).Screens.Count == 2);
             Wait(() => !(Popup(page) is AddProjectToDataBase));
+
+            // Opened again on a later start, the project comes back from the server as saved.
+            Click(Wait(() => RowButton(OpenDashboard(), "Projects", "Kappa", "Open")));
+            Wait(() => ProjectViewModel.Instance?.Project?.Screens.Count == 2 && ((ContentControl)page.FindName("ContentFrame")).Content is EditorMainPageView);
+        }
+
+        [Fact]
+        public void E3_AnImageUploadedFromThePicker_IsListedByTheServer_AndDeletedFromThePicker()
+        {
+            var drawn = new Project { Name = "Nu" };
+            var home = new Screen { Name = "Home" };
+            drawn.Screens.Add(home);
+            BaseElement image = TeldeRex.Extensions.BaseElementExtensions.CreateUIControl("Image");
+            image.Position = new TeldeRex.ObjectModel.Position { X = 100, Y = 100 };
+            image.Width = image.Height = 50;
+            home.Controls.Add(image);
+            StoredProject project;
+            lock (site.Store)
+                project = site.Store.AddProject("Nu", user.UserId, Serializer.ToBytes(drawn));
+            // The page names the site the images are served from.
+            Click(Wait(() => RowButton(OpenDashboard("balsamicUrl=" + site.Address, "bgUrl=" + site.Address), "Projects", "Nu", "Open")));
+            Wait(() => ProjectViewModel.Instance.Model.SelectedItem?.Controls.Count == 1 && ((ContentControl)page.FindName("ContentFrame")).Content is EditorMainPageView);
+            string file = Path.Combine(site.DataFolder, "photo" + user.UserName + ".png");
+            File.WriteAllBytes(file, new byte[] { 1, 2, 3 });
+            PluginHostSettings.OpenFileNames = new List<string> { file };
+
+            ImageValueEditorView picker = OpenPicker();
+            Click((Button)picker.FindName("UploadButton"));
+            PluginHostSettings.OpenFileNames.Clear();
+            string url = UrlHelper.GetFileBaseUlrlForCurrentProject(Path.GetFileName(file));
+            Wait(() => Listed(picker).Contains(url));
+            var browser = new System.Net.Http.HttpClient();
+            Assert.Equal(new byte[] { 1, 2, 3 }, browser.GetByteArrayAsync(url).Result);
+            picker.Close();
+            picker = OpenPicker();
+            Wait(() => Listed(picker).Contains(url));
+            ListBox list = (ListBox)picker.FindName("ImageCollection");
+            var delete = Descendants(list).OfType<Canvas>().First(c => ((TeldeRex.ObjectModel.ImageItem)c.DataContext).Name == url);
+            delete.RaiseEvent(UIElement.MouseLeftButtonDownEvent, new MouseButtonEventArgs(new Point(), 1));
+            Assert.DoesNotContain(url, Listed(picker));
+            Wait(() => !browser.GetAsync(url).Result.IsSuccessStatusCode);
+        }
+
+        /// <summary>The image picker a double click on the screen's image opens.</summary>
+        private ImageValueEditorView OpenPicker()
+        {
+            UIElement image = ProjectViewModel.Instance.Model.SelectedItem.Controls.Single();
+            for (int i = 0; i < 2; i++)
+                image.RaiseEvent(UIElement.MouseLeftButtonDownEvent, new MouseButtonEventArgs(new Point(110, 110), 1));
+            return Wait(() => Popup(page) as ImageValueEditorView);
+        }
+
+        private static List<string> Listed(ImageValueEditorView picker)
+        {
+            return ((ListBox)picker.FindName("ImageCollection")).Items.Cast<TeldeRex.ObjectModel.ImageItem>().Select(i => i.Name).ToList();
         }
 
         [Fact]
@@ -341,15 +398,15 @@ namespace Server.Tests
             return row == null ? null : row.Children.OfType<Button>().FirstOrDefault(b => b.Name == button && b.Command != null);
         }
 
-        private DashboardView OpenDashboard()
+        private DashboardView OpenDashboard(params string[] initParams)
         {
-            Click(Find<Button>(SignIn(), "HomeButton"));
+            Click(Find<Button>(SignIn(initParams), "HomeButton"));
             return Wait(() => ((ContentControl)page.FindName("ContentFrame")).Content is DashboardMainPageView main
                 ? ((ContentControl)main.FindName("CurrentPage")).Content as DashboardView : null);
         }
 
         /// <summary>Starts the program and signs the user in from the dialog it shows; the editor's login button.</summary>
-        private LoginButton SignIn()
+        private LoginButton SignIn(params string[] initParams)
         {
             // A start with no previous session: the editor's project is empty, so the dashboard asks nothing about it.
             using (var store = IsolatedStorageFile.GetUserStoreForApplication())
@@ -358,7 +415,7 @@ namespace Server.Tests
                 if (store.FileExists(session))
                     store.DeleteFile(session);
             }
-            page = site.Start("ShowDashboard=true");
+            page = site.Start(initParams.Append("ShowDashboard=true").ToArray());
             var login = Wait(() => Find<LoginButton>(page, "Login"));
             var dialog = Wait(() => Popup(page) as SignInDialog);
             ((TextBox)dialog.FindName("Login")).Text = user.UserName;
