@@ -45,6 +45,7 @@ namespace Server
             builder.Services.AddSingleton<AuthenticationHelperService>();
             builder.Services.AddSingleton<ProjectSharingService>();
             builder.Services.AddSingleton<TeldeRexFTPService>();
+            builder.Services.AddSingleton<OfficeGenerationService>();
             builder.Services.AddSingleton<ChatHub>();
 
             WebApplication app = builder.Build();
@@ -53,6 +54,7 @@ namespace Server
             endpoints.UseSoapEndpoint<AuthenticationHelperService>("/Services/AuthenticationHelperService.asmx", new SoapEncoderOptions(), SoapSerializer.DataContractSerializer);
             endpoints.UseSoapEndpoint<ProjectSharingService>("/Services/ProjectSharingService.svc", new SoapEncoderOptions(), SoapSerializer.DataContractSerializer);
             endpoints.UseSoapEndpoint<TeldeRexFTPService>("/Services/TeldeRexFTPService.svc", new SoapEncoderOptions(), SoapSerializer.DataContractSerializer);
+            endpoints.UseSoapEndpoint<OfficeGenerationService>("/Services/OfficeGenerationService.svc", new SoapEncoderOptions(), SoapSerializer.DataContractSerializer);
             DomainService.Map(app);
             Accounts.Map(app);
             Files.Map(app);

@@ -65,9 +65,9 @@ namespace CommonWebService.Factories
 
         private void ClientGenerateWordWithImageCompleted(object sender, GenerateWordWithImageCompletedEventArgs e)
         {
-            // A null result is treated as a failure: the callback is not called and stays
-            // registered for that sender.
-            if (this.exportScreenToWordSubscribeList.ContainsKey(e.UserState) && e.Result != null)
+            // A failed call or a null result is treated as a failure: the callback is not called
+            // and stays registered for that sender.
+            if (e.Error == null && this.exportScreenToWordSubscribeList.ContainsKey(e.UserState) && e.Result != null)
             {
                 this.exportScreenToWordSubscribeList[e.UserState].Invoke(e.Result);
                 this.exportScreenToWordSubscribeList.Remove(e.UserState);
@@ -101,7 +101,7 @@ namespace CommonWebService.Factories
 
         private void ClientGenerateWordWithImagesCompleted(object sender, GenerateWordWithImagesCompletedEventArgs e)
         {
-            if (e.Result != null && this.exportAllScreensToWordSubscribeList.ContainsKey(e.UserState))
+            if (e.Error == null && e.Result != null && this.exportAllScreensToWordSubscribeList.ContainsKey(e.UserState))
             {
                 this.exportAllScreensToWordSubscribeList[e.UserState].Invoke(e.Result);
                 this.exportAllScreensToWordSubscribeList.Remove(e.UserState);
@@ -127,7 +127,7 @@ namespace CommonWebService.Factories
 
         private void ClientGeneratePowerPointWithImageCompleted(object sender, GeneratePowerPointWithImageCompletedEventArgs e)
         {
-            if (this.exportScreenToPowerPointSubscribeList.ContainsKey(e.UserState) && e.Result != null)
+            if (e.Error == null && this.exportScreenToPowerPointSubscribeList.ContainsKey(e.UserState) && e.Result != null)
             {
                 this.exportScreenToPowerPointSubscribeList[e.UserState].Invoke(e.Result);
                 this.exportScreenToPowerPointSubscribeList.Remove(e.UserState);
@@ -159,7 +159,7 @@ namespace CommonWebService.Factories
 
         private void ClientGeneratePowerPointWithImagesCompleted(object sender, GeneratePowerPointWithImagesCompletedEventArgs e)
         {
-            if (e.Result != null && this.exportAllScreensToPowerPointSubscribeList.ContainsKey(e.UserState))
+            if (e.Error == null && e.Result != null && this.exportAllScreensToPowerPointSubscribeList.ContainsKey(e.UserState))
             {
                 this.exportAllScreensToPowerPointSubscribeList[e.UserState].Invoke(e.Result);
                 this.exportAllScreensToPowerPointSubscribeList.Remove(e.UserState);
