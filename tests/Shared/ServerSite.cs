@@ -11,6 +11,7 @@ using System.Windows.Automation.Peers;
 using System.Windows.Automation.Provider;
 using System.Windows.Controls;
 using System.Windows.Threading;
+using Common;
 using Common.Communication;
 using Common.StaticInformation;
 using Microsoft.AspNetCore.Builder;
@@ -75,12 +76,13 @@ namespace TeldeRex.Tests.Shared
             return Wait(() => app.RootVisual as MainPage);
         }
 
-        /// <summary>A user's first visit: the plug-in's isolated store for this site is empty.</summary>
+        /// <summary>
+        /// A user's first visit: the plug-in's isolated store for this site is a new, empty folder (the page before may
+        /// still be writing to its own, as its statistics tracker posts from a worker thread).
+        /// </summary>
         public void NewStore()
         {
-            PluginHostSettings.IsolatedStorageFolder = DataFolder + ".IsolatedStorage";
-            if (Directory.Exists(PluginHostSettings.IsolatedStorageFolder))
-                Directory.Delete(PluginHostSettings.IsolatedStorageFolder, true);
+            PluginHostSettings.IsolatedStorageFolder = Path.Combine(DataFolder + ".IsolatedStorage", Guid.NewGuid().ToString("N"));
         }
 
         /// <summary>Each page load of the plug-in starts with the program's static state anew, and the page's cookies empty.</summary>
@@ -97,6 +99,11 @@ namespace TeldeRex.Tests.Shared
                 handlers.SetValue(null, null);
             typeof(UserInformation).GetField("loadCompletionSource", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, new TaskCompletionSource<bool>());
             UserInformation.ClearUserInformation();
+            // The statistics tracker is made once a process, in the isolated store of its page: this page makes its own
+            // (a post of the one before, still running on its worker thread, ends on its own).
+            object tracker = typeof(SoftwareStatisticsService).GetField("value", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null), unmade = Activator.CreateInstance(tracker.GetType());
+            foreach (FieldInfo field in tracker.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic))
+                field.SetValue(tracker, field.GetValue(unmade));
             foreach (FieldInfo field in typeof(CommonWebService.ServiceFactory).GetFields(BindingFlags.NonPublic | BindingFlags.Static))
                 field.SetValue(null, null);
             InicializeParameters.ShowDashboard = false;
@@ -134,7 +141,8 @@ namespace TeldeRex.Tests.Shared
         {
             App.StopAsync().Wait();
             Directory.Delete(DataFolder, true);
-            NewStore();
+            if (Directory.Exists(DataFolder + ".IsolatedStorage"))
+                Directory.Delete(DataFolder + ".IsolatedStorage", true);
         }
     }
 
