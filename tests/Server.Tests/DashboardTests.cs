@@ -100,7 +100,8 @@ namespace Server.Tests
             Wait(() => !(Popup(page) is AddProjectToDataBase));
 
             // Opened again on a later start, the project comes back from the server as saved.
-            Click(Wait(() => RowButton(OpenDashboard(), "Projects", "Kappa", "Open")));
+            dashboard = OpenDashboard();
+            Click(Wait(() => RowButton(dashboard, "Projects", "Kappa", "Open")));
             Wait(() => ProjectViewModel.Instance?.Project?.Screens.Count == 2 && ((ContentControl)page.FindName("ContentFrame")).Content is EditorMainPageView);
         }
 
@@ -118,7 +119,8 @@ namespace Server.Tests
             lock (site.Store)
                 project = site.Store.AddProject("Nu", user.UserId, Serializer.ToBytes(drawn));
             // The page names the site the images are served from.
-            Click(Wait(() => RowButton(OpenDashboard("balsamicUrl=" + site.Address, "bgUrl=" + site.Address), "Projects", "Nu", "Open")));
+            DashboardView dashboard = OpenDashboard("balsamicUrl=" + site.Address, "bgUrl=" + site.Address);
+            Click(Wait(() => RowButton(dashboard, "Projects", "Nu", "Open")));
             Wait(() => ProjectViewModel.Instance.Model.SelectedItem?.Controls.Count == 1 && ((ContentControl)page.FindName("ContentFrame")).Content is EditorMainPageView);
             string file = Path.Combine(site.DataFolder, "photo" + user.UserName + ".png");
             File.WriteAllBytes(file, new byte[] { 1, 2, 3 });
@@ -401,8 +403,10 @@ namespace Server.Tests
         private DashboardView OpenDashboard(params string[] initParams)
         {
             Click(Find<Button>(SignIn(initParams), "HomeButton"));
-            return Wait(() => ((ContentControl)page.FindName("ContentFrame")).Content is DashboardMainPageView main
+            DashboardView dashboard = Wait(() => ((ContentControl)page.FindName("ContentFrame")).Content is DashboardMainPageView main
                 ? ((ContentControl)main.FindName("CurrentPage")).Content as DashboardView : null);
+            Idle(page);
+            return dashboard;
         }
 
         /// <summary>Starts the program and signs the user in from the dialog it shows; the editor's login button.</summary>

@@ -71,7 +71,9 @@ namespace Server.Tests
         {
             SignIn(page, name, password);
             DashboardMainPageView main = Home(page, name);
-            return Wait(() => ((ContentControl)main.FindName("CurrentPage")).Content as DashboardView);
+            DashboardView dashboard = Wait(() => ((ContentControl)main.FindName("CurrentPage")).Content as DashboardView);
+            ServerSite.Idle(page);
+            return dashboard;
         }
 
         /// <summary>Once the user is signed in, the Home button of the editor's login control to the dashboard page.</summary>

@@ -118,11 +118,22 @@ namespace TeldeRex.Tests.Shared
             T result;
             while ((result = value()) == null || result.Equals(false))
             {
-                Assert.True(clock.Elapsed < TimeSpan.FromSeconds(20), "The program did not get there in time.");
+                if (clock.Elapsed >= TimeSpan.FromSeconds(20))
+                    Assert.Fail("The program did not get there in time." + (Application.Current?.RootVisual is MainPage page
+                        ? " The page shows " + ((ContentControl)page.FindName("ContentFrame")).Content + ", popup " + Popup(page) + "." : ""));
                 if (PluginHostSettings.RunDispatcher() == 0)
                     Thread.Sleep(10);
             }
             return result;
+        }
+
+        /// <summary>
+        /// Runs the dispatcher until the page's loader is hidden: the loading it stands for (after a sign-in, the dashboard's lists
+        /// and the project it opens with them) is over, as a user waits for it before the next click.
+        /// </summary>
+        public static void Idle(MainPage page)
+        {
+            Wait(() => ((UserControl)page.FindName("MockupLoader")).Content.Visibility == Visibility.Collapsed);
         }
 
         /// <summary>The popup the page shows.</summary>
