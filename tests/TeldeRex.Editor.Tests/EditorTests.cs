@@ -513,8 +513,8 @@ namespace TeldeRex.Editor.Tests
         }
 
         /// <summary>
-        /// A row dragged down the screen list lands where it is dropped. The list's panel places the rows in its
-        /// layout pass, which the plug-in runs after each change of the drag (here UpdateLayout).
+        /// A row dragged down the screen list lands where it is dropped. The list's panel finds the row and the drop slot
+        /// in its layout pass, which runs on the dispatcher after each change of the drag.
         /// </summary>
         [Fact]
         public void Screen_dragged_in_the_screen_list_moves_to_the_row_it_is_dropped_on()
@@ -526,16 +526,15 @@ namespace TeldeRex.Editor.Tests
             }
             var order = editor.Screens.Items.ToList();
             var list = (ItemsControl)((ScrollViewer)Find<ScreenListView>("ScreenManager").FindName("ScreensList")).Content;
-            var panel = (ScreenItemPanel)VisualTreeHelper.GetChild(list, 0);
-            var row = (Grid)VisualTreeHelper.GetChild(list.ItemContainerGenerator.ContainerFromItem(order[0]), 0);
-            panel.UpdateLayout();
+            var row = (Grid)VisualTreeHelper.GetChild(list.ItemContainerGenerator.ContainerFromItem(order[1]), 0);
+            EditorFixture.Pump();
 
-            Press(row, 5);
+            Press(row, 35);
             row.RaiseEvent(UIElement.MouseMoveEvent, new MouseEventArgs(new Point(10, 65)));
-            panel.UpdateLayout();
+            EditorFixture.Pump();
             row.RaiseEvent(UIElement.MouseLeftButtonUpEvent, new MouseButtonEventArgs(new Point(10, 65), 1));
 
-            Assert.Equal(new[] { order[1], order[2], order[0] }, editor.Screens.Items.Take(3));
+            Assert.Equal(new[] { order[0], order[2], order[1] }, editor.Screens.Items.Take(3));
         }
 
         [Fact]

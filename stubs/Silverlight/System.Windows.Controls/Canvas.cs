@@ -27,5 +27,12 @@ namespace System.Windows.Controls
         {
             element.SetValue(TopProperty, length);
         }
+
+        /// <summary>Each child keeps the size it was given (its content's size when it joined); Left/Top place it.</summary>
+        protected override Size ArrangeOverride(Size finalSize)
+        {
+            foreach (UIElement child in Children) child.Arrange(new Rect(0, 0, child.RenderSize.Width, child.RenderSize.Height));
+            return finalSize;
+        }
     }
 }

@@ -63,6 +63,13 @@ namespace System.Windows.Controls
             return new Size(longest * FontSize * 0.6, lines.Length * FontSize * 1.33);
         }
 
+        /// <summary>As Silverlight's, the text keeps the size it measured, however large the slot it is arranged in.</summary>
+        protected override Size ArrangeOverride(Size finalSize)
+        {
+            Thickness m = Margin;
+            return new Size(Math.Max(0, DesiredSize.Width - m.Left - m.Right), Math.Max(0, DesiredSize.Height - m.Top - m.Bottom));
+        }
+
         private static void OnTextChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
             var tb = (TextBlock)d;

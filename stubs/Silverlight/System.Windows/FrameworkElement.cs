@@ -196,7 +196,9 @@ namespace System.Windows
             Thickness m = Margin;
             double w = double.IsNaN(Width) ? Math.Max(0, finalRect.Width - m.Left - m.Right) : Width;
             double h = double.IsNaN(Height) ? Math.Max(0, finalRect.Height - m.Top - m.Bottom) : Height;
-            RenderSize = ArrangeOverride(new Size(w, h));
+            // As Silverlight's layout rounding does, the arranged size is in whole pixels.
+            Size arranged = ArrangeOverride(new Size(w, h));
+            RenderSize = new Size(Math.Round(arranged.Width), Math.Round(arranged.Height));
             if (old != RenderSize && SizeChanged != null) SizeChanged(this, new SizeChangedEventArgs(old, RenderSize));
         }
 

@@ -1,7 +1,8 @@
 // Stand-in for the plug-in's layout pass: no real measuring, but an element joining a Canvas or a list without a set size
-// takes the size its content wants. A change that invalidates layout queues one pass on the
-// dispatcher (later changes join the pending one); the pass raises LayoutUpdated on every element that has a handler,
-// then Loaded on the elements that joined the running root's tree.
+// takes the size its content wants. A change that invalidates layout queues one pass on the dispatcher (later changes
+// join the pending one); the pass measures and arranges again each element whose measure was invalidated (and the
+// parent of each element that joined), then raises LayoutUpdated on every element that has a handler, then Loaded on
+// the elements that joined the running root's tree.
 using System.Collections.Generic;
 using System.Windows.Threading;
 
@@ -11,6 +12,7 @@ namespace System.Windows
     {
         private static readonly List<WeakReference<FrameworkElement>> subscribers = new List<WeakReference<FrameworkElement>>();
         private static readonly List<FrameworkElement> joined = new List<FrameworkElement>();
+        private static readonly List<FrameworkElement> invalid = new List<FrameworkElement>();
         private static readonly object sync = new object();
         private static Dispatcher pending;
 
@@ -28,15 +30,17 @@ namespace System.Windows
         internal static void LoadAfterPass(FrameworkElement element)
         {
             lock (sync) joined.Add(element);
-            Invalidate();
+            Invalidate(element.VisualParent as FrameworkElement ?? element);
         }
 
-        /// <summary>Queues a layout pass on the dispatcher unless one is already waiting there.</summary>
-        internal static void Invalidate()
+        /// <summary>Queues a layout pass on the dispatcher, unless one is already waiting there, that measures and arranges
+        /// the element again.</summary>
+        internal static void Invalidate(FrameworkElement element)
         {
             Dispatcher dispatcher = DependencyObject.MainDispatcher;
             lock (sync)
             {
+                if (!invalid.Contains(element)) invalid.Add(element);
                 if (pending == dispatcher) return;
                 pending = dispatcher;
             }
@@ -50,17 +54,20 @@ namespace System.Windows
             });
         }
 
-        /// <summary>The pass: LayoutUpdated on each element that still has handlers, then Loaded on the elements that joined
-        /// the tree since the last pass; a pass queued before is then done.</summary>
+        /// <summary>The pass: the invalidated elements still in the tree measured and arranged again, LayoutUpdated on each
+        /// element that still has handlers, then Loaded on the elements that joined the tree since the last pass; a pass
+        /// queued before is then done.</summary>
         internal static void RunPass()
         {
             var elements = new List<FrameworkElement>();
-            FrameworkElement[] loaded;
+            FrameworkElement[] loaded, layout;
             lock (sync)
             {
                 pending = null;
                 loaded = joined.ToArray();
                 joined.Clear();
+                layout = invalid.ToArray();
+                invalid.Clear();
                 subscribers.RemoveAll(w =>
                 {
                     FrameworkElement e;
@@ -69,6 +76,7 @@ namespace System.Windows
                     return false;
                 });
             }
+            foreach (FrameworkElement e in layout) if (e.IsLoaded) e.Relayout();
             foreach (FrameworkElement e in loaded) SizeOnCanvas(e);
             foreach (FrameworkElement e in elements) e.RaiseLayoutUpdated();
             foreach (FrameworkElement e in loaded) e.RaiseLoaded();

@@ -1,4 +1,5 @@
-// Stand-in for Silverlight's UIElement: visibility, transforms, input events routed up the tree, and a trivial measure/arrange (no real layout).
+// Stand-in for Silverlight's UIElement: visibility, transforms, input events routed up the tree, and a trivial measure/arrange
+// (no drawing; an element keeps the constraint and slot it was last given, and its offset in that slot).
 using System.Collections.Generic;
 using System.Windows.Input;
 using System.Windows.Media;
@@ -50,14 +51,31 @@ namespace System.Windows
 
         public Size RenderSize { get; internal set; }
 
+        private Size? measuredIn;
+        private Rect? arrangedIn;
+
+        /// <summary>Where the last Arrange placed the element in its parent.</summary>
+        internal Point LayoutOffset { get; private set; }
+
         public void Measure(Size availableSize)
         {
+            measuredIn = availableSize;
             DesiredSize = MeasureCore(availableSize);
         }
 
         public void Arrange(Rect finalRect)
         {
+            arrangedIn = finalRect;
+            LayoutOffset = new Point(finalRect.X, finalRect.Y);
             ArrangeCore(finalRect);
+        }
+
+        /// <summary>Measures and arranges the element again in the constraint and slot it was last given (unlimited, and its
+        /// own size at the origin, when it has had none).</summary>
+        internal void Relayout()
+        {
+            Measure(measuredIn ?? new Size(double.PositiveInfinity, double.PositiveInfinity));
+            Arrange(arrangedIn ?? new Rect(0, 0, DesiredSize.Width, DesiredSize.Height));
         }
 
         internal virtual Size MeasureCore(Size availableSize)
@@ -70,11 +88,12 @@ namespace System.Windows
             RenderSize = new Size(finalRect.Width, finalRect.Height);
         }
 
-        /// <summary>Queues the layout pass (see LayoutManager) when the element is in the running root's tree.</summary>
+        /// <summary>Queues the layout pass (see LayoutManager) that measures and arranges the element again, when it is in the
+        /// running root's tree.</summary>
         public void InvalidateMeasure()
         {
             var fe = this as FrameworkElement;
-            if (fe != null && fe.IsLoaded) LayoutManager.Invalidate();
+            if (fe != null && fe.IsLoaded) LayoutManager.Invalidate(fe);
         }
 
         public void InvalidateArrange()
@@ -82,11 +101,10 @@ namespace System.Windows
             InvalidateMeasure();
         }
 
-        /// <summary>Measures and arranges the element at its own size so DesiredSize/ActualWidth are current, then runs the layout pass at once.</summary>
+        /// <summary>Measures and arranges the element again so DesiredSize/ActualWidth are current, then runs the layout pass at once.</summary>
         public void UpdateLayout()
         {
-            Measure(new Size(double.PositiveInfinity, double.PositiveInfinity));
-            Arrange(new Rect(0, 0, DesiredSize.Width, DesiredSize.Height));
+            Relayout();
             LayoutManager.RunPass();
         }
 
@@ -105,7 +123,7 @@ namespace System.Windows
             RaiseEvent(LostMouseCaptureEvent, new MouseEventArgs());
         }
 
-        /// <summary>No layout: positions are the Canvas offsets and TranslateTransforms up the tree.</summary>
+        /// <summary>No drawing: positions are the arranged offsets, Canvas offsets and TranslateTransforms up the tree.</summary>
         public GeneralTransform TransformToVisual(UIElement visual)
         {
             Point mine = OffsetInRoot(this), theirs = visual == null ? new Point() : OffsetInRoot(visual);
@@ -120,6 +138,8 @@ namespace System.Windows
                 double left = (double)p.GetValue(Controls.Canvas.LeftProperty), top = (double)p.GetValue(Controls.Canvas.TopProperty);
                 if (!double.IsNaN(left)) x += left;
                 if (!double.IsNaN(top)) y += top;
+                x += p.LayoutOffset.X;
+                y += p.LayoutOffset.Y;
                 TranslateTransform t = p.RenderTransform as TranslateTransform;
                 if (t != null) { x += t.X; y += t.Y; }
             }
