@@ -3,6 +3,7 @@ using System.Linq;
 using System.Net.Http;
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Media;
 using Common.Assets.Resources;
 using Common.StaticInformation;
 using TeldeRex;
@@ -79,6 +80,24 @@ namespace Server.Tests
             Run.Popup<SelectPlanPopup>(page);
             lock (site.Store)
                 Assert.Equal(3, site.Store.Projects.Count(p => p.OwnerId == user.UserId));
+        }
+
+        [Fact]
+        public void H5_AFreeUsersChangePlanOnTheProfilePage_ShowsThePlanPopupWithThePlans()
+        {
+            Run.AddUser(site, "kai", "secret1").IsInformed = true;
+            MainPage page = Run.Start(site, "ShowDashboard=true");
+            Run.Dashboard(page, "kai", "secret1");
+            var main = Run.Wait(() => ((ContentControl)page.FindName("ContentFrame")).Content as DashboardMainPageView);
+            Run.Click((Button)main.FindName("Profile"));
+            var profile = Run.Wait(() => ((ContentControl)main.FindName("CurrentPage")).Content as ProfileView);
+
+            var changePlan = (Button)profile.FindName("ChangePlan");
+            for (DependencyObject shown = changePlan; shown != profile; shown = VisualTreeHelper.GetParent(shown))
+                Assert.Equal(Visibility.Visible, ((UIElement)shown).Visibility);
+            Run.Click(changePlan);
+            var popup = Run.Popup<SelectPlanPopup>(page);
+            Run.Wait(() => Run.Below<ItemsControl>(popup).FirstOrDefault(c => c.Name == "PaidPlans" && c.Items.Count == 3));
         }
     }
 }
