@@ -16,7 +16,6 @@ using TeldeRex;
 using TeldeRex.Dialogs;
 using TeldeRex.Dialogs.ProjectSubscriptionsPopup;
 using TeldeRex.LocalControls;
-using TeldeRex.Dialogs.UserAuthenticationDialog;
 using TeldeRex.LocalControls.Login;
 using TeldeRex.ObjectModel.Base;
 using TeldeRex.ValueEditorView;
@@ -77,7 +76,7 @@ namespace Server.Tests
             Click(Find<Button>(dashboard, "AddNewProject"));
             var dialog = Wait(() => Popup(page) as AddNewProjectPopup);
             ((TextBox)dialog.FindName("newProjectName")).Text = "Iota";
-            Click(Descendants(dialog).OfType<Button>().Single(b => "Add".Equals(b.Content)));
+            Click(Run.Below<Button>(dialog).Single(b => "Add".Equals(b.Content)));
 
             Wait(() => Names(dashboard, "Projects").Contains("Iota"));
             Assert.Single(site.Store.Projects, p => p.Name == "Iota" && p.OwnerId == user.UserId);
@@ -137,7 +136,7 @@ namespace Server.Tests
             picker = OpenPicker();
             Wait(() => Listed(picker).Contains(url));
             ListBox list = (ListBox)picker.FindName("ImageCollection");
-            var delete = Descendants(list).OfType<Canvas>().First(c => ((TeldeRex.ObjectModel.ImageItem)c.DataContext).Name == url);
+            var delete = Run.Below<Canvas>(list).First(c => ((TeldeRex.ObjectModel.ImageItem)c.DataContext).Name == url);
             delete.RaiseEvent(UIElement.MouseLeftButtonDownEvent, new MouseButtonEventArgs(new Point(), 1));
             Assert.DoesNotContain(url, Listed(picker));
             Wait(() => !browser.GetAsync(url).Result.IsSuccessStatusCode);
@@ -293,7 +292,7 @@ namespace Server.Tests
             var share = Wait(() => Popup(page) as ShareScreen);
             ((TextBox)share.FindName("Email")).Text = "friend" + user.UserName + "@example.org";
             ((TextBox)share.FindName("Comment")).Text = "Have a look";
-            Click(Descendants(share).OfType<Button>().Single(b => "Send".Equals(b.Content)));
+            Click(Run.Below<Button>(share).Single(b => "Send".Equals(b.Content)));
 
             Mail mail = Wait(() => site.Outbox.Mails.FirstOrDefault(m => m.To == "friend" + user.UserName + "@example.org"));
             Assert.Contains("Have a look", mail.Body);
@@ -379,7 +378,7 @@ namespace Server.Tests
         private static StackPanel Row(FrameworkElement view, string list, string text)
         {
             ItemsControl items = Find<ItemsControl>(view, list);
-            return items == null ? null : Descendants(items).OfType<StackPanel>()
+            return items == null ? null : Run.Below<StackPanel>(items)
                 .FirstOrDefault(r => r.Children.OfType<TextBlock>().Any(t => t.Text == text));
         }
 
@@ -402,48 +401,41 @@ namespace Server.Tests
 
         private DashboardView OpenDashboard(params string[] initParams)
         {
-            Click(Find<Button>(SignIn(initParams), "HomeButton"));
-            DashboardView dashboard = Wait(() => ((ContentControl)page.FindName("ContentFrame")).Content is DashboardMainPageView main
-                ? ((ContentControl)main.FindName("CurrentPage")).Content as DashboardView : null);
-            Idle(page);
-            return dashboard;
+            return Run.Dashboard(Start(initParams), user.UserName, "secret1");
         }
 
         /// <summary>Starts the program and signs the user in from the dialog it shows; the editor's login button.</summary>
         private LoginButton SignIn(params string[] initParams)
         {
-            // A start with no previous session: the editor's project is empty, so the dashboard asks nothing about it.
+            Run.SignIn(Start(initParams), user.UserName, "secret1");
+            var login = Wait(() => Find<LoginButton>(page, "Login"));
+            Wait(() => Find<TextBlock>(login, "UserNameText").Text == user.UserName);
+            return login;
+        }
+
+        /// <summary>Starts the program on the dashboard, with no previous session: the editor's project is empty, so the dashboard asks nothing about it.</summary>
+        private MainPage Start(string[] initParams)
+        {
             using (var store = IsolatedStorageFile.GetUserStoreForApplication())
             {
                 string session = Path.Combine(ApplicationStringsResources.IsoStoreDirectoryPath, ApplicationStringsResources.DefaultProjectName);
                 if (store.FileExists(session))
                     store.DeleteFile(session);
             }
-            page = site.Start(initParams.Append("ShowDashboard=true").ToArray());
-            var login = Wait(() => Find<LoginButton>(page, "Login"));
-            var dialog = Wait(() => Popup(page) as SignInDialog);
-            ((TextBox)dialog.FindName("Login")).Text = user.UserName;
-            ((PasswordBox)dialog.FindName("Password")).Password = "secret1";
-            Click((Button)dialog.FindName("SignInButton"));
-            Wait(() => Find<TextBlock>(login, "UserNameText").Text == user.UserName);
-            return login;
+            return page = site.Start(initParams.Append("ShowDashboard=true").ToArray());
         }
 
         private static IEnumerable<string> Names(FrameworkElement view, string list)
         {
             ItemsControl items = Find<ItemsControl>(view, list);
-            return items == null ? Enumerable.Empty<string>() : Descendants(items).OfType<TextBlock>().Where(t => t.Name == "ProjectName").Select(t => t.Text);
+            return items == null ? Enumerable.Empty<string>() : Run.Below<TextBlock>(items).Where(t => t.Name == "ProjectName").Select(t => t.Text);
         }
 
         private UserDTO AddUser(string name)
         {
-            var added = new UserDTO
-            {
-                UserId = Guid.NewGuid(), UserName = name, Email = name + "@example.org", UserPassword = PasswordHash.CreateHash("secret1"), IsActivated = true, IsInformed = true,
-                UserDetailsDTO = new UserDetailsDTO { MaxScreensCount = 5, UserPricePlanName = "Free Plan", AllowArchivation = true, AllowSubversion = true, AllowFtpBackup = true }
-            };
-            lock (site.Store)
-                site.Store.Users.Add(added);
+            UserDTO added = Run.AddUser(site, name, "secret1");
+            added.IsInformed = true;
+            added.UserDetailsDTO.AllowArchivation = added.UserDetailsDTO.AllowSubversion = added.UserDetailsDTO.AllowFtpBackup = true;
             return added;
         }
 
@@ -455,18 +447,7 @@ namespace Server.Tests
         /// <summary>The element of this name (or the first of its type) below the root, searched through the tree as shown (item templates included).</summary>
         private static T Find<T>(DependencyObject root, string name) where T : FrameworkElement
         {
-            return Descendants(root).OfType<T>().FirstOrDefault(e => name == null || e.Name == name);
-        }
-
-        private static IEnumerable<DependencyObject> Descendants(DependencyObject root)
-        {
-            for (int i = 0; i < VisualTreeHelper.GetChildrenCount(root); i++)
-            {
-                DependencyObject child = VisualTreeHelper.GetChild(root, i);
-                yield return child;
-                foreach (DependencyObject below in Descendants(child))
-                    yield return below;
-            }
+            return Run.Below<T>(root).FirstOrDefault(e => name == null || e.Name == name);
         }
     }
 }
