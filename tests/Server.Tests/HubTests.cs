@@ -10,7 +10,6 @@ using Common.Helpers;
 using Common.Services;
 using SignalRProxies;
 using TeldeRex;
-using TeldeRex.Dialogs.UserAuthenticationDialog;
 using TeldeRex.RIA.Services.Web.DTO;
 using TeldeRex.Tests.Shared;
 using TeldeRex.ViewModel;
@@ -46,10 +45,7 @@ namespace Server.Tests
                 projectId = project.Id;
             }
             MainPage page = site.Start("ShowDashboard=true");
-            var dialog = Wait(() => Popup(page) as SignInDialog);
-            ((TextBox)dialog.FindName("Login")).Text = "hanna";
-            ((PasswordBox)dialog.FindName("Password")).Password = "secret1";
-            Click((Button)dialog.FindName("SignInButton"));
+            Run.SignIn(page, "hanna", "secret1");
             Wait(() => ((MainPageViewModel)page.DataContext).EditorMainPageViewModel.AccountViewModel.UserName == "hanna");
             // The sign-in's own work (the project it opens) ends first.
             Settle();

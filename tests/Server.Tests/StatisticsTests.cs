@@ -9,7 +9,6 @@ using System.Xml.Linq;
 using Common;
 using Common.Helpers;
 using TeldeRex;
-using TeldeRex.Dialogs.UserAuthenticationDialog;
 using TeldeRex.RIA.Services.Web.DTO;
 using TeldeRex.Tests.Shared;
 using TeldeRex.ViewModel;
@@ -46,10 +45,7 @@ namespace Server.Tests
                     count = Packages().Count;
                     quiet.Restart();
                 }
-            var dialog = Wait(() => Popup(page) as SignInDialog);
-            ((TextBox)dialog.FindName("Login")).Text = "ines";
-            ((PasswordBox)dialog.FindName("Password")).Password = "secret1";
-            Click((Button)dialog.FindName("SignInButton"));
+            Run.SignIn(page, "ines", "secret1");
 
             XElement package = Wait(() => Packages().Skip(before).FirstOrDefault(p => p.Elements("event")
                 .Any(e => (string)e.Attribute("name") == SoftwareStatisticsServiceConstants.InitializeApplicationEventNane)));
