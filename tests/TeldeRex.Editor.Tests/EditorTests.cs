@@ -377,6 +377,32 @@ namespace TeldeRex.Editor.Tests
             PluginHostSettings.RunDispatcher();
         }
 
+        [Fact]
+        public void Every_tile_dropped_shows_its_template_and_a_label_is_edited_in_place()
+        {
+            editor.Screens.AddCommand.Execute(null);
+            EditorFixture.Pump();
+            var all = (FishMenu)((Tools)editor.Page.FindName("Tools")).FindName("all");
+            foreach (var tile in all.Items.Cast<ResourceItem>().ToList())
+            {
+                AddFromToolbox(tile.TypeName);
+                EditorFixture.Pump();
+                var dropped = Screen.Controls.Last();
+                Assert.True(VisualTreeHelper.GetChildrenCount(dropped) == 1 && VisualTreeHelper.GetChild(dropped, 0) is Panel, tile.TypeName);
+            }
+
+            var view = AddAt("Label", 700, 700);
+            Press(view, new Point(702, 702));
+            Press(view, new Point(702, 702));
+            view.TextBoxEditor.Text = "Name:";
+            Press(view, Key.Enter);
+
+            Assert.Equal("Name:", view.UIControl.Name);
+            System.Threading.Thread.Sleep(250);
+            PluginHostSettings.RunDispatcher();
+            editor.Screens.SelectedItem = editor.Screens.Items.First();
+        }
+
         private sealed class DroppedFiles : IDataObject
         {
             private readonly System.IO.FileInfo[] files;

@@ -1,4 +1,4 @@
-// Stand-in for Silverlight's Control: appearance properties, the default style found by DefaultStyleKey, and ApplyTemplate building the template.
+// Stand-in for Silverlight's Control: appearance properties (the font and foreground inherited, as in Silverlight), the default style found by DefaultStyleKey, and ApplyTemplate building the template.
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Markup;
@@ -26,6 +26,12 @@ namespace System.Windows.Controls
         public static readonly DependencyProperty DefaultStyleKeyProperty = DependencyProperty.Register("DefaultStyleKey", typeof(object), typeof(Control), new PropertyMetadata(null, OnDefaultStyleKeyChanged));
 
         private UIElement templateRoot;
+
+        static Control()
+        {
+            // As in Silverlight, the font and foreground flow down the tree to the TextBlocks and controls below.
+            foreach (DependencyProperty dp in new[] { FontFamilyProperty, FontSizeProperty, FontWeightProperty, FontStyleProperty, ForegroundProperty }) dp.InheritAsOne();
+        }
 
         public ControlTemplate Template { get { return (ControlTemplate)GetValue(TemplateProperty); } set { SetValue(TemplateProperty, value); } }
 

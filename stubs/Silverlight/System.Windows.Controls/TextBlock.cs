@@ -24,6 +24,11 @@ namespace System.Windows.Controls
         private readonly InlineCollection inlines = new InlineCollection();
         private bool syncing;
 
+        static TextBlock()
+        {
+            foreach (DependencyProperty dp in new[] { FontFamilyProperty, FontSizeProperty, FontWeightProperty, FontStyleProperty, ForegroundProperty }) dp.InheritAsOne();
+        }
+
         public TextBlock()
         {
             inlines.Added = i => SyncText();

@@ -61,9 +61,14 @@ namespace System.Windows
             if (values != null && values.TryGetValue(dp, out value)) return value;
             if (dp.Inherits)
             {
+                DependencyProperty[] kin = dp.Kin;
                 for (DependencyObject p = inheritanceParent; p != null; p = p.inheritanceParent)
                 {
-                    if (p.values != null && p.values.TryGetValue(dp, out value)) return value;
+                    if (p.values == null) continue;
+                    foreach (DependencyProperty k in kin)
+                    {
+                        if (p.values.TryGetValue(k, out value)) return value;
+                    }
                 }
             }
             return dp.GetMetadata(GetType()).DefaultValue;
@@ -165,7 +170,8 @@ namespace System.Windows
             {
                 foreach (DependencyObject child in GetInheritanceChildren())
                 {
-                    if (!child.HasLocalValue(dp)) child.OnInheritedValueChanged(dp, old, now);
+                    DependencyProperty own = dp.KinOf(child);
+                    if (!child.HasLocalValue(own)) child.OnInheritedValueChanged(own, old, now);
                     else child.ParentDataContextChanged(dp);
                 }
             }

@@ -46,6 +46,38 @@ namespace System.Windows
 
         private bool inherits;
         private static readonly List<DependencyProperty> inheritedProperties = new List<DependencyProperty>();
+        private static readonly Dictionary<string, DependencyProperty[]> kinByName = new Dictionary<string, DependencyProperty[]>();
+        private DependencyProperty[] kin;
+
+        /// <summary>Makes this property inherited as one value with the others of its name made so: in Silverlight a
+        /// Control's font and foreground reach the TextBlocks below it, those of its template too.</summary>
+        internal void InheritAsOne()
+        {
+            Inherits = true;
+            lock (kinByName)
+            {
+                DependencyProperty[] others;
+                var all = new List<DependencyProperty>(kinByName.TryGetValue(Name, out others) ? others : new DependencyProperty[0]) { this }.ToArray();
+                kinByName[Name] = all;
+                foreach (DependencyProperty dp in all) dp.kin = all;
+            }
+        }
+
+        /// <summary>This property and those it is inherited as one value with.</summary>
+        internal DependencyProperty[] Kin
+        {
+            get { return kin ?? (kin = new[] { this }); }
+        }
+
+        /// <summary>The one of Kin that d's own type has, else this.</summary>
+        internal DependencyProperty KinOf(DependencyObject d)
+        {
+            foreach (DependencyProperty dp in Kin)
+            {
+                if (dp.OwnerType.IsInstanceOfType(d)) return dp;
+            }
+            return this;
+        }
 
         internal static DependencyProperty[] InheritedProperties
         {

@@ -50,6 +50,11 @@ namespace TeldeRex.View.Controls
         private Grid _TableLayoutGrid;
         private bool IsTableLayout;
 
+        public DataGridView()
+        {
+            this.DefaultStyleKey = typeof(DataGridView);
+        }
+
         public override void OnApplyTemplate()
         {
             base.OnApplyTemplate();

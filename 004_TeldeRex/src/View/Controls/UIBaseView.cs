@@ -59,6 +59,13 @@ namespace TeldeRex.View.Controls
 
                 // Left
                 this.SetBinding(Canvas.LeftProperty, new Binding("Position") { Source = control, Mode = BindingMode.TwoWay, Converter = Converters.ConverterHelper.ConvertersInstaceList.GetConverterInstance("UIComponentLeftConverter"), ConverterParameter = control });
+
+                // Font and colour: the template's text takes them from the view.
+                this.SetBinding(Control.FontFamilyProperty, new Binding("FontFamily") { Source = control });
+                this.SetBinding(Control.FontSizeProperty, new Binding("FontSize") { Source = control });
+                this.SetBinding(Control.FontWeightProperty, new Binding("FontStyle") { Source = control, Converter = Converters.ConverterHelper.ConvertersInstaceList.GetConverterInstance("FontStylesConverter") });
+                this.SetBinding(Control.FontStyleProperty, new Binding("FontStyle") { Source = control, Converter = Converters.ConverterHelper.ConvertersInstaceList.GetConverterInstance("FontStylesConverter") });
+                this.SetBinding(Control.ForegroundProperty, new Binding("Color") { Source = control, Converter = Converters.ConverterHelper.ConvertersInstaceList.GetConverterInstance("ColorBrushConverter") });
             }
             catch (Exception ex)
             {
