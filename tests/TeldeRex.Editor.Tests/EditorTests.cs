@@ -286,6 +286,7 @@ namespace TeldeRex.Editor.Tests
             Row(label, "FontSize").Property.Value = "22";
             Row(label, "AutoSize").Property.Value = "False";
             Assert.Equal(22, label.FontSize);
+            Assert.Equal(22, Descendants(Screen.Controls.Last()).OfType<TextBlock>().First().FontSize);
             Screen.UndoCommand.Execute(null);
             Assert.NotEqual(22, label.FontSize);
         }
@@ -348,6 +349,7 @@ namespace TeldeRex.Editor.Tests
             var canvas = (UIElement)ScreenView.FindName("Canvas");
             Press(canvas, Key.A, ModifierKeys.Control);
             var grouped = new[] { top.UIControl.Position.Y, low.UIControl.Position.Y };
+            Assert.Contains(low, Descendants(ScreenView));
             // Select all again, with the one-time group selected, moves nothing.
             Press(canvas, Key.A, ModifierKeys.Control);
             Assert.Equal(grouped, new[] { top.UIControl.Position.Y, low.UIControl.Position.Y });

@@ -89,7 +89,8 @@ namespace System.Windows.Data
             set
             {
                 source = value;
-                HasSource = true;
+                // As in Silverlight, a null source is no source: the binding follows the DataContext.
+                HasSource = value != null;
             }
         }
 

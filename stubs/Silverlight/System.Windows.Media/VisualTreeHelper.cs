@@ -1,5 +1,5 @@
 // Stand-in for Silverlight's VisualTreeHelper: the element tree as the stand-in keeps it; hit testing uses set sizes and Canvas
-// offsets (there is no layout).
+// offsets (there is no layout); a control with nothing below it, as one without its template, is not hit.
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
@@ -52,7 +52,8 @@ namespace System.Windows.Media
         {
             if (element.Visibility != Visibility.Visible || !element.IsHitTestVisible) return;
             var fe = element as FrameworkElement;
-            if (fe != null)
+            // A control draws only through its template, so one with nothing below it is not hit, as in Silverlight.
+            if (fe != null && (!(element is Controls.Control) || element.VisualChildren.Any()))
             {
                 Point origin = element.TransformToVisual(null).Transform(new Point());
                 var bounds = new Rect(origin.X, origin.Y, fe.ActualWidth, fe.ActualHeight);
