@@ -629,6 +629,31 @@ namespace TeldeRex.Editor.Tests
         }
 
         [Fact]
+        public void Template_screen_list_offers_no_screen_that_would_make_a_cycle()
+        {
+            while (editor.Screens.Items.Count < 2)
+            {
+                editor.Screens.AddCommand.Execute(null);
+                EditorFixture.Pump();
+            }
+            ScreenViewModel first = editor.Screens.Items[0], second = editor.Screens.Items[1];
+            editor.Screens.SelectedItem = first;
+            var templates = (ComboBox)Find<LinkView>("LinkView").FindName("TemplateLink");
+            Func<IEnumerable<string>> offered = () => templates.Items.Cast<ObjectModel.ProjectModels.PropertyNameValueItemModel>().Select(item => item.ID);
+            Assert.DoesNotContain(first.ID, offered());
+
+            Choose(templates, templates.Items.Cast<ObjectModel.ProjectModels.PropertyNameValueItemModel>().Single(item => item.ID == second.ID));
+
+            Assert.Equal(second.ID, first.LinkID);
+            editor.Screens.SelectedItem = second;
+            Assert.Empty(offered().Intersect(new[] { first.ID, second.ID }));
+            editor.Screens.SelectedItem = first;
+            Assert.Equal(second.ID, first.LinkID);
+            Click((Button)Find<LinkView>("LinkView").FindName("RemoveTemplate"));
+            Assert.Null(first.LinkID);
+        }
+
+        [Fact]
         public void Edit_tool_of_the_presentation_strip_switches_to_presentation_and_back()
         {
             var mode = ProjectViewModel.Instance.ViewMode;
