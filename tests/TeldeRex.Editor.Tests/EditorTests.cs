@@ -654,17 +654,23 @@ namespace TeldeRex.Editor.Tests
         }
 
         [Fact]
-        public void Edit_tool_of_the_presentation_strip_switches_to_presentation_and_back()
+        public void Edit_tool_of_the_presentation_strip_switches_to_presentation_without_the_editing_tools_and_back()
         {
             var mode = ProjectViewModel.Instance.ViewMode;
             Assert.Equal(ModeType.Editor, mode.ModeType);
+            var tools = new[] { Find<UIElement>("MenuBar"), Find<UIElement>("SystemFonts"), Find<UIElement>("Tools"), Find<UIElement>("PropertyView"), (UIElement)Find<ScreenListView>("ScreenManager").FindName("AddButton") };
+            Func<UIElement, bool> shown = null;
+            shown = element => element == null || (element.Visibility == Visibility.Visible && shown(VisualTreeHelper.GetParent(element) as UIElement));
+            Assert.All(tools, tool => Assert.True(shown(tool)));
 
             ClickPresentationTool("edit.png");
             Assert.Equal(ModeType.Presentation, mode.ModeType);
             Assert.Equal(ModeType.Presentation, Screen.CurrentMode);
+            Assert.All(tools, tool => Assert.False(shown(tool)));
 
             ClickPresentationTool("edit.png");
             Assert.Equal(ModeType.Editor, mode.ModeType);
+            Assert.All(tools, tool => Assert.True(shown(tool)));
         }
 
         [Fact]
