@@ -354,9 +354,30 @@ namespace TeldeRex.Editor.Tests
             Press(canvas, Key.D6, ModifierKeys.Control | ModifierKeys.Alt);
 
             Assert.Equal(top.UIControl.Position.Y, low.UIControl.Position.Y);
-            Assert.NotEqual(grouped[0], top.UIControl.Position.Y);
+            // Halfway between 100 and 240, on the canvas (the members are placed relative to the group).
+            Assert.Equal(170, Screen.SelectedItem.UIControl.Position.Y + top.UIControl.Position.Y);
             Screen.UndoCommand.Execute(null);
             Assert.Equal(grouped, new[] { top.UIControl.Position.Y, low.UIControl.Position.Y });
+            editor.Screens.SelectedItem = editor.Screens.Items.First();
+        }
+
+        [Fact]
+        public void Selection_aligned_left_by_the_keyboard_keeps_its_left_edge_and_undoes_in_one_step()
+        {
+            editor.Screens.AddCommand.Execute(null);
+            EditorFixture.Pump();
+            var buttons = new[] { AddAt("Button", 100, 100), AddAt("Button", 300, 160), AddAt("Button", 180, 260) }.Select(view => view.UIControl).ToList();
+            var canvas = (UIElement)ScreenView.FindName("Canvas");
+            Press(canvas, Key.A, ModifierKeys.Control);
+            // The members of the one-time group are placed relative to it.
+            var group = Screen.SelectedItem.UIControl;
+            Func<IEnumerable<Point>> placed = () => buttons.Select(button => new Point(group.Position.X + button.Position.X, group.Position.Y + button.Position.Y)).ToList();
+
+            Press(canvas, Key.D1, ModifierKeys.Control | ModifierKeys.Alt);
+
+            Assert.Equal(new[] { new Point(100, 100), new Point(100, 160), new Point(100, 260) }, placed());
+            Press(canvas, Key.Z, ModifierKeys.Control);
+            Assert.Equal(new[] { new Point(100, 100), new Point(300, 160), new Point(180, 260) }, placed());
             editor.Screens.SelectedItem = editor.Screens.Items.First();
         }
 

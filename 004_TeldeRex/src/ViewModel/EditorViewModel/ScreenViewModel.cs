@@ -1824,10 +1824,19 @@ namespace TeldeRex.ViewModel.EditorViewModel
                         double max = cloneControls.Max(bar => bar.Position.X + bar.Width);
                         double max2 = cloneControls.Max(bar => bar.Position.Y + bar.Height);
 
+                        // The controls are placed relative to the group (GroupView.AddControl), so
+                        // the group moves by their smallest coordinates and they move back by as much.
+                        foreach (var holder in polyPropertyHolders)
+                        {
+                            var control = (BaseElement)holder.Instance;
+                            control.Position = new Position { X = control.Position.X - min, Y = control.Position.Y - min2 };
+                            holder.NewValues[0] = control.Position;
+                        }
                         var groupHolder = new PolyPropertyHolder(group);
+                        polyPropertyHolders.Add(groupHolder);
                         groupHolder.AddPropertyName("Position");
                         groupHolder.AddOldValue(group.Position);
-                        group.Position = new Position { X = min, Y = min2 };
+                        group.Position = new Position { X = group.Position.X + min, Y = group.Position.Y + min2 };
                         groupHolder.AddNewValue(group.Position);
 
                         groupHolder.AddPropertyName("Width");
