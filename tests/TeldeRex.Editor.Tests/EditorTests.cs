@@ -496,6 +496,31 @@ namespace TeldeRex.Editor.Tests
         }
 
         [Fact]
+        public void Two_controls_caught_by_a_rubber_band_are_copied_and_pasted_as_two_new_controls()
+        {
+            editor.Screens.AddCommand.Execute(null);
+            EditorFixture.Pump();
+            var originals = new[] { AddAt("Button", 100, 100), AddAt("Button", 300, 100) }.Select(view => view.UIControl.ID).ToList();
+            var canvas = (UIElement)ScreenView.FindName("Canvas");
+            Press(canvas, new Point(50, 50), false);
+            canvas.RaiseEvent(UIElement.MouseMoveEvent, new MouseEventArgs(new Point(500, 200)));
+            canvas.RaiseEvent(UIElement.MouseLeftButtonUpEvent, new MouseButtonEventArgs(new Point(500, 200), 1));
+            Assert.IsType<GroupView>(Screen.SelectedItem);
+
+            Press(canvas, Key.C, ModifierKeys.Control);
+            Press(canvas, Key.V, ModifierKeys.Control);
+            EditorFixture.Pump();
+
+            var buttons = Screen.Screen.Controls.OfType<ModelButton>().ToList();
+            Assert.Equal(4, buttons.Count);
+            Assert.Equal(4, buttons.Select(button => button.ID).Distinct().Count());
+            Assert.Equal(2, buttons.Select(button => button.ID).Intersect(originals).Count());
+            Press(canvas, Key.A, ModifierKeys.Control);
+            Assert.Equal(4, ((GroupView)Screen.SelectedItem).Group.Items.Count);
+            editor.Screens.SelectedItem = editor.Screens.Items.First();
+        }
+
+        [Fact]
         public void Screen_is_added_renamed_duplicated_and_removed_from_the_screen_list()
         {
             var screenList = Find<ScreenListView>("ScreenManager");

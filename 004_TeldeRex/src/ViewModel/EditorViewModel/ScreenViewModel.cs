@@ -732,10 +732,9 @@ namespace TeldeRex.ViewModel.EditorViewModel
                     continue;
                 }
                 list.Add(uiControl);
-                // ZIndex -1, or a ZIndex past the end of the screen's list, means append;
-                // otherwise the view goes in at its stored position. The bound is checked against
-                // this.Controls even when target is a group's inner list.
-                if (uiControl.UIControl.ZIndex == -1 || uiControl.UIControl.ZIndex > this.Controls.Count)
+                // ZIndex -1, or a ZIndex past the end of the target list, means append;
+                // otherwise the view goes in at its stored position.
+                if (uiControl.UIControl.ZIndex == -1 || uiControl.UIControl.ZIndex > target.Count)
                 {
                     target.Add(uiControl);
                 }
@@ -745,14 +744,18 @@ namespace TeldeRex.ViewModel.EditorViewModel
                 }
 
                 // Inserting the view at its current index keeps the Screen model list in the same
-                // order as the view list and rewrites ZIndex to the real position.
-                this.ReplaceControl(uiControl, target.IndexOf(uiControl));
+                // order as the view list and rewrites ZIndex to the real position; a group's
+                // members stay in the group's own list.
+                if (target == this.Controls)
+                    this.ReplaceControl(uiControl, target.IndexOf(uiControl));
 
                 var group = uiControl as GroupView;
                 if (group != null)
                 {
-                    // Inner items are added into the group's own collection, but
-                    // HandleControlAdded also puts each one into Screen.Controls.
+                    // Inner items are added into the group's own collection, in place of the
+                    // views the group made for them, but HandleControlAdded also puts each one
+                    // into Screen.Controls.
+                    group.Controls.Clear();
                     this.AddResursively(group.Group.Items.ToArray(), list, group.Controls);
                 }
                 else
@@ -1350,7 +1353,17 @@ namespace TeldeRex.ViewModel.EditorViewModel
         }
         private void CopyToBuffer(IEnumerable<BaseElement> controlsToCopy)
         {
-            this.Buffer = Serializer.ToString(controlsToCopy);
+            // A selected group holds its selected members, which are copied with it and not once more.
+            var copied = controlsToCopy.ToArray();
+            this.Buffer = Serializer.ToString(copied.Where(a => !copied.OfType<Group>().Any(g => g.Items.Contains(a))).ToArray());
+        }
+        private static void RenewID(BaseElement control)
+        {
+            control.ID = Guid.NewGuid().ToString();
+            foreach (var item in (control as Group)?.Items ?? new ObservableCollection<BaseElement>())
+            {
+                RenewID(item);
+            }
         }
         private void UpdatePasteItems(IList<BaseElement> cloneOfControls, Point position, bool absolute)
         {
@@ -1370,9 +1383,9 @@ namespace TeldeRex.ViewModel.EditorViewModel
                 {
                     minY = control.Position.Y;
                 }
-                // Every pasted copy gets a new ID so it does not clash with the control it was
-                // copied from.
-                control.ID = Guid.NewGuid().ToString();
+                // Every pasted copy, and each member of a pasted group, gets a new ID so it does
+                // not clash with the control it was copied from.
+                RenewID(control);
 
             }
 
