@@ -247,7 +247,8 @@ namespace VELDATIX.Controls
         void MenuBarItem_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
             Root.ClickMenuBarItem(this, e);
-            if (Root.CloseOnClick)
+            // An item with no sub menu of its own is a command: its click closes the menus.
+            if (Root.CloseOnClick || Items.Count == 0)
             {
                 Root.RecursiveExecuteAction(mbItem => mbItem.Close());
             }
