@@ -455,6 +455,29 @@ namespace TeldeRex.Editor.Tests
         }
 
         [Fact]
+        public void Image_uploaded_in_the_cover_flow_picker_is_picked_for_the_control()
+        {
+            var view = AddAt("CoverFlow", 700, 100);
+            Screen.SelectedItem = view;
+            Press((UIElement)ScreenView.FindName("Canvas"), Key.F2);
+            var picker = editor.Popups.OfType<TeldeRex.ValueEditorView.ImageCollectionValueEditorView>().Last();
+            var host = new Popup { Child = picker, IsOpen = true };
+            string file = System.IO.Path.Combine(System.IO.Directory.CreateTempSubdirectory("cover").FullName, "cover.png");
+            System.IO.File.WriteAllBytes(file, TeldeRex.Helpers.ScreenToPng.GetBuffer(new System.Windows.Media.Imaging.WriteableBitmap(2, 2), true));
+            PluginHostSettings.OpenFileNames = new List<string> { file };
+
+            ((ButtonBase)picker.FindName("UploadButton")).RaiseEvent(ButtonBase.ClickEvent, new RoutedEventArgs());
+            EditorFixture.Pump();
+            var list = (ListBox)picker.FindName("ImageCollection");
+            Click(Descendants(list.ItemContainerGenerator.ContainerFromItem("cover.png")).OfType<System.Windows.Controls.Image>().Single());
+            ((ButtonBase)picker.FindName("CloseButton")).RaiseEvent(ButtonBase.ClickEvent, new RoutedEventArgs());
+
+            Assert.Equal(new[] { "cover.png" }, ((ObjectModel.CoverFlow)view.UIControl).CoverFlowImg);
+            host.IsOpen = false;
+            PluginHostSettings.OpenFileNames = new List<string>();
+        }
+
+        [Fact]
         public void Project_file_dropped_on_the_screen_opens_once_closing_the_project_is_confirmed()
         {
             AddAt("Label", 50, 50).UIControl.Name = "Saved label";
