@@ -221,7 +221,7 @@ namespace TeldeRex.Editor.Tests
         }
 
         [Fact]
-        public void Control_is_dragged_nudged_and_resized_on_the_canvas_and_each_step_undoes()
+        public void Control_is_dragged_nudged_and_resized_on_the_canvas_under_its_frame_and_each_step_undoes()
         {
             var view = AddAt("Button", 300, 200);
             var button = view.UIControl;
@@ -235,8 +235,10 @@ namespace TeldeRex.Editor.Tests
             Assert.Equal(new[] { 340.0, 210.0 }, new[] { button.Position.X, button.Position.Y });
 
             // One nudge a key, even though the key goes down and up.
+            var adorner = (Adorner)ScreenView.FindName("Adorner");
             Press(view, Key.Right);
             Assert.Equal(342.0, button.Position.X);
+            Assert.Equal(342.0, Canvas.GetLeft(adorner));
             Screen.UndoCommand.Execute(null);
             Assert.Equal(340.0, button.Position.X);
             Assert.Equal(340.0, Canvas.GetLeft(view));
@@ -244,7 +246,6 @@ namespace TeldeRex.Editor.Tests
             // A resize handle, pressed after the double-click time.
             System.Threading.Thread.Sleep(250);
             PluginHostSettings.RunDispatcher();
-            var adorner = (Adorner)ScreenView.FindName("Adorner");
             var corner = (UIElement)((FrameworkElement)VisualTreeHelper.GetChild(adorner, 0)).FindName("PART_BottomRight");
             Assert.Equal(Visibility.Visible, corner.Visibility);
             double width = view.ActualWidth, height = view.ActualHeight;
@@ -254,6 +255,11 @@ namespace TeldeRex.Editor.Tests
             Assert.Equal(width + 20, button.Width, 6);
             Screen.UndoCommand.Execute(null);
             Assert.Equal(width, button.Width, 6);
+            Assert.Equal(width, adorner.Width, 6);
+
+            // An empty click deselects and takes the frame away.
+            Press((UIElement)ScreenView.FindName("Canvas"), new Point(5, 5));
+            Assert.Equal(Visibility.Collapsed, adorner.Visibility);
         }
 
         private ValueEditorBase Row(ObjectModel.Base.BaseElement control, string property)
@@ -529,6 +535,7 @@ namespace TeldeRex.Editor.Tests
             canvas.RaiseEvent(UIElement.MouseMoveEvent, new MouseEventArgs(new Point(500, 200)));
             canvas.RaiseEvent(UIElement.MouseLeftButtonUpEvent, new MouseButtonEventArgs(new Point(500, 200), 1));
             Assert.IsType<GroupView>(Screen.SelectedItem);
+            Assert.Same(Screen.SelectedItem, ((Adorner)ScreenView.FindName("Adorner")).AdornedElement);
 
             Press(canvas, Key.C, ModifierKeys.Control);
             Press(canvas, Key.V, ModifierKeys.Control);

@@ -411,6 +411,8 @@ namespace TeldeRex.View.EditorView
             Selector.Width = 0;
             Selector.Height = 0;
             ScreenModel.SelectedItem = null;
+            Adorner.AdornedElement = null;
+            Adorner.Visibility = Visibility.Collapsed;
             foreach (var uiBaseView in ScreenModel.Controls)
             {
                 uiBaseView.UIControl.IsSelected = false;
@@ -631,6 +633,8 @@ namespace TeldeRex.View.EditorView
                     }
 
                     ScreenModel.SelectedItem = group;
+                    Adorner.AdornedElement = group;
+                    Adorner.Visibility = Visibility.Visible;
                     Adorner.AdornerType = group.GetAdornerType();
                 }
                 else if (listUIControls.Count == 1)
@@ -654,6 +658,8 @@ namespace TeldeRex.View.EditorView
 
                             ScreenModel.SelectedItem = controls;
                             ScreenModel.ShowProperty(controls.UIControl);
+                            Adorner.AdornedElement = controls;
+                            Adorner.Visibility = Visibility.Visible;
                             Adorner.AdornerType = controls.GetAdornerType();
                         }
                     }
