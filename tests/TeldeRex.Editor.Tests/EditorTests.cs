@@ -375,6 +375,7 @@ namespace TeldeRex.Editor.Tests
             var buttons = new[] { AddAt("Button", 100, 100), AddAt("Button", 300, 160), AddAt("Button", 180, 260) }.Select(view => view.UIControl).ToList();
             var canvas = (UIElement)ScreenView.FindName("Canvas");
             Press(canvas, Key.A, ModifierKeys.Control);
+            Assert.Same(Screen.SelectedItem, ((Adorner)ScreenView.FindName("Adorner")).AdornedElement);
             // The members of the one-time group are placed relative to it.
             var group = Screen.SelectedItem.UIControl;
             Func<IEnumerable<Point>> placed = () => buttons.Select(button => new Point(group.Position.X + button.Position.X, group.Position.Y + button.Position.Y)).ToList();

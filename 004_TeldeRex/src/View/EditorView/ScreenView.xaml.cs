@@ -204,7 +204,12 @@ namespace TeldeRex.View.EditorView
 
 
             Adorner.AdornerType = e.AdornerType;
-
+            // The screen that selected (all its controls) shows the frame on its selection.
+            if (sender == ScreenModel)
+            {
+                Adorner.AdornedElement = ScreenModel.SelectedItem;
+                Adorner.Visibility = Visibility.Visible;
+            }
         }
 
         private void Adorner_DeleteControl(object sender, EventArgs e)
