@@ -393,7 +393,7 @@ namespace Server.Tests
         }
 
         /// <summary>The button of the project's row, once its command is bound (when the row is loaded).</summary>
-        private static Button RowButton(FrameworkElement view, string list, string text, string button)
+        internal static Button RowButton(FrameworkElement view, string list, string text, string button)
         {
             StackPanel row = Row(view, list, text);
             return row == null ? null : row.Children.OfType<Button>().FirstOrDefault(b => b.Name == button && b.Command != null);

@@ -1,15 +1,29 @@
 using System;
+using System.Collections.Concurrent;
 using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using System.Text;
 using System.Threading;
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Input;
 using Common.Assets.Resources;
 using Common.Helpers;
 using Common.Services;
+using Polenter.Serialization;
 using SignalRProxies;
 using TeldeRex;
+using TeldeRex.Controls;
+using TeldeRex.LocalControls;
+using TeldeRex.Misc;
+using TeldeRex.ObjectModel.Base;
+using TeldeRex.View.Controls;
+using TeldeRex.View.DashboardView;
+using TeldeRex.View.EditorView;
+using TeldeRex.ViewModel.EditorViewModel;
+using Project = TeldeRex.ObjectModel.Project;
+using Serializer = TeldeRex.ObjectModel.Serializer;
 using TeldeRex.RIA.Services.Web.DTO;
 using TeldeRex.Tests.Shared;
 using TeldeRex.ViewModel;
@@ -74,6 +88,88 @@ namespace Server.Tests
                     CollaborationCommon.FinishColaboration();
                 Settle();
             }
+        }
+
+        [Fact]
+        public void G4_G5_ATeamProjectOpenedFromTheList_SharesEachChangeBothWays_ListsWhoIsIn_AndIsSavedWhenAnotherProjectLoads()
+        {
+            UserDTO owner = Run.AddUser(site, "petra", "secret1"), editor = Run.AddUser(site, "karl", "secret1");
+            owner.IsInformed = true;
+            StoredProject team;
+            lock (site.Store)
+            {
+                team = site.Store.AddProject("Team", owner.UserId, Encoding.UTF8.GetBytes(ApplicationStringsResources.EmptyProject));
+                team.Team.Add(new TeamMember { UserId = editor.UserId, Email = editor.Email, RoleId = 3 });
+                site.Store.AddProject("Solo", owner.UserId, Encoding.UTF8.GetBytes(ApplicationStringsResources.EmptyProject));
+            }
+            MainPage page = site.Start("ShowDashboard=true");
+            DashboardView dashboard = Run.Dashboard(page, "petra", "secret1");
+            // The editor's program, on the hub in the team of the project; it keeps what it gets.
+            ChatHubProxy member = HubFactory.Create();
+            var received = new ConcurrentQueue<CommandRecievedEventArgs>();
+            member.CommandRecieved += (s, e) => received.Enqueue(e);
+            member.Start().Wait();
+            member.ConnectToProject("karl", team.Id.ToString()).Wait();
+            try
+            {
+                Run.Click(Wait(() => DashboardTests.RowButton(dashboard, "Projects", "Team", "Open")));
+                var editorPage = Wait(() => ((ContentControl)page.FindName("ContentFrame")).Content as EditorMainPageView);
+                Wait(() => CollaborationCommon.CollaborationStarted && ProjectViewModel.Instance.Model.SelectedItem != null);
+                ListBox teamList = Run.Below<ListBox>(editorPage).Single(l => l.Name == "TeamListViewer");
+                Wait(() => Run.Below<ListBoxItem>(teamList).Any(i => "karl".Equals(i.Content)));
+
+                // Added from the toolbox, dragged and deleted: each step goes to the member.
+                ScreenViewModel screen = ProjectViewModel.Instance.Model.SelectedItem;
+                FishMenu tiles = (FishMenu)((Tools)editorPage.FindName("Tools")).FindName("all");
+                Press((UIElement)tiles.ItemContainerGenerator.ContainerFromItem(tiles.Items.Cast<ResourceItem>().Single(i => i.TypeName == "Button")), new Point(1, 1), true);
+                UIBaseView view = Wait(() => screen.Controls.LastOrDefault(v => v.ActualWidth > 0));
+                BaseElement button = view.UIControl;
+                double x = button.Position.X, y = button.Position.Y;
+                Press(view, new Point(x + 5, y + 5), false);
+                view.RaiseEvent(UIElement.MouseMoveEvent, new MouseEventArgs(new Point(x + 45, y + 15)));
+                view.RaiseEvent(UIElement.MouseLeftButtonUpEvent, new MouseButtonEventArgs(new Point(x + 45, y + 15), 1));
+                Assert.Equal(x + 40, button.Position.X);
+                view.RaiseEvent(UIElement.KeyDownEvent, new KeyEventArgs(Key.Delete));
+                Assert.Empty(screen.Controls);
+                // Each step comes as a message of its command (the drag's property change and a second remove of the
+                // deleted selection come too); the member gets them in order.
+                Func<CommandRecievedEventArgs, string> command = e => ((CommandMessage)new SharpSerializer(true).Deserialize(new MemoryStream(e.Command))).CommandType;
+                Wait(() => received.Any(e => command(e) == "TeldeRex.Command.RemoveUIControlCommand"));
+                CommandRecievedEventArgs[] sent = new[] { "AddUIControlCommand", "UIControlChangedCommand", "RemoveUIControlCommand" }
+                    .Select(name => received.First(e => command(e) == "TeldeRex.Command." + name)).ToArray();
+
+                // The member's changes come back the same way: the button appears, moves and goes.
+                member.SendCommand(team.Id.ToString(), "karl", sent[0].Type, sent[0].Command);
+                BaseElement shown = Wait(() => screen.Controls.SingleOrDefault())?.UIControl;
+                Assert.Equal(new { button.ID, X = x, Y = y }, new { shown.ID, shown.Position.X, shown.Position.Y });
+                member.SendCommand(team.Id.ToString(), "karl", sent[1].Type, sent[1].Command);
+                Wait(() => screen.Controls.Single().UIControl.Position.X == x + 40);
+                member.SendCommand(team.Id.ToString(), "karl", sent[2].Type, sent[2].Command);
+                Wait(() => screen.Controls.Count == 0);
+
+                // The member leaves; then a screen is added and another project loaded: the session ends, saved.
+                member.Stop();
+                Wait(() => !Run.Below<ListBoxItem>(teamList).Any(i => "karl".Equals(i.Content)));
+                Run.Click(Run.Below<Button>(editorPage).Single(b => b.Name == "AddButton"));
+                dashboard = Wait(() => ((ContentControl)Run.Home(page, "petra").FindName("CurrentPage")).Content as DashboardView);
+                Run.Click(Wait(() => DashboardTests.RowButton(dashboard, "Projects", "Solo", "Open")));
+                Wait(() => !CollaborationCommon.CollaborationStarted);
+                Wait(() => Serializer.DeSerialize<Project>(Encoding.UTF8.GetString(team.Data)).Screens.Count == 2);
+            }
+            finally
+            {
+                if (CollaborationCommon.CollaborationStarted)
+                    CollaborationCommon.FinishColaboration();
+                member.Stop();
+                Settle();
+            }
+        }
+
+        private static void Press(UIElement element, Point at, bool up)
+        {
+            element.RaiseEvent(UIElement.MouseLeftButtonDownEvent, new MouseButtonEventArgs(at, 1));
+            if (up)
+                element.RaiseEvent(UIElement.MouseLeftButtonUpEvent, new MouseButtonEventArgs(at, 1));
         }
 
         /// <summary>Runs the program's dispatcher until it has had nothing to do for half a second.</summary>

@@ -95,8 +95,9 @@ namespace TeldeRex.Tests.Shared
             typeof(TeldeRex.ValueEditors.EditorService).GetField("cachedKey", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
             foreach (FieldInfo settings in typeof(IsolatedStorageSettings).GetFields(BindingFlags.NonPublic | BindingFlags.Static).Where(f => f.FieldType == typeof(IsolatedStorageSettings)))
                 settings.SetValue(null, null);
-            foreach (FieldInfo handlers in typeof(UserInformation).GetFields(BindingFlags.Static | BindingFlags.NonPublic).Where(f => f.FieldType.IsSubclassOf(typeof(Delegate))))
-                handlers.SetValue(null, null);
+            foreach (Type type in new[] { typeof(UserInformation), typeof(global::Common.Services.CollaborationCommon) })
+                foreach (FieldInfo handlers in type.GetFields(BindingFlags.Static | BindingFlags.NonPublic).Where(f => f.FieldType.IsSubclassOf(typeof(Delegate))))
+                    handlers.SetValue(null, null);
             typeof(UserInformation).GetField("loadCompletionSource", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, new TaskCompletionSource<bool>());
             UserInformation.ClearUserInformation();
             // The statistics tracker is made once a process, in the isolated store of its page: this page makes its own

@@ -122,13 +122,12 @@ namespace Common.Models
             }
         }
         /// <summary>
-        /// With Settings present the count comes from TeamList and the setter's value is ignored; a
-        /// TeamList of null would throw here.
+        /// With a team in Settings the count comes from TeamList and the setter's value is ignored.
         /// </summary>
         public int UserCount
         {
             get {
-                if(this.Settings != null)
+                if(this.Settings != null && this.Settings.TeamList != null)
                 return this.Settings.TeamList.Count;
                 else return this.userCount;
             }

@@ -11,8 +11,9 @@ namespace TeldeRex.Helpers
     public static class DTOConverter
     {
         /// <summary>
-        /// The project's counts and limits go into its Settings; the rest of the settings come with the
-        /// subscription (ToSettingsModel). The role stays "Owner" until the caller sets it.
+        /// The project's counts and limits go into its Settings; the rest of the settings, the team among them,
+        /// come with the subscription (ToSettingsModel), so until then UserCount is the count the server sent.
+        /// The role stays "Owner" until the caller sets it.
         /// </summary>
         public static ProjectModel ToProjectModel(this ProjectItemDTO dto)
         {
@@ -31,7 +32,8 @@ namespace TeldeRex.Helpers
                                        EditorsCount = dto.EditorsCount,
                                        MaxEditorCount = dto.MaxEditorCount,
                                        ReviewersCount = dto.ReviewersCount,
-                                       MaxReviewersCount = dto.MaxReviewersCount
+                                       MaxReviewersCount = dto.MaxReviewersCount,
+                                       TeamList = null
                                    };
             return project;
         }
