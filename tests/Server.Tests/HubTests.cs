@@ -100,6 +100,8 @@ namespace Server.Tests
             {
                 team = site.Store.AddProject("Team", owner.UserId, Encoding.UTF8.GetBytes(ApplicationStringsResources.EmptyProject));
                 team.Team.Add(new TeamMember { UserId = editor.UserId, Email = editor.Email, RoleId = 3 });
+                // The sign-in opens the user's last changed project, Solo, with no team: the session starts with Open.
+                team.LastChanged = DateTime.Now.AddMinutes(-1);
                 site.Store.AddProject("Solo", owner.UserId, Encoding.UTF8.GetBytes(ApplicationStringsResources.EmptyProject));
             }
             MainPage page = site.Start("ShowDashboard=true");
@@ -112,6 +114,7 @@ namespace Server.Tests
             member.ConnectToProject("karl", team.Id.ToString()).Wait();
             try
             {
+                Assert.False(CollaborationCommon.CollaborationStarted);
                 Run.Click(Wait(() => DashboardTests.RowButton(dashboard, "Projects", "Team", "Open")));
                 var editorPage = Wait(() => ((ContentControl)page.FindName("ContentFrame")).Content as EditorMainPageView);
                 Wait(() => CollaborationCommon.CollaborationStarted && ProjectViewModel.Instance.Model.SelectedItem != null);
