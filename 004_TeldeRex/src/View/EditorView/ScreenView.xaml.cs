@@ -204,7 +204,12 @@ namespace TeldeRex.View.EditorView
 
 
             Adorner.AdornerType = e.AdornerType;
-
+            // The screen that selected (all its controls) shows the frame on its selection.
+            if (sender == ScreenModel)
+            {
+                Adorner.AdornedElement = ScreenModel.SelectedItem;
+                Adorner.Visibility = Visibility.Visible;
+            }
         }
 
         private void Adorner_DeleteControl(object sender, EventArgs e)
@@ -411,6 +416,8 @@ namespace TeldeRex.View.EditorView
             Selector.Width = 0;
             Selector.Height = 0;
             ScreenModel.SelectedItem = null;
+            Adorner.AdornedElement = null;
+            Adorner.Visibility = Visibility.Collapsed;
             foreach (var uiBaseView in ScreenModel.Controls)
             {
                 uiBaseView.UIControl.IsSelected = false;
@@ -631,6 +638,8 @@ namespace TeldeRex.View.EditorView
                     }
 
                     ScreenModel.SelectedItem = group;
+                    Adorner.AdornedElement = group;
+                    Adorner.Visibility = Visibility.Visible;
                     Adorner.AdornerType = group.GetAdornerType();
                 }
                 else if (listUIControls.Count == 1)
@@ -654,6 +663,8 @@ namespace TeldeRex.View.EditorView
 
                             ScreenModel.SelectedItem = controls;
                             ScreenModel.ShowProperty(controls.UIControl);
+                            Adorner.AdornedElement = controls;
+                            Adorner.Visibility = Visibility.Visible;
                             Adorner.AdornerType = controls.GetAdornerType();
                         }
                     }
