@@ -580,6 +580,27 @@ namespace TeldeRex.Editor.Tests
         }
 
         [Fact]
+        public void Grouped_controls_of_a_screen_loaded_again_show_once_in_their_group()
+        {
+            editor.Screens.AddCommand.Execute(null);
+            EditorFixture.Pump();
+            AddAt("Button", 100, 100);
+            AddAt("Button", 300, 100);
+            var canvas = (UIElement)ScreenView.FindName("Canvas");
+            Press(canvas, Key.A, ModifierKeys.Control);
+            Press(canvas, Key.G, ModifierKeys.Control);
+
+            // The duplicate is loaded from the screen as it is saved.
+            Click((Button)Find<ScreenListView>("ScreenManager").FindName("DuplicateButton"));
+            EditorFixture.Pump();
+
+            var group = Screen.Controls.OfType<GroupView>().Single();
+            Assert.Equal(group.Controls, Descendants(ScreenView).OfType<ButtonView>());
+            Assert.All(group.Controls.Cast<UIBaseView>(), member => Assert.Contains(member.UIControl, Screen.Screen.Controls));
+            editor.Screens.SelectedItem = editor.Screens.Items.First();
+        }
+
+        [Fact]
         public void Screen_is_added_renamed_duplicated_and_removed_from_the_screen_list()
         {
             var screenList = Find<ScreenListView>("ScreenManager");

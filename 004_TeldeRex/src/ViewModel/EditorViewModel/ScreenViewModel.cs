@@ -592,8 +592,9 @@ namespace TeldeRex.ViewModel.EditorViewModel
                 var control = uiControl as GroupView;
                 if (control != null)
                 {
-                    // Groups are filled recursively into their own Controls, so nested groups load
-                    // fully.
+                    // Groups are filled recursively into their own Controls, in place of the views
+                    // the group made for them, so nested groups load fully.
+                    control.Controls.Clear();
                     this.FillControls(control.Group.Items, control.Controls);
                 }
             }
@@ -621,15 +622,18 @@ namespace TeldeRex.ViewModel.EditorViewModel
                         {
                             // Where an item ID matches a view in the list, the group item is
                             // swapped for that view's model at the same index, so the group and
-                            // the view point to one instance.
+                            // the view point to one instance; the view itself leaves the top
+                            // level for the group's list, as in a group made in the editor.
                             if (currentItem.ID.Equals(currentView.UIControl.ID))
                             {
-                                cache = group.Items.ToList();
+                                cache = cache ?? group.Items.ToList();
                                 if (cache.Count > 0)
                                 {
                                     int index = cache.IndexOf(currentItem);
                                     cache.Remove(currentItem);
                                     cache.Insert(index, currentView.UIControl);
+                                    controlsToUpdate.Remove(currentView);
+                                    groupView.Controls[index] = currentView;
                                 }
                                 else
                                 {
