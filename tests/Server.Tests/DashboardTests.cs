@@ -92,9 +92,7 @@ namespace Server.Tests
             Wait(() => ProjectInfo.ProjectID == project.Id && ProjectViewModel.Instance.Project.Screens.Count == 1);
 
             Click(Find<Button>(editor, "AddButton"));
-            foreach (string item in new[] { "FileMenuBarItem", "FileCloudSaveMenuBarItem" })
-                ((UIElement)editor.FindName(item)).RaiseEvent(UIElement.MouseLeftButtonDownEvent, new MouseButtonEventArgs(new Point(), 1));
-            Click((Button)Wait(() => Popup(page) as AddProjectToDataBase).FindName("OKButton"));
+            CloudSave(editor, null);
             Wait(() => Serializer.DeSerialize<Project>(Encoding.UTF8.GetString(project.Data)).Screens.Count == 2);
             Wait(() => !(Popup(page) is AddProjectToDataBase));
 
@@ -102,6 +100,39 @@ namespace Server.Tests
             dashboard = OpenDashboard();
             Click(Wait(() => RowButton(dashboard, "Projects", "Kappa", "Open")));
             Wait(() => ProjectViewModel.Instance?.Project?.Screens.Count == 2 && ((ContentControl)page.FindName("ContentFrame")).Content is EditorMainPageView);
+        }
+
+        [Fact]
+        public void F3_ANewProjectSavedToTheCloudTwice_IsOneProjectWithTheSecondSavesContent()
+        {
+            SignIn();
+            var frame = (ContentControl)page.FindName("ContentFrame");
+            if (Wait(() => frame.Content as FrameworkElement) is DashboardMainPageView dashboardPage)
+                Click((Button)dashboardPage.FindName("BackToEditor"));
+            var editor = Wait(() => frame.Content as EditorMainPageView);
+            Idle(page);
+            foreach (string item in new[] { "FileMenuBarItem", "FileNewMenuBarItem" })
+                ((UIElement)editor.FindName(item)).RaiseEvent(UIElement.MouseLeftButtonDownEvent, new MouseButtonEventArgs(new Point(), 1));
+            Wait(() => ProjectInfo.ProjectID == 0 && ProjectViewModel.Instance.Project?.Screens.Count == 1);
+            for (int screens = 2; screens <= 3; screens++)
+            {
+                Click(Find<Button>(editor, "AddButton"));
+                CloudSave(editor, "Carol's app");
+                Wait(() => site.Store.Projects.Any(p => p.OwnerId == user.UserId
+                    && Serializer.DeSerialize<Project>(Encoding.UTF8.GetString(p.Data)).Screens.Count == screens) && !(Popup(page) is AddProjectToDataBase));
+            }
+            Assert.Single(site.Store.Projects, p => p.OwnerId == user.UserId && p.Name == "Carol's app");
+        }
+
+        /// <summary>File, Cloud save in the editor's menu bar, and the dialog's Save, under the name typed (null leaves the name shown).</summary>
+        private void CloudSave(EditorMainPageView editor, string name)
+        {
+            foreach (string item in new[] { "FileMenuBarItem", "FileCloudSaveMenuBarItem" })
+                ((UIElement)editor.FindName(item)).RaiseEvent(UIElement.MouseLeftButtonDownEvent, new MouseButtonEventArgs(new Point(), 1));
+            var dialog = Wait(() => Popup(page) as AddProjectToDataBase);
+            if (name != null && ((TextBox)dialog.FindName("ProjectName")).Visibility == Visibility.Visible)
+                ((TextBox)dialog.FindName("ProjectName")).Text = name;
+            Click((Button)dialog.FindName("OKButton"));
         }
 
         [Fact]

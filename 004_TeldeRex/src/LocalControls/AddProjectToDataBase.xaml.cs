@@ -64,7 +64,7 @@ namespace TeldeRex.LocalControls
             if (_isPrivate)
                 SaveProjectToDataBase.Instance.SaveLoadedProjectToDataBase(LoadProjectService.LoadedProjectInformation.ProjectID);
             else
-                SaveProjectToDataBase.Instance.SaveCurrentProjectToDataBase(ProjectName.Text.Trim());
+                SaveProjectToDataBase.Instance.SaveCurrentProjectToDataBase(ProjectName.Text.Trim(), true);
         }
 
         private void SaveCompleted(object sender, ConfirmationSaveCompleteStatus saveCompleteStatus)
