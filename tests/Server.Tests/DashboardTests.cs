@@ -136,6 +136,62 @@ namespace Server.Tests
         }
 
         [Fact]
+        public void F11_ACrashCopyIsOfferedAtTheNextSignIn_EachOfItsChoicesDoesItsWork_AndItIsOfferedOnce()
+        {
+            // The add-project dialog of a new project takes the offer's place, so that choice comes last.
+            string[] choices = { "SaveSubversion", "MergeProject", "SaveHead", "DeleteProject", "SaveNewProject" };
+            StoredProject[] projects = choices.Select(c => AddProject(c)).ToArray();
+            foreach (StoredProject project in projects)
+            {
+                DashboardView dashboard = OpenDashboard();
+                Click(Wait(() => RowButton(dashboard, "Projects", project.Name, "Open")));
+                var editor = Wait(() => ((ContentControl)page.FindName("ContentFrame")).Content as EditorMainPageView);
+                Wait(() => ProjectInfo.ProjectID == project.Id);
+                Idle(page);
+                // The copies made so far are offered again until the user chooses.
+                if (Popup(page) is ProjectSyncView later)
+                    Click((Button)later.FindName("CancelButton"));
+                var tools = (TeldeRex.Controls.FishMenu)((FrameworkElement)editor.FindName("Tools")).FindName("all");
+                var tile = (UIElement)tools.ItemContainerGenerator.ContainerFromItem(tools.Items.Cast<TeldeRex.Misc.ResourceItem>().Single(i => i.TypeName == "Button"));
+                tile.RaiseEvent(UIElement.MouseLeftButtonDownEvent, new MouseButtonEventArgs(new Point(1, 1), 1));
+                tile.RaiseEvent(UIElement.MouseLeftButtonUpEvent, new MouseButtonEventArgs(new Point(1, 1), 1));
+                // A fault the page does not handle: the App keeps the project's crash copy and reports the error to the browser.
+                int reported = PluginHostSettings.Evaluations.Count;
+                System.Windows.Deployment.Current.Dispatcher.BeginInvoke(() => throw new InvalidOperationException());
+                Wait(() => PluginHostSettings.Evaluations.Count > reported);
+            }
+
+            OpenDashboard();
+            var offer = Wait(() => Popup(page) as ProjectSyncView);
+            var list = (ListBox)offer.FindName("ProjectList");
+            Func<IEnumerable<string>> offered = () => list.Items.Cast<TeldeRex.Models.ProjectSync.PrivateSession>().Select(s => s.ProjectName);
+            Assert.Equal(choices, offered());
+            Func<StoredProject, Project> data = p => Serializer.DeSerialize<Project>(Encoding.UTF8.GetString(p.Data));
+            foreach (string choice in choices)
+            {
+                list.SelectedIndex = 0;
+                Click((Button)offer.FindName(choice));
+                if (choice == "MergeProject")
+                    Click((Button)offer.FindName("SaveMergeProject"));
+                else if (choice == "SaveNewProject")
+                    Click((Button)Wait(() => Popup(page) as AddProjectToDataBase).FindName("OKButton"));
+                Wait(() => !offered().Contains(choice));
+            }
+            Wait(() => !(Popup(page) is AddProjectToDataBase || Popup(page) is ProjectSyncView));
+            Assert.Single(projects[0].Versions);
+            Wait(() => data(projects[1]).Screens.Count == 2);
+            Func<StoredProject, int> controls = p => ((Screen)data(p).Screens.Single()).Controls.OfType<TeldeRex.ObjectModel.Button>().Count();
+            Assert.Equal(1, controls(projects[2]));
+            Assert.Equal(0, controls(projects[3]));
+            Wait(() => site.Store.Projects.Any(p => p.OwnerId == user.UserId && !projects.Contains(p) && controls(p) == 1));
+
+            // The next sign-in offers nothing.
+            OpenDashboard();
+            Idle(page);
+            Assert.Null(Popup(page));
+        }
+
+        [Fact]
         public void E3_AnImageUploadedFromThePicker_IsListedByTheServer_AndDeletedFromThePicker()
         {
             var drawn = new Project { Name = "Nu" };

@@ -22,11 +22,6 @@ namespace TeldeRex.View.EditorView
 
         #region Events
 
-        void OkButton_Click(object sender, RoutedEventArgs e)
-        {
-            DialogResult = true;
-        }
-
         void CancelButton_Click(object sender, RoutedEventArgs e)
         {
             DialogResult = false;

@@ -285,9 +285,20 @@ namespace TeldeRex.ViewModel.ProjectSyncViewModel
             return true;
         }
 
-        public void SaveHeadExecute(object param)
+        public async void SaveHeadExecute(object param)
         {
-            MessageBox.Show("SaveHead");
+            // The local copy becomes the project's current data on the server; then it is dropped
+            // as the other choices drop it.
+            if (this._selectedProject != null)
+            {
+                var path = Path.Combine(this.GetProjectPath(this._selectedProject.ProjectId), ProjectName);
+
+                await this._service.SaveToDB(Convert.ToInt32(this._selectedProject.ProjectId), this.GetBytes(path), null);
+
+                this.DeleteCurrentProject();
+                this.RemoveFromStore();
+                this.CloseWindowIfListEmpty(param);
+            }
         }
         #endregion
 
