@@ -78,13 +78,16 @@ namespace Server.Tests
             file = Export("FileExportAllToWordMenuBarItem", "all.docx");
             Assert.Equal(names, Run.Wait(() => Pages(file)));
 
-            // A .doc answers a fault, which the export's handler passes over: nothing is written.
+            // A .doc answers a fault: nothing is written, the loader closes and the next export of the screen works.
             var client = (OfficeGenerationServiceClient)typeof(OfficeGenerationFactory).GetField("client", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(ServiceFactory.OfficeGenerationFactory);
             Exception error = null;
-            client.GenerateWordWithImagesCompleted += (sender, e) => error = e.Error;
-            string binary = Export("FileExportAllToWordMenuBarItem", "all.doc");
+            client.GenerateWordWithImageCompleted += (sender, e) => error = e.Error;
+            string binary = Export("FileExportSelectedToWordMenuBarItem", "one.doc");
             Assert.IsAssignableFrom<FaultException>(Run.Wait(() => error));
+            ServerSite.Idle(page);
             Assert.Equal(0, new FileInfo(binary).Length);
+            file = Export("FileExportSelectedToWordMenuBarItem", "again.docx");
+            Assert.Equal(new[] { selected }, Run.Wait(() => Pages(file)));
         }
 
         /// <summary>Answers the save dialog with this file of the test's folder and picks the item from the editor's File, Export menu.</summary>

@@ -65,11 +65,11 @@ namespace CommonWebService.Factories
 
         private void ClientGenerateWordWithImageCompleted(object sender, GenerateWordWithImageCompletedEventArgs e)
         {
-            // A failed call or a null result is treated as a failure: the callback is not called
-            // and stays registered for that sender.
-            if (e.Error == null && this.exportScreenToWordSubscribeList.ContainsKey(e.UserState) && e.Result != null)
+            // A fault or an empty answer reaches the callback as null, and the callback is dropped
+            // either way, so the sender's export ends and its next one can start.
+            if (this.exportScreenToWordSubscribeList.ContainsKey(e.UserState))
             {
-                this.exportScreenToWordSubscribeList[e.UserState].Invoke(e.Result);
+                this.exportScreenToWordSubscribeList[e.UserState].Invoke(e.Error == null ? e.Result : null);
                 this.exportScreenToWordSubscribeList.Remove(e.UserState);
             }       
         }
@@ -101,9 +101,9 @@ namespace CommonWebService.Factories
 
         private void ClientGenerateWordWithImagesCompleted(object sender, GenerateWordWithImagesCompletedEventArgs e)
         {
-            if (e.Error == null && e.Result != null && this.exportAllScreensToWordSubscribeList.ContainsKey(e.UserState))
+            if (this.exportAllScreensToWordSubscribeList.ContainsKey(e.UserState))
             {
-                this.exportAllScreensToWordSubscribeList[e.UserState].Invoke(e.Result);
+                this.exportAllScreensToWordSubscribeList[e.UserState].Invoke(e.Error == null ? e.Result : null);
                 this.exportAllScreensToWordSubscribeList.Remove(e.UserState);
             }       
         }
@@ -127,9 +127,9 @@ namespace CommonWebService.Factories
 
         private void ClientGeneratePowerPointWithImageCompleted(object sender, GeneratePowerPointWithImageCompletedEventArgs e)
         {
-            if (e.Error == null && this.exportScreenToPowerPointSubscribeList.ContainsKey(e.UserState) && e.Result != null)
+            if (this.exportScreenToPowerPointSubscribeList.ContainsKey(e.UserState))
             {
-                this.exportScreenToPowerPointSubscribeList[e.UserState].Invoke(e.Result);
+                this.exportScreenToPowerPointSubscribeList[e.UserState].Invoke(e.Error == null ? e.Result : null);
                 this.exportScreenToPowerPointSubscribeList.Remove(e.UserState);
             }       
         }
@@ -159,9 +159,9 @@ namespace CommonWebService.Factories
 
         private void ClientGeneratePowerPointWithImagesCompleted(object sender, GeneratePowerPointWithImagesCompletedEventArgs e)
         {
-            if (e.Error == null && e.Result != null && this.exportAllScreensToPowerPointSubscribeList.ContainsKey(e.UserState))
+            if (this.exportAllScreensToPowerPointSubscribeList.ContainsKey(e.UserState))
             {
-                this.exportAllScreensToPowerPointSubscribeList[e.UserState].Invoke(e.Result);
+                this.exportAllScreensToPowerPointSubscribeList[e.UserState].Invoke(e.Error == null ? e.Result : null);
                 this.exportAllScreensToPowerPointSubscribeList.Remove(e.UserState);
             }       
         }

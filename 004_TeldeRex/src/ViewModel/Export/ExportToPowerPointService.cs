@@ -84,8 +84,8 @@ namespace TeldeRex.ViewModel.Export
                                 this,
                                 e =>
                                 {
-                                    // A null or empty result is only logged and nothing is written
-                                    // to the file.
+                                    // A null or empty result is logged, nothing is written to the
+                                    // file and the export ends as failed.
                                     if ((e != null) && (e.Length > 0))
                                     {
                                         // The using disposes the user's save stream once the
@@ -100,6 +100,7 @@ namespace TeldeRex.ViewModel.Export
                                     else
                                     {
                                         Logger.Info(ExportHelper.ZipFailFullResult);
+                                        tcs.SetResult(false);
                                     }
 
                                     // Collect, run finalizers, then collect again, so objects
@@ -186,19 +187,14 @@ namespace TeldeRex.ViewModel.Export
                         this,
                         e =>
                         {
-                            // With no result, the method returns without saving or completing the
-                            // task.
-                            if (e == null)
-                            {
-                                return;
-                            }
-
                             // The save stream is disposed after the single-screen result is
-                            // written.
+                            // written; with no result (a fault) nothing is written and the export
+                            // ends as failed.
                             using (var tempStream = stream)
                             {
-                                ExportHelper.SaveFile(e, tempStream, true);
-                                tcs.SetResult(true);
+                                if (e != null)
+                                    ExportHelper.SaveFile(e, tempStream, true);
+                                tcs.SetResult(e != null);
                             }
                         });
                 });

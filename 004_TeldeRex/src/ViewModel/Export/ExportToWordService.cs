@@ -118,19 +118,14 @@ namespace TeldeRex.ViewModel.Export
                     this, 
                     (e) =>
                     {
-                        // A null result returns without completing tcs, so the task returned by
-                        // Export stays pending.
-                        if (e == null)
-                        {
-                            return;
-                        }
-
                         // The stream from the dialog is disposed here, after the document bytes
-                        // are written.
+                        // are written; a null result (a fault) writes nothing and ends the export
+                        // as failed.
                         using (stream)
                         {
-                            ExportHelper.SaveFile(e, stream, true);
-                            this.tcs.SetResult(true);
+                            if (e != null)
+                                ExportHelper.SaveFile(e, stream, true);
+                            this.tcs.SetResult(e != null);
                         }
                     });
             });
@@ -240,8 +235,8 @@ namespace TeldeRex.ViewModel.Export
                                                                  this,
                                                                  (result) =>
                                                                  {
-                                                                     // A null or empty document is not saved and tcs is
-                                                                     // left uncompleted.
+                                                                     // A null or empty document is not saved and the
+                                                                     // export ends as failed.
                                                                      if (result != null && result.Length > 0)
                                                                      {
                                                                          // StreamToExport is disposed after saving, so each
@@ -252,6 +247,8 @@ namespace TeldeRex.ViewModel.Export
                                                                          }
                                                                          this.tcs.SetResult(true);
                                                                      }
+                                                                     else
+                                                                         this.tcs.SetResult(false);
                                                                  });
                                                          }
                                                          catch (Exception ex)
