@@ -83,6 +83,19 @@ namespace Server.Tests
         }
 
         [Fact]
+        public void H4_ASignedInFreePlanUserSeesTheUpgradeNowBannerInTheEditor()
+        {
+            Run.AddUser(site, "lea", "secret1").IsInformed = true;
+            MainPage page = Run.Start(site, "ShowDashboard=true");
+            Run.Dashboard(page, "lea", "secret1");
+            Run.Click((Button)((DashboardMainPageView)((ContentControl)page.FindName("ContentFrame")).Content).FindName("BackToEditor"));
+            var editor = Run.Wait(() => ((ContentControl)page.FindName("ContentFrame")).Content as TeldeRex.View.EditorView.EditorMainPageView);
+
+            Assert.True(UserInformation.CurrentUserModel.IsAuthorized);
+            Assert.Equal(Visibility.Visible, ((UIElement)editor.FindName("UpgradeNow")).Visibility);
+        }
+
+        [Fact]
         public void H5_AFreeUsersChangePlanOnTheProfilePage_ShowsThePlanPopupWithThePlans()
         {
             Run.AddUser(site, "kai", "secret1").IsInformed = true;

@@ -48,9 +48,9 @@ namespace TeldeRex.ViewModel.EditorViewModel
 
         public bool ShowUpgradeNowPart
         {
-            // Shown for signed-out users, for unauthorized users and for users whose plan string
-            // is exactly "Free", compared case-sensitively.
-            get { return global::Common.StaticInformation.UserInformation.CurrentUserModel == null || !global::Common.StaticInformation.UserInformation.CurrentUserModel.IsAuthorized || global::Common.StaticInformation.UserInformation.CurrentUserModel.UserpricePlan.Equals("Free"); }
+            // Shown for signed-out users, for unauthorized users and for users on the "Free Plan",
+            // compared ignoring case as PopupService compares it.
+            get { return global::Common.StaticInformation.UserInformation.CurrentUserModel == null || !global::Common.StaticInformation.UserInformation.CurrentUserModel.IsAuthorized || string.Equals(global::Common.StaticInformation.UserInformation.CurrentUserModel.UserpricePlan, "Free Plan", StringComparison.OrdinalIgnoreCase); }
             
         }
 
