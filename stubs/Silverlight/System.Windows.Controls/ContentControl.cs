@@ -98,9 +98,10 @@ namespace System.Windows.Controls
             if (content == null || content is UIElement) return;
             if (p.ContentTemplate != null)
             {
-                var fe = p.ContentTemplate.LoadContent() as FrameworkElement;
-                if (fe != null) fe.DataContext = content;
-                p.built = fe;
+                // As Silverlight's presenter: the content is the presenter's DataContext, which the
+                // template's root inherits unless it sets its own.
+                p.DataContext = content;
+                p.built = p.ContentTemplate.LoadContent() as FrameworkElement;
             }
             else
             {
