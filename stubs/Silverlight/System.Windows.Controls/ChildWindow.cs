@@ -1,5 +1,7 @@
 // Stand-in for the SDK's ChildWindow: Show puts the window in a Popup over the page (VisualTreeHelper.GetOpenPopups finds it),
-// setting DialogResult or Close closes it (Closing may cancel), Closed follows. Nothing is drawn.
+// setting DialogResult or Close closes it (Closing may cancel), Closed follows. Without a template of its own it has the
+// default template's close button (HasCloseButton). Nothing is drawn.
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows;
 using System.Windows.Controls.Primitives;
@@ -16,6 +18,7 @@ namespace System.Windows.Controls
 
         private Popup popup;
         private bool? dialogResult;
+        private Button closeButton;
 
         public object Title { get { return GetValue(TitleProperty); } set { SetValue(TitleProperty, value); } }
         public bool HasCloseButton { get { return (bool)GetValue(HasCloseButtonProperty); } set { SetValue(HasCloseButtonProperty, value); } }
@@ -62,6 +65,25 @@ namespace System.Windows.Controls
             p.Child = null;
             LeaveTree();
             OnClosed(EventArgs.Empty);
+        }
+
+        internal override void OnJoiningTree()
+        {
+            base.OnJoiningTree();
+            if (TemplateRoot != null || closeButton != null) return;
+            // As the title bar's close button of the runtime's default template: it cancels the window.
+            closeButton = new Button { Name = "CloseButton", Content = "X" };
+            closeButton.Click += (sender, e) => DialogResult = false;
+            AddVisualChild(closeButton);
+        }
+
+        internal override IEnumerable<UIElement> VisualChildren
+        {
+            get
+            {
+                foreach (UIElement e in base.VisualChildren) yield return e;
+                if (closeButton != null && HasCloseButton) yield return closeButton;
+            }
         }
 
         protected virtual void OnOpened()
