@@ -21,7 +21,7 @@ namespace System.IO.IsolatedStorage
         public static IsolatedStorageFile GetUserStoreForApplication()
         {
             return new IsolatedStorageFile(PluginHostSettings.IsolatedStorageFolder ??
-                Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "TeldeRex", "IsolatedStorage",
+                Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.Create), "TeldeRex", "IsolatedStorage",
                     Reflection.Assembly.GetEntryAssembly().GetName().Name));
         }
 
