@@ -221,7 +221,7 @@ namespace TeldeRex.Editor.Tests
         }
 
         [Fact]
-        public void Control_is_dragged_nudged_and_resized_on_the_canvas_and_each_step_undoes()
+        public void Control_is_dragged_nudged_and_resized_on_the_canvas_under_its_frame_and_each_step_undoes()
         {
             var view = AddAt("Button", 300, 200);
             var button = view.UIControl;
@@ -235,8 +235,10 @@ namespace TeldeRex.Editor.Tests
             Assert.Equal(new[] { 340.0, 210.0 }, new[] { button.Position.X, button.Position.Y });
 
             // One nudge a key, even though the key goes down and up.
+            var adorner = (Adorner)ScreenView.FindName("Adorner");
             Press(view, Key.Right);
             Assert.Equal(342.0, button.Position.X);
+            Assert.Equal(342.0, Canvas.GetLeft(adorner));
             Screen.UndoCommand.Execute(null);
             Assert.Equal(340.0, button.Position.X);
             Assert.Equal(340.0, Canvas.GetLeft(view));
@@ -244,7 +246,6 @@ namespace TeldeRex.Editor.Tests
             // A resize handle, pressed after the double-click time.
             System.Threading.Thread.Sleep(250);
             PluginHostSettings.RunDispatcher();
-            var adorner = (Adorner)ScreenView.FindName("Adorner");
             var corner = (UIElement)((FrameworkElement)VisualTreeHelper.GetChild(adorner, 0)).FindName("PART_BottomRight");
             Assert.Equal(Visibility.Visible, corner.Visibility);
             double width = view.ActualWidth, height = view.ActualHeight;
@@ -254,6 +255,11 @@ namespace TeldeRex.Editor.Tests
             Assert.Equal(width + 20, button.Width, 6);
             Screen.UndoCommand.Execute(null);
             Assert.Equal(width, button.Width, 6);
+            Assert.Equal(width, adorner.Width, 6);
+
+            // An empty click deselects and takes the frame away.
+            Press((UIElement)ScreenView.FindName("Canvas"), new Point(5, 5));
+            Assert.Equal(Visibility.Collapsed, adorner.Visibility);
         }
 
         private ValueEditorBase Row(ObjectModel.Base.BaseElement control, string property)
@@ -286,6 +292,7 @@ namespace TeldeRex.Editor.Tests
             Row(label, "FontSize").Property.Value = "22";
             Row(label, "AutoSize").Property.Value = "False";
             Assert.Equal(22, label.FontSize);
+            Assert.Equal(22, Descendants(Screen.Controls.Last()).OfType<TextBlock>().First().FontSize);
             Screen.UndoCommand.Execute(null);
             Assert.NotEqual(22, label.FontSize);
         }
@@ -348,15 +355,38 @@ namespace TeldeRex.Editor.Tests
             var canvas = (UIElement)ScreenView.FindName("Canvas");
             Press(canvas, Key.A, ModifierKeys.Control);
             var grouped = new[] { top.UIControl.Position.Y, low.UIControl.Position.Y };
+            Assert.Contains(low, Descendants(ScreenView));
             // Select all again, with the one-time group selected, moves nothing.
             Press(canvas, Key.A, ModifierKeys.Control);
             Assert.Equal(grouped, new[] { top.UIControl.Position.Y, low.UIControl.Position.Y });
             Press(canvas, Key.D6, ModifierKeys.Control | ModifierKeys.Alt);
 
             Assert.Equal(top.UIControl.Position.Y, low.UIControl.Position.Y);
-            Assert.NotEqual(grouped[0], top.UIControl.Position.Y);
+            // Halfway between 100 and 240, on the canvas (the members are placed relative to the group).
+            Assert.Equal(170, Screen.SelectedItem.UIControl.Position.Y + top.UIControl.Position.Y);
             Screen.UndoCommand.Execute(null);
             Assert.Equal(grouped, new[] { top.UIControl.Position.Y, low.UIControl.Position.Y });
+            editor.Screens.SelectedItem = editor.Screens.Items.First();
+        }
+
+        [Fact]
+        public void Selection_aligned_left_by_the_keyboard_keeps_its_left_edge_and_undoes_in_one_step()
+        {
+            editor.Screens.AddCommand.Execute(null);
+            EditorFixture.Pump();
+            var buttons = new[] { AddAt("Button", 100, 100), AddAt("Button", 300, 160), AddAt("Button", 180, 260) }.Select(view => view.UIControl).ToList();
+            var canvas = (UIElement)ScreenView.FindName("Canvas");
+            Press(canvas, Key.A, ModifierKeys.Control);
+            Assert.Same(Screen.SelectedItem, ((Adorner)ScreenView.FindName("Adorner")).AdornedElement);
+            // The members of the one-time group are placed relative to it.
+            var group = Screen.SelectedItem.UIControl;
+            Func<IEnumerable<Point>> placed = () => buttons.Select(button => new Point(group.Position.X + button.Position.X, group.Position.Y + button.Position.Y)).ToList();
+
+            Press(canvas, Key.D1, ModifierKeys.Control | ModifierKeys.Alt);
+
+            Assert.Equal(new[] { new Point(100, 100), new Point(100, 160), new Point(100, 260) }, placed());
+            Press(canvas, Key.Z, ModifierKeys.Control);
+            Assert.Equal(new[] { new Point(100, 100), new Point(300, 160), new Point(180, 260) }, placed());
             editor.Screens.SelectedItem = editor.Screens.Items.First();
         }
 
@@ -375,6 +405,32 @@ namespace TeldeRex.Editor.Tests
             Assert.Equal(Visibility.Collapsed, view.UIControl.IsEditing);
             System.Threading.Thread.Sleep(250);
             PluginHostSettings.RunDispatcher();
+        }
+
+        [Fact]
+        public void Every_tile_dropped_shows_its_template_and_a_label_is_edited_in_place()
+        {
+            editor.Screens.AddCommand.Execute(null);
+            EditorFixture.Pump();
+            var all = (FishMenu)((Tools)editor.Page.FindName("Tools")).FindName("all");
+            foreach (var tile in all.Items.Cast<ResourceItem>().ToList())
+            {
+                AddFromToolbox(tile.TypeName);
+                EditorFixture.Pump();
+                var dropped = Screen.Controls.Last();
+                Assert.True(VisualTreeHelper.GetChildrenCount(dropped) == 1 && VisualTreeHelper.GetChild(dropped, 0) is Panel, tile.TypeName);
+            }
+
+            var view = AddAt("Label", 700, 700);
+            Press(view, new Point(702, 702));
+            Press(view, new Point(702, 702));
+            view.TextBoxEditor.Text = "Name:";
+            Press(view, Key.Enter);
+
+            Assert.Equal("Name:", view.UIControl.Name);
+            System.Threading.Thread.Sleep(250);
+            PluginHostSettings.RunDispatcher();
+            editor.Screens.SelectedItem = editor.Screens.Items.First();
         }
 
         private sealed class DroppedFiles : IDataObject
@@ -434,6 +490,29 @@ namespace TeldeRex.Editor.Tests
         }
 
         [Fact]
+        public void Image_uploaded_in_the_cover_flow_picker_is_picked_for_the_control()
+        {
+            var view = AddAt("CoverFlow", 700, 100);
+            Screen.SelectedItem = view;
+            Press((UIElement)ScreenView.FindName("Canvas"), Key.F2);
+            var picker = editor.Popups.OfType<TeldeRex.ValueEditorView.ImageCollectionValueEditorView>().Last();
+            var host = new Popup { Child = picker, IsOpen = true };
+            string file = System.IO.Path.Combine(System.IO.Directory.CreateTempSubdirectory("cover").FullName, "cover.png");
+            System.IO.File.WriteAllBytes(file, TeldeRex.Helpers.ScreenToPng.GetBuffer(new System.Windows.Media.Imaging.WriteableBitmap(2, 2), true));
+            PluginHostSettings.OpenFileNames = new List<string> { file };
+
+            ((ButtonBase)picker.FindName("UploadButton")).RaiseEvent(ButtonBase.ClickEvent, new RoutedEventArgs());
+            EditorFixture.Pump();
+            var list = (ListBox)picker.FindName("ImageCollection");
+            Click(Descendants(list.ItemContainerGenerator.ContainerFromItem("cover.png")).OfType<System.Windows.Controls.Image>().Single());
+            ((ButtonBase)picker.FindName("CloseButton")).RaiseEvent(ButtonBase.ClickEvent, new RoutedEventArgs());
+
+            Assert.Equal(new[] { "cover.png" }, ((ObjectModel.CoverFlow)view.UIControl).CoverFlowImg);
+            host.IsOpen = false;
+            PluginHostSettings.OpenFileNames = new List<string>();
+        }
+
+        [Fact]
         public void Project_file_dropped_on_the_screen_opens_once_closing_the_project_is_confirmed()
         {
             AddAt("Label", 50, 50).UIControl.Name = "Saved label";
@@ -472,6 +551,32 @@ namespace TeldeRex.Editor.Tests
             Assert.NotEqual(original.UIControl.ID, pasted.ID);
             Assert.Equal(original.UIControl.Name, pasted.Name);
             Assert.Contains(pasted, Screen.Screen.Controls);
+        }
+
+        [Fact]
+        public void Two_controls_caught_by_a_rubber_band_are_copied_and_pasted_as_two_new_controls()
+        {
+            editor.Screens.AddCommand.Execute(null);
+            EditorFixture.Pump();
+            var originals = new[] { AddAt("Button", 100, 100), AddAt("Button", 300, 100) }.Select(view => view.UIControl.ID).ToList();
+            var canvas = (UIElement)ScreenView.FindName("Canvas");
+            Press(canvas, new Point(50, 50), false);
+            canvas.RaiseEvent(UIElement.MouseMoveEvent, new MouseEventArgs(new Point(500, 200)));
+            canvas.RaiseEvent(UIElement.MouseLeftButtonUpEvent, new MouseButtonEventArgs(new Point(500, 200), 1));
+            Assert.IsType<GroupView>(Screen.SelectedItem);
+            Assert.Same(Screen.SelectedItem, ((Adorner)ScreenView.FindName("Adorner")).AdornedElement);
+
+            Press(canvas, Key.C, ModifierKeys.Control);
+            Press(canvas, Key.V, ModifierKeys.Control);
+            EditorFixture.Pump();
+
+            var buttons = Screen.Screen.Controls.OfType<ModelButton>().ToList();
+            Assert.Equal(4, buttons.Count);
+            Assert.Equal(4, buttons.Select(button => button.ID).Distinct().Count());
+            Assert.Equal(2, buttons.Select(button => button.ID).Intersect(originals).Count());
+            Press(canvas, Key.A, ModifierKeys.Control);
+            Assert.Equal(4, ((GroupView)Screen.SelectedItem).Group.Items.Count);
+            editor.Screens.SelectedItem = editor.Screens.Items.First();
         }
 
         [Fact]
@@ -629,17 +734,48 @@ namespace TeldeRex.Editor.Tests
         }
 
         [Fact]
-        public void Edit_tool_of_the_presentation_strip_switches_to_presentation_and_back()
+        public void Template_screen_list_offers_no_screen_that_would_make_a_cycle()
+        {
+            while (editor.Screens.Items.Count < 2)
+            {
+                editor.Screens.AddCommand.Execute(null);
+                EditorFixture.Pump();
+            }
+            ScreenViewModel first = editor.Screens.Items[0], second = editor.Screens.Items[1];
+            editor.Screens.SelectedItem = first;
+            var templates = (ComboBox)Find<LinkView>("LinkView").FindName("TemplateLink");
+            Func<IEnumerable<string>> offered = () => templates.Items.Cast<ObjectModel.ProjectModels.PropertyNameValueItemModel>().Select(item => item.ID);
+            Assert.DoesNotContain(first.ID, offered());
+
+            Choose(templates, templates.Items.Cast<ObjectModel.ProjectModels.PropertyNameValueItemModel>().Single(item => item.ID == second.ID));
+
+            Assert.Equal(second.ID, first.LinkID);
+            editor.Screens.SelectedItem = second;
+            Assert.Empty(offered().Intersect(new[] { first.ID, second.ID }));
+            editor.Screens.SelectedItem = first;
+            Assert.Equal(second.ID, first.LinkID);
+            Click((Button)Find<LinkView>("LinkView").FindName("RemoveTemplate"));
+            Assert.Null(first.LinkID);
+        }
+
+        [Fact]
+        public void Edit_tool_of_the_presentation_strip_switches_to_presentation_without_the_editing_tools_and_back()
         {
             var mode = ProjectViewModel.Instance.ViewMode;
             Assert.Equal(ModeType.Editor, mode.ModeType);
+            var tools = new[] { Find<UIElement>("MenuBar"), Find<UIElement>("SystemFonts"), Find<UIElement>("Tools"), Find<UIElement>("PropertyView"), (UIElement)Find<ScreenListView>("ScreenManager").FindName("AddButton") };
+            Func<UIElement, bool> shown = null;
+            shown = element => element == null || (element.Visibility == Visibility.Visible && shown(VisualTreeHelper.GetParent(element) as UIElement));
+            Assert.All(tools, tool => Assert.True(shown(tool)));
 
             ClickPresentationTool("edit.png");
             Assert.Equal(ModeType.Presentation, mode.ModeType);
             Assert.Equal(ModeType.Presentation, Screen.CurrentMode);
+            Assert.All(tools, tool => Assert.False(shown(tool)));
 
             ClickPresentationTool("edit.png");
             Assert.Equal(ModeType.Editor, mode.ModeType);
+            Assert.All(tools, tool => Assert.True(shown(tool)));
         }
 
         [Fact]
