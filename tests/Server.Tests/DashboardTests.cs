@@ -105,15 +105,7 @@ namespace Server.Tests
         [Fact]
         public void F3_ANewProjectSavedToTheCloudTwice_IsOneProjectWithTheSecondSavesContent()
         {
-            SignIn();
-            var frame = (ContentControl)page.FindName("ContentFrame");
-            if (Wait(() => frame.Content as FrameworkElement) is DashboardMainPageView dashboardPage)
-                Click((Button)dashboardPage.FindName("BackToEditor"));
-            var editor = Wait(() => frame.Content as EditorMainPageView);
-            Idle(page);
-            foreach (string item in new[] { "FileMenuBarItem", "FileNewMenuBarItem" })
-                ((UIElement)editor.FindName(item)).RaiseEvent(UIElement.MouseLeftButtonDownEvent, new MouseButtonEventArgs(new Point(), 1));
-            Wait(() => ProjectInfo.ProjectID == 0 && ProjectViewModel.Instance.Project?.Screens.Count == 1);
+            var editor = NewProjectInEditor();
             for (int screens = 2; screens <= 3; screens++)
             {
                 Click(Find<Button>(editor, "AddButton"));
@@ -122,6 +114,25 @@ namespace Server.Tests
                     && Serializer.DeSerialize<Project>(Encoding.UTF8.GetString(p.Data)).Screens.Count == screens) && !(Popup(page) is AddProjectToDataBase));
             }
             Assert.Single(site.Store.Projects, p => p.OwnerId == user.UserId && p.Name == "Carol's app");
+        }
+
+        /// <summary>
+        /// Signs in, lets the dashboard end the loading that follows a sign-in (it creates and opens a project of its own, which
+        /// would otherwise take the editor's place later, in this test or the next), then File, New in the editor: a project
+        /// the server does not hold.
+        /// </summary>
+        private EditorMainPageView NewProjectInEditor()
+        {
+            OpenDashboard();
+            Click((Button)Find<DashboardMainPageView>(page, null).FindName("BackToEditor"));
+            var editor = Wait(() => ((ContentControl)page.FindName("ContentFrame")).Content as EditorMainPageView);
+            Idle(page);
+            // The project before File > New may already be empty, so the new one is known by being another.
+            Project before = ProjectViewModel.Instance.Project;
+            foreach (string item in new[] { "FileMenuBarItem", "FileNewMenuBarItem" })
+                ((UIElement)editor.FindName(item)).RaiseEvent(UIElement.MouseLeftButtonDownEvent, new MouseButtonEventArgs(new Point(), 1));
+            Wait(() => ProjectViewModel.Instance.Project != before && ProjectInfo.ProjectID == 0 && ProjectViewModel.Instance.Project?.Screens.Count == 1);
+            return editor;
         }
 
         /// <summary>File, Cloud save in the editor's menu bar, and the dialog's Save, under the name typed (null leaves the name shown).</summary>
@@ -370,11 +381,7 @@ namespace Server.Tests
         [Fact]
         public void G1_AScreenSharedByEmail_IsMailedWithItsLink()
         {
-            SignIn();
-            var frame = (ContentControl)page.FindName("ContentFrame");
-            if (Wait(() => frame.Content as FrameworkElement) is DashboardMainPageView dashboardPage)
-                Click((Button)dashboardPage.FindName("BackToEditor"));
-            var editor = Wait(() => frame.Content as EditorMainPageView);
+            var editor = NewProjectInEditor();
             Click(Find<Button>(editor, "ShareButton"));
             var share = Wait(() => Popup(page) as ShareScreen);
             ((TextBox)share.FindName("Email")).Text = "friend" + user.UserName + "@example.org";
