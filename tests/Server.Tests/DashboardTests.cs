@@ -153,24 +153,7 @@ namespace Server.Tests
             string[] choices = { "SaveSubversion", "MergeProject", "SaveHead", "DeleteProject", "SaveNewProject" };
             StoredProject[] projects = choices.Select(c => AddProject(c)).ToArray();
             foreach (StoredProject project in projects)
-            {
-                DashboardView dashboard = OpenDashboard();
-                Click(Wait(() => RowButton(dashboard, "Projects", project.Name, "Open")));
-                var editor = Wait(() => ((ContentControl)page.FindName("ContentFrame")).Content as EditorMainPageView);
-                Wait(() => ProjectInfo.ProjectID == project.Id);
-                Idle(page);
-                // The copies made so far are offered again until the user chooses.
-                if (Popup(page) is ProjectSyncView later)
-                    Click((Button)later.FindName("CancelButton"));
-                var tools = (TeldeRex.Controls.FishMenu)((FrameworkElement)editor.FindName("Tools")).FindName("all");
-                var tile = (UIElement)tools.ItemContainerGenerator.ContainerFromItem(tools.Items.Cast<TeldeRex.Misc.ResourceItem>().Single(i => i.TypeName == "Button"));
-                tile.RaiseEvent(UIElement.MouseLeftButtonDownEvent, new MouseButtonEventArgs(new Point(1, 1), 1));
-                tile.RaiseEvent(UIElement.MouseLeftButtonUpEvent, new MouseButtonEventArgs(new Point(1, 1), 1));
-                // A fault the page does not handle: the App keeps the project's crash copy and reports the error to the browser.
-                int reported = PluginHostSettings.Evaluations.Count;
-                System.Windows.Deployment.Current.Dispatcher.BeginInvoke(() => throw new InvalidOperationException());
-                Wait(() => PluginHostSettings.Evaluations.Count > reported);
-            }
+                Crash(project);
 
             OpenDashboard();
             var offer = Wait(() => Popup(page) as ProjectSyncView);
@@ -200,6 +183,56 @@ namespace Server.Tests
             OpenDashboard();
             Idle(page);
             Assert.Null(Popup(page));
+        }
+
+        [Fact]
+        public void F11_ReplaceCurrent_OpensTheRecoveredCopy_SoAnEditAndExitKeepIt()
+        {
+            StoredProject project = AddProject("Lambda");
+            Crash(project);
+            OpenDashboard();
+            var offer = Wait(() => Popup(page) as ProjectSyncView);
+            Wait(() => ProjectInfo.ProjectID == project.Id);
+            ((ListBox)offer.FindName("ProjectList")).SelectedIndex = 0;
+            Click((Button)offer.FindName("SaveHead"));
+            Func<Project, int> buttons = p => ((Screen)p.Screens.Single()).Controls.OfType<TeldeRex.ObjectModel.Button>().Count();
+            Wait(() => buttons(ProjectViewModel.Instance.Project) == 1);
+            Idle(page);
+            Click((Button)Find<DashboardMainPageView>(page, null).FindName("BackToEditor"));
+            var editor = Wait(() => ((ContentControl)page.FindName("ContentFrame")).Content as EditorMainPageView);
+
+            AddButton(editor);
+            PluginHostSettings.Stop(Application.Current);
+            Wait(() => buttons(Serializer.DeSerialize<Project>(Encoding.UTF8.GetString(project.Data))) == 2);
+        }
+
+        /// <summary>
+        /// Opens the project from the dashboard, adds a button and ends in a fault the page does not handle: the App keeps the
+        /// project's crash copy and reports the error to the browser.
+        /// </summary>
+        private void Crash(StoredProject project)
+        {
+            DashboardView dashboard = OpenDashboard();
+            Click(Wait(() => RowButton(dashboard, "Projects", project.Name, "Open")));
+            var editor = Wait(() => ((ContentControl)page.FindName("ContentFrame")).Content as EditorMainPageView);
+            Wait(() => ProjectInfo.ProjectID == project.Id);
+            Idle(page);
+            // The copies made so far are offered again until the user chooses.
+            if (Popup(page) is ProjectSyncView later)
+                Click((Button)later.FindName("CancelButton"));
+            AddButton(editor);
+            int reported = PluginHostSettings.Evaluations.Count;
+            System.Windows.Deployment.Current.Dispatcher.BeginInvoke(() => throw new InvalidOperationException());
+            Wait(() => PluginHostSettings.Evaluations.Count > reported);
+        }
+
+        /// <summary>A button from the editor's toolbox.</summary>
+        private static void AddButton(EditorMainPageView editor)
+        {
+            var tools = (TeldeRex.Controls.FishMenu)((FrameworkElement)editor.FindName("Tools")).FindName("all");
+            var tile = (UIElement)tools.ItemContainerGenerator.ContainerFromItem(tools.Items.Cast<TeldeRex.Misc.ResourceItem>().Single(i => i.TypeName == "Button"));
+            tile.RaiseEvent(UIElement.MouseLeftButtonDownEvent, new MouseButtonEventArgs(new Point(1, 1), 1));
+            tile.RaiseEvent(UIElement.MouseLeftButtonUpEvent, new MouseButtonEventArgs(new Point(1, 1), 1));
         }
 
         [Fact]

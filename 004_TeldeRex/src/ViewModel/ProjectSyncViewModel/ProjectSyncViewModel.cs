@@ -287,13 +287,20 @@ namespace TeldeRex.ViewModel.ProjectSyncViewModel
 
         public async void SaveHeadExecute(object param)
         {
-            // The local copy becomes the project's current data on the server; then it is dropped
-            // as the other choices drop it.
+            // The local copy becomes the project's current data on the server; when that project is
+            // the one open, it is loaded again from the server; then the copy is dropped as the
+            // other choices drop it.
             if (this._selectedProject != null)
             {
                 var path = Path.Combine(this.GetProjectPath(this._selectedProject.ProjectId), ProjectName);
+                var projectId = Convert.ToInt32(this._selectedProject.ProjectId);
 
-                await this._service.SaveToDB(Convert.ToInt32(this._selectedProject.ProjectId), this.GetBytes(path), null);
+                await this._service.SaveToDB(projectId, this.GetBytes(path), null);
+
+                if (ProjectInfo.ProjectID == projectId)
+                {
+                    ServiceLocator.Current.GetInstance<ILoadProjectService>().LoadProjectFromDataBase(projectId, true, true, null);
+                }
 
                 this.DeleteCurrentProject();
                 this.RemoveFromStore();
