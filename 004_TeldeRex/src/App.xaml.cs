@@ -160,7 +160,13 @@ namespace TeldeRex
                             return;
                         }
 
-                        if (ProjectViewModel.Instance.AutoSaveService != null)
+                        // A co-editing session is ended as the crash handler ends it, which saves
+                        // the project to the server; autosave is off during a session.
+                        if (CollaborationCommon.CollaborationStarted)
+                        {
+                            CollaborationCommon.FinishColaboration();
+                        }
+                        else if (ProjectViewModel.Instance.AutoSaveService != null)
                         {
                             ProjectViewModel.Instance.AutoSaveService.StopAutoSave();
                         }

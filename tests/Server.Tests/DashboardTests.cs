@@ -227,7 +227,7 @@ namespace Server.Tests
         }
 
         /// <summary>A button from the editor's toolbox.</summary>
-        private static void AddButton(EditorMainPageView editor)
+        internal static void AddButton(EditorMainPageView editor)
         {
             var tools = (TeldeRex.Controls.FishMenu)((FrameworkElement)editor.FindName("Tools")).FindName("all");
             var tile = (UIElement)tools.ItemContainerGenerator.ContainerFromItem(tools.Items.Cast<TeldeRex.Misc.ResourceItem>().Single(i => i.TypeName == "Button"));

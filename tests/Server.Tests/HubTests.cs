@@ -40,6 +40,10 @@ namespace Server.Tests
     public class HubTests
     {
         private readonly ServerSite site;
+        private readonly ConcurrentQueue<CommandRecievedEventArgs> received = new ConcurrentQueue<CommandRecievedEventArgs>();
+        private MainPage page;
+        private StoredProject team;
+        private ChatHubProxy member;
 
         public HubTests(ServerSite site)
         {
@@ -93,38 +97,15 @@ namespace Server.Tests
         [Fact]
         public void G4_G5_ATeamProjectOpenedFromTheList_SharesEachChangeBothWays_ListsWhoIsIn_AndIsSavedWhenAnotherProjectLoads()
         {
-            UserDTO owner = Run.AddUser(site, "petra", "secret1"), editor = Run.AddUser(site, "karl", "secret1");
-            owner.IsInformed = true;
-            StoredProject team;
-            lock (site.Store)
-            {
-                team = site.Store.AddProject("Team", owner.UserId, Encoding.UTF8.GetBytes(ApplicationStringsResources.EmptyProject));
-                team.Team.Add(new TeamMember { UserId = editor.UserId, Email = editor.Email, RoleId = 3 });
-                // The sign-in opens the user's last changed project, Solo, with no team: the session starts with Open.
-                team.LastChanged = DateTime.Now.AddMinutes(-1);
-                site.Store.AddProject("Solo", owner.UserId, Encoding.UTF8.GetBytes(ApplicationStringsResources.EmptyProject));
-            }
-            MainPage page = site.Start("ShowDashboard=true");
-            DashboardView dashboard = Run.Dashboard(page, "petra", "secret1");
-            // The editor's program, on the hub in the team of the project; it keeps what it gets.
-            ChatHubProxy member = HubFactory.Create();
-            var received = new ConcurrentQueue<CommandRecievedEventArgs>();
-            member.CommandRecieved += (s, e) => received.Enqueue(e);
-            member.Start().Wait();
-            member.ConnectToProject("karl", team.Id.ToString()).Wait();
             try
             {
-                Assert.False(CollaborationCommon.CollaborationStarted);
-                Run.Click(Wait(() => DashboardTests.RowButton(dashboard, "Projects", "Team", "Open")));
-                var editorPage = Wait(() => ((ContentControl)page.FindName("ContentFrame")).Content as EditorMainPageView);
-                Wait(() => CollaborationCommon.CollaborationStarted && ProjectViewModel.Instance.Model.SelectedItem != null);
+                EditorMainPageView editorPage = OpenTeam("petra", "karl");
                 ListBox teamList = Run.Below<ListBox>(editorPage).Single(l => l.Name == "TeamListViewer");
                 Wait(() => Run.Below<ListBoxItem>(teamList).Any(i => "karl".Equals(i.Content)));
 
                 // Added from the toolbox, dragged and deleted: each step goes to the member.
                 ScreenViewModel screen = ProjectViewModel.Instance.Model.SelectedItem;
-                FishMenu tiles = (FishMenu)((Tools)editorPage.FindName("Tools")).FindName("all");
-                Press((UIElement)tiles.ItemContainerGenerator.ContainerFromItem(tiles.Items.Cast<ResourceItem>().Single(i => i.TypeName == "Button")), new Point(1, 1), true);
+                DashboardTests.AddButton(editorPage);
                 UIBaseView view = Wait(() => screen.Controls.LastOrDefault(v => v.ActualWidth > 0));
                 BaseElement button = view.UIControl;
                 double x = button.Position.X, y = button.Position.Y;
@@ -154,7 +135,7 @@ namespace Server.Tests
                 member.Stop();
                 Wait(() => !Run.Below<ListBoxItem>(teamList).Any(i => "karl".Equals(i.Content)));
                 Run.Click(Run.Below<Button>(editorPage).Single(b => b.Name == "AddButton"));
-                dashboard = Wait(() => ((ContentControl)Run.Home(page, "petra").FindName("CurrentPage")).Content as DashboardView);
+                var dashboard = Wait(() => ((ContentControl)Run.Home(page, "petra").FindName("CurrentPage")).Content as DashboardView);
                 Run.Click(Wait(() => DashboardTests.RowButton(dashboard, "Projects", "Solo", "Open")));
                 Wait(() => !CollaborationCommon.CollaborationStarted);
                 Wait(() => Serializer.DeSerialize<Project>(Encoding.UTF8.GetString(team.Data)).Screens.Count == 2);
@@ -163,9 +144,70 @@ namespace Server.Tests
             {
                 if (CollaborationCommon.CollaborationStarted)
                     CollaborationCommon.FinishColaboration();
-                member.Stop();
+                member?.Stop();
                 Settle();
             }
+        }
+
+        [Fact]
+        public void G4_BothMembersEndTheProgramDuringASession_TheServerKeepsItsChanges()
+        {
+            try
+            {
+                EditorMainPageView editorPage = OpenTeam("ida", "jan");
+                // A button added here and deleted comes back from the member; a screen is added here.
+                ScreenViewModel screen = ProjectViewModel.Instance.Model.SelectedItem;
+                DashboardTests.AddButton(editorPage);
+                UIBaseView view = Wait(() => screen.Controls.LastOrDefault(v => v.ActualWidth > 0));
+                Press(view, new Point(view.UIControl.Position.X + 5, view.UIControl.Position.Y + 5), true);
+                view.RaiseEvent(UIElement.KeyDownEvent, new KeyEventArgs(Key.Delete));
+                Assert.Empty(screen.Controls);
+                CommandRecievedEventArgs add = Wait(() => received.FirstOrDefault());
+                member.SendCommand(team.Id.ToString(), "jan", add.Type, add.Command);
+                Wait(() => screen.Controls.Count == 1);
+                Run.Click(Run.Below<Button>(editorPage).Single(b => b.Name == "AddButton"));
+
+                member.Stop();
+                PluginHostSettings.Stop(Application.Current);
+                Wait(() => Serializer.DeSerialize<Project>(Encoding.UTF8.GetString(team.Data)) is Project saved
+                    && saved.Screens.Count == 2 && ((TeldeRex.ObjectModel.Screen)saved.Screens[0]).Controls.OfType<TeldeRex.ObjectModel.Button>().Count() == 1);
+            }
+            finally
+            {
+                if (CollaborationCommon.CollaborationStarted)
+                    CollaborationCommon.FinishColaboration();
+                member?.Stop();
+                Settle();
+            }
+        }
+
+        /// <summary>
+        /// The owner signs in (her last changed project, Solo, with no team, opens first) and opens Team from her dashboard's
+        /// list; the other member's program, in its team, is on the hub and keeps what it gets. The editor, once the open has
+        /// started the session.
+        /// </summary>
+        private EditorMainPageView OpenTeam(string ownerName, string memberName)
+        {
+            UserDTO owner = Run.AddUser(site, ownerName, "secret1"), editor = Run.AddUser(site, memberName, "secret1");
+            owner.IsInformed = true;
+            lock (site.Store)
+            {
+                team = site.Store.AddProject("Team", owner.UserId, Encoding.UTF8.GetBytes(ApplicationStringsResources.EmptyProject));
+                team.Team.Add(new TeamMember { UserId = editor.UserId, Email = editor.Email, RoleId = 3 });
+                team.LastChanged = DateTime.Now.AddMinutes(-1);
+                site.Store.AddProject("Solo", owner.UserId, Encoding.UTF8.GetBytes(ApplicationStringsResources.EmptyProject));
+            }
+            page = site.Start("ShowDashboard=true");
+            DashboardView dashboard = Run.Dashboard(page, ownerName, "secret1");
+            member = HubFactory.Create();
+            member.CommandRecieved += (s, e) => received.Enqueue(e);
+            member.Start().Wait();
+            member.ConnectToProject(memberName, team.Id.ToString()).Wait();
+            Assert.False(CollaborationCommon.CollaborationStarted);
+            Run.Click(Wait(() => DashboardTests.RowButton(dashboard, "Projects", "Team", "Open")));
+            var editorPage = Wait(() => ((ContentControl)page.FindName("ContentFrame")).Content as EditorMainPageView);
+            Wait(() => CollaborationCommon.CollaborationStarted && ProjectViewModel.Instance.Model.SelectedItem != null);
+            return editorPage;
         }
 
         private static void Press(UIElement element, Point at, bool up)
