@@ -88,7 +88,11 @@ namespace PluginHost
                 }
 
                 Run(() => PluginHostSettings.Stop(app));
-                PluginHostSettings.RunDispatcher();
+                // Work queued at Exit runs, and what the App sent to the server (its saves) gets there before the process ends.
+                while (PluginHostSettings.RunDispatcher() > 0 || PluginHostSettings.RequestsInFlight > 0)
+                {
+                    Thread.Sleep(10);
+                }
             }
             catch (Exception e)
             {

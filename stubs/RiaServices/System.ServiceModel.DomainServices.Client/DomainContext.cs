@@ -181,6 +181,7 @@ namespace System.ServiceModel.DomainServices.Client
         /// </summary>
         private static void Run<TResult>(Task<TResult> task, string failure, Action<TResult, Exception> complete)
         {
+            Threading.Interlocked.Increment(ref PluginHostSettings.RequestsInFlight);
             task.ContinueWith(t =>
             {
                 Exception error = null;
@@ -192,6 +193,7 @@ namespace System.ServiceModel.DomainServices.Client
                 }
                 var result = error == null ? t.Result : default(TResult);
                 Deployment.Current.Dispatcher.BeginInvoke(() => complete(result, error));
+                Threading.Interlocked.Decrement(ref PluginHostSettings.RequestsInFlight);
             }, TaskContinuationOptions.ExecuteSynchronously);
         }
 

@@ -78,6 +78,12 @@ namespace System.Windows
         /// <summary>Window.Eval / Invoke calls, recorded, not executed.</summary>
         public static IList<string> Evaluations { get; private set; }
 
+        /// <summary>
+        /// Server operations the application has sent and whose answer is not yet queued on the dispatcher (the RIA stand-in
+        /// counts its own). As the browser sends what the page sent before it closed, the host lets them end after Exit.
+        /// </summary>
+        public static int RequestsInFlight;
+
         /// <summary>XAML the loader skipped (unknown elements, attributes, resources), one line each.</summary>
         public static IList<string> XamlWarnings { get; private set; }
 
