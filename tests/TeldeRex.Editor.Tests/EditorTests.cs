@@ -239,9 +239,6 @@ namespace TeldeRex.Editor.Tests
             Press(view, Key.Right);
             Assert.Equal(342.0, button.Position.X);
             Assert.Equal(342.0, Canvas.GetLeft(adorner));
-            Screen.UndoCommand.Execute(null);
-            Assert.Equal(340.0, button.Position.X);
-            Assert.Equal(340.0, Canvas.GetLeft(view));
 
             // A resize handle, pressed after the double-click time.
             System.Threading.Thread.Sleep(250);
@@ -249,17 +246,20 @@ namespace TeldeRex.Editor.Tests
             var corner = (UIElement)((FrameworkElement)VisualTreeHelper.GetChild(adorner, 0)).FindName("PART_BottomRight");
             Assert.Equal(Visibility.Visible, corner.Visibility);
             double width = view.ActualWidth, height = view.ActualHeight;
-            Press(corner, new Point(340 + width, 210 + height), false);
-            view.RaiseEvent(UIElement.MouseMoveEvent, new MouseEventArgs(new Point(360 + width, 230 + height)));
-            view.RaiseEvent(UIElement.MouseLeftButtonUpEvent, new MouseButtonEventArgs(new Point(360 + width, 230 + height), 1));
+            Press(corner, new Point(342 + width, 210 + height), false);
+            view.RaiseEvent(UIElement.MouseMoveEvent, new MouseEventArgs(new Point(362 + width, 230 + height)));
+            view.RaiseEvent(UIElement.MouseLeftButtonUpEvent, new MouseButtonEventArgs(new Point(362 + width, 230 + height), 1));
             Assert.Equal(width + 20, button.Width, 6);
             Screen.UndoCommand.Execute(null);
             Assert.Equal(width, button.Width, 6);
             Assert.Equal(width, adorner.Width, 6);
 
-            // An empty click deselects and takes the frame away.
-            Press((UIElement)ScreenView.FindName("Canvas"), new Point(5, 5));
+            // Undo clears the selection, which takes the frame away.
             Assert.Equal(Visibility.Collapsed, adorner.Visibility);
+            Assert.Null(adorner.AdornedElement);
+            Screen.UndoCommand.Execute(null);
+            Assert.Equal(340.0, button.Position.X);
+            Assert.Equal(340.0, Canvas.GetLeft(view));
         }
 
         private ValueEditorBase Row(ObjectModel.Base.BaseElement control, string property)

@@ -732,6 +732,15 @@ namespace TeldeRex.View.EditorView
             }
         }
 
+        private void ScreenModelPropertyChanged(object sender, PropertyChangedEventArgs e)
+        {
+            if (e.PropertyName == "SelectedItem" && ScreenModel.SelectedItem == null)
+            {
+                Adorner.AdornedElement = null;
+                Adorner.Visibility = Visibility.Collapsed;
+            }
+        }
+
         private void Rootloaded(object sender, EventArgs e)
         {
 
@@ -741,6 +750,10 @@ namespace TeldeRex.View.EditorView
             {
                 return;
             }
+
+            // The frame goes whenever the screen's selection is cleared (undo, redo, delete, lock, zoom).
+            ScreenModel.PropertyChanged -= ScreenModelPropertyChanged;
+            ScreenModel.PropertyChanged += ScreenModelPropertyChanged;
 
             // The first view that loads for a screen model registers itself there. Later views
             // leave the link alone.

@@ -1311,6 +1311,7 @@ namespace TeldeRex.ViewModel.EditorViewModel
                 this.OverrideControlChanges = true;
                 this._UndoManager.Redo();
                 this.OverrideControlChanges = false;
+                this.SelectedItem = null;
 
             }
             catch (Exception e)
