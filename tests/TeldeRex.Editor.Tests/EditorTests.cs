@@ -272,9 +272,11 @@ namespace TeldeRex.Editor.Tests
         [Fact]
         public void State_and_item_text_set_in_the_panel_reach_the_control_and_undo_and_redo()
         {
-            var button = (ModelButton)AddAt("Button", 100, 400).UIControl;
+            var buttonView = AddAt("Button", 100, 400);
+            var button = (ModelButton)buttonView.UIControl;
             Row(button, "State").Property.Value = ControlStates.Disabled;
             Assert.Equal(ControlStates.Disabled, button.State);
+            Assert.Equal(0.5, ((UIElement)VisualTreeHelper.GetChild(buttonView, 0)).Opacity);
             Screen.UndoCommand.Execute(null);
             Assert.Equal(ControlStates.Normal, button.State);
             Screen.RedoCommand.Execute(null);
@@ -283,6 +285,10 @@ namespace TeldeRex.Editor.Tests
             var menu = (ObjectModel.ItemsControl)AddAt("MenuBar", 100, 450).UIControl;
             Row(menu, "Value").Property.Value = "File,Edit,Help";
             Assert.Equal(new[] { "File", "Edit", "Help" }, menu.Items.Select(item => item.Name));
+
+            var check = AddAt("CheckBox", 100, 500);
+            ((ComboBox)Row(check.UIControl, "State").Content).SelectedItem = "Selected";
+            Assert.Equal(Visibility.Visible, Descendants(check).OfType<TextBlock>().Single(mark => mark.Name == "CheckMark").Visibility);
         }
 
         [Fact]

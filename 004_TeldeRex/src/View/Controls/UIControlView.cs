@@ -67,7 +67,8 @@ namespace TeldeRex.View.Controls
             {
                 VisualStateManager.GoToState(this, VisualStates.StateNormal, false);
             }
-            if ((state & ControlStates.Selected) == ControlStates.Selected)
+            // Checked (radio button, metro check box) shows as Selected.
+            if ((state & (ControlStates.Selected | ControlStates.Checked)) != 0)
             {
                 VisualStateManager.GoToState(this, VisualStates.StateSelected, false);
             }
