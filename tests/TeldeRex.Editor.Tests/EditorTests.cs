@@ -702,6 +702,7 @@ namespace TeldeRex.Editor.Tests
 
             Assert.NotSame(project, ProjectViewModel.Instance.Project);
             Assert.Single(editor.Screens.Items);
+            Assert.Equal("Screen 1", Screen.Name);
             Assert.Empty(Screen.Controls);
         }
 
