@@ -51,11 +51,11 @@ namespace Server.Tests
             UserDTO user = Run.AddUser(site, "otto", "secret1");
             user.IsInformed = true;
             user.UserDetailsDTO.AllowExport = true;
-            // A project of the user's with a first screen named and sized (the stand-in lays nothing out, so a screen of no size has no image).
+            // A project of the user's with its named first screen sized (the stand-in lays nothing out, so a screen of no size has no image).
             StoredProject project;
             lock (site.Store)
                 project = site.Store.AddProject("Omega", user.UserId, Encoding.UTF8.GetBytes(
-                    ApplicationStringsResources.EmptyProject.Replace("\"h\":NaN", "\"h\":600").Replace("\"w\":NaN", "\"w\":800,\"n\":\"Home\"")));
+                    ApplicationStringsResources.EmptyProject.Replace("\"h\":NaN", "\"h\":600").Replace("\"w\":NaN", "\"w\":800")));
             MainPage page = Run.Start(site, "ShowDashboard=true");
             DashboardView dashboard = Run.Dashboard(page, "otto", "secret1");
             Run.Click(Run.Wait(() => Run.Below<Button>(dashboard).FirstOrDefault(b => b.Name == "Open" && b.Command != null)));
