@@ -370,7 +370,7 @@ namespace TeldeRex.Editor.Tests
         }
 
         [Fact]
-        public void Selection_aligned_left_by_the_keyboard_keeps_its_left_edge_and_undoes_in_one_step()
+        public void Selection_aligned_left_by_the_keyboard_keeps_its_left_edge_and_each_align_undoes_in_one_step()
         {
             editor.Screens.AddCommand.Execute(null);
             EditorFixture.Pump();
@@ -380,13 +380,23 @@ namespace TeldeRex.Editor.Tests
             Assert.Same(Screen.SelectedItem, ((Adorner)ScreenView.FindName("Adorner")).AdornedElement);
             // The members of the one-time group are placed relative to it.
             var group = Screen.SelectedItem.UIControl;
-            Func<IEnumerable<Point>> placed = () => buttons.Select(button => new Point(group.Position.X + button.Position.X, group.Position.Y + button.Position.Y)).ToList();
+            Func<IEnumerable<Rect>> placed = () => buttons.Select(button => new Rect(group.Position.X + button.Position.X, group.Position.Y + button.Position.Y, button.Width, button.Height)).ToList();
+            var before = placed();
 
             Press(canvas, Key.D1, ModifierKeys.Control | ModifierKeys.Alt);
 
-            Assert.Equal(new[] { new Point(100, 100), new Point(100, 160), new Point(100, 260) }, placed());
+            Assert.Equal(new[] { new Point(100, 100), new Point(100, 160), new Point(100, 260) }, placed().Select(rect => new Point(rect.X, rect.Y)));
+            // Each of the seven aligns, then one Ctrl+Z, gives back every position and size.
+            foreach (var key in new[] { Key.D1, Key.D2, Key.D3, Key.D4, Key.D5, Key.D6, Key.D7 })
+            {
+                Press(canvas, Key.Z, ModifierKeys.Control);
+                Assert.Equal(before, placed());
+                Press(canvas, Key.A, ModifierKeys.Control);
+                group = Screen.SelectedItem.UIControl;
+                Press(canvas, key, ModifierKeys.Control | ModifierKeys.Alt);
+            }
             Press(canvas, Key.Z, ModifierKeys.Control);
-            Assert.Equal(new[] { new Point(100, 100), new Point(300, 160), new Point(180, 260) }, placed());
+            Assert.Equal(before, placed());
             editor.Screens.SelectedItem = editor.Screens.Items.First();
         }
 
