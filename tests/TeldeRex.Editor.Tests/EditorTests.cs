@@ -401,6 +401,29 @@ namespace TeldeRex.Editor.Tests
         }
 
         [Fact]
+        public void Control_clicked_alone_after_a_click_away_from_the_selection_stays_in_an_align_and_no_group_is_left()
+        {
+            editor.Screens.AddCommand.Execute(null);
+            EditorFixture.Pump();
+            var button = AddAt("Button", 100, 100);
+            AddAt("Button", 300, 160);
+            var canvas = (UIElement)ScreenView.FindName("Canvas");
+            Press(canvas, Key.A, ModifierKeys.Control);
+            Press(canvas, new Point(600, 600));
+            // The click on the Button comes after the double-click time.
+            System.Threading.Thread.Sleep(250);
+            PluginHostSettings.RunDispatcher();
+            Press(button, new Point(105, 105));
+            Assert.Same(button, Screen.SelectedItem);
+
+            Press(canvas, Key.D2, ModifierKeys.Control | ModifierKeys.Alt);
+
+            Assert.Equal(new[] { 100.0, 100.0 }, new[] { button.UIControl.Position.X, button.UIControl.Position.Y });
+            Assert.Empty(Screen.Screen.Controls.OfType<ObjectModel.Group>());
+            editor.Screens.SelectedItem = editor.Screens.Items.First();
+        }
+
+        [Fact]
         public void Text_typed_after_a_double_click_reaches_the_control_and_enter_ends_the_edit()
         {
             var view = AddAt("Button", 500, 400);

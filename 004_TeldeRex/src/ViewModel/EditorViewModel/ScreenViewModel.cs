@@ -809,6 +809,7 @@ namespace TeldeRex.ViewModel.EditorViewModel
             {
                 this.Controls.Add(groupedObject);
             }
+            this.HandleControlRemoved(groupView.Group);
             this.Controls.Remove(groupView);
         }
 
