@@ -587,12 +587,16 @@ namespace TeldeRex.Editor.Tests
         }
 
         [Fact]
-        public void Two_controls_caught_by_a_rubber_band_are_copied_and_pasted_as_two_new_controls()
+        public void Four_clones_of_equal_layer_caught_by_a_rubber_band_are_copied_and_pasted_as_four_new_controls()
         {
             editor.Screens.AddCommand.Execute(null);
             EditorFixture.Pump();
-            var originals = new[] { AddAt("Button", 100, 100), AddAt("Button", 300, 100) }.Select(view => view.UIControl.ID).ToList();
+            Press(AddAt("Button", 100, 100), new Point(105, 105));
             var canvas = (UIElement)ScreenView.FindName("Canvas");
+            for (int i = 0; i < 3; i++)
+                Press(canvas, Key.D, ModifierKeys.Control);
+            var originals = Screen.Screen.Controls.Select(control => control.ID).ToList();
+            Assert.Equal(4, originals.Count);
             Press(canvas, new Point(50, 50), false);
             canvas.RaiseEvent(UIElement.MouseMoveEvent, new MouseEventArgs(new Point(500, 200)));
             canvas.RaiseEvent(UIElement.MouseLeftButtonUpEvent, new MouseButtonEventArgs(new Point(500, 200), 1));
@@ -604,11 +608,12 @@ namespace TeldeRex.Editor.Tests
             EditorFixture.Pump();
 
             var buttons = Screen.Screen.Controls.OfType<ModelButton>().ToList();
-            Assert.Equal(4, buttons.Count);
-            Assert.Equal(4, buttons.Select(button => button.ID).Distinct().Count());
-            Assert.Equal(2, buttons.Select(button => button.ID).Intersect(originals).Count());
+            Assert.Equal(8, buttons.Count);
+            Assert.Equal(8, buttons.Select(button => button.ID).Distinct().Count());
+            Assert.Equal(4, buttons.Select(button => button.ID).Intersect(originals).Count());
             Press(canvas, Key.A, ModifierKeys.Control);
-            Assert.Equal(4, ((GroupView)Screen.SelectedItem).Group.Items.Count);
+            Assert.Equal(8, ((GroupView)Screen.SelectedItem).Group.Items.Count);
+            Assert.Equal(8, Descendants(ScreenView).OfType<ButtonView>().Count());
             editor.Screens.SelectedItem = editor.Screens.Items.First();
         }
 

@@ -623,7 +623,8 @@ namespace TeldeRex.ViewModel.EditorViewModel
                             // Where an item ID matches a view in the list, the group item is
                             // swapped for that view's model at the same index, so the group and
                             // the view point to one instance; the view itself leaves the top
-                            // level for the group's list, as in a group made in the editor.
+                            // level for the group's list, in place of the group's view of that
+                            // model, as in a group made in the editor.
                             if (currentItem.ID.Equals(currentView.UIControl.ID))
                             {
                                 cache = cache ?? group.Items.ToList();
@@ -633,7 +634,7 @@ namespace TeldeRex.ViewModel.EditorViewModel
                                     cache.Remove(currentItem);
                                     cache.Insert(index, currentView.UIControl);
                                     controlsToUpdate.Remove(currentView);
-                                    groupView.Controls[index] = currentView;
+                                    groupView.Controls[groupView.Controls.IndexOf(groupView.Controls.OfType<UIBaseView>().First(view => view.UIControl == currentItem))] = currentView;
                                 }
                                 else
                                 {
