@@ -376,7 +376,7 @@ namespace TeldeRex.Editor.Tests
         }
 
         [Fact]
-        public void Selection_aligned_left_by_the_keyboard_keeps_its_left_edge_and_undoes_in_one_step()
+        public void Selection_aligned_left_by_the_keyboard_keeps_its_left_edge_and_each_align_undoes_in_one_step()
         {
             editor.Screens.AddCommand.Execute(null);
             EditorFixture.Pump();
@@ -386,13 +386,46 @@ namespace TeldeRex.Editor.Tests
             Assert.Same(Screen.SelectedItem, ((Adorner)ScreenView.FindName("Adorner")).AdornedElement);
             // The members of the one-time group are placed relative to it.
             var group = Screen.SelectedItem.UIControl;
-            Func<IEnumerable<Point>> placed = () => buttons.Select(button => new Point(group.Position.X + button.Position.X, group.Position.Y + button.Position.Y)).ToList();
+            Func<IEnumerable<Rect>> placed = () => buttons.Select(button => new Rect(group.Position.X + button.Position.X, group.Position.Y + button.Position.Y, button.Width, button.Height)).ToList();
+            var before = placed();
 
             Press(canvas, Key.D1, ModifierKeys.Control | ModifierKeys.Alt);
 
-            Assert.Equal(new[] { new Point(100, 100), new Point(100, 160), new Point(100, 260) }, placed());
+            Assert.Equal(new[] { new Point(100, 100), new Point(100, 160), new Point(100, 260) }, placed().Select(rect => new Point(rect.X, rect.Y)));
+            // Each of the seven aligns, then one Ctrl+Z, gives back every position and size.
+            foreach (var key in new[] { Key.D1, Key.D2, Key.D3, Key.D4, Key.D5, Key.D6, Key.D7 })
+            {
+                Press(canvas, Key.Z, ModifierKeys.Control);
+                Assert.Equal(before, placed());
+                Press(canvas, Key.A, ModifierKeys.Control);
+                group = Screen.SelectedItem.UIControl;
+                Press(canvas, key, ModifierKeys.Control | ModifierKeys.Alt);
+            }
             Press(canvas, Key.Z, ModifierKeys.Control);
-            Assert.Equal(new[] { new Point(100, 100), new Point(300, 160), new Point(180, 260) }, placed());
+            Assert.Equal(before, placed());
+            editor.Screens.SelectedItem = editor.Screens.Items.First();
+        }
+
+        [Fact]
+        public void Control_clicked_alone_after_a_click_away_from_the_selection_stays_in_an_align_and_no_group_is_left()
+        {
+            editor.Screens.AddCommand.Execute(null);
+            EditorFixture.Pump();
+            var button = AddAt("Button", 100, 100);
+            AddAt("Button", 300, 160);
+            var canvas = (UIElement)ScreenView.FindName("Canvas");
+            Press(canvas, Key.A, ModifierKeys.Control);
+            Press(canvas, new Point(600, 600));
+            // The click on the Button comes after the double-click time.
+            System.Threading.Thread.Sleep(250);
+            PluginHostSettings.RunDispatcher();
+            Press(button, new Point(105, 105));
+            Assert.Same(button, Screen.SelectedItem);
+
+            Press(canvas, Key.D2, ModifierKeys.Control | ModifierKeys.Alt);
+
+            Assert.Equal(new[] { 100.0, 100.0 }, new[] { button.UIControl.Position.X, button.UIControl.Position.Y });
+            Assert.Empty(Screen.Screen.Controls.OfType<ObjectModel.Group>());
             editor.Screens.SelectedItem = editor.Screens.Items.First();
         }
 
@@ -560,12 +593,16 @@ namespace TeldeRex.Editor.Tests
         }
 
         [Fact]
-        public void Two_controls_caught_by_a_rubber_band_are_copied_and_pasted_as_two_new_controls()
+        public void Four_clones_of_equal_layer_caught_by_a_rubber_band_are_copied_and_pasted_as_four_new_controls()
         {
             editor.Screens.AddCommand.Execute(null);
             EditorFixture.Pump();
-            var originals = new[] { AddAt("Button", 100, 100), AddAt("Button", 300, 100) }.Select(view => view.UIControl.ID).ToList();
+            Press(AddAt("Button", 100, 100), new Point(105, 105));
             var canvas = (UIElement)ScreenView.FindName("Canvas");
+            for (int i = 0; i < 3; i++)
+                Press(canvas, Key.D, ModifierKeys.Control);
+            var originals = Screen.Screen.Controls.Select(control => control.ID).ToList();
+            Assert.Equal(4, originals.Count);
             Press(canvas, new Point(50, 50), false);
             canvas.RaiseEvent(UIElement.MouseMoveEvent, new MouseEventArgs(new Point(500, 200)));
             canvas.RaiseEvent(UIElement.MouseLeftButtonUpEvent, new MouseButtonEventArgs(new Point(500, 200), 1));
@@ -577,11 +614,12 @@ namespace TeldeRex.Editor.Tests
             EditorFixture.Pump();
 
             var buttons = Screen.Screen.Controls.OfType<ModelButton>().ToList();
-            Assert.Equal(4, buttons.Count);
-            Assert.Equal(4, buttons.Select(button => button.ID).Distinct().Count());
-            Assert.Equal(2, buttons.Select(button => button.ID).Intersect(originals).Count());
+            Assert.Equal(8, buttons.Count);
+            Assert.Equal(8, buttons.Select(button => button.ID).Distinct().Count());
+            Assert.Equal(4, buttons.Select(button => button.ID).Intersect(originals).Count());
             Press(canvas, Key.A, ModifierKeys.Control);
-            Assert.Equal(4, ((GroupView)Screen.SelectedItem).Group.Items.Count);
+            Assert.Equal(8, ((GroupView)Screen.SelectedItem).Group.Items.Count);
+            Assert.Equal(8, Descendants(ScreenView).OfType<ButtonView>().Count());
             editor.Screens.SelectedItem = editor.Screens.Items.First();
         }
 

@@ -623,7 +623,8 @@ namespace TeldeRex.ViewModel.EditorViewModel
                             // Where an item ID matches a view in the list, the group item is
                             // swapped for that view's model at the same index, so the group and
                             // the view point to one instance; the view itself leaves the top
-                            // level for the group's list, as in a group made in the editor.
+                            // level for the group's list, in place of the group's view of that
+                            // model, as in a group made in the editor.
                             if (currentItem.ID.Equals(currentView.UIControl.ID))
                             {
                                 cache = cache ?? group.Items.ToList();
@@ -633,7 +634,7 @@ namespace TeldeRex.ViewModel.EditorViewModel
                                     cache.Remove(currentItem);
                                     cache.Insert(index, currentView.UIControl);
                                     controlsToUpdate.Remove(currentView);
-                                    groupView.Controls[index] = currentView;
+                                    groupView.Controls[groupView.Controls.IndexOf(groupView.Controls.OfType<UIBaseView>().First(view => view.UIControl == currentItem))] = currentView;
                                 }
                                 else
                                 {
@@ -809,6 +810,7 @@ namespace TeldeRex.ViewModel.EditorViewModel
             {
                 this.Controls.Add(groupedObject);
             }
+            this.HandleControlRemoved(groupView.Group);
             this.Controls.Remove(groupView);
         }
 
@@ -1852,6 +1854,8 @@ namespace TeldeRex.ViewModel.EditorViewModel
                         }
                         var groupHolder = new PolyPropertyHolder(group);
                         polyPropertyHolders.Add(groupHolder);
+                        // Undo and redo give the group its size locked too, so its members keep theirs.
+                        groupHolder.AddPropertyName("CanChageInnerItems"); groupHolder.AddOldValue(false); groupHolder.AddNewValue(false);
                         groupHolder.AddPropertyName("Position");
                         groupHolder.AddOldValue(group.Position);
                         group.Position = new Position { X = group.Position.X + min, Y = group.Position.Y + min2 };
@@ -1867,6 +1871,7 @@ namespace TeldeRex.ViewModel.EditorViewModel
                         group.Height = max2 - min2;
                         groupHolder.AddNewValue(group.Height);
                         group.CanChageInnerItems = true;
+                        groupHolder.AddPropertyName("CanChageInnerItems"); groupHolder.AddOldValue(true); groupHolder.AddNewValue(true);
                     }
                     // All position changes are stored as one history entry, so a single undo
                     // reverts the whole alignment.
