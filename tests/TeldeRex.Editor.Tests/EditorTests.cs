@@ -239,9 +239,6 @@ namespace TeldeRex.Editor.Tests
             Press(view, Key.Right);
             Assert.Equal(342.0, button.Position.X);
             Assert.Equal(342.0, Canvas.GetLeft(adorner));
-            Screen.UndoCommand.Execute(null);
-            Assert.Equal(340.0, button.Position.X);
-            Assert.Equal(340.0, Canvas.GetLeft(view));
 
             // A resize handle, pressed after the double-click time.
             System.Threading.Thread.Sleep(250);
@@ -249,17 +246,20 @@ namespace TeldeRex.Editor.Tests
             var corner = (UIElement)((FrameworkElement)VisualTreeHelper.GetChild(adorner, 0)).FindName("PART_BottomRight");
             Assert.Equal(Visibility.Visible, corner.Visibility);
             double width = view.ActualWidth, height = view.ActualHeight;
-            Press(corner, new Point(340 + width, 210 + height), false);
-            view.RaiseEvent(UIElement.MouseMoveEvent, new MouseEventArgs(new Point(360 + width, 230 + height)));
-            view.RaiseEvent(UIElement.MouseLeftButtonUpEvent, new MouseButtonEventArgs(new Point(360 + width, 230 + height), 1));
+            Press(corner, new Point(342 + width, 210 + height), false);
+            view.RaiseEvent(UIElement.MouseMoveEvent, new MouseEventArgs(new Point(362 + width, 230 + height)));
+            view.RaiseEvent(UIElement.MouseLeftButtonUpEvent, new MouseButtonEventArgs(new Point(362 + width, 230 + height), 1));
             Assert.Equal(width + 20, button.Width, 6);
             Screen.UndoCommand.Execute(null);
             Assert.Equal(width, button.Width, 6);
             Assert.Equal(width, adorner.Width, 6);
 
-            // An empty click deselects and takes the frame away.
-            Press((UIElement)ScreenView.FindName("Canvas"), new Point(5, 5));
+            // Undo clears the selection, which takes the frame away.
             Assert.Equal(Visibility.Collapsed, adorner.Visibility);
+            Assert.Null(adorner.AdornedElement);
+            Screen.UndoCommand.Execute(null);
+            Assert.Equal(340.0, button.Position.X);
+            Assert.Equal(340.0, Canvas.GetLeft(view));
         }
 
         private ValueEditorBase Row(ObjectModel.Base.BaseElement control, string property)
@@ -272,9 +272,11 @@ namespace TeldeRex.Editor.Tests
         [Fact]
         public void State_and_item_text_set_in_the_panel_reach_the_control_and_undo_and_redo()
         {
-            var button = (ModelButton)AddAt("Button", 100, 400).UIControl;
+            var buttonView = AddAt("Button", 100, 400);
+            var button = (ModelButton)buttonView.UIControl;
             Row(button, "State").Property.Value = ControlStates.Disabled;
             Assert.Equal(ControlStates.Disabled, button.State);
+            Assert.Equal(0.5, ((UIElement)VisualTreeHelper.GetChild(buttonView, 0)).Opacity);
             Screen.UndoCommand.Execute(null);
             Assert.Equal(ControlStates.Normal, button.State);
             Screen.RedoCommand.Execute(null);
@@ -283,6 +285,10 @@ namespace TeldeRex.Editor.Tests
             var menu = (ObjectModel.ItemsControl)AddAt("MenuBar", 100, 450).UIControl;
             Row(menu, "Value").Property.Value = "File,Edit,Help";
             Assert.Equal(new[] { "File", "Edit", "Help" }, menu.Items.Select(item => item.Name));
+
+            var check = AddAt("CheckBox", 100, 500);
+            ((ComboBox)Row(check.UIControl, "State").Content).SelectedItem = "Selected";
+            Assert.Equal(Visibility.Visible, Descendants(check).OfType<TextBlock>().Single(mark => mark.Name == "CheckMark").Visibility);
         }
 
         [Fact]
@@ -370,7 +376,7 @@ namespace TeldeRex.Editor.Tests
         }
 
         [Fact]
-        public void Selection_aligned_left_by_the_keyboard_keeps_its_left_edge_and_undoes_in_one_step()
+        public void Selection_aligned_left_by_the_keyboard_keeps_its_left_edge_and_each_align_undoes_in_one_step()
         {
             editor.Screens.AddCommand.Execute(null);
             EditorFixture.Pump();
@@ -380,13 +386,46 @@ namespace TeldeRex.Editor.Tests
             Assert.Same(Screen.SelectedItem, ((Adorner)ScreenView.FindName("Adorner")).AdornedElement);
             // The members of the one-time group are placed relative to it.
             var group = Screen.SelectedItem.UIControl;
-            Func<IEnumerable<Point>> placed = () => buttons.Select(button => new Point(group.Position.X + button.Position.X, group.Position.Y + button.Position.Y)).ToList();
+            Func<IEnumerable<Rect>> placed = () => buttons.Select(button => new Rect(group.Position.X + button.Position.X, group.Position.Y + button.Position.Y, button.Width, button.Height)).ToList();
+            var before = placed();
 
             Press(canvas, Key.D1, ModifierKeys.Control | ModifierKeys.Alt);
 
-            Assert.Equal(new[] { new Point(100, 100), new Point(100, 160), new Point(100, 260) }, placed());
+            Assert.Equal(new[] { new Point(100, 100), new Point(100, 160), new Point(100, 260) }, placed().Select(rect => new Point(rect.X, rect.Y)));
+            // Each of the seven aligns, then one Ctrl+Z, gives back every position and size.
+            foreach (var key in new[] { Key.D1, Key.D2, Key.D3, Key.D4, Key.D5, Key.D6, Key.D7 })
+            {
+                Press(canvas, Key.Z, ModifierKeys.Control);
+                Assert.Equal(before, placed());
+                Press(canvas, Key.A, ModifierKeys.Control);
+                group = Screen.SelectedItem.UIControl;
+                Press(canvas, key, ModifierKeys.Control | ModifierKeys.Alt);
+            }
             Press(canvas, Key.Z, ModifierKeys.Control);
-            Assert.Equal(new[] { new Point(100, 100), new Point(300, 160), new Point(180, 260) }, placed());
+            Assert.Equal(before, placed());
+            editor.Screens.SelectedItem = editor.Screens.Items.First();
+        }
+
+        [Fact]
+        public void Control_clicked_alone_after_a_click_away_from_the_selection_stays_in_an_align_and_no_group_is_left()
+        {
+            editor.Screens.AddCommand.Execute(null);
+            EditorFixture.Pump();
+            var button = AddAt("Button", 100, 100);
+            AddAt("Button", 300, 160);
+            var canvas = (UIElement)ScreenView.FindName("Canvas");
+            Press(canvas, Key.A, ModifierKeys.Control);
+            Press(canvas, new Point(600, 600));
+            // The click on the Button comes after the double-click time.
+            System.Threading.Thread.Sleep(250);
+            PluginHostSettings.RunDispatcher();
+            Press(button, new Point(105, 105));
+            Assert.Same(button, Screen.SelectedItem);
+
+            Press(canvas, Key.D2, ModifierKeys.Control | ModifierKeys.Alt);
+
+            Assert.Equal(new[] { 100.0, 100.0 }, new[] { button.UIControl.Position.X, button.UIControl.Position.Y });
+            Assert.Empty(Screen.Screen.Controls.OfType<ObjectModel.Group>());
             editor.Screens.SelectedItem = editor.Screens.Items.First();
         }
 
@@ -554,12 +593,16 @@ namespace TeldeRex.Editor.Tests
         }
 
         [Fact]
-        public void Two_controls_caught_by_a_rubber_band_are_copied_and_pasted_as_two_new_controls()
+        public void Four_clones_of_equal_layer_caught_by_a_rubber_band_are_copied_and_pasted_as_four_new_controls()
         {
             editor.Screens.AddCommand.Execute(null);
             EditorFixture.Pump();
-            var originals = new[] { AddAt("Button", 100, 100), AddAt("Button", 300, 100) }.Select(view => view.UIControl.ID).ToList();
+            Press(AddAt("Button", 100, 100), new Point(105, 105));
             var canvas = (UIElement)ScreenView.FindName("Canvas");
+            for (int i = 0; i < 3; i++)
+                Press(canvas, Key.D, ModifierKeys.Control);
+            var originals = Screen.Screen.Controls.Select(control => control.ID).ToList();
+            Assert.Equal(4, originals.Count);
             Press(canvas, new Point(50, 50), false);
             canvas.RaiseEvent(UIElement.MouseMoveEvent, new MouseEventArgs(new Point(500, 200)));
             canvas.RaiseEvent(UIElement.MouseLeftButtonUpEvent, new MouseButtonEventArgs(new Point(500, 200), 1));
@@ -571,11 +614,12 @@ namespace TeldeRex.Editor.Tests
             EditorFixture.Pump();
 
             var buttons = Screen.Screen.Controls.OfType<ModelButton>().ToList();
-            Assert.Equal(4, buttons.Count);
-            Assert.Equal(4, buttons.Select(button => button.ID).Distinct().Count());
-            Assert.Equal(2, buttons.Select(button => button.ID).Intersect(originals).Count());
+            Assert.Equal(8, buttons.Count);
+            Assert.Equal(8, buttons.Select(button => button.ID).Distinct().Count());
+            Assert.Equal(4, buttons.Select(button => button.ID).Intersect(originals).Count());
             Press(canvas, Key.A, ModifierKeys.Control);
-            Assert.Equal(4, ((GroupView)Screen.SelectedItem).Group.Items.Count);
+            Assert.Equal(8, ((GroupView)Screen.SelectedItem).Group.Items.Count);
+            Assert.Equal(8, Descendants(ScreenView).OfType<ButtonView>().Count());
             editor.Screens.SelectedItem = editor.Screens.Items.First();
         }
 
@@ -696,6 +740,7 @@ namespace TeldeRex.Editor.Tests
 
             Assert.NotSame(project, ProjectViewModel.Instance.Project);
             Assert.Single(editor.Screens.Items);
+            Assert.Equal("Screen 1", Screen.Name);
             Assert.Empty(Screen.Controls);
         }
 
