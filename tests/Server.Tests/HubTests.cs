@@ -154,7 +154,7 @@ namespace Server.Tests
         {
             try
             {
-                EditorMainPageView editorPage = OpenTeam("ida", "jan");
+                EditorMainPageView editorPage = OpenTeam("vera", "emil");
                 // A button added here and deleted comes back from the member; a screen is added here.
                 ScreenViewModel screen = ProjectViewModel.Instance.Model.SelectedItem;
                 DashboardTests.AddButton(editorPage);
@@ -163,7 +163,7 @@ namespace Server.Tests
                 view.RaiseEvent(UIElement.KeyDownEvent, new KeyEventArgs(Key.Delete));
                 Assert.Empty(screen.Controls);
                 CommandRecievedEventArgs add = Wait(() => received.FirstOrDefault());
-                member.SendCommand(team.Id.ToString(), "jan", add.Type, add.Command);
+                member.SendCommand(team.Id.ToString(), "emil", add.Type, add.Command);
                 Wait(() => screen.Controls.Count == 1);
                 Run.Click(Run.Below<Button>(editorPage).Single(b => b.Name == "AddButton"));
 
