@@ -407,7 +407,7 @@ namespace TeldeRex.Editor.Tests
         }
 
         [Fact]
-        public void Control_clicked_alone_after_a_click_away_from_the_selection_stays_in_an_align_and_no_group_is_left()
+        public void Control_clicked_alone_after_a_click_away_from_the_selection_and_its_pasted_copy_stays_in_an_align_and_no_group_is_left()
         {
             editor.Screens.AddCommand.Execute(null);
             EditorFixture.Pump();
@@ -415,16 +415,19 @@ namespace TeldeRex.Editor.Tests
             AddAt("Button", 300, 160);
             var canvas = (UIElement)ScreenView.FindName("Canvas");
             Press(canvas, Key.A, ModifierKeys.Control);
+            // The copy is pasted over the originals as a group of its own, with no frame.
+            Press(canvas, Key.C, ModifierKeys.Control);
+            Press(canvas, Key.V, ModifierKeys.Control);
             Press(canvas, new Point(600, 600));
             // The click on the Button comes after the double-click time.
             System.Threading.Thread.Sleep(250);
             PluginHostSettings.RunDispatcher();
             Press(button, new Point(105, 105));
-            Assert.Same(button, Screen.SelectedItem);
+            var clicked = Assert.IsType<ButtonView>(Screen.SelectedItem);
 
             Press(canvas, Key.D2, ModifierKeys.Control | ModifierKeys.Alt);
 
-            Assert.Equal(new[] { 100.0, 100.0 }, new[] { button.UIControl.Position.X, button.UIControl.Position.Y });
+            Assert.Equal(new[] { 100.0, 100.0 }, new[] { clicked.UIControl.Position.X, clicked.UIControl.Position.Y });
             Assert.Empty(Screen.Screen.Controls.OfType<ObjectModel.Group>());
             editor.Screens.SelectedItem = editor.Screens.Items.First();
         }

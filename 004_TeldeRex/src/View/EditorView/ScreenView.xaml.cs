@@ -466,7 +466,6 @@ namespace TeldeRex.View.EditorView
                     .OrderByDescending(ui => ui.UIControl.ZIndex)
                     .FirstOrDefault(ui => !ui.UIControl.IsLocked && ui.IsTemplate != Visibility.Visible);
             bool getControl = controls != null;
-            var g = Adorner.AdornedElement as GroupView;
             if (!_multiClick)
             {
                 if (getControl)
@@ -512,9 +511,9 @@ namespace TeldeRex.View.EditorView
             }
             if (!getControl)
             {
-                // Clicking empty space dissolves a temporary multi-selection group before clearing
-                // the selection.
-                if (g != null)
+                // Clicking empty space dissolves the temporary multi-selection groups (a pasted one
+                // has no frame) before clearing the selection.
+                foreach (var g in ScreenModel.Controls.OfType<GroupView>().ToList())
                 {
                     ScreenModel.DetachGroup(g, true);
                 }
