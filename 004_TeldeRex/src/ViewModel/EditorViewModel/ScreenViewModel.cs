@@ -1855,7 +1855,9 @@ namespace TeldeRex.ViewModel.EditorViewModel
                         var groupHolder = new PolyPropertyHolder(group);
                         polyPropertyHolders.Add(groupHolder);
                         // Undo and redo give the group its size locked too, so its members keep theirs.
-                        groupHolder.AddPropertyName("CanChageInnerItems"); groupHolder.AddOldValue(false); groupHolder.AddNewValue(false);
+                        groupHolder.AddPropertyName("CanChageInnerItems");
+                        groupHolder.AddOldValue(false);
+                        groupHolder.AddNewValue(false);
                         groupHolder.AddPropertyName("Position");
                         groupHolder.AddOldValue(group.Position);
                         group.Position = new Position { X = group.Position.X + min, Y = group.Position.Y + min2 };
@@ -1871,7 +1873,9 @@ namespace TeldeRex.ViewModel.EditorViewModel
                         group.Height = max2 - min2;
                         groupHolder.AddNewValue(group.Height);
                         group.CanChageInnerItems = true;
-                        groupHolder.AddPropertyName("CanChageInnerItems"); groupHolder.AddOldValue(true); groupHolder.AddNewValue(true);
+                        groupHolder.AddPropertyName("CanChageInnerItems");
+                        groupHolder.AddOldValue(true);
+                        groupHolder.AddNewValue(true);
                     }
                     // All position changes are stored as one history entry, so a single undo
                     // reverts the whole alignment.
