@@ -89,7 +89,7 @@ namespace PluginHost
 
                 Run(() => PluginHostSettings.Stop(app));
                 // Work queued at Exit runs, and what the App sent to the server (its saves) gets there before the process ends.
-                while (PluginHostSettings.RunDispatcher() > 0 || PluginHostSettings.RequestsInFlight > 0)
+                while (PluginHostSettings.RequestsInFlight > 0 || PluginHostSettings.RunDispatcher() > 0)
                 {
                     Thread.Sleep(10);
                 }
