@@ -634,7 +634,8 @@ namespace TeldeRex.ViewModel.EditorViewModel
                                     cache.Remove(currentItem);
                                     cache.Insert(index, currentView.UIControl);
                                     controlsToUpdate.Remove(currentView);
-                                    groupView.Controls[groupView.Controls.IndexOf(groupView.Controls.OfType<UIBaseView>().First(view => view.UIControl == currentItem))] = currentView;
+                                    var memberView = groupView.Controls.OfType<UIBaseView>().First(view => view.UIControl == currentItem);
+                                    groupView.Controls[groupView.Controls.IndexOf(memberView)] = currentView;
                                 }
                                 else
                                 {
