@@ -46,7 +46,7 @@ namespace Server.Tests
         }
 
         [Fact]
-        public void F10_WordAndPowerPointOfOneAndOfAllScreens_HoldOneImageAScreen_TheBinaryFormatAnswersAFault()
+        public void F10_WordAndPowerPointOfOneAndOfAllScreens_HoldOneImageAScreen_TheBinaryFormatAnswersAFault_CancelWritesNothing()
         {
             UserDTO user = Run.AddUser(site, "otto", "secret1");
             user.IsInformed = true;
@@ -69,6 +69,13 @@ namespace Server.Tests
             string[] names = ProjectViewModel.Instance.Model.Items.Select(s => s.Name).ToArray();
             string selected = ProjectViewModel.Instance.Model.SelectedItem.Name;
 
+            // Cancel in each of the four save dialogs writes nothing and takes the loader away; the exports below still work.
+            foreach (string item in new[] { "FileExportAllToPowerPointMenuBarItem", "FileExportSelectedToPowerPointMenuBarItem", "FileExportSelectedToWordMenuBarItem", "FileExportAllToWordMenuBarItem" })
+            {
+                Export(item, null);
+                ServerSite.Idle(page);
+            }
+            Assert.Empty(Directory.GetFiles(folder));
             string file = Export("FileExportAllToPowerPointMenuBarItem", "all.pptx");
             Assert.Equal(names, Run.Wait(() => Slides(file)));
             file = Export("FileExportSelectedToPowerPointMenuBarItem", "one.pptx");
@@ -90,10 +97,10 @@ namespace Server.Tests
             Assert.Equal(new[] { selected }, Run.Wait(() => Pages(file)));
         }
 
-        /// <summary>Answers the save dialog with this file of the test's folder and picks the item from the editor's File, Export menu.</summary>
+        /// <summary>Answers the save dialog with this file of the test's folder (null: Cancel) and picks the item from the editor's File, Export menu.</summary>
         private string Export(string item, string fileName)
         {
-            PluginHostSettings.SaveFileName = Path.Combine(folder, fileName);
+            PluginHostSettings.SaveFileName = fileName == null ? null : Path.Combine(folder, fileName);
             foreach (string name in new[] { "FileMenuBarItem", "FileExportMenuBarItem", item })
                 ((UIElement)editor.FindName(name)).RaiseEvent(UIElement.MouseLeftButtonDownEvent, new MouseButtonEventArgs(new Point(), 1));
             return PluginHostSettings.SaveFileName;

@@ -433,6 +433,27 @@ namespace TeldeRex.Editor.Tests
         }
 
         [Fact]
+        public void Control_deleted_by_the_keyboard_comes_back_once_on_undo_and_the_next_undo_takes_the_step_before()
+        {
+            editor.Screens.AddCommand.Execute(null);
+            EditorFixture.Pump();
+            var label = AddAt("Label", 300, 100).UIControl;
+            var check = AddAt("CheckBox", 500, 100);
+            var canvas = (UIElement)ScreenView.FindName("Canvas");
+            Press(check, new Point(505, 105));
+            Press(canvas, Key.Delete);
+            Assert.DoesNotContain(check.UIControl, Screen.Screen.Controls);
+
+            Press(canvas, Key.Z, ModifierKeys.Control);
+            Assert.Single(Screen.Screen.Controls, check.UIControl);
+            // The step before the Delete is the CheckBox's adding.
+            Press(canvas, Key.Z, ModifierKeys.Control);
+            Assert.DoesNotContain(check.UIControl, Screen.Screen.Controls);
+            Assert.Contains(label, Screen.Screen.Controls);
+            editor.Screens.SelectedItem = editor.Screens.Items.First();
+        }
+
+        [Fact]
         public void Text_typed_after_a_double_click_reaches_the_control_and_enter_ends_the_edit()
         {
             var view = AddAt("Button", 500, 400);

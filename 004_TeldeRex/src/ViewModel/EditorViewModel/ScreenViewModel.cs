@@ -1470,8 +1470,11 @@ namespace TeldeRex.ViewModel.EditorViewModel
                         this.ControlPosition.PuttedElements.Remove(groupControl);
                     }
 
+                    // Only the selected item's removal below is recorded, so one Delete is one step.
+                    this.OverrideControlChanges = groupControls.Contains(this.SelectedItem?.UIControl);
                     if (groupControls.Any())
                         this.Remove(groupControls);
+                    this.OverrideControlChanges = false;
                     if (this.SelectedItem != null && this.SelectedItem.UIControl != null)
                     {
                         if (this.SelectedItem.UIControl.CollabLockedBy == null ||
@@ -1491,7 +1494,9 @@ namespace TeldeRex.ViewModel.EditorViewModel
                         groupControl.IsSelected = false;
                         this.ControlPosition.PuttedElements.Remove(groupControl);
                     }
+                    this.OverrideControlChanges = groupControls.Contains(this.SelectedItem?.UIControl);
                     this.Remove(groupControls);
+                    this.OverrideControlChanges = false;
                     if (this.SelectedItem == null) return;
                     if (this.SelectedItem.UIControl != null)
                     {

@@ -268,6 +268,8 @@ namespace TeldeRex.ViewModel.Export
 
                     ExportStrategy(saveStream);
                 }
+                else
+                    tcs.SetResult(true);
             }
             catch (Exception exception)
             {
@@ -332,6 +334,8 @@ namespace TeldeRex.ViewModel.Export
                     // each screen switch without blocking it.
                     await Task.Factory.StartNew(() => ExportAllStrategy(saveStream));
                 }
+                else
+                    tcs.SetResult(true);
             }
             catch (Exception exception)
             {
@@ -340,8 +344,8 @@ namespace TeldeRex.ViewModel.Export
                 tcs.SetResult(false);
             }
 
-            // Completes only when a save callback calls SetResult or an exception sets false, not
-            // when ExportAllStrategy returns.
+            // Completes when a save callback calls SetResult, a cancelled dialog sets true or an
+            // exception sets false, not when ExportAllStrategy returns.
             return await tcs.Task;
         }
     }

@@ -144,7 +144,7 @@ namespace TeldeRex.ViewModel.Export
             {
                 Logger.Info("---- Export begin ----");
                 // A new completion source is made for each call. The upload callbacks complete it
-                // later, so the returned task finishes only once the file is saved.
+                // later, so the returned task finishes only once the file is saved (at once on Cancel).
                 this.tcs = new TaskCompletionSource<bool>();
                 var saveFileDialog1 = CreateSaveFileDialog();
 
@@ -160,6 +160,8 @@ namespace TeldeRex.ViewModel.Export
 
                     ExportStrategy(saveStream);
                 }
+                else
+                    this.tcs.SetResult(true);
             }
             catch (Exception e)
             {
@@ -190,6 +192,8 @@ namespace TeldeRex.ViewModel.Export
                     // each screen renders without freezing the UI.
                     await Task.Factory.StartNew(() => ExportAllStrategy(saveStream));
                 }
+                else
+                    this.tcs.SetResult(true);
             }
             catch (Exception e)
             {
