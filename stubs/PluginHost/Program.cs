@@ -89,8 +89,19 @@ namespace PluginHost
 
                 Run(() => PluginHostSettings.Stop(app));
                 // Work queued at Exit runs, and what the App sent to the server (its saves) gets there before the process ends.
-                while (PluginHostSettings.RequestsInFlight > 0 || PluginHostSettings.RunDispatcher() > 0)
+                // A request ends through the dispatcher, so the queue runs on every pass; the loop ends when none was in flight
+                // before the pass and the pass ran nothing.
+                while (true)
                 {
+                    int inFlight = PluginHostSettings.RequestsInFlight;
+                    if (PluginHostSettings.RunDispatcher() > 0)
+                    {
+                        continue;
+                    }
+                    if (inFlight == 0)
+                    {
+                        break;
+                    }
                     Thread.Sleep(10);
                 }
             }

@@ -127,6 +127,23 @@ namespace Server.Tests
         }
 
         [Fact]
+        public void B8_TheStartWithTheCookie_EndsByItselfAfterItsExit_WhileItsRequestsAreOut()
+        {
+            AddUser("hugo", "secret1", true);
+            MainPage page = site.Start("ShowDashboard=true");
+            SignIn(Wait(() => Popup(page) as SignInDialog), "hugo", "secret1");
+            Wait(() => Account(page).UserName == "hugo");
+            string cookies = PluginHostSettings.Cookies;
+            Run.NewProcess();
+
+            int result = -1;
+            var start = new System.Threading.Thread(() => result = PluginHost.Program.Run(new[] { "source=" + site.Source, "cookies=" + cookies, "seconds=0.3" }, System.IO.TextWriter.Null)) { IsBackground = true };
+            start.Start();
+            Assert.True(start.Join(TimeSpan.FromSeconds(20)), "The start did not end after its Exit.");
+            Assert.Equal(0, result);
+        }
+
+        [Fact]
         public void B9_TheProfilesNameAndColour_ComeBackOnTheNextSignIn()
         {
             AddUser("gina", "secret1", true);
