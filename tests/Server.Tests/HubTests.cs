@@ -181,6 +181,56 @@ namespace Server.Tests
             }
         }
 
+        [Fact]
+        public void G4_AScreenRenamedAndMovedInTheScreenList_ReachesTheMember_AndIsSavedSo()
+        {
+            try
+            {
+                ScreenListView screenList = (ScreenListView)OpenTeam("lena", "timo").FindName("ScreenManager");
+                Run.Click((Button)screenList.FindName("AddButton"));
+                ScreenViewModel first = ProjectViewModel.Instance.Model.Items[0], second = ProjectViewModel.Instance.Model.Items[1];
+                var list = (ItemsControl)((ScrollViewer)screenList.FindName("ScreensList")).Content;
+                Func<Grid> row = () => (Grid)System.Windows.Media.VisualTreeHelper.GetChild(list.ItemContainerGenerator.ContainerFromItem(first), 0);
+                // The first screen's name is double-clicked, typed and entered; then its row is dragged to another slot.
+                Action<string, Point, Point> renameAndDrag = (name, from, to) =>
+                {
+                    Settle();
+                    Press(row(), from, true);
+                    Press(row(), from, true);
+                    ((TextBox)row().Children[5]).Text = name;
+                    row().Children[5].RaiseEvent(UIElement.KeyDownEvent, new KeyEventArgs(Key.Enter));
+                    Press(row(), from, false);
+                    row().RaiseEvent(UIElement.MouseMoveEvent, new MouseEventArgs(to));
+                    Settle();
+                    row().RaiseEvent(UIElement.MouseLeftButtonUpEvent, new MouseButtonEventArgs(to, 1));
+                };
+                renameAndDrag("Login", new Point(10, 10), new Point(12, 37));
+                Assert.Equal(new[] { second, first }, ProjectViewModel.Instance.Model.Items);
+                Func<string, CommandRecievedEventArgs> got = command => Wait(() => received.FirstOrDefault(e =>
+                    (new SharpSerializer(true).Deserialize(new MemoryStream(e.Command)) as ScreenMessage)?.Command == command));
+                CommandRecievedEventArgs[] sent = { got("renameScreen"), got("orderScreen") };
+
+                // Renamed and moved back here, the two as the member got them come back and do what they do in its list.
+                renameAndDrag("Home", new Point(10, 37), new Point(14, 10));
+                Assert.Equal(new[] { first, second }, ProjectViewModel.Instance.Model.Items);
+                foreach (CommandRecievedEventArgs e in sent)
+                    member.SendCommand(team.Id.ToString(), "timo", e.Type, e.Command);
+                Wait(() => ((TextBlock)row().Children[4]).Text == "Login" && ProjectViewModel.Instance.Model.Items[0] == second);
+
+                member.Stop();
+                PluginHostSettings.Stop(Application.Current);
+                Wait(() => Serializer.DeSerialize<Project>(Encoding.UTF8.GetString(team.Data)).Screens.Cast<TeldeRex.ObjectModel.Screen>()
+                    .Select(s => s.Name).SequenceEqual(new[] { second.Name, "Login" }));
+            }
+            finally
+            {
+                if (CollaborationCommon.CollaborationStarted)
+                    CollaborationCommon.FinishColaboration();
+                member?.Stop();
+                Settle();
+            }
+        }
+
         /// <summary>
         /// The owner signs in (her last changed project, Solo, with no team, opens first) and opens Team from her dashboard's
         /// list; the other member's program, in its team, is on the hub and keeps what it gets. The editor, once the open has

@@ -6,6 +6,5 @@ namespace TeldeRex.ViewModel.EditorViewModel
     public static class DictionaryEventIdType
     {
         public const string Project = "ProjectViewModel";
-        public const string YPosition = "YPosition";
     }
 }

@@ -403,10 +403,10 @@ namespace TeldeRex.ViewModel.EditorViewModel
 				Model.Items.Remove(tempScreen);
 				// Remove comes before Insert, so newIndex refers to the list after removal. Moving
 				// item 0 to index 2 in [A,B,C] gives [B,C,A]. The ID is restored after the move
-				// and then sent to collaborators as the screen's new Y position.
+				// and then sent to collaborators as the screen's new position.
 				Model.Items.Insert(newIndex, tempScreen);
 				Model.Items[newIndex].ID = id;
-				CollaborationCommon.SendScreenCommand(id, Model.Items[newIndex].Name, DictionaryEventIdType.YPosition, newIndex, string.Empty, string.Empty);
+				CollaborationCommon.SendScreenCommand(id, Model.Items[newIndex].Name, "orderScreen", newIndex, string.Empty, string.Empty);
 			}
 			catch (Exception ex)
 			{

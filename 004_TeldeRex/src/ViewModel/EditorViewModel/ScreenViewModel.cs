@@ -897,7 +897,7 @@ namespace TeldeRex.ViewModel.EditorViewModel
         }
         public void SendName(string newName)
         {
-            CollaborationCommon.SendScreenCommand(this.ID, newName, "Name", -1, "", "");
+            CollaborationCommon.SendScreenCommand(this.ID, newName, "renameScreen", -1, "", "");
         }
         public ScreenViewModel CloneScreen()
         {
