@@ -277,5 +277,62 @@ namespace Server.Tests
                 else
                     Thread.Sleep(10);
         }
+
+        [Fact]
+        public void Issue40_AReviewersEditTileAndDroppedFile_ChangeNothing_AndTheServerKeepsNoneOfIt()
+        {
+            try
+            {
+                // Rita reviews Team (Ruth's; Otto edits it) and has a project of her own.
+                UserDTO owner = Run.AddUser(site, "ruth", "secret1"), reviewer = Run.AddUser(site, "rita", "secret1"), editor = Run.AddUser(site, "otto", "secret1");
+                lock (site.Store)
+                {
+                    team = site.Store.AddProject("Team", owner.UserId, Encoding.UTF8.GetBytes(ApplicationStringsResources.EmptyProject));
+                    team.Team.Add(new TeamMember { UserId = reviewer.UserId, Email = reviewer.Email, RoleId = 4 });
+                    team.Team.Add(new TeamMember { UserId = editor.UserId, Email = editor.Email, RoleId = 3 });
+                    site.Store.AddProject("Solo", reviewer.UserId, Encoding.UTF8.GetBytes(ApplicationStringsResources.EmptyProject));
+                }
+                page = site.Start("ShowDashboard=true");
+                Run.Click(Wait(() => DashboardTests.RowButton(Run.Dashboard(page, "rita", "secret1"), "Projects", "Team", "Open")));
+                var editorPage = Wait(() => ((ContentControl)page.FindName("ContentFrame")).Content as EditorMainPageView);
+                Wait(() => CollaborationCommon.CollaborationStarted && ProjectViewModel.Instance.Model.SelectedItem != null);
+                ScreenViewModel screen = ProjectViewModel.Instance.Model.SelectedItem;
+
+                // The Edit tile of the presentation strip, then a picture dropped on her screen.
+                var presentation = (PresentationTools)editorPage.FindName("Presentation");
+                ((UIElement)presentation.FindName("LayoutRoot")).RaiseEvent(UIElement.MouseMoveEvent, new MouseEventArgs(new Point(1, 1)));
+                var tools = (FishMenu)presentation.FindName("Tools");
+                Press((UIElement)tools.ItemContainerGenerator.ContainerFromItem(tools.Items.Cast<ResourceItem>().First()), new Point(1, 1), true);
+                Assert.Equal(ModeType.Presentation, ProjectViewModel.Instance.ViewMode.ModeType);
+                string file = Path.Combine(site.DataFolder, "dropped.png");
+                File.WriteAllBytes(file, TeldeRex.Helpers.ScreenToPng.GetBuffer(new System.Windows.Media.Imaging.WriteableBitmap(2, 2), true));
+                ((UIElement)screen.ScreenView.FindName("Root")).RaiseEvent(UIElement.DropEvent, new DragEventArgs(new Dropped(file), new Point(50, 50)));
+
+                // Her own project opened from the dashboard ends the session, which saves Team: nothing but the
+                // presentation's comment layer is in it.
+                Run.Click(Wait(() => DashboardTests.RowButton(Wait(() => ((ContentControl)Run.Home(page, "rita").FindName("CurrentPage")).Content as DashboardView), "Projects", "Solo", "Open")));
+                Wait(() => !CollaborationCommon.CollaborationStarted);
+                Settle();
+                var saved = (TeldeRex.ObjectModel.Screen)Serializer.DeSerialize<Project>(Encoding.UTF8.GetString(team.Data)).Screens[0];
+                Assert.All(saved.Controls, c => Assert.IsType<TeldeRex.ObjectModel.FeedBack>(c));
+            }
+            finally
+            {
+                if (CollaborationCommon.CollaborationStarted)
+                    CollaborationCommon.FinishColaboration();
+                Settle();
+            }
+        }
+
+        /// <summary>A file dropped from the desktop.</summary>
+        private sealed class Dropped : IDataObject
+        {
+            private readonly FileInfo[] files;
+            public Dropped(string path) { files = new[] { new FileInfo(path) }; }
+            public object GetData(string format) { return files; }
+            public string[] GetFormats() { return new[] { "FileName" }; }
+            public bool GetDataPresent(string format) { return true; }
+            public void SetData(string format, object data) { }
+        }
     }
 }

@@ -4,6 +4,8 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
+using Common.IServices;
+using Microsoft.Practices.ServiceLocation;
 using TeldeRex.Helpers;
 using TeldeRex.ViewModel.Base;
 using TeldeRex.ViewModel.EditorViewModel;
@@ -43,10 +45,13 @@ namespace TeldeRex.View.EditorView
         }
 
         /// <summary>
-        /// Switches between editing and presenting.
+        /// Switches between editing and presenting; a read-only project (a reviewer's, a public link) stays presented, as
+        /// its load left it.
         /// </summary>
         public void SwitchMode()
         {
+            if (ServiceLocator.Current.GetInstance<ILoadProjectService>().LoadedProjectInformation.IsReadOnly)
+                return;
             var viewMode = ProjectViewModel.Instance.ViewMode;
             viewMode.ModeType = viewMode.ModeType == ModeType.Presentation ? ModeType.Editor : ModeType.Presentation;
         }

@@ -692,9 +692,9 @@ namespace TeldeRex.View.EditorView
 
         private void RootDrop(object sender, DragEventArgs e)
         {
-            // Only file drops are handled. Project files are loaded as projects, and every other
-            // file is tried as an image upload.
-            if (!e.Data.GetFormats().Contains("FileName"))
+            // Only file drops are handled, and none on a read-only project (AllowDrop). Project files
+            // are loaded as projects, and every other file is tried as an image upload.
+            if (!ProjectViewModel.Instance.AllowDrop || !e.Data.GetFormats().Contains("FileName"))
             {
                 return;
             }
