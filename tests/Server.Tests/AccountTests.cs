@@ -127,7 +127,7 @@ namespace Server.Tests
         }
 
         [Fact]
-        public void B8_TheStartWithTheCookie_EndsByItselfAfterItsExit_WhileItsRequestsAreOut()
+        public void A5_TheStartWithTheCookie_EndsByItselfAfterItsExit_WhileItsRequestsAreOut()
         {
             AddUser("hugo", "secret1", true);
             MainPage page = site.Start("ShowDashboard=true");

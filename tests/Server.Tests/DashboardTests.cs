@@ -474,6 +474,13 @@ namespace Server.Tests
                 page = site.Start("projectTemplate=" + project.PublicLink);
                 Wait(() => ProjectViewModel.Instance != null && ProjectViewModel.Instance.Project != null
                     && ProjectViewModel.Instance.Project.Screens.Any(s => s.Name == "Cover"));
+                // It is read-only: a file dropped on its screen is not added.
+                ScreenViewModel cover = Wait(() => ProjectViewModel.Instance.Model.SelectedItem?.ScreenView != null ? ProjectViewModel.Instance.Model.SelectedItem : null);
+                int controls = cover.Screen.Controls.Count;
+                string file = Path.Combine(site.DataFolder, "dropped.png");
+                File.WriteAllBytes(file, TeldeRex.Helpers.ScreenToPng.GetBuffer(new System.Windows.Media.Imaging.WriteableBitmap(2, 2), true));
+                ((UIElement)cover.ScreenView.FindName("Root")).RaiseEvent(UIElement.DropEvent, new DragEventArgs(new HubTests.Dropped(file), new Point(50, 50)));
+                Assert.Equal(controls, cover.Screen.Controls.Count);
             }
             finally
             {

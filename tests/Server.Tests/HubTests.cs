@@ -279,7 +279,7 @@ namespace Server.Tests
         }
 
         [Fact]
-        public void Issue40_AReviewersEditTileAndDroppedFile_ChangeNothing_AndTheServerKeepsNoneOfIt()
+        public void D14_AReviewersEditTileAndDroppedFile_ChangeNothing_AndTheServerKeepsNoneOfIt()
         {
             try
             {
@@ -325,7 +325,7 @@ namespace Server.Tests
         }
 
         /// <summary>A file dropped from the desktop.</summary>
-        private sealed class Dropped : IDataObject
+        internal sealed class Dropped : IDataObject
         {
             private readonly FileInfo[] files;
             public Dropped(string path) { files = new[] { new FileInfo(path) }; }

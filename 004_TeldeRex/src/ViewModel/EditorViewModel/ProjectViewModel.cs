@@ -189,7 +189,7 @@ namespace TeldeRex.ViewModel.EditorViewModel
 
 		public bool AllowDrop
 		{
-			get { return !ProjectInfo.IsReadOnly; }
+			get { return !LoadProjectService.LoadedProjectInformation.IsReadOnly; }
 		}
 
 		public bool HasChanges
