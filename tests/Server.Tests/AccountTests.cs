@@ -115,25 +115,17 @@ namespace Server.Tests
         [Fact]
         public void B7_ASecondStartWithTheCookieTheFirstWrote_IsSignedIn()
         {
-            AddUser("fred", "secret1", true);
-            MainPage page = site.Start("ShowDashboard=true");
-            SignIn(Wait(() => Popup(page) as SignInDialog), "fred", "secret1");
-            Wait(() => Account(page).UserName == "fred");
-            string cookies = PluginHostSettings.Cookies;
+            string cookies = SignedInCookies("fred");
             Assert.StartsWith("UserLogin=", cookies);
 
-            page = site.Start("cookies=" + cookies);
+            MainPage page = site.Start("cookies=" + cookies);
             Wait(() => Account(page).UserName == "fred");
         }
 
         [Fact]
         public void A5_TheStartWithTheCookie_EndsByItselfAfterItsExit_WhileItsRequestsAreOut()
         {
-            AddUser("hugo", "secret1", true);
-            MainPage page = site.Start("ShowDashboard=true");
-            SignIn(Wait(() => Popup(page) as SignInDialog), "hugo", "secret1");
-            Wait(() => Account(page).UserName == "hugo");
-            string cookies = PluginHostSettings.Cookies;
+            string cookies = SignedInCookies("hugo");
             Run.NewProcess();
 
             int result = -1;
@@ -227,6 +219,16 @@ namespace Server.Tests
         {
             Wait(() => task.IsCompleted);
             return task.Result;
+        }
+
+        /// <summary>A new user signs in from the dialog of a start; the page's cookies as the sign-in wrote them.</summary>
+        private string SignedInCookies(string name)
+        {
+            AddUser(name, "secret1", true);
+            MainPage page = site.Start("ShowDashboard=true");
+            SignIn(Wait(() => Popup(page) as SignInDialog), name, "secret1");
+            Wait(() => Account(page).UserName == name);
+            return PluginHostSettings.Cookies;
         }
 
         private void AddUser(string name, string password, bool activated)

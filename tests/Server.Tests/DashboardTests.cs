@@ -477,9 +477,7 @@ namespace Server.Tests
                 // It is read-only: a file dropped on its screen is not added.
                 ScreenViewModel cover = Wait(() => ProjectViewModel.Instance.Model.SelectedItem?.ScreenView != null ? ProjectViewModel.Instance.Model.SelectedItem : null);
                 int controls = cover.Screen.Controls.Count;
-                string file = Path.Combine(site.DataFolder, "dropped.png");
-                File.WriteAllBytes(file, TeldeRex.Helpers.ScreenToPng.GetBuffer(new System.Windows.Media.Imaging.WriteableBitmap(2, 2), true));
-                ((UIElement)cover.ScreenView.FindName("Root")).RaiseEvent(UIElement.DropEvent, new DragEventArgs(new HubTests.Dropped(file), new Point(50, 50)));
+                HubTests.Dropped.Picture(cover, site.DataFolder);
                 Assert.Equal(controls, cover.Screen.Controls.Count);
             }
             finally

@@ -304,9 +304,7 @@ namespace Server.Tests
                 var tools = (FishMenu)presentation.FindName("Tools");
                 Press((UIElement)tools.ItemContainerGenerator.ContainerFromItem(tools.Items.Cast<ResourceItem>().First()), new Point(1, 1), true);
                 Assert.Equal(ModeType.Presentation, ProjectViewModel.Instance.ViewMode.ModeType);
-                string file = Path.Combine(site.DataFolder, "dropped.png");
-                File.WriteAllBytes(file, TeldeRex.Helpers.ScreenToPng.GetBuffer(new System.Windows.Media.Imaging.WriteableBitmap(2, 2), true));
-                ((UIElement)screen.ScreenView.FindName("Root")).RaiseEvent(UIElement.DropEvent, new DragEventArgs(new Dropped(file), new Point(50, 50)));
+                Dropped.Picture(screen, site.DataFolder);
 
                 // Her own project opened from the dashboard ends the session, which saves Team: nothing but the
                 // presentation's comment layer is in it.
@@ -333,6 +331,14 @@ namespace Server.Tests
             public string[] GetFormats() { return new[] { "FileName" }; }
             public bool GetDataPresent(string format) { return true; }
             public void SetData(string format, object data) { }
+
+            /// <summary>A picture written to the folder and dropped on the screen's view.</summary>
+            public static void Picture(ScreenViewModel screen, string folder)
+            {
+                string file = Path.Combine(folder, "dropped.png");
+                File.WriteAllBytes(file, TeldeRex.Helpers.ScreenToPng.GetBuffer(new System.Windows.Media.Imaging.WriteableBitmap(2, 2), true));
+                ((UIElement)screen.ScreenView.FindName("Root")).RaiseEvent(UIElement.DropEvent, new DragEventArgs(new Dropped(file), new Point(50, 50)));
+            }
         }
     }
 }
