@@ -231,6 +231,48 @@ namespace Server.Tests
             }
         }
 
+        [Fact]
+        public void G4_AScreenRenamedInTheScreenList_ThenAnotherRowAndAControlsTextEdit_SendNoRenameForThatRow()
+        {
+            try
+            {
+                EditorMainPageView editorPage = OpenTeam("rosa", "paul");
+                ScreenListView screenList = (ScreenListView)editorPage.FindName("ScreenManager");
+                Run.Click((Button)screenList.FindName("AddButton"));
+                Run.Click((Button)screenList.FindName("AddButton"));
+                ScreenViewModel first = ProjectViewModel.Instance.Model.Items[0], third = ProjectViewModel.Instance.Model.Items[2];
+                var list = (ItemsControl)((ScrollViewer)screenList.FindName("ScreensList")).Content;
+                Func<ScreenViewModel, Grid> row = screen => (Grid)System.Windows.Media.VisualTreeHelper.GetChild(list.ItemContainerGenerator.ContainerFromItem(screen), 0);
+                Settle();
+                Press(row(first), new Point(10, 10), true);
+                Press(row(first), new Point(10, 10), true);
+                ((TextBox)row(first).Children[5]).Text = "Login";
+                row(first).Children[5].RaiseEvent(UIElement.KeyDownEvent, new KeyEventArgs(Key.Enter));
+                Press(row(third), new Point(10, 10), true);
+                Assert.Same(third, ProjectViewModel.Instance.Model.SelectedItem);
+
+                DashboardTests.AddButton(editorPage);
+                UIBaseView view = Wait(() => third.Controls.LastOrDefault(v => v.ActualWidth > 0));
+                Point at = new Point(view.UIControl.Position.X + 5, view.UIControl.Position.Y + 5);
+                Press(view, at, true);
+                Press(view, at, true);
+                Assert.Equal(Visibility.Visible, view.UIControl.IsEditing);
+
+                // A screen added last: once the member has it, it has every message sent before.
+                Run.Click((Button)screenList.FindName("AddButton"));
+                Func<CommandRecievedEventArgs, object> message = e => new SharpSerializer(true).Deserialize(new MemoryStream(e.Command));
+                Wait(() => received.Select(message).OfType<ScreenMessage>().Count(m => m.Command == "addScreen") == 3);
+                Assert.Equal(new[] { first.ID }, received.Select(message).OfType<ScreenMessage>().Where(m => m.Command == "renameScreen").Select(m => m.ScreenId).Distinct());
+            }
+            finally
+            {
+                if (CollaborationCommon.CollaborationStarted)
+                    CollaborationCommon.FinishColaboration();
+                member?.Stop();
+                Settle();
+            }
+        }
+
         /// <summary>
         /// The owner signs in (her last changed project, Solo, with no team, opens first) and opens Team from her dashboard's
         /// list; the other member's program, in its team, is on the hub and keeps what it gets. The editor, once the open has

@@ -433,6 +433,38 @@ namespace TeldeRex.Editor.Tests
         }
 
         [Fact]
+        public void Controls_saved_while_selected_together_stay_in_the_model_once_so_a_click_away_leaves_one_to_copy_and_paste()
+        {
+            editor.Screens.AddCommand.Execute(null);
+            EditorFixture.Pump();
+            var button = AddAt("Button", 100, 100);
+            AddAt("Label", 300, 100);
+            AddAt("CheckBox", 500, 100);
+            var canvas = (UIElement)ScreenView.FindName("Canvas");
+            Press(canvas, Key.A, ModifierKeys.Control);
+            UserInformation.CurrentUserModel.AllowLocalLoad = true;
+            PluginHostSettings.SaveFileName = System.IO.Path.Combine(System.IO.Directory.CreateTempSubdirectory("selected").FullName, "project.mbx");
+            ClickMenuItem("FileLocalSaveMenuBarItem");
+            var saved = editor.Popups.OfType<NotificationChildWindow>().Last();
+            editor.Popups.Remove(saved);
+            ((ButtonBase)saved.FindName("OKButton")).RaiseEvent(ButtonBase.ClickEvent, new RoutedEventArgs());
+            Press(canvas, new Point(600, 600));
+            System.Threading.Thread.Sleep(250);
+            PluginHostSettings.RunDispatcher();
+
+            Press(button, new Point(105, 105));
+            Press(canvas, Key.C, ModifierKeys.Control);
+            Press(canvas, Key.V, ModifierKeys.Control);
+
+            var models = Screen.Screen.Controls;
+            Assert.Equal(2, models.OfType<ModelButton>().Count());
+            Assert.Single(models.OfType<ModelLabel>());
+            Assert.Single(models.OfType<ObjectModel.CheckBox>());
+            Assert.Equal(models.Count, models.Distinct().Count());
+            editor.Screens.SelectedItem = editor.Screens.Items.First();
+        }
+
+        [Fact]
         public void Control_deleted_by_the_keyboard_comes_back_once_on_undo_and_the_next_undo_takes_the_step_before()
         {
             editor.Screens.AddCommand.Execute(null);
@@ -550,6 +582,21 @@ namespace TeldeRex.Editor.Tests
 
             Assert.Equal("picked.png", image.Images);
             host.IsOpen = false;
+        }
+
+        [Fact]
+        public void File_that_is_no_image_dropped_on_the_canvas_shows_the_format_message_and_adds_nothing()
+        {
+            string file = System.IO.Path.Combine(System.IO.Directory.CreateTempSubdirectory("text").FullName, "notes.txt");
+            System.IO.File.WriteAllText(file, "no picture");
+            var before = Screen.Screen.Controls.ToList();
+
+            ((UIElement)ScreenView.FindName("Root")).RaiseEvent(UIElement.DropEvent, new DragEventArgs(new DroppedFiles(file), new Point(700, 500)));
+
+            var message = VisualTreeHelper.GetOpenPopups().Select(popup => popup.Child).OfType<ChildWindow>().Last();
+            Assert.Equal(DialogMessageResources.UploadImageFormatExeption, ((TextBlock)message.Content).Text);
+            Assert.Equal(before, Screen.Screen.Controls);
+            message.Close();
         }
 
         [Fact]

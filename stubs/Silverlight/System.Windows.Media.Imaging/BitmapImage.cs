@@ -1,4 +1,5 @@
-// Stand-in for Silverlight's bitmap sources: BitmapImage keeps its address or stream (size read from PNG/BMP/GIF/JPEG headers), nothing is decoded or drawn.
+// Stand-in for Silverlight's bitmap sources: BitmapImage keeps its address or stream (size read from PNG/BMP/GIF/JPEG headers; a stream with
+// no such header is refused), nothing is decoded or drawn.
 using System.IO;
 using System.Windows.Media;
 
@@ -17,11 +18,10 @@ namespace System.Windows.Media.Imaging
             streamSource.CopyTo(buffer);
             Bytes = buffer.ToArray();
             int w, h;
-            if (ReadSize(Bytes, out w, out h))
-            {
-                PixelWidth = w;
-                PixelHeight = h;
-            }
+            // As the plug-in's decoder does, bytes that are no image it reads are refused.
+            if (!ReadSize(Bytes, out w, out h)) throw new Exception("The stream holds no PNG, BMP, GIF or JPEG image.");
+            PixelWidth = w;
+            PixelHeight = h;
             OnSourceSet();
         }
 

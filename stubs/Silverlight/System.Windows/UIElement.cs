@@ -111,6 +111,16 @@ namespace System.Windows
         private static void OnVisibilityChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
             ((UIElement)d).InvalidateMeasure();
+            // Only a visible element holds the focus: the focused element, or the one inside, that is collapsed loses it at once.
+            if ((Visibility)e.NewValue == Visibility.Visible) return;
+            for (var element = FocusManager.GetFocusedElement() as UIElement; element != null; element = element.VisualParent)
+            {
+                if (element == d)
+                {
+                    FocusManager.SetFocused(null);
+                    return;
+                }
+            }
         }
 
         public bool CaptureMouse()

@@ -810,6 +810,9 @@ namespace TeldeRex.ViewModel.EditorViewModel
             foreach (var groupedObject in groupView.RemoveControls())
             {
                 this.Controls.Add(groupedObject);
+                // A save rebuilds Screen.Controls from the top-level views, so a member may stand only in the group's model; it goes back once.
+                if (!this.Screen.Controls.Contains(groupedObject.UIControl))
+                    this.Screen.Controls.Add(groupedObject.UIControl);
             }
             this.HandleControlRemoved(groupView.Group);
             this.Controls.Remove(groupView);
