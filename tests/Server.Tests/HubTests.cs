@@ -88,9 +88,7 @@ namespace Server.Tests
             }
             finally
             {
-                if (CollaborationCommon.CollaborationStarted)
-                    CollaborationCommon.FinishColaboration();
-                Settle();
+                EndSession();
             }
         }
 
@@ -142,10 +140,7 @@ namespace Server.Tests
             }
             finally
             {
-                if (CollaborationCommon.CollaborationStarted)
-                    CollaborationCommon.FinishColaboration();
-                member?.Stop();
-                Settle();
+                EndSession();
             }
         }
 
@@ -174,10 +169,7 @@ namespace Server.Tests
             }
             finally
             {
-                if (CollaborationCommon.CollaborationStarted)
-                    CollaborationCommon.FinishColaboration();
-                member?.Stop();
-                Settle();
+                EndSession();
             }
         }
 
@@ -224,10 +216,7 @@ namespace Server.Tests
             }
             finally
             {
-                if (CollaborationCommon.CollaborationStarted)
-                    CollaborationCommon.FinishColaboration();
-                member?.Stop();
-                Settle();
+                EndSession();
             }
         }
 
@@ -266,10 +255,7 @@ namespace Server.Tests
             }
             finally
             {
-                if (CollaborationCommon.CollaborationStarted)
-                    CollaborationCommon.FinishColaboration();
-                member?.Stop();
-                Settle();
+                EndSession();
             }
         }
 
@@ -310,6 +296,15 @@ namespace Server.Tests
         }
 
         /// <summary>Runs the program's dispatcher until it has had nothing to do for half a second.</summary>
+        /// <summary>A test's end: its session finishes, the other member's hub leaves, and the program's queue settles.</summary>
+        private void EndSession()
+        {
+            if (CollaborationCommon.CollaborationStarted)
+                CollaborationCommon.FinishColaboration();
+            member?.Stop();
+            Settle();
+        }
+
         internal static void Settle()
         {
             var idle = Stopwatch.StartNew();
@@ -358,9 +353,7 @@ namespace Server.Tests
             }
             finally
             {
-                if (CollaborationCommon.CollaborationStarted)
-                    CollaborationCommon.FinishColaboration();
-                Settle();
+                EndSession();
             }
         }
 
