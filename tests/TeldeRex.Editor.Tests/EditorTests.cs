@@ -442,12 +442,7 @@ namespace TeldeRex.Editor.Tests
             AddAt("CheckBox", 500, 100);
             var canvas = (UIElement)ScreenView.FindName("Canvas");
             Press(canvas, Key.A, ModifierKeys.Control);
-            UserInformation.CurrentUserModel.AllowLocalLoad = true;
-            PluginHostSettings.SaveFileName = System.IO.Path.Combine(System.IO.Directory.CreateTempSubdirectory("selected").FullName, "project.mbx");
-            ClickMenuItem("FileLocalSaveMenuBarItem");
-            var saved = editor.Popups.OfType<NotificationChildWindow>().Last();
-            editor.Popups.Remove(saved);
-            ((ButtonBase)saved.FindName("OKButton")).RaiseEvent(ButtonBase.ClickEvent, new RoutedEventArgs());
+            SaveLocally();
             Press(canvas, new Point(600, 600));
             System.Threading.Thread.Sleep(250);
             PluginHostSettings.RunDispatcher();
@@ -462,6 +457,43 @@ namespace TeldeRex.Editor.Tests
             Assert.Single(models.OfType<ObjectModel.CheckBox>());
             Assert.Equal(models.Count, models.Distinct().Count());
             editor.Screens.SelectedItem = editor.Screens.Items.First();
+        }
+
+        [Fact]
+        public void Controls_saved_while_selected_together_are_aligned_locked_and_unlocked_by_the_keyboard()
+        {
+            editor.Screens.AddCommand.Execute(null);
+            EditorFixture.Pump();
+            var buttons = new[] { AddAt("Button", 100, 100), AddAt("Button", 300, 160), AddAt("Button", 180, 260) }.Select(view => view.UIControl).ToList();
+            var canvas = (UIElement)ScreenView.FindName("Canvas");
+            Press(canvas, Key.A, ModifierKeys.Control);
+            SaveLocally();
+            Press(canvas, Key.D2, ModifierKeys.Control);
+            Assert.All(buttons, button => Assert.True(button.IsLocked));
+            Press(canvas, Key.D4, ModifierKeys.Control);
+            Assert.All(buttons, button => Assert.False(button.IsLocked));
+
+            Press(canvas, Key.A, ModifierKeys.Control);
+            var group = Screen.SelectedItem.UIControl;
+            Func<IEnumerable<double>> left = () => buttons.Select(button => group.Position.X + button.Position.X).ToList();
+            SaveLocally();
+            Press(canvas, Key.D1, ModifierKeys.Control | ModifierKeys.Alt);
+            Assert.Equal(new[] { 100.0, 100.0, 100.0 }, left());
+            Press(canvas, Key.Z, ModifierKeys.Control);
+            Assert.Equal(new[] { 100.0, 300.0, 180.0 }, left());
+            Press(canvas, new Point(600, 600));
+            Assert.All(buttons, button => Assert.Single(Screen.Screen.Controls, button));
+            editor.Screens.SelectedItem = editor.Screens.Items.First();
+        }
+
+        private void SaveLocally()
+        {
+            UserInformation.CurrentUserModel.AllowLocalLoad = true;
+            PluginHostSettings.SaveFileName = System.IO.Path.Combine(System.IO.Directory.CreateTempSubdirectory("selected").FullName, "project.mbx");
+            ClickMenuItem("FileLocalSaveMenuBarItem");
+            var saved = editor.Popups.OfType<NotificationChildWindow>().Last();
+            editor.Popups.Remove(saved);
+            ((ButtonBase)saved.FindName("OKButton")).RaiseEvent(ButtonBase.ClickEvent, new RoutedEventArgs());
         }
 
         [Fact]

@@ -1514,11 +1514,17 @@ namespace TeldeRex.ViewModel.EditorViewModel
             }
         }
 
+        // A save rebuilds Screen.Controls from the top-level views, so a control may stand only in the live one-time group.
+        private IEnumerable<BaseElement> ControlModels()
+        {
+            return this.Screen.Controls.Union(this.Screen.Controls.OfType<Group>().Where(g => g.IsOnetime).SelectMany(g => g.Items));
+        }
+
         public void Lock()
         {
             try
             {
-                var lockControls = this.Screen.Controls.Where(a => a.IsSelected).ToArray();
+                var lockControls = this.ControlModels().Where(a => a.IsSelected).ToArray();
                 foreach (var control in lockControls)
                 {
                     control.IsLocked = true;
@@ -1534,7 +1540,7 @@ namespace TeldeRex.ViewModel.EditorViewModel
         {
             try
             {
-                var toUnlock = this.Screen.Controls.Where(a => a.IsSelected).ToArray();
+                var toUnlock = this.ControlModels().Where(a => a.IsSelected).ToArray();
                 foreach (var control in toUnlock)
                 {
                     control.IsLocked = false;
@@ -1548,7 +1554,7 @@ namespace TeldeRex.ViewModel.EditorViewModel
         }
         public void UnLockAll()
         {
-            foreach (var control in this.Screen.Controls)
+            foreach (var control in this.ControlModels())
             {
                 control.IsLocked = false;
             }
@@ -1704,7 +1710,7 @@ namespace TeldeRex.ViewModel.EditorViewModel
 
                 // Controls to align are the selected ones that are not the one-time selection
                 // group; that group gets resized afterwards to fit them.
-                var cloneControls = this.Screen.Controls.Where(i => i.IsSelected && !((i is Group && (i as Group).IsOnetime))).ToList();
+                var cloneControls = this.ControlModels().Where(i => i.IsSelected && !((i is Group && (i as Group).IsOnetime))).ToList();
                 var group = this.Screen.Controls.FirstOrDefault(i => i is Group && (i as Group).IsOnetime) as Group;
                 // Without a one-time group nothing is aligned, so a single selected control is
                 // never moved.
