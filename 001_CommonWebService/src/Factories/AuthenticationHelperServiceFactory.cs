@@ -45,12 +45,15 @@ namespace CommonWebService.Factories
 
         public void OwnerFolderSize(string ownerFolderPath, object sender, Action<OwnerFolderSizeCompletedEventArgs> callback)
         {
+            var userState = sender ?? new object();
             if (callback!=null)
             {
-                ownerFolderSizeSubscribeList.Add(sender,callback);
+                if (ownerFolderSizeSubscribeList.ContainsKey(userState))
+                    userState = new object();
+                ownerFolderSizeSubscribeList.Add(userState,callback);
                 _authenticationHelperServiceSoapClient.OwnerFolderSizeCompleted += AuthenticationHelperServiceSoapClientOwnerFolderSizeCompleted;
             }
-            _authenticationHelperServiceSoapClient.OwnerFolderSizeAsync(ownerFolderPath, sender);
+            _authenticationHelperServiceSoapClient.OwnerFolderSizeAsync(ownerFolderPath, userState);
         }
 
         private void AuthenticationHelperServiceSoapClientOwnerFolderSizeCompleted(object sender, OwnerFolderSizeCompletedEventArgs e)
@@ -64,12 +67,15 @@ namespace CommonWebService.Factories
 
         public void GetPrivateImageFileNames(string filePath, object sender, Action<GetPrivateImageFileNamesCompletedEventArgs> callback)
         {
+            var userState = sender ?? new object();
             if (callback!=null)
             {
-                getPrivateImageFileNamesSubscribeList.Add(sender,callback);
+                if (getPrivateImageFileNamesSubscribeList.ContainsKey(userState))
+                    userState = new object();
+                getPrivateImageFileNamesSubscribeList.Add(userState,callback);
                 _authenticationHelperServiceSoapClient.GetPrivateImageFileNamesCompleted += AuthenticationHelperServiceSoapClientGetPrivateImageFileNamesCompleted;
             }
-            _authenticationHelperServiceSoapClient.GetPrivateImageFileNamesAsync(filePath, sender);
+            _authenticationHelperServiceSoapClient.GetPrivateImageFileNamesAsync(filePath, userState);
         }
         
         private void AuthenticationHelperServiceSoapClientGetPrivateImageFileNamesCompleted(object sender, GetPrivateImageFileNamesCompletedEventArgs e)
@@ -83,12 +89,15 @@ namespace CommonWebService.Factories
 
         public void GetAppSetting(string settingName, object sender, Action<GetAppSettingCompletedEventArgs>callback)
         {
+            var userState = sender ?? new object();
             if (callback!=null)
             {
-                getAppSettingSubscribeList.Add(sender,callback);
+                if (getAppSettingSubscribeList.ContainsKey(userState))
+                    userState = new object();
+                getAppSettingSubscribeList.Add(userState,callback);
                 _authenticationHelperServiceSoapClient.GetAppSettingCompleted += AuthenticationHelperServiceSoapClientGetAppSettingCompleted;
             }
-            _authenticationHelperServiceSoapClient.GetAppSettingAsync(settingName, sender);
+            _authenticationHelperServiceSoapClient.GetAppSettingAsync(settingName, userState);
         }
 
         private void AuthenticationHelperServiceSoapClientGetAppSettingCompleted(object sender, GetAppSettingCompletedEventArgs e)
@@ -103,13 +112,16 @@ namespace CommonWebService.Factories
 
         public void DeletePrivateFile(string folderPath, string fileName, object sender, Action<DeletePrivateFileCompletedEventArgs> callback)
         {
+            var userState = sender ?? new object();
             if (callback!=null)
             {
-                deletePrivateFileSubscribeList.Add(sender, callback);
+                if (deletePrivateFileSubscribeList.ContainsKey(userState))
+                    userState = new object();
+                deletePrivateFileSubscribeList.Add(userState, callback);
                 _authenticationHelperServiceSoapClient.DeletePrivateFileCompleted +=
                     AuthenticationHelperServiceSoapClientOnDeletePrivateFileCompleted;
             }
-            _authenticationHelperServiceSoapClient.DeletePrivateFileAsync(folderPath, fileName, sender);
+            _authenticationHelperServiceSoapClient.DeletePrivateFileAsync(folderPath, fileName, userState);
         }
 
         private void AuthenticationHelperServiceSoapClientOnDeletePrivateFileCompleted(object sender, DeletePrivateFileCompletedEventArgs e)
@@ -123,12 +135,15 @@ namespace CommonWebService.Factories
 
         public void DeletePrivateFolder(string folderPath, object sender, Action<DeletePrivateProjectFolderCompletedEventArgs> callback)
         {
+            var userState = sender ?? new object();
             if (callback!=null)
             {
-                deletePrivateFolderSubscribeList.Add(sender,callback);
+                if (deletePrivateFolderSubscribeList.ContainsKey(userState))
+                    userState = new object();
+                deletePrivateFolderSubscribeList.Add(userState,callback);
                 _authenticationHelperServiceSoapClient.DeletePrivateProjectFolderCompleted += AuthenticationHelperServiceSoapClientOnDeletePrivateProjectFolderCompleted;
             }
-            _authenticationHelperServiceSoapClient.DeletePrivateProjectFolderAsync(folderPath, sender);
+            _authenticationHelperServiceSoapClient.DeletePrivateProjectFolderAsync(folderPath, userState);
         }
 
         private void AuthenticationHelperServiceSoapClientOnDeletePrivateProjectFolderCompleted(object sender, DeletePrivateProjectFolderCompletedEventArgs e)
