@@ -55,25 +55,34 @@ namespace CommonWebService.Factories
 
         public void UploadFiles(List<UploadFileModel> fileModels, object sender, Action<List<UploadCompleteEventArgs>> callback)
         {
+            Action<List<UploadCompleteEventArgs>> batchAction = callback;
             try
             {
                 filesUploadCompleteAction = callback;
                 if (fileModels != null && fileModels.Any())
                 {
                     uploadCompleteEventArgses = new List<UploadCompleteEventArgs>();
+                    List<UploadCompleteEventArgs> batchEventArgses = uploadCompleteEventArgses;
 
                     foreach (UploadFileModel fileModel in fileModels)
                     {
                         logger.Info("UploadFiles | {0}", fileModel.UploadFileID);
                         UploadFile(fileModel, null, args =>
                         {
-                            logger.Info("UploadFiles complete | {0}", args.RecordId);
-                            uploadCompleteEventArgses.Add(args);
-                            if (uploadCompleteEventArgses.Count == fileModels.Count)
+                            logger.Info("UploadFiles complete | {0}", args != null ? (object)args.RecordId : null);
+                            bool batchComplete;
+                            lock (batchEventArgses)
                             {
-                                if (filesUploadCompleteAction != null)
+                                batchEventArgses.Add(args);
+                                batchComplete = batchEventArgses.Count == fileModels.Count;
+                            }
+                            if (batchComplete)
+                            {
+                                Action<List<UploadCompleteEventArgs>> action = batchAction;
+                                batchAction = null;
+                                if (action != null)
                                 {
-                                    filesUploadCompleteAction(uploadCompleteEventArgses);
+                                    action(batchEventArgses);
                                 }
                                 CleanFields();
                             }
@@ -89,9 +98,11 @@ namespace CommonWebService.Factories
             {
                 logger.Error("UploadFile error type: {0},/n/r error message: {1}, /n/r stack trace: {2}", e.GetType(), e.Message, e.StackTrace);
 
-                if (filesUploadCompleteAction != null)
+                Action<List<UploadCompleteEventArgs>> action = batchAction;
+                batchAction = null;
+                if (action != null)
                 {
-                    filesUploadCompleteAction(null);
+                    action(null);
                 }
                 CleanFields();
             }
