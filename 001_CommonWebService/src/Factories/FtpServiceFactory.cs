@@ -39,6 +39,7 @@ namespace CommonWebService.Factories
                                     string password, string adress, object sender, Action<string> callback)
         {
             var id = Guid.NewGuid();
+            var userState = sender ?? new object();
 
             if (data.Length > PACK_LENGTH)
             {
@@ -46,21 +47,28 @@ namespace CommonWebService.Factories
                 var compl = new bool[countFilesPack + 1];
                 if (callback != null)
                 {
-                    saveBackupOnFTPSubscribeList.Add(sender, callback);
+                    if (saveBackupOnFTPSubscribeList.ContainsKey(userState))
+                        userState = new object();
+                    saveBackupOnFTPSubscribeList.Add(userState, callback);
                 }
                 for (int i = 0; i < countFilesPack; i++)
                 {
                     var imgBytes = data.Skip(i * PACK_LENGTH).Take(PACK_LENGTH).ToArray();
-                    client.SaveBigFileOnFTPAsync(id, projectName, i, imgBytes, data.Length, login, password, adress, sender);
+                    client.SaveBigFileOnFTPAsync(id, projectName, i, imgBytes, data.Length, login, password, adress, userState);
                 }
 
                 var imgBytesPart =
                     data.Skip(countFilesPack * PACK_LENGTH).Take(data.Count() - countFilesPack * PACK_LENGTH).ToArray();
 
-                client.SaveBigFileOnFTPCompleted +=
+                EventHandler<SaveBigFileOnFTPCompletedEventArgs> handler = null;
+                handler =
                     (s, e) =>
                     {
-                        compl[e.Result] = true;
+                        if (e.UserState != userState) return;
+                        if (e.Error == null)
+                        {
+                            compl[e.Result] = true;
+                        }
                         if (e.Error == null && callback != null)
                         {
                             logger.Info("SaveBackupOnFTP | Completed successfully");
@@ -74,22 +82,33 @@ namespace CommonWebService.Factories
                         {
                             logger.Error("SaveBackupOnFTP | Error {0} Data {1}", e.Error.Message, e.Error.Data);
 
-                            saveBackupOnFTPSubscribeList[e.UserState]("Error | Message " + e.Error.Message + " Data " + e.Error.Data);
+                            if (saveBackupOnFTPSubscribeList.ContainsKey(e.UserState))
+                            {
+                                saveBackupOnFTPSubscribeList[e.UserState]("Error | Message " + e.Error.Message + " Data " + e.Error.Data);
+                                saveBackupOnFTPSubscribeList.Remove(e.UserState);
+                            }
 
                         }
+                        if (e.Error != null || compl.All(c => c))
+                        {
+                            client.SaveBigFileOnFTPCompleted -= handler;
+                        }
                     };
+                client.SaveBigFileOnFTPCompleted += handler;
 
 
-                client.SaveBigFileOnFTPAsync(id, projectName, countFilesPack, imgBytesPart, data.Length, login, password, adress, sender);
+                client.SaveBigFileOnFTPAsync(id, projectName, countFilesPack, imgBytesPart, data.Length, login, password, adress, userState);
             }
             else
             {
                 if (callback != null)
                 {
-                    saveBackupOnFTPSubscribeList.Add(sender, callback);
+                    if (saveBackupOnFTPSubscribeList.ContainsKey(userState))
+                        userState = new object();
+                    saveBackupOnFTPSubscribeList.Add(userState, callback);
                     client.SaveFileOnFTPCompleted += ClientSaveFileOnFTPCompleted;
                 }
-                client.SaveFileOnFTPAsync(Guid.NewGuid(), projectName, data, login, password, adress, sender);
+                client.SaveFileOnFTPAsync(Guid.NewGuid(), projectName, data, login, password, adress, userState);
             }
 
         }
@@ -115,12 +134,15 @@ namespace CommonWebService.Factories
         public void LoadBackupFromFTP(int projectId, string fileName, string login, string password, string adress, object sender, Action<string> callback)
         {
             logger.Debug("LoadBackupFromFTP | Started");
+            var userState = sender ?? new object();
             if (callback != null)
             {
-                loadBackupFromFTPSubscribeList.Add(sender, callback);
+                if (loadBackupFromFTPSubscribeList.ContainsKey(userState))
+                    userState = new object();
+                loadBackupFromFTPSubscribeList.Add(userState, callback);
                 client.GetFileFromFTPCompleted += ClientGetFileFromFTPCompleted;
             }
-            client.GetFileFromFTPAsync(fileName, login, password, adress, sender);
+            client.GetFileFromFTPAsync(fileName, login, password, adress, userState);
         }
 
         private void ClientGetFileFromFTPCompleted(object sender, GetFileFromFTPCompletedEventArgs e)
@@ -147,12 +169,15 @@ namespace CommonWebService.Factories
         public void TestFTP(string ftpUserLogin, string ftpUserPassword, string ftpAdress, object sender, Action<bool> callback)
         {
             logger.Debug("TestFTP | FTP check success");
+            var userState = sender ?? new object();
             if (callback != null)
             {
-                testFTPSubscribeList.Add(sender, callback);
+                if (testFTPSubscribeList.ContainsKey(userState))
+                    userState = new object();
+                testFTPSubscribeList.Add(userState, callback);
                 client.TestFtpCompleted += ClientTestFtpCompleted;
             }
-            client.TestFtpAsync(ftpUserLogin, ftpUserPassword, ftpAdress, sender);
+            client.TestFtpAsync(ftpUserLogin, ftpUserPassword, ftpAdress, userState);
         }
 
         private void ClientTestFtpCompleted(object sender, AsyncCompletedEventArgs e)
