@@ -41,9 +41,8 @@ namespace Common
 
         /// <summary>
         /// Setting true raises edit start then chat start with the stored project and user ids;
-        /// setting false raises collaboration finish then chat finish. Only the first delegate of
-        /// each pair is null-checked, so its partner is invoked whenever the first has a
-        /// subscriber.
+        /// setting false raises collaboration finish then chat finish. The partner of each pair is
+        /// raised only when the first delegate has a subscriber and the partner has one too.
         /// </summary>
         public static bool Instance
         {
@@ -57,13 +56,13 @@ namespace Common
                 if (value == true && ProjectEditStart != null)
                 {
                     ProjectEditStart(new object(), projectId, userId);
-                    ProjectChatStart(new object(), projectId, userId);
+                    if (ProjectChatStart != null) ProjectChatStart(new object(), projectId, userId);
                 }
 
                 if (value == false && ProjectCollaborationFinish != null)
                 {
                     ProjectCollaborationFinish(new object(), EventArgs.Empty);
-                    ProjectChatFinish(new object(), EventArgs.Empty);
+                    if (ProjectChatFinish != null) ProjectChatFinish(new object(), EventArgs.Empty);
                 }
             }
         }
