@@ -22,7 +22,7 @@ namespace Common.Helpers
             uriString.Query = query;
             var httpWebRequest = (HttpWebRequest)WebRequest.Create(uriString.Uri);
             httpWebRequest.Method = "GET";
-            httpWebRequest.BeginGetRequestStream(new AsyncCallback(GetRequestStreamCallback), httpWebRequest);
+            httpWebRequest.BeginGetResponse(new AsyncCallback(WaitForServerResult), httpWebRequest);
 
         }
 
@@ -41,6 +41,10 @@ namespace Common.Helpers
                 var streamReader = new StreamReader(response.GetResponseStream());
                 result = streamReader.ReadToEnd();
                 streamReader.Close();
+            }
+            catch (Exception)
+            {
+                result = null;
             }
             finally
             {
