@@ -291,12 +291,15 @@ namespace Common.Models
         }
 
         /// <summary>
-        /// The two requests run one after the other, and the callback fires only after both finish.
+        /// The two requests run one after the other, and the callback fires only after both finish
+        /// or one of them fails.
         /// Because the method returns void, callers cannot await it or catch what it throws.
         /// </summary>
         private async void SetProjectInformationInternal(IUserProjectService userProjectService,
                                                         IProjectSubscriptionService projectSubscriptionService)
         {
+            try
+            {
             var projectResultRequest = await userProjectService.GetProject(ProjectID);
             var subscriptionResult = await projectSubscriptionService.GetSubscriptionsByProject(ProjectID);
 
@@ -305,6 +308,10 @@ namespace Common.Models
             // SetProjectInfo must run after SetSubscriptionInfo. If the current user owns the
             // project, it overwrites the team role with the owner role, id 2.
             SetProjectInfo(projectResultRequest);
+            }
+            catch (Exception)
+            {
+            }
 
             SetPtojrctInfoCompleted();
         }
@@ -312,6 +319,7 @@ namespace Common.Models
         private void SetSubscriptionInfo(RequestResult<SubscriptionDTO> result)
         {
             var subscription = result.Result;
+            if (subscription == null) return;
            
             var userRole = subscription.TeamUsers.FirstOrDefault(e => e.UserId == StaticInformation.UserInformation.CurrentUserModel.UserId);
             // If the current user is not on the team, the role fields keep whatever values they
