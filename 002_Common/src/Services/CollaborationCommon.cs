@@ -149,7 +149,7 @@ namespace Common.Services
             RequestResult<TeldeRex.RIA.Services.Web.DTO.ChatUserDTO> task =
                 await _chatService.GetChatUserByLogin(e.UserName, int.Parse(e.ProjectId));
 
-            if ((task.Successful || task.Result != null) &&
+            if ((task.Successful && task.Result != null) &&
                 TeamList.Any(x => x.UserId == task.Result.UserId) == false)
             {
                 TeamUser user = new TeamUser()
