@@ -24,7 +24,8 @@ namespace TeldeRex.Common.DataBase
         private static void FuclassOnUploadCompletedEvent(object sender, FileUploader.Helpers.UploadCompleteEventArgs args)
         {
             // The handler is detached before raising, so each uploader reports completion once.
-            fuclass.UploadCompletedEvent -= FuclassOnUploadCompletedEvent;
+            FileUploader.FileUploader uploader = sender as FileUploader.FileUploader ?? fuclass;
+            uploader.UploadCompletedEvent -= FuclassOnUploadCompletedEvent;
             if (UploadComplitedEvent != null)
             {
                 // Subscribers receive the saved file path, not the uploader, as the sender is a
