@@ -86,8 +86,7 @@ namespace TeldeRex.Common.Images
                 {
                     var image = new BitmapImage();
                     // Files that start with "BM" are decoded as bitmaps and turned into an
-                    // uncompressed PNG before display. Any other file is read starting after the
-                    // first one or two bytes that this check consumed.
+                    // uncompressed PNG before display. Any other file is read from its start.
                     if (streamImage.ReadByte() == 0x42 && streamImage.ReadByte() == 0x4D)
                     {
                         streamImage.Position = 0;
@@ -103,6 +102,7 @@ namespace TeldeRex.Common.Images
                         encoder.Encode(bmp, streamImage);
                     }
 
+                    streamImage.Position = 0;
                     image.SetSource(streamImage);
                     streamImage.Close();
                     return image;
