@@ -65,7 +65,7 @@ namespace TeldeRex.Common
 
 		static void client_SaveProjectCompleted(object sender, TeldeRex.EmailService.SaveProjectCompletedEventArgs e)
 		{
-			if (e.Result != null)
+			if (e.Error == null && !e.Cancelled && e.Result != null)
 			{
 				// For 4000 bytes this gives nbExec 2 and lastSize 800, so chunks 0, 1 and 2 are
 				// sent.
