@@ -78,8 +78,9 @@ namespace TeldeRex.Common
                 bytesTiny = bytes;
             }
 
-            // Attached on every Save; calling Save twice on one instance would handle each reply
-            // twice.
+            // Detached before being attached, so calling Save again on one instance still handles
+            // each reply once.
+            epClient.SaveProjectImageCompleted -= new System.EventHandler<SaveProjectImageCompletedEventArgs>(epClient_SaveProjectImageCompleted);
             epClient.SaveProjectImageCompleted += new System.EventHandler<SaveProjectImageCompletedEventArgs>(epClient_SaveProjectImageCompleted);
             epClient.SaveProjectImageAsync(imageList[0].Name, projectId, bytesTiny, 0, 0);
         }   
@@ -88,6 +89,10 @@ namespace TeldeRex.Common
         {
             // The server echoes back file name, project, chunk counter and image index, and these
             // drive the next request.
+            if (e.Error != null || e.Cancelled)
+            {
+                return;
+            }
             string naam = e.Result.fileName;
             string id = e.Result.projectId;
             int itteration = e.Result.counter;
@@ -105,7 +110,7 @@ namespace TeldeRex.Common
             if (itteration <= itterationCount)
             {
                 byte[] bytesTiny;
-                if ((itteration + 1) * MAX_FILE_COUNT < bytes.Length)
+                if ((itteration + 1) * MAX_FILE_COUNT <= bytes.Length)
                 {
                     bytesTiny = new byte[MAX_FILE_COUNT];
                     for (int i = 0; i < MAX_FILE_COUNT; i++)
