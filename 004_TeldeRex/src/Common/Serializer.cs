@@ -84,9 +84,10 @@ namespace TeldeRex.Common
             using (MemoryStream stream = new MemoryStream())
             {
                 byte[] temp = Encoding.UTF8.GetBytes(content);
-                // The stream is left at its end after writing, so the read begins at the end of
+                // The stream is rewound after writing, so the read begins at the start of
                 // the data.
                 stream.Write(temp, 0, temp.Length);
+                stream.Position = 0;
                 return DeSerialize<T>(stream);
             }
         }
@@ -97,6 +98,7 @@ namespace TeldeRex.Common
             {
                 byte[] temp = content;
                 stream.Write(temp, 0, temp.Length);
+                stream.Position = 0;
                 return DeSerialize<T>(stream);
             }
         }
@@ -128,8 +130,9 @@ namespace TeldeRex.Common
             using (MemoryStream stream = new MemoryStream())
             {
                 byte[] temp = Encoding.UTF8.GetBytes(content);
-                // As with the generic overload, the stream position is not reset after the write.
+                // As with the generic overload, the stream position is reset after the write.
                 stream.Write(temp, 0, temp.Length);
+                stream.Position = 0;
                 return DeSerialize(type, stream);
             }
         }
@@ -139,6 +142,7 @@ namespace TeldeRex.Common
             using (MemoryStream stream = new MemoryStream())
             {
                 stream.Write(content, 0, content.Length);
+                stream.Position = 0;
                 return DeSerialize(type, stream);
             }
         }
