@@ -158,14 +158,14 @@ namespace TeldeRex.Converters
 	                 }
 		             // These steps run in order on the same string. A trailing "." is dropped
 		             // first, then each extension ending is cut, leaving the dot. So
-		             // "\r\npic.png." becomes "pic.", and "x.jpeg" becomes "x.jp".
+		             // "\r\npic.png." becomes "pic.", and "x.jpeg" becomes "x.".
 		             if (result.EndsWith("."))
 	                 {
 		                 result = result.Remove(result.Length-1,1);
 	                 }
 		             if (result.EndsWith(".jpeg"))
 	                 {
-		                 result = result.Remove(result.Length-2,2);
+		                 result = result.Remove(result.Length-4,4);
 	                 }
 		             if (result.EndsWith(".png"))
 	                 {
@@ -239,8 +239,7 @@ namespace TeldeRex.Converters
             if (parameter.ToString().Equals("screenshot_find_option_bool"))
             {
                 // Returns the first sub-line ending in "}", with its last two characters cut off.
-                // If it starts with "\n", two leading characters are cut, which throws on strings
-                // shorter than two.
+                // If it starts with "\n", that one leading character is cut.
                 string[] vals = SplitMenuItem(v);
                 string resultaat = string.Empty;
                 if (vals.Length > 1)
@@ -251,7 +250,7 @@ namespace TeldeRex.Converters
 	                     {
                              if (vals[i].StartsWith("\n"))
 	                         {
-                                vals[i] = vals[i].Remove(0, 2);
+                                vals[i] = vals[i].Remove(0, 1);
 	                         }
 		                     vals[i] = vals[i].Remove(vals[i].Length-2, 2);
 		                     resultaat = vals[i];
