@@ -61,9 +61,9 @@ namespace TeldeRex.Converters
 
                 if (itemName.StartsWith("=>-~<"))
                     return Visibility.Collapsed;
-                else if (itemName.StartsWith("{}") && itemIndex == 2)
+                else if (value.ToString().StartsWith("{}") && itemIndex == 2)
                     return Visibility.Visible;
-                else if (itemName.StartsWith("()") && itemIndex == 3)
+                else if (value.ToString().StartsWith("()") && itemIndex == 3)
                     return Visibility.Visible;
                 else if (itemName.StartsWith("+") && itemIndex == 4)
                     return Visibility.Visible;
@@ -85,7 +85,7 @@ namespace TeldeRex.Converters
         }
 
         /// <summary>
-        /// A leading "{" drops one character and a leading "(" drops two, repeating until neither
+        /// A leading "{" drops one character and a leading "(" drops up to two, repeating until neither
         /// is left; "{(ab" becomes "b".
         /// </summary>
         private string RemoveFakeItemsFromName(string itemName)
@@ -98,7 +98,7 @@ namespace TeldeRex.Converters
                 }
                 else
                 {
-                    itemName = itemName.Remove(0, 2);
+                    itemName = itemName.Remove(0, Math.Min(2, itemName.Length));
                 }
             }
 
