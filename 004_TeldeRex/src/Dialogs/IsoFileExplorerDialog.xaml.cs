@@ -72,7 +72,7 @@ namespace TeldeRex.Dialogs
         }
         private const string ImagesDirectoryName = "Images";
         /// <summary>
-        /// Static, so every dialog instance shares it, and GetFiles only ever appends to it.
+        /// Static, so every dialog instance shares it; GetFiles clears and refills it.
         /// </summary>
         public static ObservableCollection<FileCollection> tvColl = new ObservableCollection<FileCollection>();
         public IsoFileExplorerDialog()
@@ -85,6 +85,7 @@ namespace TeldeRex.Dialogs
         {
             IsolatedStorageFile useriso = IsolatedStorageFile.GetUserStoreForApplication();
             string[] fileDirs = useriso.GetDirectoryNames();
+            tvColl.Clear();
             foreach (string dir in fileDirs)
             {
                 FileCollection fc = new FileCollection(dir);
@@ -102,7 +103,7 @@ namespace TeldeRex.Dialogs
         private void OKButton_Click(object sender, RoutedEventArgs e)
         {
             // Rebuilds the pending delete list from checked children only; each entry is the
-            // directory name joined to the file name.
+            // directory name joined to its file subfolder and the file name.
             this.listBox1.Items.Clear();
             foreach (FileCollection current in tvColl)
             {
@@ -110,7 +111,7 @@ namespace TeldeRex.Dialogs
                 {
                     if (child.IsSelected)
                     {
-                        this.listBox1.Items.Add(Path.Combine(current.ParentName, child.ParentName));
+                        this.listBox1.Items.Add(Path.Combine(Path.Combine(current.ParentName, TeldeRex.StringProtection.ResourceStringLoader.GetString(54378)), child.ParentName));
                     }
                 }
             }
