@@ -117,6 +117,7 @@ namespace TeldeRex.LocalControls
 
             // Presentation mode shifts vertical placements by 1.1 times this offset, to allow for
             // the 90 high bar plus its margin.
+            this.inPresentationMode = false;
             if (ProjectViewModel.Instance.ViewMode.ModeType == ModeType.Presentation)
             {
                 this.inPresentationMode = true;
