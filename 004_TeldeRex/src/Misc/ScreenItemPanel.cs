@@ -95,7 +95,7 @@ namespace TeldeRex.Misc{
             // _selectedChildIndex records that slot for the drop.
             if (EnableOrderChanges && _selectedElement != null)
             {
-                _selectedChildIndex = 0;
+                _selectedChildIndex = _currentChildIndex;
                 int i = 0;
                 // Pointer inside the first row puts the dragged element at the top, index 0.
                 if (_mousePositionNow.X >= 0 && _mousePositionNow.X < _selectedElement.DesiredSize.Width && _mousePositionNow.Y >= 0 && _mousePositionNow.Y < _selectedElement.DesiredSize.Height)
