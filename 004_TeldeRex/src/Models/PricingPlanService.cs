@@ -215,6 +215,7 @@ namespace TeldeRex.Models
                                 loadOp.Error.GetType(),
                                 loadOp.Error.Message,
                                 loadOp.Error.StackTrace);
+          if (callback != null) callback(null);
           return;
         }
 
@@ -231,6 +232,7 @@ namespace TeldeRex.Models
                                   ctxload.Error.GetType(),
                                   ctxload.Error.Message,
                                   ctxload.Error.StackTrace);
+            if (callback != null) callback(null);
             return;
           }
 
@@ -246,6 +248,7 @@ namespace TeldeRex.Models
                                     ctxGetPricingFeatures.Error.GetType(),
                                     ctxGetPricingFeatures.Error.Message,
                                     ctxGetPricingFeatures.Error.StackTrace);
+              if (callback != null) callback(null);
               return;
             }
 
@@ -259,16 +262,21 @@ namespace TeldeRex.Models
                 ConvertToPricingPlanModel(pricingPlan, model =>
                 {
                   if (model == null)
+                  {
+                    if (callback != null) callback(null);
                     return;
+                  }
                   CurrentPricePlan = model;
                   if (callback != null) callback(model);
                 });
 
               }
+              else if (callback != null) callback(null);
             }
             else
             {
               CurrentPricePlan = null;
+              if (callback != null) callback(null);
             }
 
 
@@ -421,7 +429,8 @@ namespace TeldeRex.Models
       {
 
        
-      _allPricingPlans = new List<PricingPlanModel>();
+      var plans = new List<PricingPlanModel>();
+      _allPricingPlans = plans;
       var ctx = ServiceLocator.Current.GetInstance<IDomainContextService>().Ctx;
       var ctxload = ctx.Load(ctx.GetPricingPlansQuery());
 
@@ -462,16 +471,14 @@ namespace TeldeRex.Models
                 ConvertToPricingPlanModel(pricingPlan, model =>
                     {
                       if (model == null)
-                      {
-                        if (callback != null) callback(null);
-                        return;
-                      }
-                      _allPricingPlans.Add(model);
+                        _activePlans--;
+                      else
+                        plans.Add(model);
 
-                      if (_activePlans <= _allPricingPlans.Count)
+                      if (_activePlans <= plans.Count)
                       {
                         if (callback != null)
-                          callback(_allPricingPlans.Where(plan => plan.PricingPlanId != 5).ToList() );
+                          callback(plans.Where(plan => plan.PricingPlanId != 5).ToList() );
                       }
                     });
               }
