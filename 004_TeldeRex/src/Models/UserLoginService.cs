@@ -85,7 +85,15 @@ namespace TeldeRex.Models
                 {
                     aclient = new AuthenticationHelperServiceSoapClient();
                 }
-                aclient.GetAppSettingCompleted += (o, e) => { ProjectInfo.ImageDirrectory = e.Result; };
+                aclient.GetAppSettingCompleted += (o, e) =>
+                                                      {
+                                                          if (e.Error != null || e.Cancelled)
+                                                          {
+                                                              Log.Error("App setting error --> {0}", e.Error != null ? e.Error.Message : "cancelled");
+                                                              return;
+                                                          }
+                                                          ProjectInfo.ImageDirrectory = e.Result;
+                                                      };
                
                 aclient.GetAppSettingAsync("ImageDirrectory");
 
@@ -323,11 +331,23 @@ namespace TeldeRex.Models
                 ctx.Users.First(base_user => base_user.UserID == UserID).Username = UserName;
                 ctx.Users.First(base_user => base_user.UserID == UserID).FriendlyName = FriendlyName;
                 ctx.Users.First(base_user => base_user.UserID == UserID).Email = UserEmailAddress;
-                SubmitChange();
-                NotificationChildWindow wnd = new NotificationChildWindow(LocalizationStrings.DataSubmitedText,
-                                                                          LocalizationStrings.DataSubmitedMsgText, true,
-                                                                          false);
-                wnd.Show();
+                ctx.SubmitChanges(op =>
+                    {
+                        if (op.HasError)
+                        {
+                            op.MarkErrorAsHandled();
+                            Log.Error("Login error --> {0}\n Message: {1}", op.Error.GetType(), op.Error.Message, op.Error.StackTrace);
+                            NotificationChildWindow errWnd = new NotificationChildWindow(
+                                "The data has not been submitted\nThe error message is:" + op.Error.Message, "CannotSubmitDataErrorText",
+                                true, false);
+                            errWnd.Show();
+                            return;
+                        }
+                        NotificationChildWindow wnd = new NotificationChildWindow(LocalizationStrings.DataSubmitedText,
+                                                                                  LocalizationStrings.DataSubmitedMsgText, true,
+                                                                                  false);
+                        wnd.Show();
+                    }, null);
             }
             catch (Exception e)
             {
