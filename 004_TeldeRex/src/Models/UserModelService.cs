@@ -40,16 +40,24 @@ namespace TeldeRex.Models
         {
             var loadOp = this.Context.ChangeUserColor(UserInformation.CurrentUserModel.UserId, color);
             // The local colour and collaboration notice are updated only when a callback is given,
-            // and then even if the server call failed.
+            // and only if the server call succeeded.
             loadOp.Completed += (o, e) =>
                 {
+                    if (loadOp.HasError)
+                    {
+                        loadOp.MarkErrorAsHandled();
+                    }
+
                     if (callback == null)
                     {
                         return;
                     }
 
-                    UserInformation.CurrentUserModel.Color = color;
-                    CollaborationCommon.NotifyColorChangeReceive(color);
+                    if (!loadOp.HasError)
+                    {
+                        UserInformation.CurrentUserModel.Color = color;
+                        CollaborationCommon.NotifyColorChangeReceive(color);
+                    }
                     // The result carries the server value and success as !HasError.
                     callback(new RequestResult<bool>(loadOp.Value, !loadOp.HasError));
                 };
