@@ -85,14 +85,15 @@ namespace TeldeRex.Models
                     ServiceLocator.Current.GetInstance<ILoadProjectService>().LoadProjectFromDataBase(result.Result.Id, true, false, null);
                 }
 
-                // If an exception is thrown, this close is skipped and the loader stays visible;
-                // the method then returns null.
+                // If an exception is thrown, this close is skipped and the loader is closed in the
+                // catch; the method then returns null.
                 ServiceLocator.Current.GetInstance<ILoadersService>().CloseTeldeRexLoader(false);
                 return result;
             }
             catch (Exception ex)
             {
                 Logger.ErrorException("Something is going wrong with CreateNewProject", ex);
+                ServiceLocator.Current.GetInstance<ILoadersService>().CloseTeldeRexLoader(false);
             }
 
             return null;
