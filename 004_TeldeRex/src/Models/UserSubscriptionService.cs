@@ -43,6 +43,7 @@ namespace TeldeRex.Models
                 {
                     if (loadOp.HasError)
                     {
+                        loadOp.MarkErrorAsHandled();
                         logger.Error(Resources.UserSubscriptionManager.logGetFolder, loadOp.Error.GetType(), loadOp.Error.Message, loadOp.Error.StackTrace);
                         var msg = new NotificationChildWindow(string.Concat(Resources.UserSubscriptionManager.serviceGetFolder, loadOp.Error.Message), Resources.UserSubscriptionManager.serviceCaptionGetFolder, true, false);
                         msg.Show();
