@@ -91,9 +91,14 @@ namespace TeldeRex.Services
             {
                 if (callback != null && sender != null)
                 {
-                    // Callbacks are keyed by DateTime.Now, so two added within the same clock tick
-                    // throw on the duplicate key. A callback without a sender is never queued.
-                    _callbacks.Add(DateTime.Now, callback);
+                    // Callbacks are keyed by DateTime.Now, moved on by a tick while the key is
+                    // taken so each stays unique. A callback without a sender is never queued.
+                    var key = DateTime.Now;
+                    while (_callbacks.ContainsKey(key))
+                    {
+                        key = key.AddTicks(1);
+                    }
+                    _callbacks.Add(key, callback);
                 }
 
                 // Only one submit runs at a time; a request made meanwhile sets a flag so the
@@ -104,7 +109,7 @@ namespace TeldeRex.Services
                     return;
                 }
                 _submitAgain = false;
-                Ctx.SubmitChanges(OnSubmitChangesCallBack, DateTime.Now);
+                Ctx.SubmitChanges(OnSubmitChangesCallBack, new[] { DateTime.Now }.Concat(_callbacks.Keys).Max());
             }
             catch (Exception ex)
             {
