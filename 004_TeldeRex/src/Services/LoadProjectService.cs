@@ -142,9 +142,6 @@ namespace TeldeRex.Services
                 ServiceLocator.Current.GetInstance<ILoadersService>().CloseTeldeRexLoader(false);
                 return;
             }
-            // LoadPreviouseSession is also called from the session check when the user declines;
-            // because that check uses the template type, the call does not ask again and cannot
-            // recurse.
             new LoadProjectServiceLoadExtensions.LoadPrevouseSession(null);
         }
         /// <summary>
@@ -280,19 +277,9 @@ namespace TeldeRex.Services
                 else
                 {
                     // On "No" the information swapped out by the caller is put back, so the open
-                    // project stays the loaded one. If it came from a template or a file the load
-                    // is refused; otherwise the previous session is reloaded and true is still
-                    // returned, so the caller goes on with its own load as well.
+                    // project stays the loaded one, and the load is refused.
                     loadingProjectInformation = oldLoadedProjectInformation;
-                    if (LoadedProjectInformation != null && (LoadedProjectInformation.CurrentLoadProjectType == CurrentLoadProjectType.Template || LoadedProjectInformation.CurrentLoadProjectType == CurrentLoadProjectType.FromFileSystem))
-                    {
-                        return false;
-                    }
-                    else
-                    {
-                        LoadPreviouseSession();
-                        return true;
-                    }
+                    return false;
                 }
             }
             else
