@@ -44,7 +44,13 @@ namespace TeldeRex.Services.LoadProjectServiceLoadExtensions
                 // treated the same as a server error.
                 loadUp.Completed += (o, e) =>
                 {
-                    if (loadUp.HasError || loadUp.Value.ProjectData == null)
+                    if (loadUp.HasError)
+                    {
+                        loadUp.MarkErrorAsHandled();
+                        LoadComplete(false, loadUp.Error);
+                        return;
+                    }
+                    if (loadUp.Value.ProjectData == null)
                     {
                         LoadComplete(false, new ArgumentException());
                         return;
