@@ -88,8 +88,7 @@ namespace TeldeRex.Services.LoadProjectServiceLoadExtensions
                     entry = zipped.GetNextEntry();
                     if (entry != null)
                     {
-                        var file = new byte[entry.Size];
-                        zipped.Read(file, 0, (int)zipped.Length);
+                        var file = ReadEntryBytes(zipped);
 
                         if (entry.Name.EndsWith(UserFilePathsResources.TeldeRexExtension))
                         {
@@ -124,8 +123,10 @@ namespace TeldeRex.Services.LoadProjectServiceLoadExtensions
                             directoryPath = Path.Combine(directoryPath, entry.Name);
                             // CreateFile fails if the directory path within the entry name does
                             // not exist, which aborts the whole zip load.
-                            var local = isolatedStorage.CreateFile(directoryPath);
-                            local.Write(file, 0, file.Length);
+                            using (var local = isolatedStorage.CreateFile(directoryPath))
+                            {
+                                local.Write(file, 0, file.Length);
+                            }
                         }
                     }
                 } while (entry != null);
@@ -136,6 +137,23 @@ namespace TeldeRex.Services.LoadProjectServiceLoadExtensions
             {
                 Logger.Error("Error:{0} , Message: {1} , Stack Trace: {2}", ex.GetType(), ex.Message, ex.StackTrace);
                 LoadComplete(false, ex);
+            }
+        }
+
+        /// <summary>
+        /// Reads the current entry of the stream to its end.
+        /// </summary>
+        private static byte[] ReadEntryBytes(Stream stream)
+        {
+            using (var memory = new MemoryStream())
+            {
+                var buffer = new byte[4096];
+                int read;
+                while ((read = stream.Read(buffer, 0, buffer.Length)) > 0)
+                {
+                    memory.Write(buffer, 0, read);
+                }
+                return memory.ToArray();
             }
         }
 
