@@ -41,7 +41,7 @@ namespace TeldeRex.Services.LoadProjectServiceLoadExtensions
                     return;
                 }
                 // Reached only when the resource strings are empty; the failure path then starts
-                // yet another previous-session load.
+                // no further previous-session load.
                 LoadComplete(false, new ArgumentNullException());
             }
             catch (Exception ex)

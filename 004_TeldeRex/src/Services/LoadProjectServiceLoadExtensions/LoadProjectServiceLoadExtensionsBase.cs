@@ -134,9 +134,12 @@ namespace TeldeRex.Services.LoadProjectServiceLoadExtensions
             ServiceLocator.Current.GetInstance<ILoadersService>().CloseTeldeRexLoader();
             ServiceLocator.Current.GetInstance<IPopupService>().
                 ShowNotificationWindow("WARNING", "Unable to open subscribed project");
-            // Every failure path ends by reloading the previous session, including a failure while
+            // Every failure path ends by reloading the previous session, except a failure while
             // loading that session itself.
-            ServiceLocator.Current.GetInstance<ILoadProjectService>().LoadPreviouseSession();
+            if (CurrentLoadProjectType != CurrentLoadProjectType.PreviouseSesstion)
+            {
+                ServiceLocator.Current.GetInstance<ILoadProjectService>().LoadPreviouseSession();
+            }
         }
         private void ClearPreviousData()
         {
