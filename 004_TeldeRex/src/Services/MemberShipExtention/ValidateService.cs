@@ -59,6 +59,7 @@ namespace TeldeRex.Services.MemberShipExtention
             {
                 if (operation.HasError)
                 {
+                        operation.MarkErrorAsHandled();
                         validateresult.Invoke(MembershipCreateStatus.ProviderError);
                 }
                 else
