@@ -93,14 +93,24 @@ namespace TeldeRex.ValueEditors
 
 
         /// <summary>
-        /// Keeps the cached value in step when the property changes elsewhere; the buttons
-        /// themselves are not updated here.
+        /// Keeps the cached value and the buttons in step when the property changes elsewhere;
+        /// the handlers are detached meanwhile so the refresh does not write back.
         /// </summary>
         void PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
             if (e.PropertyName == "Value")
             {
                 _selectedArrows = (Arrows)Property.Value;
+                BtnLeft.Checked -= PropertyChanged;
+                BtnLeft.Unchecked -= PropertyChanged;
+                BtnRight.Checked -= PropertyChanged;
+                BtnRight.Unchecked -= PropertyChanged;
+                BtnLeft.IsChecked = _selectedArrows == Arrows.Default || _selectedArrows == Arrows.None || _selectedArrows == Arrows.Left;
+                BtnRight.IsChecked = _selectedArrows == Arrows.Default || _selectedArrows == Arrows.None || _selectedArrows == Arrows.Right;
+                BtnLeft.Checked += PropertyChanged;
+                BtnLeft.Unchecked += PropertyChanged;
+                BtnRight.Checked += PropertyChanged;
+                BtnRight.Unchecked += PropertyChanged;
             }
         }
 
@@ -112,6 +122,9 @@ namespace TeldeRex.ValueEditors
             base.UpdateEditor(label, property);
 
             _selectedArrows = (Arrows)property.Value;
+            // None is shown as Default, as in the constructor.
+            if (_selectedArrows == Arrows.None)
+                _selectedArrows = Arrows.Default;
 
             // Handlers are removed first so the check changes below do not write to the property.
             BtnLeft.Checked -= PropertyChanged;
@@ -131,8 +144,7 @@ namespace TeldeRex.ValueEditors
             }
             else
             {
-                // Any value other than Hidden or Default leaves at most one button checked; None
-                // unchecks both.
+                // Any value other than Hidden or Default leaves at most one button checked.
                 BtnLeft.IsChecked = _selectedArrows == Arrows.Left;
                 BtnRight.IsChecked = _selectedArrows == Arrows.Right;
             }
