@@ -24,8 +24,8 @@ namespace TeldeRex.ValueEditors
             Binding bd = CreateBinding(property, converter, converterParameter);
             BtnAutoSize.SetBinding(ToggleButton.IsCheckedProperty, bd);
 
-            // The click also writes the check state straight to Value, besides what the binding
-            // does.
+            // When no converter is set, the click also writes the check state straight to Value,
+            // besides what the binding does.
             BtnAutoSize.Click += new RoutedEventHandler(BtnAutoSize_Click);
 
             Content = BtnAutoSize;
@@ -33,6 +33,10 @@ namespace TeldeRex.ValueEditors
 
         void BtnAutoSize_Click(object sender, RoutedEventArgs e)
         {
+            BindingExpression current = BtnAutoSize.GetBindingExpression(ToggleButton.IsCheckedProperty);
+            if (current != null && current.ParentBinding.Converter != null)
+                return;
+
             // IsChecked.Value throws if the button is in the indeterminate state.
             Property.Value = BtnAutoSize.IsChecked.Value;
         }
