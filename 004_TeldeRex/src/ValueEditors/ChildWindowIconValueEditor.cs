@@ -425,9 +425,7 @@ namespace TeldeRex.ValueEditors
             /// </summary>
             public void Show()
             {
-                // Only Icon and IconAndText elements start with their current size. The other
-                // types keep Big, which is written to the element only once a different size is
-                // chosen.
+                // Each supported element type starts with its current size.
                 if (DataContext != null)
                 {
                     if (DataContext.GetType() == typeof (Icon))
@@ -439,6 +437,30 @@ namespace TeldeRex.ValueEditors
                     else if (DataContext.GetType() == typeof (IconAndText))
                     {
                         selectedIconSize = ((IconAndText)DataContext).IconSize;
+                    }
+                    else if (DataContext.GetType() == typeof (CheckBox))
+                    {
+                        selectedIconSize = ((CheckBox)DataContext).IconSize;
+                    }
+                    else if (DataContext.GetType() == typeof (Button))
+                    {
+                        selectedIconSize = ((Button)DataContext).IconSize;
+                    }
+                    else if (DataContext.GetType() == typeof (ComboBox))
+                    {
+                        selectedIconSize = ((ComboBox)DataContext).IconSize;
+                    }
+                    else if (DataContext.GetType() == typeof (MetroCheckBox))
+                    {
+                        selectedIconSize = ((MetroCheckBox)DataContext).IconSize;
+                    }
+                    else if (DataContext.GetType() == typeof (PointyButton))
+                    {
+                        selectedIconSize = ((PointyButton)DataContext).IconSize;
+                    }
+                    else if (DataContext.GetType() == typeof (RadioButton))
+                    {
+                        selectedIconSize = ((RadioButton)DataContext).IconSize;
                     }
                 }
 
