@@ -60,9 +60,11 @@ namespace TeldeRex.ValueEditors
             base.UpdateEditor(label, property);
             _currentValue = property.Value;
             
-           // This throws if the new property's value is null, and _TB is null while the combo box
-           // is active.
-           _TB.Text = _currentValue.ToString();
+           // _TB is null while the combo box is active, and a null value is shown as empty text.
+           if (_TB != null)
+           {
+               _TB.Text = Convert.ToString(_currentValue);
+           }
 
            // Removing the handler before adding it prevents it from being attached twice when the
            // same property is passed again.
@@ -143,7 +145,7 @@ namespace TeldeRex.ValueEditors
                 object item = _CB.Items[i];
 
                 // Comparing ToString output lets a string value match an integer font size item.
-                if (item.Equals(_currentValue) || item.ToString() == _currentValue.ToString())
+                if (item.Equals(_currentValue) || item.ToString() == Convert.ToString(_currentValue))
                 {
                     _CB.SelectedIndex = i;
                     break;
@@ -175,7 +177,7 @@ namespace TeldeRex.ValueEditors
                     Margin = new Thickness(0),
                     VerticalAlignment = VerticalAlignment.Center,
                     HorizontalAlignment = HorizontalAlignment.Stretch,
-                    Text = _currentValue.ToString(),
+                    Text = Convert.ToString(_currentValue),
                     IsReadOnly = !Property.CanWrite,
                     Foreground = Property.CanWrite ? new SolidColorBrush(Colors.White) : new SolidColorBrush(Colors.Gray)
                 };
