@@ -321,11 +321,14 @@ namespace TeldeRex.ValueEditors
                 else
                 {
                     // When the control is not a UIControlViewModel, the cached enum editor is
-                    // returned without being refreshed. It then still shows the label and property
-                    // from its last update.
+                    // refreshed with the label and property only, without a state list.
                     if (controlViewModelControl != null)
                     {
                         ((EnumValueEditor)ValueEditors[cachedKey]).UpdateEditor(label, property, controlViewModelControl.States);
+                    }
+                    else
+                    {
+                        ValueEditors[cachedKey].UpdateEditor(label, property);
                     }
                 }
                 return ValueEditors[cachedKey];
