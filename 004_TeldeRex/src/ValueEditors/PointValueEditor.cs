@@ -48,7 +48,7 @@ namespace TeldeRex.ValueEditors
             // attached so far, in attach order.
             textBox.SetBinding(TextBox.TextProperty, new Binding("Properties")
                                                          {
-                                                             Source = propertyes,
+                                                             Source = new TwoPropertiesConvertParameter { OldValues = oldValues, Properties = propertyes },
                                                              Converter = new TwoPropertiesConvert(),
                                                              ConverterParameter = new TwoPropertiesConvertParameter
                                                                                       {
