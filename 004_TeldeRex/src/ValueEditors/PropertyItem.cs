@@ -119,6 +119,12 @@ namespace TeldeRex.ValueEditors
                     OnPropertyChanged("ReadOnly");
                     OnPropertyChanged("Value");
                 }
+                catch (Exception)
+                {
+                    // Fail gracefully: restore the previous value
+                    _value = oldValue;
+                    OnPropertyChanged("Value");
+                }
             }
         }
 
@@ -157,7 +163,7 @@ namespace TeldeRex.ValueEditors
         public PropertyItem(object instance)
         {
             // This constructor sets no PropertyInfo, so Name, Value and PropertyType throw until
-            // one exists; an instance raising PropertyChanged would trigger that via Name.
+            // one exists; change events raised by the instance are ignored.
             _instance = instance;
             // If the instance indicates it supports property change notification
             // then subscribe to the events so we can keep track of when values 
@@ -176,12 +182,13 @@ namespace TeldeRex.ValueEditors
         /// <param name="e">PropertyChangedEventArgs.</param>
         private void OnPropertyChangedInstance(object sender, PropertyChangedEventArgs e)
         {
-            // Re-reading through the Value setter writes the value back to the instance; the
-            // reference check above does not stop this for value types.
-            if (e.PropertyName == Name)
+            // Re-reading stores the instance's value directly and does not write it back to the
+            // instance.
+            if (_propertyInfo != null && e.PropertyName == Name)
             {
                 // re-read the value from the instance
-                Value = _propertyInfo.GetValue(_instance, null);
+                _value = _propertyInfo.GetValue(_instance, null);
+                OnPropertyChanged("Value");
             }
         }
 
