@@ -209,14 +209,33 @@ namespace TeldeRex.ValueEditors
         #region method [OnPropertyPropertyChanged]
 
         /// <summary>
-        /// Keeps the local copy in step when the property changes elsewhere; the buttons are not
-        /// refreshed here, only on the next UpdateEditor.
+        /// Keeps the local copy in step when the property changes elsewhere; the buttons are
+        /// refreshed with their handlers detached so the refresh does not write back.
         /// </summary>
         void OnPropertyPropertyChanged(object sender, PropertyChangedEventArgs e)
         {
             if (e.PropertyName == "Value")
             {
-                _CurrentValue = (Shapes)Property.Value;
+                Shapes value = (Shapes)Property.Value;
+                if (value == 0)
+                {
+                    value = Shapes.line;
+                }
+                if (value == _CurrentValue)
+                {
+                    return;
+                }
+                _CurrentValue = value;
+
+                Shapes[] order = { Shapes.line, Shapes.point, Shapes.rectangle, Shapes.textblock, Shapes.llines, Shapes.profile };
+                for (int i = 0; i < Buttons.Count; i++)
+                {
+                    Buttons[i].Checked -= OnToggleButtonChecked;
+                    Buttons[i].Unchecked -= OnToggleButtonChecked;
+                    Buttons[i].IsChecked = order[i] == _CurrentValue;
+                    Buttons[i].Checked += OnToggleButtonChecked;
+                    Buttons[i].Unchecked += OnToggleButtonChecked;
+                }
             }
         }
         #endregion
