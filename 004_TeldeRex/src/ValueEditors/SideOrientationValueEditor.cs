@@ -266,13 +266,37 @@ namespace TeldeRex.ValueEditors
         #region method [OnPropertyPropertyChanged]
 
         /// <summary>
-        /// Only updates the local copy; the button states are refreshed on the next UpdateEditor.
+        /// Updates the local copy and the button states; handlers are detached meanwhile so the
+        /// refresh does not write back into the property.
         /// </summary>
         void OnPropertyPropertyChanged(object sender, PropertyChangedEventArgs e)
         {
             if (e.PropertyName == "Value")
             {
                 _CurrentValue = (Sides)Property.Value;
+
+                BtnTopLeft.Checked -= OnBtnTopLeftChecked;
+                BtnTopLeft.Unchecked -= OnBtnTopLeftChecked;
+                BtnBottomLeft.Checked -= OnBtnBottomLeftChecked;
+                BtnBottomLeft.Unchecked -= OnBtnBottomLeftChecked;
+                BtnTopRight.Checked -= OnBtnTopRightChecked;
+                BtnTopRight.Unchecked -= OnBtnTopRightChecked;
+                BtnBottomRight.Checked -= OnBtnBottomRightChecked;
+                BtnBottomRight.Unchecked -= OnBtnBottomRightChecked;
+
+                BtnTopLeft.IsChecked = _CurrentValue == Sides.ModelTopLeft;
+                BtnTopRight.IsChecked = _CurrentValue == Sides.ModelTopRight;
+                BtnBottomLeft.IsChecked = _CurrentValue == Sides.ModelBottomLeft;
+                BtnBottomRight.IsChecked = _CurrentValue == Sides.ModelBottomRight;
+
+                BtnTopLeft.Checked += OnBtnTopLeftChecked;
+                BtnTopLeft.Unchecked += OnBtnTopLeftChecked;
+                BtnBottomLeft.Checked += OnBtnBottomLeftChecked;
+                BtnBottomLeft.Unchecked += OnBtnBottomLeftChecked;
+                BtnTopRight.Checked += OnBtnTopRightChecked;
+                BtnTopRight.Unchecked += OnBtnTopRightChecked;
+                BtnBottomRight.Checked += OnBtnBottomRightChecked;
+                BtnBottomRight.Unchecked += OnBtnBottomRightChecked;
             }
         }
         #endregion
