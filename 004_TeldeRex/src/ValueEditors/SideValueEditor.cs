@@ -233,13 +233,31 @@ namespace TeldeRex.ValueEditors
         }
 
         /// <summary>
-        /// Only refreshes the cached side; button states are not updated from outside changes.
+        /// Refreshes the cached side and syncs the button states to outside changes.
         /// </summary>
         private void Property_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
             if(e.PropertyName == "Value")
             {
                 _value = (Sides) Property.Value;
+
+                BtnLeft.Checked -= Button_ChangedToggleState;
+                BtnLeft.Unchecked -= Button_ChangedToggleState;
+                BtnNormal.Checked -= Button_ChangedToggleState;
+                BtnNormal.Unchecked -= Button_ChangedToggleState;
+                BtnRight.Checked -= Button_ChangedToggleState;
+                BtnRight.Unchecked -= Button_ChangedToggleState;
+
+                BtnLeft.IsChecked = (_value == Sides.Left);
+                BtnNormal.IsChecked = (_value == Sides.Normal);
+                BtnRight.IsChecked = (_value == Sides.Right);
+
+                BtnLeft.Checked += Button_ChangedToggleState;
+                BtnLeft.Unchecked += Button_ChangedToggleState;
+                BtnNormal.Checked += Button_ChangedToggleState;
+                BtnNormal.Unchecked += Button_ChangedToggleState;
+                BtnRight.Checked += Button_ChangedToggleState;
+                BtnRight.Unchecked += Button_ChangedToggleState;
             }
         }
     }
