@@ -188,13 +188,26 @@ namespace TeldeRex.ValueEditors
         }
 
         /// <summary>
-        /// Keeps the cached side in step with outside changes; the buttons are not refreshed here.
+        /// Keeps the cached side and the buttons in step with outside changes.
         /// </summary>
         private void Property_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
             if(e.PropertyName == "Value")
             {
                 _value = (Sides) Property.Value;
+
+                BtnLeft.Checked -= Button_ChangedToggleState;
+                BtnLeft.Unchecked -= Button_ChangedToggleState;
+                BtnRight.Checked -= Button_ChangedToggleState;
+                BtnRight.Unchecked -= Button_ChangedToggleState;
+
+                BtnLeft.IsChecked = (_value == Sides.Left);
+                BtnRight.IsChecked = (_value == Sides.Right);
+
+                BtnLeft.Checked += Button_ChangedToggleState;
+                BtnLeft.Unchecked += Button_ChangedToggleState;
+                BtnRight.Checked += Button_ChangedToggleState;
+                BtnRight.Unchecked += Button_ChangedToggleState;
             }
         }
     }
