@@ -44,6 +44,8 @@ namespace TeldeRex.ValueEditors
         public void UpdateEditor(TextBlock label, PropertyItem property, UIBaseViewModel controlViewModel)
         {
             base.UpdateEditor(label, property);
+            Slider.ClearValue(RangeBase.ValueProperty);
+            BindingMaxValue(controlViewModel);
             Slider.SetBinding(RangeBase.ValueProperty, new Binding("Value") {Source = property, Mode = BindingMode.TwoWay});
 
             // Remove-then-add keeps a single subscription. Handlers on a view model passed earlier
