@@ -45,6 +45,7 @@ namespace TeldeRex.ValueEditors
         public override void UpdateEditor(TextBlock label, PropertyItem property)
         {
             base.UpdateEditor(label, property);
+            _textBox.TextChanged -= OnTextChanged;
             if (property.PropertyType == typeof(char))
                 if ((char)property.Value == 0)
                     property.Value = string.Empty;
@@ -53,6 +54,12 @@ namespace TeldeRex.ValueEditors
             property.PropertyChanged += OnPropertyItemChanged;
             if (property.Value != null)
                 _textBox.Text = property.Value.ToString();
+            else
+                _textBox.Text = string.Empty;
+            _textBox.IsReadOnly = !property.CanWrite;
+            _textBox.Foreground = property.CanWrite ? new SolidColorBrush(Colors.White) : new SolidColorBrush(Colors.Gray);
+            if (property.CanWrite)
+                _textBox.TextChanged += OnTextChanged;
         }
 
         private void OnPropertyItemChanged(object sender, PropertyChangedEventArgs e)
