@@ -79,6 +79,11 @@ namespace TeldeRex.View.Controls
                 // present.
                 IsTableLayout = false;
 
+                if (Cells == null)
+                {
+                    return;
+                }
+
                 DataGridParser parser = ParseCells(Cells);
 
                 //Add rows
@@ -114,7 +119,7 @@ namespace TeldeRex.View.Controls
 
                 // This is only reached when every column that has a layout entry also has a
                 // numeric width. A single NaN width clears the flag in the loop above.
-                if (IsTableLayout)
+                if (IsTableLayout && _TableLayoutGrid.ColumnDefinitions.Count > 0)
                 {
                     int lastIndex = _TableLayoutGrid.ColumnDefinitions.Count - 1;
                     // The last column keeps its given width as a minimum and then takes all
@@ -130,11 +135,11 @@ namespace TeldeRex.View.Controls
                     bool IsBold = false;
 
                     // This tests only the first cell of the first row, but it runs once per row.
-                    // Remove(0, 1) drops just one character of the two-character marker.
+                    // The whole marker is removed from the cell text.
                     if (parser.DataArray[0][0].StartsWith(COLUMN_LAYOUT_DELIMITER))
                     {
                         IsBold = true;
-                        parser.DataArray[0][0] = parser.DataArray[0][0].Remove(0, 1);
+                        parser.DataArray[0][0] = parser.DataArray[0][0].Remove(0, COLUMN_LAYOUT_DELIMITER.Length);
                     }
 
                     Rectangle rectangle = new Rectangle();
