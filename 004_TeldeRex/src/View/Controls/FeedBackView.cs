@@ -455,6 +455,7 @@ namespace TeldeRex.View.Controls
                 currentLine.MouseMove += MarkItemForErase;
                 currentLine.MouseLeave += MarkItemForErase;
                 canvasArea.Children.Add(currentLine);
+                CaptureMouse();
 
                 // The FeedBackLine starts with no points; they are copied in on MouseUp.
                 this.thoseFeedBack.Lines.Add(new FeedBackLine { Color = this.thoseFeedBack.Color, LineSize = this.thoseFeedBack.LineSize, View = currentLine });
@@ -464,6 +465,7 @@ namespace TeldeRex.View.Controls
                 arrowStartPoint = prevMousePos;
                 this.arrowLine = CreateArrow(arrowStartPoint, arrowStartPoint, GestLineColor(), GetLineSize());
                 canvasArea.Children.Add(this.arrowLine);
+                CaptureMouse();
                 // Start and end are the same until the first move stretches the arrow.
                 this.thoseFeedBack.Arrows.Add(new FeedBackArrow { StartPoint = arrowStartPoint, EndPoint = arrowStartPoint, Color = this.thoseFeedBack.Color, LineSize = this.thoseFeedBack.LineSize, View = this.arrowLine });
             }
@@ -474,6 +476,7 @@ namespace TeldeRex.View.Controls
             if (!isMouseDown)
                 return;
             isMouseDown = false;
+            ReleaseMouseCapture();
 
             // A release in AddComment mode either moves an open text box to the last press point
             // or opens a new one there.
