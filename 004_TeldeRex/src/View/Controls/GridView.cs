@@ -64,7 +64,7 @@ namespace TeldeRex.View.Controls
             // Until a bitmap exists, or when the control size no longer matches the image, a
             // rebuild is queued instead of drawing; the rebuild calls Refresh again once the
             // bitmap fits.
-            if(!IsLoaded || (this.gridImage != null && (this.ActualWidth != this.gridImage.Width || this.ActualHeight != this.gridImage.Height))){
+            if(!IsLoaded || (this.gridImage != null && ((int)this.ActualWidth != this.gridImage.Width || (int)this.ActualHeight != this.gridImage.Height))){
                 OnLoad();
                 return;
             }
