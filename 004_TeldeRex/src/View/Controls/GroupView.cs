@@ -135,7 +135,7 @@ namespace TeldeRex.View.Controls
                     if (control.CanResizeWidth)
                         item.Width *= ratioX;
 
-                    if (control.CanResizeWidth)
+                    if (control.CanResizeHeight)
                         item.Height *= ratioY;
                 }
 

@@ -182,5 +182,17 @@ namespace TeldeRex.View.Controls
                 return AdornerHelper.CanResizeWidth(attribute != null ? attribute.AdornerType : ObjectModel.ProjectEnums.AdornerType.Selection);
             }
         }
+
+        /// <summary>
+        /// Whether the adorner of this view lets the height be changed.
+        /// </summary>
+        public bool CanResizeHeight
+        {
+            get
+            {
+                var attribute = Attribute.GetCustomAttribute(GetType(), typeof(AdornerTypeAttribute)) as AdornerTypeAttribute;
+                return AdornerHelper.CanResizeHeight(attribute != null ? attribute.AdornerType : ObjectModel.ProjectEnums.AdornerType.Selection);
+            }
+        }
     }
 }
