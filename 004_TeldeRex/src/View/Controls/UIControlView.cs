@@ -57,9 +57,10 @@ namespace TeldeRex.View.Controls
         /// </summary>
         protected void ApplyState(ControlStates state)
         {
-            // Resets the common and selection groups first, so a cleared flag does not leave its
+            // Resets the common, focus and selection groups first, so a cleared flag does not leave its
             // old state showing.
             VisualStateManager.GoToState(this, VisualStates.StateDisabled, false);
+            VisualStateManager.GoToState(this, VisualStates.StateUnfocused, false);
             VisualStateManager.GoToState(this, VisualStates.StateUnselected, false);
             // For flags Normal plus MouseOver, Normal is applied and then MouseOver replaces it in
             // the same group.
