@@ -272,7 +272,7 @@ namespace TeldeRex.View.EditorView
 
         /// <summary>
         /// Runs when the export window completes. The loader is closed on both the success path and
-        /// the exception path before the exception is rethrown.
+        /// the exception path, and the exception path shows the failure notice.
         /// </summary>
         private async void AddNewTemplateAsync(object sender, string templateName, int category, string screen, bool isPrivate)
         {
@@ -335,7 +335,7 @@ namespace TeldeRex.View.EditorView
 
                 LoadersService.CloseTeldeRexLoader(false);
 
-                throw;
+                PopupService.ShowNotificationWindow(DialogMessageResources.ShareTemplateFailedMessage, DialogMessageResources.NotificationChildWindowTitle);
             }
         }
 
