@@ -83,6 +83,18 @@ namespace TeldeRex.View.EditorView
             // These handlers are static events, so each view registers itself on them.
             ScreenViewModel.InvalidateMeasure += ScreenModelInvalidateMeasure;
             ScreenViewModel.AdornerChanged += ScreenViewModel_AdornerChanged;
+            Loaded += (s, a) =>
+                {
+                    ScreenViewModel.InvalidateMeasure -= ScreenModelInvalidateMeasure;
+                    ScreenViewModel.InvalidateMeasure += ScreenModelInvalidateMeasure;
+                    ScreenViewModel.AdornerChanged -= ScreenViewModel_AdornerChanged;
+                    ScreenViewModel.AdornerChanged += ScreenViewModel_AdornerChanged;
+                };
+            Unloaded += (s, a) =>
+                {
+                    ScreenViewModel.InvalidateMeasure -= ScreenModelInvalidateMeasure;
+                    ScreenViewModel.AdornerChanged -= ScreenViewModel_AdornerChanged;
+                };
             Adorner.DeleteControl += Adorner_DeleteControl;
             GridView.KeyDown += GridView_KeyDown;
 
@@ -799,7 +811,7 @@ namespace TeldeRex.View.EditorView
             }
         }
 
-        private void _timerScreenClick_Tick(object sender, EventArgs e)
+        private static void _timerScreenClick_Tick(object sender, EventArgs e)
         {
             // The tick fires once per armed interval. It detaches itself and resets the shared
             // roll count, so the next screen starts counting from zero.
