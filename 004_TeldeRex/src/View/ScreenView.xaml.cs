@@ -1230,6 +1230,7 @@ namespace TeldeRex.View
 		private static int currentXap = 0;
 		private static int currentMaxValue = 0;
 		private static readonly DispatcherTimer timer = new DispatcherTimer();
+		private static EventHandler timerHandler;
 
 		private void Rootloaded(object sender, EventArgs eventArgs)
 		{
@@ -1242,12 +1243,13 @@ namespace TeldeRex.View
 
 				if (TeldeRex.Helpers.ScreensClikerHelper.ClickAllScreenStarted)
 				{
-					// The timer is static and shared by all instances; the handler is removed
-					// before it is added so that it is attached only once.
+					// The timer is static and shared by all instances; the last attached handler,
+					// from whichever instance, is removed before a new one is added so that only one is attached.
 					timer.Stop();
 					timer.Interval = TimeSpan.FromSeconds(3);
-					timer.Tick -= Timer_Tick;
-					timer.Tick += Timer_Tick;
+					timer.Tick -= timerHandler;
+					timerHandler = Timer_Tick;
+					timer.Tick += timerHandler;
 					timer.Start();
 
 					// A screen with scrollbars is counted as loaded three times (0, 1, 2) before
