@@ -51,7 +51,7 @@ namespace Server.Tests
 
             var registration = SignUpDialog(page);
             Register(registration, "Anna", "bob@example.org");
-            Wait(() => ((SignUpViewModel)registration.DataContext).ValidateStatus.UserNameStatus == ValidateUserStatus.EmptyInput);
+            Wait(() => ((SignUpViewModel)registration.DataContext).ValidateStatus.UserNameStatus == ValidateUserStatus.AlreadyUsed);
             Assert.Same(registration, Popup(page));
             ((TextBox)registration.FindName("UsernameTextBox")).Text = "bob";
             Click((Button)registration.FindName("RegisterButton"));

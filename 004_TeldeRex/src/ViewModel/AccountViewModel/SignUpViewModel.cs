@@ -182,7 +182,7 @@ namespace TeldeRex.ViewModel.AccountViewModel
             }
             if (string.IsNullOrEmpty(RegistrationModel.UserEmail) || !IsEmail(RegistrationModel.UserEmail))
             {
-                ValidateStatus.EmailStatus = ValidateUserStatus.AlreadyUsed;
+                ValidateStatus.EmailStatus = ValidateUserStatus.InvalidInput;
                 result = false;
             }
             // MinPasswordLength comes from the membership service. If it is 6, a five-character
@@ -211,7 +211,7 @@ namespace TeldeRex.ViewModel.AccountViewModel
                     _validateStatus.EmailStatus = ValidateUserStatus.EmailSending;
                     break;
                 case MembershipCreateStatus.DuplicateUserName:
-                    _validateStatus.UserNameStatus = ValidateUserStatus.EmptyInput;
+                    _validateStatus.UserNameStatus = ValidateUserStatus.AlreadyUsed;
                     break;
                 case MembershipCreateStatus.BadParameter:
                     _validateStatus.UserNameStatus = ValidateUserStatus.InvalidInput;
