@@ -59,6 +59,7 @@ namespace TeldeRex.ViewModel.DashboardViewModel
 		private ObservableCollection<ProjectModel> _usersProjectList;
 		private ObservableCollection<RSSFeedModel> rssFeedModelsList;
 		private bool _isLoading;
+		private EventHandler _selectComplitedHandler;
 
 		#endregion
 
@@ -126,7 +127,14 @@ namespace TeldeRex.ViewModel.DashboardViewModel
 				await LoadProjects();
 				// Shared projects are loaded after the user's own projects, so in AllProjectList
 				// the owned projects always come first.
-				await LoadSubscriptionedProjects();
+				try
+				{
+					await LoadSubscriptionedProjects();
+				}
+				catch (Exception error)
+				{
+					Model.Logger.Error(Resources.LoadProjectsException, error.GetType(), error.Message, error.StackTrace);
+				}
 
 				// The sync step runs only once the editor page has finished initializing; before
 				// that the dashboard keeps just the lists loaded above.
@@ -250,17 +258,22 @@ namespace TeldeRex.ViewModel.DashboardViewModel
 					}
 					Model.Logger.Info(Resources.GetProjectOverview);
 					IsLoading = true;
-					// A new handler is added on every selection and is never removed. Each later
-					// OnSelectComplited call runs the handlers of all earlier selections too.
-					SelectComplited += delegate
+					// The handler of the previous selection is removed before a new one is added,
+					// so each OnSelectComplited call runs only the handler of the latest selection.
+					if (_selectComplitedHandler != null)
+					{
+						SelectComplited -= _selectComplitedHandler;
+					}
+					_selectComplitedHandler = delegate
 					{
 						var mainMageModel = MainPageViewModel.Instance.DashboardMainPageViewModel;
 						var overviewVm = new OverviewViewModel { Project = projectModel };
 						mainMageModel.CurrentPage = new ProjectMainPageViewModel(overviewVm, projectModel);
 						IsLoading = false;
 					};
+					SelectComplited += _selectComplitedHandler;
 					// The page switch happens only when ActivateProject raises SelectComplited. If
-					// there is no subscription or the call fails, IsLoading stays true.
+					// there is no subscription or the call fails, ActivateProject sets IsLoading to false.
 					ActivateProject(projectModel);
 				}, a => !(a == null)));
 			}
@@ -303,14 +316,15 @@ namespace TeldeRex.ViewModel.DashboardViewModel
 					ProjectWasCreated(null, new ProjectEventArgs(result.Result));
 					UserInformation.IsUpdateProjectList = true;
 				}
-				// This line is skipped if an exception is thrown, so the loader stays open after a
-				// failure.
+				// This line is skipped if an exception is thrown; the catch below then closes the
+				// loader.
 				IsLoading = false;
 
 			}
 			catch (Exception error)
 			{
 				Model.Logger.ErrorException(Resources.ProjectCreateAsyncErrorLogMessage, error);
+				IsLoading = false;
 			}
 		}
 
@@ -598,17 +612,18 @@ namespace TeldeRex.ViewModel.DashboardViewModel
 					{
 						// When the feed runs out, ReadElementContentAsString throws. The empty
 						// catch below uses that to end the loop, keeping every item already added.
+						// The first title element is the channel title, so it is skipped once
+						// before the loop.
+						reader.ReadToFollowing("title");
 						while (!reader.EOF)
 						{
-							// The first title element is skipped on the first pass, which leaves
-							// out the channel title. On later passes this pair also skips the
-							// title of every other item.
-							reader.ReadToFollowing("title");
 							reader.ReadToFollowing("title");
 							var title = reader.ReadElementContentAsString();
-							reader.ReadToFollowing("link");
+							if (!reader.IsStartElement("link"))
+								reader.ReadToFollowing("link");
 							var tlid = reader.ReadElementContentAsString();
-							reader.ReadToFollowing("description");
+							if (!reader.IsStartElement("description"))
+								reader.ReadToFollowing("description");
 							var desc = reader.ReadElementContentAsString();
 							var rssModel = new RSSFeedModel { Title = title, NavUrl = tlid, Description = desc };
 							// Only the text before the first '&' is kept. For example, "New
@@ -877,6 +892,7 @@ namespace TeldeRex.ViewModel.DashboardViewModel
 
 				if (!projectResult.Successful)
 				{
+					IsLoading = false;
 					await PopupService.ShowNotificationWindow(ErrorResources.NotificationChildWindowLoginService,
 						ErrorResources.NotificationChildWindowErrorTitle);
 					return;
@@ -888,12 +904,16 @@ namespace TeldeRex.ViewModel.DashboardViewModel
 					ApplySubscriptionSettings(project, projectResult.Result);
 					OnSelectComplited();
 				}
+				else
+				{
+					IsLoading = false;
+				}
 			}
 			catch(Exception error)
 			{
 				// The loader opened by the selection command is closed here on error, because
 				// SelectComplited will never fire.
-				LoadersService.CloseTeldeRexLoader(false);
+				IsLoading = false;
 				Model.Logger.ErrorException(Resources.MessageSelectProjectCommand, error);
 			}
 		}
