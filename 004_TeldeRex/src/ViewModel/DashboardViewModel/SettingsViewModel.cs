@@ -444,7 +444,10 @@ namespace TeldeRex.ViewModel.DashboardViewModel
                 // Project.Settings.FtpSettings is sent as a DTO, so the values saved are the
                 // trimmed ones held by the project.
                 var ftpresult = await _userProjectService.SaveFtpSettings(Project.ProjectID, Project.Settings.FtpSettings.ToFtpSettingsDTO());
-                await PopupService.ShowNotificationWindow( DialogMessageResources.ProfileSettingsSavedSuccessfully, DialogMessageResources.SaveNotificationTitle);
+                if (ftpresult.Successful && ftpresult.Result)
+                    await PopupService.ShowNotificationWindow( DialogMessageResources.ProfileSettingsSavedSuccessfully, DialogMessageResources.SaveNotificationTitle);
+                else
+                    Logger.Error("FTP settings save error");
             }
             else
             {
