@@ -654,13 +654,14 @@ namespace TeldeRex.ViewModel.EditorViewModel
 				Model.Items.Clear();
 
 				// Guests cannot open an editable project with more than MaxScreensInProject
-				// screens. They see the sign-in window and get one blank screen for now. The tree
-				// is rebuilt again on the dispatcher once UserLoaded completes, so the same
-				// project can load in full after sign-in.
+				// screens. They see the sign-in window and get one blank screen for now. If
+				// UserLoaded has not completed yet, the tree is rebuilt again on the dispatcher
+				// once it does, so the same project can load in full after sign-in.
 				if (!StaticInformation.UserInformation.CurrentUserModel.IsAuthorized && !_projectInfo.IsReadOnly && Project.Screens.Count > ProjectInfo.MaxScreensInProject)
 				{
 					Messenger.Current.GetEvent<ShowSignInWindowEvent>().Publish(DialogMessageResources.LoadProjectMoreTrieScreens);
-					StaticInformation.UserInformation.UserLoaded.ContinueWith(task =>
+					if (!StaticInformation.UserInformation.UserLoaded.IsCompleted)
+						StaticInformation.UserInformation.UserLoaded.ContinueWith(task =>
 						ControlExtension.InvokeOrExecute(Dispatcher, RebuildViewModelTree));
 					Model.AddCommand.Execute(null);
 					return;
