@@ -252,6 +252,8 @@ namespace TeldeRex.ViewModel.ProjectSyncViewModel
 
                     this._context.CollaborationSessions.Add(client);
 
+                    var project = this._selectedProject;
+
                     // The local copy is dropped only after the server accepts the new version. On
                     // error the file and list entry stay so the user can retry.
                     ServiceLocator.Current.GetInstance<IDomainContextService>().SubmitChanges(
@@ -259,9 +261,7 @@ namespace TeldeRex.ViewModel.ProjectSyncViewModel
                             {
                                 if (!operation.HasError)
                                 {
-                                    this.DeleteCurrentProject();
-                                    this.RemoveFromStore();
-                                    this.CloseWindowIfListEmpty(param);
+                                    this.CompleteSync(param, project);
                                 }
                             });
                 }
@@ -294,6 +294,7 @@ namespace TeldeRex.ViewModel.ProjectSyncViewModel
             {
                 var path = Path.Combine(this.GetProjectPath(this._selectedProject.ProjectId), ProjectName);
                 var projectId = Convert.ToInt32(this._selectedProject.ProjectId);
+                var project = this._selectedProject;
 
                 await this._service.SaveToDB(projectId, this.GetBytes(path), null);
 
@@ -302,9 +303,7 @@ namespace TeldeRex.ViewModel.ProjectSyncViewModel
                     ServiceLocator.Current.GetInstance<ILoadProjectService>().LoadProjectFromDataBase(projectId, true, true, null);
                 }
 
-                this.DeleteCurrentProject();
-                this.RemoveFromStore();
-                this.CloseWindowIfListEmpty(param);
+                this.CompleteSync(param, project);
             }
         }
         #endregion
@@ -465,6 +464,8 @@ namespace TeldeRex.ViewModel.ProjectSyncViewModel
 
                 var projectId = Convert.ToInt32(this.SelectedProject.ProjectId);
 
+                var project = this._selectedProject;
+
                 // Loads the stored project into the editor first. The selected screens are
                 // appended in the callback, so they land in the database version rather than in
                 // whatever was open.
@@ -472,11 +473,11 @@ namespace TeldeRex.ViewModel.ProjectSyncViewModel
                     projectId, 
                     true, 
                     true, 
-                    model => this.SaveMergedScreens(param, projectId));
+                    model => this.SaveMergedScreens(param, projectId, project));
             }
         }
 
-        private async void SaveMergedScreens(object param, int projectId)
+        private async void SaveMergedScreens(object param, int projectId, PrivateSession project)
         {
             foreach (var screen in
                 this.ScreenList.Where(c => c.IsSelected))
@@ -504,13 +505,24 @@ namespace TeldeRex.ViewModel.ProjectSyncViewModel
 
             // Runs only after SaveToDB completes. If the save throws, the exception skips cleanup
             // and the local copy is kept.
-            this.DeleteCurrentProject();
-            this.RemoveFromStore();
-            this.CloseWindowIfListEmpty(param);
+            this.CompleteSync(param, project);
         }
         #endregion
 
         #region Private methods
+
+        private void CompleteSync(object param, PrivateSession project)
+        {
+            var current = this._selectedProject;
+            this._selectedProject = project;
+            this.DeleteCurrentProject();
+            this.RemoveFromStore();
+            this.CloseWindowIfListEmpty(param);
+            if (current != project)
+            {
+                this._selectedProject = current;
+            }
+        }
 
         /// <summary>
         /// Reads the whole file from the application's user store. It opens with FileMode.Open, so
