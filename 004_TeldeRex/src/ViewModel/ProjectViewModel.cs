@@ -488,7 +488,6 @@ namespace TeldeRex.ViewModel
                     {
                         vm.Screen.Controls.Add(u);
                     }
-                    vm.Screen.Controls.Add(vm.FeedBackInstance.UIControl);
                     Project.Screens.Add(vm.Screen);
                 }
             }
@@ -725,8 +724,9 @@ namespace TeldeRex.ViewModel
                             theEntry = zipIn.GetNextEntry();
                             if (theEntry != null)
                             {
-                                var buffer = new byte[theEntry.Size];
-                                zipIn.Read(buffer, 0, (int)zipIn.Length);
+                                var entryData = new MemoryStream();
+                                zipIn.CopyTo(entryData);
+                                var buffer = entryData.ToArray();
                                 if (theEntry.Name.EndsWith(".mbp"))
                                 {
                                     string finalFolderName = "UploadedProjects";
@@ -747,9 +747,10 @@ namespace TeldeRex.ViewModel
                                         dataFile.CreateDirectory(finalFolderName);
 
                                     finalFolderName = Path.Combine(finalFolderName, theEntry.Name);
-                                    var stream = dataFile.CreateFile(finalFolderName);
-
-                                    stream.Write(buffer, 0, buffer.Length);
+                                    using (var stream = dataFile.CreateFile(finalFolderName))
+                                    {
+                                        stream.Write(buffer, 0, buffer.Length);
+                                    }
                                 }
                             }
                         } while (theEntry != null);
@@ -932,6 +933,7 @@ namespace TeldeRex.ViewModel
 
         private void LoadSavedDataCompleted(object sender, string exeptionMessage)
         {
+            SaveInWebService.Instance.SaveCompleteHandler -= new SaveCompleteHandler(LoadSavedDataCompleted);
             try
             {
                 // Ownership rule: a project with no owner always loads. A project owned by the
@@ -1113,9 +1115,9 @@ namespace TeldeRex.ViewModel
 
         public void GoPage(string page, bool isSubPage = true)
         {
-            // With isSubPage, the page is prefixed with "/" before being parsed as an absolute
-            // Uri. Either way it opens in the window named "blank".
-            System.Windows.Browser.HtmlPage.Window.Navigate(isSubPage ? new Uri(@"/" + page, UriKind.Absolute) : new Uri(page, UriKind.Absolute), "blank");
+            // With isSubPage, the page is prefixed with "/" and resolved against the hosting
+            // page's address. Either way it opens in the window named "blank".
+            System.Windows.Browser.HtmlPage.Window.Navigate(isSubPage ? new Uri(System.Windows.Browser.HtmlPage.Document.DocumentUri, @"/" + page) : new Uri(page, UriKind.Absolute), "blank");
         }
 
         public void CloseProject(string message)
@@ -1164,6 +1166,7 @@ namespace TeldeRex.ViewModel
 
         public void DeleteDialogClosed(object sender, string message)
         {
+            SaveInWebService.Instance.SaveCompleteHandler -= new SaveCompleteHandler(DeleteDialogClosed);
             try
             {
                 // After the reset the editor holds exactly one new screen from AddCommand, and the
