@@ -64,9 +64,8 @@ namespace TeldeRex.ViewModel.Properties
                 // makes its own button.
                 if (buttonsString[i].StartsWith("-") && lastbutton > -1)
                 {
-                    // Drops the dash and the character after it (usually a space); a line of just
-                    // "-" would throw here because Remove needs two characters.
-                    buttonsString[i] = buttonsString[i].Remove(0, 2);
+                    // Drops the dash and, when present, the single space after it.
+                    buttonsString[i] = buttonsString[i].Remove(0, buttonsString[i].StartsWith("- ") ? 2 : 1);
                     buttons[lastbutton].Name += "\r" + buttonsString[i];
                     continue;
                 }
