@@ -64,10 +64,9 @@ namespace TeldeRex.ViewModel.Properties
                 // style and selection.
                 bar.Items = CreateButtonsFromString(bar.Value);
             }
-            // Font and state changes are excluded from the restyle; any other property, including
+            // State changes are excluded from the restyle; any other property, including
             // Value, copies the bar's style onto every button again.
-            if (e.PropertyName != "State" && e.PropertyName != "FontSize" && 
-                e.PropertyName != "FontStyle"  && e.PropertyName != "FontFamily")
+            if (e.PropertyName != "State")
             {
                 UpdateButtonsStateAnState();
             }
@@ -130,7 +129,15 @@ namespace TeldeRex.ViewModel.Properties
                     bar.Items[index].State = ControlStates.Selected;
                     // Runs after UpdateButtonState reset BackColor, so the selected button is
                     // darkened by 150 once per restyle rather than cumulatively.
-                    bar.Items[index].BackColor -= 150;
+                    var color = bar.Items[index].BackColor;
+                    var shift = (Math.Min((color >> 16) & 0xFF, 150) << 16)
+                        + (Math.Min((color >> 8) & 0xFF, 150) << 8)
+                        + Math.Min(color & 0xFF, 150);
+                    bar.Items[index].BackColor -= shift;
+                }
+                else
+                {
+                    button.State = ControlStates.Normal;
                 }
             }
         }

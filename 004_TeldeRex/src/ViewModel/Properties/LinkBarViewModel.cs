@@ -57,11 +57,10 @@ namespace TeldeRex.ViewModel.Properties
             {
                 ((ItemsControl)control).Items = GetItems(((ItemsControl)control).Value);
             }
-            // Size, position and font-size changes skip the restyling. Every other property change
-            // restyles all the items.
+            // Size and position changes skip the restyling. Every other property change restyles
+            // all the items.
             if (e.PropertyName != ConstService.BASEELEMENTHEIGHT_PROPERTY && e.PropertyName != ConstService.BASEELEMENTWIDTH_PROPERTY &&
-                e.PropertyName != ConstService.BASEELEMENTX_PROPERTY &&  e.PropertyName != ConstService.BASEELEMENTY_PROPERTY &&
-                e.PropertyName != ConstService.BASEELEMENTFONTSIZE_PROPERTY)
+                e.PropertyName != ConstService.BASEELEMENTX_PROPERTY &&  e.PropertyName != ConstService.BASEELEMENTY_PROPERTY)
                 UpdateButtons();
         }
 
@@ -133,6 +132,10 @@ namespace TeldeRex.ViewModel.Properties
                     control.Items[index].Color = unchecked((int)0xFF000000);
                     var item = control.Items[index];
                     item.FontStyle = item.FontStyle ^ FontStyles.Underline;
+                }
+                else
+                {
+                    button.State = ControlStates.Normal;
                 }
                 // A divider named like the selection is styled as a divider after being marked, so
                 // its font style ends as italic.
