@@ -44,10 +44,8 @@ namespace TeldeRex.ViewModel.Properties
             {
                 checkGroup.Items = CreateCheckBoxesFromString(checkGroup.Value);
             }
-            // Same restyle rule as the button bar: everything except state and font changes
-            // triggers it.
-            if (e.PropertyName != "State" && e.PropertyName != "FontSize" &&
-                e.PropertyName != "FontStyle" && e.PropertyName != "FontFamily")
+            // Same restyle rule as the button bar: everything except state changes triggers it.
+            if (e.PropertyName != "State")
             {
                 UpdateCheckBoxesAndState();
             }
@@ -85,17 +83,20 @@ namespace TeldeRex.ViewModel.Properties
                 buttons[i] = StringUtility.ClearUnusedSpases(buttons[i]);
                 // A line starting with "[x]", with optional inner spaces, is treated as checked
                 // and stored as Enabled.
-                if (buttons[i].StartsWith("[x]") ||
-                    buttons[i].StartsWith("[ x]") ||
-                    buttons[i].StartsWith("[x ]") ||
-                    buttons[i].StartsWith("[ x ]"))
+                var marker = buttons[i].StartsWith("(") && buttons[i].EndsWith(")")
+                    ? buttons[i].Substring(1).TrimStart()
+                    : buttons[i];
+                if (marker.StartsWith("[x]") ||
+                    marker.StartsWith("[ x]") ||
+                    marker.StartsWith("[x ]") ||
+                    marker.StartsWith("[ x ]"))
                 {
                     checkBox.State = ControlStates.Enabled;
                 }
-                else if (buttons[i].StartsWith("[o]") ||
-                        buttons[i].StartsWith("[ o]") ||
-                        buttons[i].StartsWith("[o ]") ||
-                        buttons[i].StartsWith("[ o ]"))
+                else if (marker.StartsWith("[o]") ||
+                        marker.StartsWith("[ o]") ||
+                        marker.StartsWith("[o ]") ||
+                        marker.StartsWith("[ o ]"))
                 {
                     checkBox.State = ControlStates.Disabled;
                 }
