@@ -53,19 +53,19 @@ namespace TeldeRex.ViewModel.Properties {
 
 
             // The item buttons are rebuilt from the newline-separated Value text whenever the
-            // items change.
-            if (e.PropertyName == "Items") {
+            // Value text changes.
+            if (e.PropertyName == IPadArrowItemList.PropertyNames.Value) {
 
                 this.arrowItemList.Items = this.GetArrowItemListItems(this.arrowItemList.Value);
             }
 
-            // Value and the styling properties are skipped here; every other property change
-            // pushes the list's styling onto the existing buttons.
-            if (e.PropertyName != IPadArrowItemList.PropertyNames.Value &&
-                e.PropertyName != ControlPropertyNames.Color &&
-                e.PropertyName != ControlPropertyNames.BackgroundColor &&
-                e.PropertyName != ControlPropertyNames.FontSize &&
-                e.PropertyName != ControlPropertyNames.FontStyle) {
+            // A change to one of the styling properties pushes the list's styling onto the
+            // existing buttons; other property changes are skipped here.
+            if (e.PropertyName == ControlPropertyNames.Color ||
+                e.PropertyName == ControlPropertyNames.BackgroundColor ||
+                e.PropertyName == ControlPropertyNames.FontSize ||
+                e.PropertyName == ControlPropertyNames.FontStyle ||
+                e.PropertyName == ConstService.CONTROL_FONT_FAMILY) {
 
                 this.RefreshButtonsProperties();
             }
