@@ -49,18 +49,14 @@ namespace TeldeRex.ViewModel.Properties {
         protected override void ControlPropertyChanged(object sender, PropertyChangedEventArgs e) {
 
 
-            if (e.PropertyName == "Items") {
+            if (e.PropertyName == ItemList.PropertyNames.Value) {
 
                 this.itemList.Items = this.GetItemListItems(this.itemList.Value);
             }
 
-            // Value and styling changes are skipped; any other property change restyles the
-            // buttons and the last button again.
-            if (e.PropertyName != ItemList.PropertyNames.Value &&
-                e.PropertyName != ControlPropertyNames.Color &&
-                e.PropertyName != ControlPropertyNames.BackgroundColor &&
-                e.PropertyName != ControlPropertyNames.FontSize &&
-                e.PropertyName != ControlPropertyNames.FontStyle) {
+            // Value changes are skipped; any other property change restyles the buttons and the
+            // last button again.
+            if (e.PropertyName != ItemList.PropertyNames.Value) {
 
                 this.RefreshButtonsProperties();
             }
