@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
@@ -140,7 +141,15 @@ namespace TeldeRex.ViewModel.Properties
                 {
                     var index = item.Items.IndexOf(button);
                     item.Items[index].State = ControlStates.Selected;
-                    item.Items[index].BackColor -= 150;
+                    var color = item.Items[index].BackColor;
+                    var shift = (Math.Min((color >> 16) & 0xFF, 150) << 16)
+                        + (Math.Min((color >> 8) & 0xFF, 150) << 8)
+                        + Math.Min(color & 0xFF, 150);
+                    item.Items[index].BackColor -= shift;
+                }
+                else
+                {
+                    button.State = ControlStates.Enabled;
                 }
             }
         }
