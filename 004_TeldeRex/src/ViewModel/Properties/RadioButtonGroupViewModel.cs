@@ -52,9 +52,8 @@ namespace TeldeRex.ViewModel.Properties
             {
                 ((ItemsControl)radioButtons).Items = ChangeTextToButtons(((ItemsControl)radioButtons).Value);
             }
-            // Colour and font changes other than the font family skip the restyle here, so
-            // existing items keep their old look until some other property changes.
-            if (e.PropertyName != "Color" && e.PropertyName != "BackColor" && e.PropertyName != "FontSize" && e.PropertyName != "FontStyle")
+            // Colour and font changes restyle the existing items so they match the group.
+            if (e.PropertyName == "Color" || e.PropertyName == "BackColor" || e.PropertyName == "FontSize" || e.PropertyName == "FontStyle" || e.PropertyName == "FontFamily")
             {
                 ChangeItemsFontStyle();
             }
@@ -94,13 +93,16 @@ namespace TeldeRex.ViewModel.Properties
                 strings[i] = StringUtility.ClearUnusedSpases(strings[i]);
                 // Current and older prefixes both mark a line as checked or disabled. Hover serves
                 // here only as an interim marker for the disabled case.
-                if (strings[i].StartsWith(SeparatorSymbols.EnabledState) || strings[i].StartsWith(SeparatorSymbols.EnabledRadioButtonState) ||
-                    strings[i].StartsWith(SeparatorSymbols.OldEnabledCheckBoxState) || strings[i].StartsWith(SeparatorSymbols.OldEnabledRadioButtonState))
+                var marker = strings[i].StartsWith(SeparatorSymbols.Right) && strings[i].EndsWith(SeparatorSymbols.Left)
+                    ? strings[i].Substring(1).TrimStart()
+                    : strings[i];
+                if (marker.StartsWith(SeparatorSymbols.EnabledState) || marker.StartsWith(SeparatorSymbols.EnabledRadioButtonState) ||
+                    marker.StartsWith(SeparatorSymbols.OldEnabledCheckBoxState) || marker.StartsWith(SeparatorSymbols.OldEnabledRadioButtonState))
                 {
                     radioButton.State = ControlStates.Checked;
                 }
-                else if (strings[i].StartsWith(SeparatorSymbols.DisabledState) || strings[i].StartsWith(SeparatorSymbols.DisbledRadioButtonState) ||
-                    strings[i].StartsWith(SeparatorSymbols.OldDisabledCheckBoxState) || strings[i].StartsWith(SeparatorSymbols.OldDisabledRadioButtonState))
+                else if (marker.StartsWith(SeparatorSymbols.DisabledState) || marker.StartsWith(SeparatorSymbols.DisbledRadioButtonState) ||
+                    marker.StartsWith(SeparatorSymbols.OldDisabledCheckBoxState) || marker.StartsWith(SeparatorSymbols.OldDisabledRadioButtonState))
                 {
                     radioButton.State = ControlStates.Hover;
                 }
