@@ -82,11 +82,11 @@ namespace TeldeRex.ViewModel.Properties
                     names[i] = names[i].Remove(0, 1);
                 while (names[i].EndsWith("\n"))
                     names[i] = names[i].Remove(names[i].Length - 1, 1);
-                // A ">" line with no button before it becomes a button of its own. Remove(0, 2)
-                // needs at least two characters.
+                // A ">" line with no button before it becomes a button of its own. At most two
+                // leading characters are removed.
                 if (names[i].StartsWith(">") && prevIndex > -1)
                 {
-                    names[i] = names[i].Remove(0, 2);
+                    names[i] = names[i].Remove(0, Math.Min(2, names[i].Length));
                     res[prevIndex].Name = res[prevIndex].Name + ConstService.CONTROL_SYMBOL_END + names[i];
                 }
                 else
