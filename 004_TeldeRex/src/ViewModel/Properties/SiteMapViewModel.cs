@@ -115,7 +115,10 @@ namespace TeldeRex.ViewModel.Properties
                 }
 
                 var result = new Collection<SiteMapItem>();
-                result.Add(CreateSiteMapItem(items));
+                while (items.Count > 0)
+                {
+                    result.Add(CreateSiteMapItem(items));
+                }
 
                 return result;
             }
@@ -128,7 +131,7 @@ namespace TeldeRex.ViewModel.Properties
         {
             var result = new SiteMapItem();
 
-            // Strips as many leading characters as there are '-' anywhere in the line. For
+            // Strips the leading '-' characters of the line. For
             // "--Home" the level is 2 and the name is "Home".
             int level = GetLevel(items[0]);
             result.Name = items[0].Remove(0, level);
@@ -189,8 +192,12 @@ namespace TeldeRex.ViewModel.Properties
                 {
                     level++;
                 }
+                else
+                {
+                    break;
+                }
             }
-            // Counts every '-' in the line, not just leading ones, so "A-B" has level 1.
+            // Counts only the leading '-' characters, so "A-B" has level 0.
             return level;
         }
 
