@@ -18,6 +18,7 @@ namespace TeldeRex.ViewModel.Properties
 
         protected override void ControlPropertyChanged(object sender, PropertyChangedEventArgs e)
         {
+            base.ControlPropertyChanged(sender, e);
             if (e.PropertyName == "Content")
             {
                 // New content may wrap, so height returns to automatic.

@@ -18,6 +18,7 @@ namespace TeldeRex.ViewModel.Properties
 
         protected override void ControlPropertyChanged(object sender, PropertyChangedEventArgs e)
         {
+            base.ControlPropertyChanged(sender, e);
             // Showing or hiding the drop-down list changes the needed height, so it is reset to
             // automatic.
             if (e.PropertyName == "DisplayList")

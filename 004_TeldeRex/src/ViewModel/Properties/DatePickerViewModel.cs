@@ -22,6 +22,7 @@ namespace TeldeRex.ViewModel.Properties
 
 		protected override void ControlPropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
 		{
+            base.ControlPropertyChanged(sender, e);
             // Any height edit is reset to NaN, so the control keeps its automatic height and
             // cannot be resized vertically.
             if (e.PropertyName == ConstService.BASEELEMENTHEIGHT_PROPERTY)

@@ -43,6 +43,7 @@ namespace TeldeRex.ViewModel.Properties
 		/// <param name="e">The <see cref="PropertyChangedEventArgs"/> instance containing the event data.</param>
 		protected override void ControlPropertyChanged(object sender, PropertyChangedEventArgs e)
 		{
+			base.ControlPropertyChanged(sender, e);
 			if (e.PropertyName == "ImageType")
 			{
 				// NaN height lets the control size itself to the new image type.

@@ -23,6 +23,7 @@ namespace TeldeRex.ViewModel.Properties
 
         protected override void ControlPropertyChanged(object sender, PropertyChangedEventArgs e)
         {
+            base.ControlPropertyChanged(sender, e);
 
             if (e.PropertyName == ExPropertyName.Value)
             {

@@ -28,6 +28,7 @@ namespace TeldeRex.ViewModel.Properties
 
         protected override void ControlPropertyChanged(object sender, PropertyChangedEventArgs e)
         {
+            base.ControlPropertyChanged(sender, e);
             if (e.PropertyName == ExPropertyName.Value)
             {
                 // NaN height lets the radio button size itself to its new value.

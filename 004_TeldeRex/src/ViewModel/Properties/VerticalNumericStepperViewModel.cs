@@ -20,6 +20,8 @@ namespace TeldeRex.ViewModel.Properties {
 
         protected override void ControlPropertyChanged(object sender, PropertyChangedEventArgs e) {
 
+            base.ControlPropertyChanged(sender, e);
+
             if (e.PropertyName == ControlPropertyNames.Size) {
 
                 // NaN lets the height follow content after every resize; width stays user-set.
