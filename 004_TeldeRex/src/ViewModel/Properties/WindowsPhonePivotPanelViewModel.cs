@@ -47,10 +47,7 @@ namespace TeldeRex.ViewModel.Properties {
             }
 
             // Font style is not in the skip list, so changing it restyles the buttons.
-            if (e.PropertyName != WindowsPhonePivotPanel.PropertyNames.Value &&
-                e.PropertyName != ControlPropertyNames.Color &&
-                e.PropertyName != ControlPropertyNames.BackgroundColor &&
-                e.PropertyName != ControlPropertyNames.FontSize) {
+            if (e.PropertyName != WindowsPhonePivotPanel.PropertyNames.Value) {
 
                 this.RefreshButtonsProperties();
             }
