@@ -1143,8 +1143,8 @@ namespace TeldeRex.ViewModel
         {
             try
             {
-                // The selected elements are removed without history entries, one Remove call each,
-                // and then placed in the shared buffer.
+                // The selected elements are removed one Remove call each, recorded as one history
+                // entry, and then placed in the shared buffer.
                 BaseElement[] selectedItems = _screenElement.Controls.Where(a => a.IsSelected).ToArray();
 
                 _isUndoing = true;
@@ -1153,15 +1153,15 @@ namespace TeldeRex.ViewModel
                     Remove(control);
                 }
                 _isUndoing = false;
+                _undoManager.AddCommandToHistory(new RemoveUIControlCommand(this, selectedItems));
 
                 Serialize(selectedItems);
 
-                // The single selected view is then removed with history recording back on. If it
-                // was already removed above, only its RemoveControl event and a history entry
-                // follow.
+                // The single selected view is then removed with history recording back on, unless
+                // it was already removed above.
                 if (_selectedItem != null)
                 {
-                    if (_selectedItem.UIControl != null)
+                    if (_selectedItem.UIControl != null && !selectedItems.Contains(_selectedItem.UIControl))
                     {
                         Remove(_selectedItem.UIControl);
                     }
@@ -1218,7 +1218,7 @@ namespace TeldeRex.ViewModel
 
                 if (_selectedItem != null)
                 {
-                    if (_selectedItem.UIControl != null)
+                    if (_selectedItem.UIControl != null && !selectedItems.Contains(_selectedItem.UIControl))
                     {
                         Remove(_selectedItem.UIControl);
                     }
@@ -1338,7 +1338,7 @@ namespace TeldeRex.ViewModel
 
                         // One pasted element becomes the selection. Several pasted elements select
                         // the top-level group among them (LevelIndex 0). If there is no such
-                        // group, First throws, and the catch below logs it.
+                        // group, nothing is selected.
                         if (controls.Length == 1)
                         {
                             SelectedItem = added.First();
@@ -1346,7 +1346,7 @@ namespace TeldeRex.ViewModel
                         }
                         else if (controls.Length > 1)
                         {
-                            SelectedItem = added.First(w => w is GroupView && ((Group)((GroupView)w).UIControl).LevelIndex == 0);
+                            SelectedItem = added.FirstOrDefault(w => w is GroupView && ((Group)((GroupView)w).UIControl).LevelIndex == 0);
                         }
                         else
                         {
@@ -1463,11 +1463,12 @@ namespace TeldeRex.ViewModel
                     case "Back":
                     case "BackOne":
 
-                        // When sending a group back, its items are processed from the lowest layer
-                        // up. When bringing it forward, they are processed from the top down. This
-                        // keeps the items' order relative to each other. A member with no view
-                        // gives a null here.
-                        var collection = ((Group)SelectedItem.UIControl).Items.OrderBy(s => s.ZIndex);
+                        // When sending a group back one step, its items are processed from the
+                        // lowest layer up. When bringing it forward one step, they are processed
+                        // from the top down. Fully to the back or front uses the opposite order,
+                        // since every item lands at the same index. This keeps the items' order
+                        // relative to each other. A member with no view gives a null here.
+                        var collection = p.ToString() == "Back" ? ((Group)SelectedItem.UIControl).Items.OrderByDescending(s => s.ZIndex) : ((Group)SelectedItem.UIControl).Items.OrderBy(s => s.ZIndex);
                         foreach (var control in collection)
                         {
                             UIBaseView v = Controls.FirstOrDefault((c) => c.UIControl.Equals(control));
@@ -1476,7 +1477,7 @@ namespace TeldeRex.ViewModel
                         break;
                     default:
                         {
-                            var collection1 = ((Group)SelectedItem.UIControl).Items.OrderByDescending(s => s.ZIndex);
+                            var collection1 = p.ToString() == "Front" ? ((Group)SelectedItem.UIControl).Items.OrderBy(s => s.ZIndex) : ((Group)SelectedItem.UIControl).Items.OrderByDescending(s => s.ZIndex);
                             foreach (var control in collection1)
                             {
                                 UIBaseView v = Controls.FirstOrDefault((c) => c.UIControl.Equals(control));
@@ -1603,7 +1604,7 @@ namespace TeldeRex.ViewModel
            // Fits the content bounds into the root area. Empty or zero-size bounds give infinity,
            // which the Zoom setter clamps to MaxZoom. Example: bounds 800x400 in a root of 400x400
            // gives 0.5.
-           Zoom = Math.Min(RootWidth / bounds.Width, RootHeight / bounds.Height);
+           Zoom = Zoom * Math.Min(RootWidth / bounds.Width, RootHeight / bounds.Height);
         }
 
         private void ZoomActual()
@@ -1675,13 +1676,15 @@ namespace TeldeRex.ViewModel
                  var _history = new List<PolyPropertyHolder>();
                  try
                  {
+                     // Center uses the positions from before any element moves.
+                     var startItems = items.Select(a => new { a.Position, a.Width, a.Height }).ToList();
                      foreach (BaseElement item in items)
                      {
                          var _state = new PolyPropertyHolder(item);
                          _state.AddPropertyName("Position");
                          _state.AddOldValue(item.Position);
 
-                         // Each min or max is taken over the current positions, so elements
+                         // Except for Center, each min or max is taken over the current positions, so elements
                          // already moved in this loop count toward the result. Left and top are
                          // not affected, because moving an element to the minimum leaves the
                          // minimum unchanged.
@@ -1713,11 +1716,11 @@ namespace TeldeRex.ViewModel
 
 
                              case Common.Alignment.Center:
-                                 var maxLeft3 = items.Max(a => a.Position.X + a.Width);
-                                 var maxTop3 = items.Max(a => a.Position.Y + a.Height);
+                                 var maxLeft3 = startItems.Max(a => a.Position.X + a.Width);
+                                 var maxTop3 = startItems.Max(a => a.Position.Y + a.Height);
 
-                                 var minRight3 = items.Min(a => a.Position.X);
-                                 var minBottom3 = items.Min(a => a.Position.Y);
+                                 var minRight3 = startItems.Min(a => a.Position.X);
+                                 var minBottom3 = startItems.Min(a => a.Position.Y);
 
                                  // Example: items from x=0 to x=200 put a 50-wide item at x=75.
                                  item.Position = new Position { X = minRight3 + (maxLeft3 - minRight3) / 2 - item.Width / 2, Y = minBottom3 + (maxTop3 - minBottom3) / 2 - item.Height / 2 };
@@ -1816,11 +1819,11 @@ namespace TeldeRex.ViewModel
                     _state.AddPropertyName("Position");
                     _state.AddOldValue(control.Position);
 
-                    // Moves the selected element by (x, y). The command put into history carries
-                    // an empty list.
+                    // Moves the selected element by (x, y). The move is recorded in history.
                     control.Position = new Position { X = control.Position.X + x, Y = control.Position.Y + y };
 
                     _state.AddNewValue(control.Position);
+                    _history.Add(_state);
                 }
                 _undoManager.AddCommandToHistory(new PolyPropertyChangedCommand(_history));
             }

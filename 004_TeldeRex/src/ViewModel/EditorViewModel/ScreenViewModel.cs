@@ -1073,7 +1073,7 @@ namespace TeldeRex.ViewModel.EditorViewModel
             var groupView = this.SelectedItem as GroupView;
             if (groupView != null)
             {
-                foreach (var control in groupView.Controls.Cast<UIBaseView>())
+                foreach (var control in p.ToString() == "Back" ? groupView.Controls.Cast<UIBaseView>().Reverse() : groupView.Controls.Cast<UIBaseView>())
                 {
                     this.LayerControl(control, p);
                 }
@@ -1213,8 +1213,8 @@ namespace TeldeRex.ViewModel.EditorViewModel
             var bound = GetBound();
             // Fit picks the smaller ratio so the whole bound fits on both axes. Example: a
             // 1000x500 root and a 500x500 bound give min(2, 1) = 1. GetBound is already multiplied
-            // by the current zoom, so the ratio is taken against the zoomed size.
-            this.Zoom = (Math.Min(this.RootWidth / bound.Width, this.RootHeight / bound.Height));
+            // by the current zoom, so the ratio scales the current zoom.
+            this.Zoom = this.Zoom * (Math.Min(this.RootWidth / bound.Width, this.RootHeight / bound.Height));
         }
         public void UpdateLayer(string controlId, string intex1, string index2)
         {
