@@ -405,18 +405,7 @@ namespace TeldeRex.ViewModel
         {
             try
             {
-                // Undoes the counters that SecureScreen raised for signed-in users with a project.
-                // This happens before the dialog, so cancelling still lowers them.
-                if (StaticInformation.UserInformation.IsAuthorized && ProjectInfo.ProjectID != 0)
-                {
-                    ProjectInfo.CountScreensInProject--;
-                    var _projectSubscriptionService = ServiceLocator.Current.GetInstance<IProjectSubscriptionService>();
-                    _projectSubscriptionService.CountScreens--;
-                }
                 LOG.Debug("Start Deleting Screen");
-                // Count-2 is the index of the last screen once this one is gone. The command is
-                // broadcast even if the user later cancels.
-                CollaborationCommon.SendScreenCommand(this.selectedItem.ID, this.selectedItem.Name, "Removed", this.Items.Count - 2, string.Empty, string.Empty);
                 RemoveScreen(this.selectedItem);
               
             }
@@ -458,6 +447,15 @@ namespace TeldeRex.ViewModel
             {
                 if ((sender as ChildWindow).DialogResult.Value && this.removeItem != null)
                 {
+                    // Undoes the counters that SecureScreen raised for signed-in users with a project.
+                    if (StaticInformation.UserInformation.IsAuthorized && ProjectInfo.ProjectID != 0)
+                    {
+                        ProjectInfo.CountScreensInProject--;
+                        var _projectSubscriptionService = ServiceLocator.Current.GetInstance<IProjectSubscriptionService>();
+                        _projectSubscriptionService.CountScreens--;
+                    }
+                    // Count-2 is the index of the last screen once this one is gone.
+                    CollaborationCommon.SendScreenCommand(this.removeItem.ID, this.removeItem.Name, "Removed", this.Items.Count - 2, string.Empty, string.Empty);
                     // Selection moves to the screen before the removed one, or to the first screen
                     // if the removed one was at index 0.
                     int curScreenIndex = this.items.IndexOf(this.removeItem) - 1;
