@@ -317,8 +317,8 @@ namespace TeldeRex.ViewModel.StoreViewModel
         }
         
         /// <summary>
-        /// IsLoading is reset only on success; a failed fetch leaves the loader shown and page
-        /// commands disabled.
+        /// IsLoading is reset whether the fetch succeeds or fails, so the loader is closed and
+        /// page commands are enabled again.
         /// </summary>
         private async void LoadFromStoreTemplate(int templateId)
         {
@@ -338,6 +338,10 @@ namespace TeldeRex.ViewModel.StoreViewModel
                 IsLoading = false;
 
                 await PopupService.ShowNotificationWindow(DialogMessageResources.NotificationChildWindowStoreImportComlete, DialogMessageResources.NotificationChildWindowTitle);
+            }
+            else
+            {
+                IsLoading = false;
             }
         }
 
@@ -408,6 +412,11 @@ namespace TeldeRex.ViewModel.StoreViewModel
             }
 
             var result = await _templateService.GetTemplateListByCondition(queryObject);
+            if (!result.Successful)
+            {
+                IsLoading = false;
+                return;
+            }
 
             var pageTemplates = result.Result.ToList();
             // Rows go to absolute positions in the full list, e.g. page 2 with PageSize 8 fills
