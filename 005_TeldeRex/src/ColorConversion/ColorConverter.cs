@@ -175,7 +175,7 @@ namespace ColorConversion
 
         /// <summary>
         /// For (255, 128, 0) black is 0, cyan 0, magenta about 0.498 and yellow 1. For (0, 0, 0)
-        /// every division is 0/0, so cyan, magenta and yellow are NaN.
+        /// black is 1 and cyan, magenta and yellow are 0.
         /// </summary>
         private void RgbToCmyk(byte alpha, int red, int green, int blue,
                                  ref double cyan, ref double magenta, ref double yellow, ref double black)
@@ -187,6 +187,11 @@ namespace ColorConversion
             double maxRatio = Math.Max(redRatio, Math.Max(greenRatio, blueRatio));
 
             black = 1 - maxRatio;
+            if (maxRatio == 0)
+            {
+                cyan = magenta = yellow = 0;
+                return;
+            }
             cyan = (1 - redRatio - black) / (1 - black);
             magenta = (1 - greenRatio - black) / (1 - black);
             yellow = (1 - blueRatio - black) / (1 - black);
