@@ -75,7 +75,7 @@ namespace TeldeRex.Converters
                 }
 
                 if (outPageTitle.EndsWith("^*-1"))
-                    outPageTitle = outPageTitle.Substring(0, sourceString.Length - 3);
+                    outPageTitle = outPageTitle.Substring(0, outPageTitle.Length - 4);
 
 
                 // Fall back to the raw title when stripping leaves nothing.
