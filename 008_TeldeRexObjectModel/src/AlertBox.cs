@@ -134,25 +134,32 @@ namespace TeldeRex.ObjectModel
             {
                 Butts = new ObservableCollection<string>();
             }
+            if (_AlertString == null)
+            {
+                return;
+            }
             // The title is taken from the last "{" before the first "}"; with "{a{b}" the title is
             // "b".
             if (_AlertString.Contains("{") && _AlertString.Contains("}"))
             {
-                int first_index = 0;
-                int second_index = 1;
+                int first_index = -1;
+                int second_index = -1;
                 for (int j = 0; j < _AlertString.Length; j++)
                 {
                     if (_AlertString[j] == '{')
                     {
                         first_index = j;
                     }
-                    else if (_AlertString[j] == '}')
+                    else if (_AlertString[j] == '}' && first_index >= 0)
                     {
                         second_index = j;
                         break;
                     }
                 }
-                Title = _AlertString.Substring(first_index + 1, second_index - first_index - 1);
+                if (second_index > first_index)
+                {
+                    Title = _AlertString.Substring(first_index + 1, second_index - first_index - 1);
+                }
             }
             // Each "[" starts a new button and drops any half-read text; each "]" adds the text
             // read so far, which is empty for a "]" with no "[" before it.
@@ -189,13 +196,13 @@ namespace TeldeRex.ObjectModel
         /// </summary>
         public string GetText(string fulltext)
         {
-            if (fulltext.Contains("{") && fulltext.Contains("}"))
+            if (fulltext.Contains("{") && fulltext.Contains("}") && fulltext.IndexOf('}', fulltext.IndexOf('{')) >= 0)
             {
-                fulltext = fulltext.Remove(fulltext.IndexOf('{'), fulltext.IndexOf('}') - fulltext.IndexOf('{') + 1);
+                fulltext = fulltext.Remove(fulltext.IndexOf('{'), fulltext.IndexOf('}', fulltext.IndexOf('{')) - fulltext.IndexOf('{') + 1);
             }
-            while (fulltext.Contains("[") && fulltext.Contains("]"))
+            while (fulltext.Contains("[") && fulltext.Contains("]") && fulltext.IndexOf(']', fulltext.IndexOf('[')) >= 0)
             {
-                fulltext = fulltext.Remove(fulltext.IndexOf('['), fulltext.IndexOf(']') - fulltext.IndexOf('[') + 1);
+                fulltext = fulltext.Remove(fulltext.IndexOf('['), fulltext.IndexOf(']', fulltext.IndexOf('[')) - fulltext.IndexOf('[') + 1);
             }
             return fulltext;
         }
