@@ -286,12 +286,21 @@ namespace TeldeRex.ObjectModel
             get { return _position; }
             set
             {
-                // This path does no rounding or clamping, and raises no Position event. Values set
-                // here reach the field as given.
+                // Rounded and clamped as in Position, and a Position change event is raised too.
+                value.X = Math.Round(value.X);
+                value.Y = Math.Round(value.Y);
+
+                if (value.X < 0)
+                    value.X = 0;
+
+                if (value.Y < 0)
+                    value.Y = 0;
+
                 if (((object)_position) != ((object)value))
                 {
                     Position oldValue = _position;
                     _position = value;
+                    OnPropertyChanged("Position");
                     OnPropertyChanged("PositionForPropertyGrid", value, oldValue);
                 }
             }

@@ -398,15 +398,16 @@ namespace TeldeRex.ObjectModel.Base
             }
         }
 
-        // This shares _position with Position but skips the rounding and clamping. Values set from
-        // the grid are stored exactly as given; the change is recorded under this name, and
-        // Position is raised too so that the control's view follows.
+        // This shares _position with Position and rounds and clamps as it does; the change is
+        // recorded under this name, and Position is raised too so that the control's view follows.
         [Browsable(true, Order = 2)]
         public Position PositionForPropertyGrid
         {
             get { return _position; }
             set
             {
+                value.X = Math.Max(0, Math.Round(value.X));
+                value.Y = Math.Max(0, Math.Round(value.Y));
                 if (_position != value)
                 {
                     var oldValue = _position;
