@@ -12,8 +12,7 @@ namespace TeldeRex.ObjectModel
 	{
 		public IPhonePicker()
         {
-            // All four fields start non-null because the setters call Equals on the current value.
-            // A null backing field would throw on the first assignment.
+            // All four fields start with a default picker value of 12:00 AM.
             this._PickerString = "12,00,AM";
             this._Hours = "12";
             this._Minutes = "00";
@@ -36,7 +35,7 @@ namespace TeldeRex.ObjectModel
 			get { return _PickerString; }
 			set
 			{
-				if (!_PickerString.Equals(value))
+				if (!string.Equals(_PickerString, value))
 				{
 					string oldValue = _PickerString;
 					_PickerString = value;
@@ -51,7 +50,7 @@ namespace TeldeRex.ObjectModel
 			get { return _Hours; }
 			set
 			{
-				if (!_Hours.Equals(value))
+				if (!string.Equals(_Hours, value))
 				{
 					string oldValue = _Hours;
 					_Hours = value;
@@ -65,7 +64,7 @@ namespace TeldeRex.ObjectModel
 			get { return _Minutes; }
 			set
 			{
-				if (!_Minutes.Equals(value))
+				if (!string.Equals(_Minutes, value))
 				{
 					string oldValue = _Minutes;
 					_Minutes = value;
@@ -79,7 +78,7 @@ namespace TeldeRex.ObjectModel
 			get { return _DayTime; }
 			set
 			{
-				if (!_DayTime.Equals(value))
+				if (!string.Equals(_DayTime, value))
 				{
 					string oldValue = _DayTime;
 					_DayTime = value;
@@ -97,6 +96,9 @@ namespace TeldeRex.ObjectModel
             string _hours = "";
             string _minutes = "";
             string _dayTime = "";
+
+            if (_PickerString == null)
+                return;
 
             string[] Rows = _PickerString.Split('\r');
             foreach (string _row in Rows)
