@@ -72,9 +72,9 @@ namespace TeldeRex.ObjectModel
             get { return link; }
             set
             {
-                if (content != value)
+                if (link != value)
                 {
-                    content = value;
+                    link = value;
                     OnPropertyChanged("Link");
                 }
             }
@@ -85,9 +85,9 @@ namespace TeldeRex.ObjectModel
             get { return title; }
             set
             {
-                if (content != value)
+                if (title != value)
                 {
-                    content = value;
+                    title = value;
                     OnPropertyChanged("Title");
                 }
             }
