@@ -15,7 +15,7 @@ namespace TeldeRex.ObjectModel
             var changed = false;
             // Count is read on each pass, so the loop follows any list change made while awaiting
             // uploads.
-            for (int i = 0; i < coverFlow.CoverFlowImg.Count; i++)
+            for (int i = 0; coverFlow.CoverFlowImg != null && i < coverFlow.CoverFlowImg.Count; i++)
             {
                 string img = coverFlow.CoverFlowImg[i];
                 string url = await base.UploadImage(img);

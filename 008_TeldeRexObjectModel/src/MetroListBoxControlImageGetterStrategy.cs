@@ -28,7 +28,7 @@ namespace TeldeRex.ObjectModel
 
             // Count is read on every pass, and each upload is awaited in turn, so images upload
             // one at a time in list order.
-            for (int i = 0; i < metroListBox.ListItemImg.Count; i++)
+            for (int i = 0; metroListBox.ListItemImg != null && i < metroListBox.ListItemImg.Count; i++)
             {
                 ImageItem imageItem = metroListBox.ListItemImg[i];
                 string uri = await UploadImage(imageItem.Name);
