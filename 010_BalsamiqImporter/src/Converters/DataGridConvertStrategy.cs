@@ -76,11 +76,11 @@ namespace Balsamiq.Importer.Converters
             {
                 var decodeText = HttpUtility.UrlDecode(propertyText).Replace('\n', '\r');
                 // Only the text between the last "{" and the last "}" is treated as column widths.
-                // If "}" comes before "{", the length becomes negative and Substring throws.
+                // If "}" comes before "{", no column widths are read.
                 var indexOfOpen = decodeText.LastIndexOf("{", StringComparison.OrdinalIgnoreCase);
                 var indexOfClosed = decodeText.LastIndexOf("}", StringComparison.OrdinalIgnoreCase);
 
-                if (indexOfOpen != -1 && indexOfClosed != -1)
+                if (indexOfOpen != -1 && indexOfClosed > indexOfOpen)
                 {
                     var substring = decodeText.Substring(indexOfOpen + 1, indexOfClosed - indexOfOpen - 1);
                     var splitted = substring.Split(new[] {','}, StringSplitOptions.RemoveEmptyEntries);
