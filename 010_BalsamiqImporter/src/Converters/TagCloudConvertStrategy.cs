@@ -44,7 +44,7 @@ namespace Balsamiq.Importer.Converters
 
             string unEncoded = HttpUtility.UrlDecode(text);
             string splited = Regex.Replace(unEncoded, @"{color}", string.Empty);
-            string reponse = Regex.Replace(splited, @"{color(.*)}", string.Empty);
+            string reponse = Regex.Replace(splited, @"{color(.*?)}", string.Empty);
 
             treeView.Words = reponse;
         }
