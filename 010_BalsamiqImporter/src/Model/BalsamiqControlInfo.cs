@@ -93,7 +93,7 @@ namespace Balsamiq.Importer.Model
         /// <value>
         ///   <c>true</c> if this instance is grouped; otherwise, <c>false</c>.
         /// </value>
-        public bool IsGrouped { get { return this.GroupId < 0; } }
+        public bool IsGrouped { get { return this.GroupId >= 0; } }
 
         /// <summary>
         /// Gets or sets the properties.
@@ -319,7 +319,7 @@ namespace Balsamiq.Importer.Model
             if (this.TryGetProperty(property, out color))
             {
                 float opacity = 1f;
-                if (this.TryGetProperty("backgroundAlpha", out opacity) == false)
+                if (this.TryGetProperty(opacityProperty, out opacity) == false)
                 {
                     opacity = 1f;
                 }
