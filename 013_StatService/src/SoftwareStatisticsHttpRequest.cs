@@ -68,12 +68,17 @@ namespace StatService
                                         using (Stream respStream = response.GetResponseStream())
                                         {
                                             byte[] buffer = new byte[65536];
-                                            // Only a single Read is made, so a reply longer than
-                                            // one read's worth, or at most 65536 bytes, comes back
-                                            // truncated.
-                                            int bytesRead = respStream.Read(buffer, 0, buffer.Length);
-                                            result = new byte[bytesRead];
-                                            Array.Copy(buffer, result, bytesRead);
+                                            // Reads until the end of the stream, since a reply may
+                                            // arrive in several chunks or exceed the buffer.
+                                            using (MemoryStream collected = new MemoryStream())
+                                            {
+                                                int bytesRead;
+                                                while ((bytesRead = respStream.Read(buffer, 0, buffer.Length)) > 0)
+                                                {
+                                                    collected.Write(buffer, 0, bytesRead);
+                                                }
+                                                result = collected.ToArray();
+                                            }
                                         }
                                     }
                                 }
