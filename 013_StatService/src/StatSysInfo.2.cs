@@ -28,7 +28,7 @@ namespace StatService
                     dynamic service = objectFactory.ConnectServer(".", "root\\cimv2");
                     dynamic collection = service.ExecQuery("SELECT Name FROM Win32_Processor");
                     dynamic processor = collection.ItemIndex(0);
-                    str = processor.Name[0].ToString();
+                    str = processor.Name.ToString();
 
                 }
             }

@@ -26,7 +26,7 @@ namespace StatService
                     // Only the first processor's clock speed is read, so on multi-socket machines
                     // other processors are ignored.
                     var obj = objs.ItemIndex(0);
-                    _mhz = Convert.ToInt32(obj.CurrentClockSpeed[0].ToString());
+                    _mhz = Convert.ToInt32(obj.CurrentClockSpeed.ToString());
                 }
             } catch {
                 // Any failure, including COM automation being unavailable outside elevated trust,
