@@ -32,11 +32,11 @@ namespace StatService
 
                     var mem = new Memory();
 
-                    // Dividing by 1048576 converts bytes to megabytes; 2147483648 becomes 2048.
-                    mem.PhysicalMb = (uint)(memLog.TotalPhysicalMemory[0] / 1048576u);
-                    mem.VirtualMb = (uint)(memLog.TotalVirtualMemory[0] / 1048576u);
-                    mem.TotalPageFileMb = (uint)(memLog.TotalPageFileSpace / 1048576u);
-                    mem.PageFileMb = (uint)(memOs.FreeSpaceInPagingFiles[0] / 1048576u);
+                    // Dividing by 1024 converts kilobytes to megabytes; 2097152 becomes 2048.
+                    mem.PhysicalMb = (uint)(memLog.TotalPhysicalMemory[0] / 1024u);
+                    mem.VirtualMb = (uint)(memLog.TotalVirtualMemory[0] / 1024u);
+                    mem.TotalPageFileMb = (uint)(memLog.TotalPageFileSpace / 1024u);
+                    mem.PageFileMb = (uint)(memOs.FreeSpaceInPagingFiles[0] / 1024u);
 
                     return mem;
                 }
