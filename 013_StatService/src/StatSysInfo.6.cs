@@ -25,7 +25,7 @@ namespace StatService
                 // Only the first processor returned by the query contributes to the fingerprint.
                 var processor = processorCol.ItemIndex(0);
                 output = string.Concat(
-                    processor.UniqueId[0].ToString(),
+                    processor.UniqueId?[0].ToString(),
                     processor.ProcessorId[0].ToString(),
                     processor.ProcessorId[0].ToString(),
                     processor.Name[0].ToString(),
