@@ -86,7 +86,7 @@ namespace StatService
                                 }
                                 else
                                 {
-                                    aos.OSName = l_o_item.ProductType == 1 ? "Windows 7" : "Windows Server 2008 R2";
+                                    aos.OSName = (String)l_o_item.Caption;
                                 }
 
                                 // OperatingSystemSKU exists only from Windows Vista on, which is
