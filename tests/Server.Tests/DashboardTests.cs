@@ -52,7 +52,7 @@ namespace Server.Tests
         }
 
         [Fact]
-        public void C1_TheDashboardListsTheUsersOwnSharedAndArchivedProjects()
+        public void C1_TheDashboardListsTheUsersOwnSharedAndArchivedProjects_AndEachItemOfTheSitesFeed()
         {
             UserDTO other = AddUser("other" + user.UserName);
             lock (site.Store)
@@ -62,11 +62,16 @@ namespace Server.Tests
                 site.Store.AddProject("Shared", other.UserId, EmptyProject()).Team.Add(new TeamMember { UserId = user.UserId, Email = user.Email, RoleId = 4 });
                 site.Store.AddProject("Not the user's", other.UserId, EmptyProject());
             }
-            DashboardView dashboard = OpenDashboard();
+            File.WriteAllText(Path.Combine(site.DataFolder, "rss.xml"), "<rss version=\"2.0\"><channel><title>TeldeRex</title>"
+                + string.Concat(new[] { "One", "Two", "Three" }.Select(t => $"<item><title>{t}</title><link>{site.Address}</link><description>{t} news</description></item>")) + "</channel></rss>");
+            DashboardView dashboard = OpenDashboard("balsamicUrl=" + site.Address, "bgUrl=" + site.Address);
 
             Wait(() => Names(dashboard, "Projects").Count() == 2);
             Assert.Equal(new[] { "Own", "Shared" }, Names(dashboard, "Projects"));
             Assert.Equal(new[] { "Old" }, Names(dashboard, "ArchivedProjects"));
+            ItemsControl feed = Find<ItemsControl>(dashboard, "RssFeeds");
+            Wait(() => Run.Below<TextBlock>(feed).Any());
+            Assert.Equal(new[] { "One", "One news", "Two", "Two news", "Three", "Three news" }, Run.Below<TextBlock>(feed).Select(t => t.Text));
         }
 
         [Fact]
@@ -169,6 +174,8 @@ namespace Server.Tests
                     Click((Button)offer.FindName("SaveMergeProject"));
                 else if (choice == "SaveNewProject")
                     Click((Button)Wait(() => Popup(page) as AddProjectToDataBase).FindName("OKButton"));
+                // Another entry is selected while the server has not answered yet.
+                list.SelectedIndex = list.Items.Count - 1;
                 Wait(() => !offered().Contains(choice));
             }
             Wait(() => !(Popup(page) is AddProjectToDataBase || Popup(page) is ProjectSyncView));

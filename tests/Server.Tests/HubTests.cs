@@ -52,7 +52,7 @@ namespace Server.Tests
         }
 
         [Fact]
-        public void G5_TwoSignedInUsersOnOneProject_EachGetTheOther_AndTheOneWhoLeavesIsGone()
+        public void G5_TwoSignedInUsersOnOneProject_EachGetTheOther_AnUnknownLoginIsNotListed_AndTheOneWhoLeavesIsGone()
         {
             UserDTO editor = Run.AddUser(site, "hanna", "secret1"), owner = Run.AddUser(site, "olaf", "secret1");
             int projectId;
@@ -82,6 +82,15 @@ namespace Server.Tests
                 Assert.Equal(new { UserId = owner.UserId, UserName = "olaf", RoleId = 2 }, new { member.UserId, member.UserName, member.RoleId });
                 Wait(() => otherSaw);
                 Assert.Equal(new { UserName = "hanna", ProjectId = projectId.ToString() }, new { otherSaw.UserName, otherSaw.ProjectId });
+
+                // A hub under a login the server does not know joins too: the program goes on without listing it.
+                ChatHubProxy stranger = HubFactory.Create();
+                stranger.Start().Wait();
+                stranger.ConnectToProject("nobody", projectId.ToString()).Wait();
+                Wait(() => otherSaw.UserName == "nobody");
+                Settle();
+                Assert.Equal(new[] { "olaf" }, CollaborationCommon.TeamList.Select(u => u.UserName));
+                stranger.Stop();
 
                 other.Stop();
                 Wait(() => CollaborationCommon.TeamList.Count == 0);

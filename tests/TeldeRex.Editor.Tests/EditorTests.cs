@@ -289,6 +289,12 @@ namespace TeldeRex.Editor.Tests
             var check = AddAt("CheckBox", 100, 500);
             ((ComboBox)Row(check.UIControl, "State").Content).SelectedItem = "Selected";
             Assert.Equal(Visibility.Visible, Descendants(check).OfType<TextBlock>().Single(mark => mark.Name == "CheckMark").Visibility);
+
+            var pointy = (ObjectModel.PointyButton)AddAt("PointyButton", 100, 550).UIControl;
+            Row(pointy, "Side");
+            var tip = (ObjectModel.ToolTip)AddAt("ToolTip", 100, 600).UIControl;
+            ((ComboBox)Row(tip, "Side").Content).SelectedItem = "Right";
+            Assert.Equal(new[] { ObjectModel.Sides.None, ObjectModel.Sides.Right }, new[] { pointy.Side, tip.Side });
         }
 
         [Fact]
@@ -657,7 +663,9 @@ namespace TeldeRex.Editor.Tests
         [Fact]
         public void Project_file_dropped_on_the_screen_opens_once_closing_the_project_is_confirmed()
         {
+            editor.Screens.SelectedItem = editor.Screens.Items.First();
             AddAt("Label", 50, 50).UIControl.Name = "Saved label";
+            AddAt("IPhonePicker", 50, 100);
             PluginHostSettings.SaveFileName = System.IO.Path.Combine(System.IO.Directory.CreateTempSubdirectory("dropped").FullName, "project" + global::Common.Assets.Resources.UserFilePathsResources.TeldeRexExtension);
             TeldeRex.ViewModel.SaveProject.SaveProjectLocalService.Save();
             var saved = editor.Popups.OfType<NotificationChildWindow>().Last();
@@ -666,15 +674,32 @@ namespace TeldeRex.Editor.Tests
             ServiceLocator.Current.GetInstance<ILoadProjectService>().LoadEmptyProject();
             EditorFixture.Pump();
 
-            ((UIElement)ScreenView.FindName("Root")).RaiseEvent(UIElement.DropEvent, new DragEventArgs(new DroppedFiles(PluginHostSettings.SaveFileName), new Point(10, 10)));
+            Action drop = () => ((UIElement)ScreenView.FindName("Root")).RaiseEvent(UIElement.DropEvent, new DragEventArgs(new DroppedFiles(PluginHostSettings.SaveFileName), new Point(10, 10)));
+            Action<string> answer = name => { ((ButtonBase)editor.Popups.OfType<ConfirmationDialog>().Last().FindName(name)).RaiseEvent(ButtonBase.ClickEvent, new RoutedEventArgs()); EditorFixture.Pump(); };
+            drop();
             // "Close the current project?", then the offer to upload the opened project.
-            foreach (string answer in new[] { "OKButton", "CancelButton" })
-            {
-                ((ButtonBase)editor.Popups.OfType<ConfirmationDialog>().Last().FindName(answer)).RaiseEvent(ButtonBase.ClickEvent, new RoutedEventArgs());
-                EditorFixture.Pump();
-            }
+            answer("OKButton");
+            answer("CancelButton");
 
             Assert.Contains("Saved label", editor.Screens.Items.SelectMany(screen => screen.Screen.Controls).Select(control => control.Name));
+            // The picker comes back without its text; text typed into it and then undone leaves it so again.
+            var picker = Screen.Controls.Last(view => view.UIControl is ObjectModel.IPhonePicker);
+            Func<string> shown = () => Descendants(picker).OfType<TextBlock>().First().Text;
+            string blank = shown();
+            Press(picker, new Point(52, 102));
+            Press(picker, new Point(52, 102));
+            picker.TextBoxEditor.Text = "9,5,pm";
+            Press(picker, Key.Enter);
+            Assert.Equal("9,5,pm", shown());
+            Press((UIElement)ScreenView.FindName("Canvas"), Key.Z, ModifierKeys.Control);
+            Assert.Equal(blank, shown());
+
+            // Declined, a drop leaves the open project as it is, here the last session that the refresh tool reopens.
+            ClickPresentationTool("Rfresh.png");
+            var project = ProjectViewModel.Instance.Project;
+            drop();
+            answer("CancelButton");
+            Assert.Same(project, ProjectViewModel.Instance.Project);
         }
 
         [Fact]
@@ -862,12 +887,20 @@ namespace TeldeRex.Editor.Tests
         [Fact]
         public void Zoom_scales_the_canvas_and_the_grid_toggle_hides_the_grid_lines()
         {
+            editor.Screens.AddCommand.Execute(null);
+            EditorFixture.Pump();
+            AddAt("Button", 100, 100);
             ClickMenuItem("MainViewActualSizeMenuBarItem");
             ClickMenuItem("MainViewZoomInMenuBarItem");
             var screenView = (FrameworkElement)editor.Page.SelectedScreen.FindName("ScreenHolder");
             var root = (UIElement)screenView.FindName("Root");
             Assert.Equal(1.1, Screen.Zoom, 3);
             Assert.Equal(Screen.Zoom, ((ScaleTransform)root.RenderTransform).ScaleX);
+            ClickMenuItem("MainViewZoomFitMenuBarItem");
+            double fitted = Screen.Zoom;
+            ClickMenuItem("MainViewActualSizeMenuBarItem");
+            ClickMenuItem("MainViewZoomFitMenuBarItem");
+            Assert.Equal(fitted, Screen.Zoom, 3);
 
             var panel = Find<ScreenProppertyPanel>("ScreenPropertyPanel");
             Click((UIElement)panel.FindName("Zoom"));
@@ -882,6 +915,7 @@ namespace TeldeRex.Editor.Tests
             Assert.Equal(Visibility.Collapsed, gridView.Visibility);
             Click((UIElement)panel.FindName("GridLines"));
             Click((UIElement)panel.FindName("Zoom"));
+            editor.Screens.SelectedItem = editor.Screens.Items.First();
         }
 
         [Fact]
