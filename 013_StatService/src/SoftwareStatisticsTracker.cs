@@ -236,10 +236,10 @@ namespace StatService
                 Version v = new AssemblyName(Application.Current.GetType().Assembly.FullName).Version;
                 if (v != null)
                 {
-                    version.V1 = v.Major;
-                    version.V2 = v.Minor;
-                    version.V3 = v.Build;
-                    version.V4 = v.Revision;
+                    version.Major = v.Major;
+                    version.Minor = v.Minor;
+                    version.Build = v.Build;
+                    version.Revision = v.Revision;
                 }
             }
             return version.ToString();
