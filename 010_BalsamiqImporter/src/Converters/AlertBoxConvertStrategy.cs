@@ -30,7 +30,7 @@ namespace Balsamiq.Importer.Converters
         /// comma-separated button list. For example "Hi\nSave?\nYes, No" becomes
         /// "{Hi}Save?[Yes][No]".
         /// </summary>
-        protected override void SetText(AlertBox treeView)
+        protected override void SetText(AlertBox control)
         {
             string text = ControlInfo.GetProperty("text");
             if (text != null)
@@ -47,7 +47,7 @@ namespace Balsamiq.Importer.Converters
                     string result = buttons.Aggregate(string.Empty, (current, button) => current + "[" + button.Trim() + "]");
 
                     var alertText = string.Format("{{{0}}}{1}{2}", split[0], split[1], result);
-                    treeView.AlertString = alertText;
+                    control.AlertString = alertText;
                 }
             }
         }

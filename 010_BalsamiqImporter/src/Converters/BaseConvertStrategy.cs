@@ -68,12 +68,12 @@ namespace Balsamiq.Importer.Converters
         /// <summary>
         /// Stored text is URL-encoded, so it is decoded before it is used as the element's name.
         /// </summary>
-        protected virtual void SetText(TControl treeView)
+        protected virtual void SetText(TControl control)
         {
             string text = ControlInfo.GetProperty("text");
             if (text != null)
             {
-                treeView.Name = HttpUtility.UrlDecode(text);
+                control.Name = HttpUtility.UrlDecode(text);
             }
         }
 

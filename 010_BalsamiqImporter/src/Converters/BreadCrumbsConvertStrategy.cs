@@ -35,13 +35,13 @@ namespace Balsamiq.Importer.Converters
         /// <summary>
         /// Breadcrumbs keep the decoded text in Value and leave the Name unchanged.
         /// </summary>
-        protected override void SetText(Breadcrumbs treeView)
+        protected override void SetText(Breadcrumbs control)
         {
             string text = ControlInfo.GetProperty("text");
             if (text != null)
             {
                 string decodeText = HttpUtility.UrlDecode(text);
-                treeView.Value = decodeText;
+                control.Value = decodeText;
             }
         }
 

@@ -29,7 +29,7 @@ namespace Balsamiq.Importer.Converters
         /// The first non-empty line becomes the window title and the second becomes the address.
         /// With fewer than two lines, both keep their defaults.
         /// </summary>
-        protected override void SetText(TeldeRex.ObjectModel.BrowserWindow treeView)
+        protected override void SetText(TeldeRex.ObjectModel.BrowserWindow control)
         {
             var text = ControlInfo.GetProperty("text");
             if (text != null)
@@ -38,8 +38,8 @@ namespace Balsamiq.Importer.Converters
                 var split = decodeText.Split(new[] { '\r', '\n' }, System.StringSplitOptions.RemoveEmptyEntries);
                 if (split.Length >= 2)
                 {
-                    treeView.BrowserString = split[0];
-                    treeView.Address = split[1];
+                    control.BrowserString = split[0];
+                    control.Address = split[1];
                 }
             }
         }

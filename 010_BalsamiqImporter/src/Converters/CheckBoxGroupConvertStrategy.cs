@@ -24,14 +24,14 @@ namespace Balsamiq.Importer.Converters
             return checkBoxGroup;
         }
 
-        protected override void SetText(TeldeRex.ObjectModel.CheckBoxGroup treeView)
+        protected override void SetText(TeldeRex.ObjectModel.CheckBoxGroup control)
         {
             var text = ControlInfo.GetProperty("text");
             if (text != null)
             {
                 // Items are separated by newlines in the sketch. Here they are rejoined with
                 // carriage returns, which is the separator stored in Value.
-                treeView.Value = HttpUtility.UrlDecode(text).Replace('\n', '\r');
+                control.Value = HttpUtility.UrlDecode(text).Replace('\n', '\r');
             }
         }
 

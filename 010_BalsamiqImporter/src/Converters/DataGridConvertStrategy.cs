@@ -69,7 +69,7 @@ namespace Balsamiq.Importer.Converters
             }
         }
 
-        protected override void SetText(DataGrid treeView)
+        protected override void SetText(DataGrid control)
         {
             string propertyText = ControlInfo.GetProperty("text");
             if (propertyText != null)
@@ -96,13 +96,13 @@ namespace Balsamiq.Importer.Converters
                         if (int.TryParse(item, out percentage))
                         {
                             var floatPercentage = percentage/100f;
-                            int width = (int) (treeView.Width*floatPercentage);
+                            int width = (int) (control.Width*floatPercentage);
                             result = width != 0 ? width.ToString() : string.Empty;
                         }
                         else if (item.Length >= 2 && int.TryParse(item.Remove(item.Length - 1), out percentage))
                         {
                             var floatPercentage = percentage/100f;
-                            int width = (int) (treeView.Width*floatPercentage);
+                            int width = (int) (control.Width*floatPercentage);
                             result = (width != 0 ? width.ToString() : string.Empty) + item.Last();
                         }
                         splitted[index] = result;
@@ -114,7 +114,7 @@ namespace Balsamiq.Importer.Converters
                     decodeText = decodeText.Replace(substring, joined);
                 }
 
-                treeView.Cells = decodeText;
+                control.Cells = decodeText;
             }
         }
     }

@@ -32,14 +32,14 @@ namespace Balsamiq.Importer.Converters
         /// <summary>
         /// The stored text is URL-decoded into Content. A missing text leaves Content unchanged.
         /// </summary>
-        protected override void SetText(LinkLabel treeView)
+        protected override void SetText(LinkLabel control)
         {
             var text = ControlInfo.GetProperty("text");
             if (text == null)
             {
                 return;
             }
-            treeView.Content = HttpUtility.UrlDecode(text);
+            control.Content = HttpUtility.UrlDecode(text);
         }
     }
 }

@@ -28,7 +28,7 @@ namespace Balsamiq.Importer.Converters
         /// lines do not produce empty lines. Only the first two lines are kept; for example,
         /// "A\r\nB\nC" gives "A" and "B".
         /// </summary>
-        protected override void SetText(MultiLineButton treeView)
+        protected override void SetText(MultiLineButton control)
         {
             var text = ControlInfo.GetProperty("text");
             if (text != null)
@@ -37,11 +37,11 @@ namespace Balsamiq.Importer.Converters
                 var lines = decodeString.Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries);
                 if (lines.Length > 0)
                 {
-                    treeView.ContentString = lines[0];
+                    control.ContentString = lines[0];
                 }
                 if (lines.Length > 1)
                 {
-                    treeView.SecondLine = lines[1];
+                    control.SecondLine = lines[1];
                 }
             }
         }

@@ -27,12 +27,12 @@ namespace Balsamiq.Importer.Converters
         /// <summary>
         /// "text" is read as an integer. Non-numeric or missing text leaves Value unchanged.
         /// </summary>
-        protected override void SetText(NumericStepper treeView)
+        protected override void SetText(NumericStepper control)
         {
             int value;
             if (ControlInfo.TryGetProperty("text", out value))
             {
-                treeView.Value = value;
+                control.Value = value;
             }
         }
 

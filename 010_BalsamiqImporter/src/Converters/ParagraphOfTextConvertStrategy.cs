@@ -31,12 +31,12 @@ namespace Balsamiq.Importer.Converters
         /// After URL-decoding, every '~' and '&amp;' is removed. For example, "a~b&amp;c" becomes
         /// "abc".
         /// </summary>
-        protected override void SetText(ParagraphOfText treeView)
+        protected override void SetText(ParagraphOfText control)
         {
             var text = ControlInfo.GetProperty("text");
             if (text != null)
             {
-                treeView.Words = HttpUtility.UrlDecode(text)
+                control.Words = HttpUtility.UrlDecode(text)
                 .Replace("~", string.Empty)
                 .Replace("&", string.Empty);
             }

@@ -31,13 +31,13 @@ namespace Balsamiq.Importer.Converters
         /// After decoding, LF is replaced by CR, so the options in Value are CR-separated. For
         /// example, "a\nb" becomes "a\rb".
         /// </summary>
-        protected override void SetText(RadioButtonGroup treeView)
+        protected override void SetText(RadioButtonGroup control)
         {
             var text = ControlInfo.GetProperty("text");
             if (text != null)
             {
                 var decodeString = HttpUtility.UrlDecode(text);
-                treeView.Value = decodeString.Replace('\n', '\r');
+                control.Value = decodeString.Replace('\n', '\r');
             }
         }
     }

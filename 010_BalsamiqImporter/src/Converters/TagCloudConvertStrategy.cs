@@ -33,8 +33,8 @@ namespace Balsamiq.Importer.Converters
         /// <summary>
         /// Sets the text.
         /// </summary>
-        /// <param name="treeView">The tag cloud.</param>
-        protected override void SetText(TagCloud treeView)
+        /// <param name="control">The tag cloud.</param>
+        protected override void SetText(TagCloud control)
         {
             string text = this.ControlInfo.GetProperty("text");
             if (text == null)
@@ -46,7 +46,7 @@ namespace Balsamiq.Importer.Converters
             string splited = Regex.Replace(unEncoded, @"{color}", string.Empty);
             string reponse = Regex.Replace(splited, @"{color(.*?)}", string.Empty);
 
-            treeView.Words = reponse;
+            control.Words = reponse;
         }
     }
 }
