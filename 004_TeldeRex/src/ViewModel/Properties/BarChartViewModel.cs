@@ -12,9 +12,9 @@ namespace TeldeRex.ViewModel.Properties
         /// <summary>
         /// Initializes a new instance of the <see cref="BarChartViewModel"/> class.
         /// </summary>
-        /// <param name="button">The bar chart.</param>
-        public BarChartViewModel(BarChart button)
-            : base(button)
+        /// <param name="barChart">The bar chart.</param>
+        public BarChartViewModel(BarChart barChart)
+            : base(barChart)
         {
         }
         #endregion

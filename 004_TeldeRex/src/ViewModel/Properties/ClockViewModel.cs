@@ -7,8 +7,8 @@ namespace TeldeRex.ViewModel.Properties
     /// </summary>
     public class ClockViewModel : UIBaseViewModel
     {
-        public ClockViewModel(Clock button)
-            : base(button)
+        public ClockViewModel(Clock clock)
+            : base(clock)
         {
         }
     }

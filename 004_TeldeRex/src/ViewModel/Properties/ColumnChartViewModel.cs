@@ -7,8 +7,8 @@ namespace TeldeRex.ViewModel.Properties
     /// </summary>
     public class ColumnChartViewModel : UIBaseViewModel
     {
-        public ColumnChartViewModel(ColumnChart button)
-            : base(button)
+        public ColumnChartViewModel(ColumnChart columnChart)
+            : base(columnChart)
         {
         }
     }

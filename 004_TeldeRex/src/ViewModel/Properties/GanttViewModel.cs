@@ -7,7 +7,7 @@ namespace TeldeRex.ViewModel.Properties
 	/// </summary>
 	public class GanttViewModel : UIBaseViewModel
 	{
-		public GanttViewModel(Gantt button) : base(button)
+		public GanttViewModel(Gantt gantt) : base(gantt)
 		{
 		}
 	}

@@ -7,7 +7,7 @@ namespace TeldeRex.ViewModel.Properties
     /// </summary>
     public class IconAndTextViewModel : UIIconBaseViewModel
 	{
-        public IconAndTextViewModel(IconAndText button) : base(button)
+        public IconAndTextViewModel(IconAndText iconAndText) : base(iconAndText)
         {
         }
 	}

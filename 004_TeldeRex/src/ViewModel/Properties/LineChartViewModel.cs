@@ -7,8 +7,8 @@ namespace TeldeRex.ViewModel.Properties
     /// </summary>
     public class LineChartViewModel : UIBaseViewModel
     {
-        public LineChartViewModel(LineChart button)
-            : base(button)
+        public LineChartViewModel(LineChart lineChart)
+            : base(lineChart)
         {
         }
     }

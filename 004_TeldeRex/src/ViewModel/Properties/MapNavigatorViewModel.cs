@@ -7,7 +7,7 @@ namespace TeldeRex.ViewModel.Properties
 	/// </summary>
 	public class MapNavigatorViewModel : UIBaseViewModel
 	{
-		public MapNavigatorViewModel(MapNavigator button) : base(button)
+		public MapNavigatorViewModel(MapNavigator mapNavigator) : base(mapNavigator)
 		{
 		}
 	}

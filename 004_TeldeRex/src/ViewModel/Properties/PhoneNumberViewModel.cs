@@ -7,8 +7,8 @@ namespace TeldeRex.ViewModel.Properties
     /// </summary>
     public class PhoneNumberViewModel : UIBaseViewModel
     {
-        public PhoneNumberViewModel(PhoneNumber button)
-            : base(button)
+        public PhoneNumberViewModel(PhoneNumber phoneNumber)
+            : base(phoneNumber)
         {
         }
     }

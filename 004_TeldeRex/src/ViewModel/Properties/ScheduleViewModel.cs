@@ -7,8 +7,8 @@ namespace TeldeRex.ViewModel.Properties
     /// </summary>
     public class ScheduleViewModel : UIBaseViewModel
     {
-        public ScheduleViewModel(Schedule button)
-            : base(button)
+        public ScheduleViewModel(Schedule schedule)
+            : base(schedule)
         {
         }
     }

@@ -7,8 +7,8 @@ namespace TeldeRex.ViewModel.Properties
     /// </summary>
     public class StreetMapViewModel : UIBaseViewModel
     {
-        public StreetMapViewModel(StreetMap button)
-            : base(button)
+        public StreetMapViewModel(StreetMap streetMap)
+            : base(streetMap)
         {
         }
     }

@@ -8,7 +8,7 @@ namespace TeldeRex.ViewModel.Properties
         /// <summary>
         /// Property view model for a video player; the base class does all the work.
         /// </summary>
-        public VideoPlayerViewModel(VideoPlayer button) : base(button)
+        public VideoPlayerViewModel(VideoPlayer videoPlayer) : base(videoPlayer)
         {
 
         }

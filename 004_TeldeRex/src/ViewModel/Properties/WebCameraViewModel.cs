@@ -8,7 +8,7 @@ namespace TeldeRex.ViewModel.Properties
         /// <summary>
         /// Property view model for a web camera, adding nothing to the base.
         /// </summary>
-        public WebCameraViewModel(WebCamera button) : base(button)
+        public WebCameraViewModel(WebCamera webCamera) : base(webCamera)
         {
 
         }

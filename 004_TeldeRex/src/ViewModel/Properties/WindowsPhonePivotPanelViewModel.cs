@@ -32,9 +32,9 @@ namespace TeldeRex.ViewModel.Properties {
 
         }
 
-        public WindowsPhonePivotPanelViewModel(TeldeRex.ObjectModel.WindowsPhonePivotPanel windowsPhonePivotPanelViewModel) : base(windowsPhonePivotPanelViewModel) {
+        public WindowsPhonePivotPanelViewModel(TeldeRex.ObjectModel.WindowsPhonePivotPanel windowsPhonePivotPanel) : base(windowsPhonePivotPanel) {
 
-            this.windowsPhonePivotPanel = windowsPhonePivotPanelViewModel;
+            this.windowsPhonePivotPanel = windowsPhonePivotPanel;
             this.RefreshButtonsProperties();
         }
 

@@ -8,7 +8,7 @@ namespace TeldeRex.ViewModel.Properties
         /// <summary>
         /// Property view model for a wizard, with no overrides.
         /// </summary>
-        public WizardViewModel(Wizard button) : base(button)
+        public WizardViewModel(Wizard wizard) : base(wizard)
         {
 
         }
