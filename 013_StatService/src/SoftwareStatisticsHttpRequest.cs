@@ -32,7 +32,7 @@ namespace StatService
             byte[] result = new byte[] { };
             try
             {
-                m_webRequest = (HttpWebRequest)WebRequest.CreateHttp(url);
+                m_webRequest = WebRequest.CreateHttp(url);
                 m_webRequest.Method = "POST";
                 m_webRequest.ContentType = "text/xml";
                 m_webRequest.ContentLength = inData.Length;

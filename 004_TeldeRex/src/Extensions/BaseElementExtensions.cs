@@ -406,7 +406,7 @@ namespace TeldeRex.Extensions
                     returnView = new ButtonView() { UIControl = element };
                     break;
             }
-            ((System.Windows.Controls.Control)returnView).Background = new SolidColorBrush(Colors.Transparent);
+            returnView.Background = new SolidColorBrush(Colors.Transparent);
             return returnView;
         }
 

@@ -42,7 +42,7 @@ namespace TeldeRex.Helpers{
             }
             if (s != null)
                 return XamlReader.Load(s);
-            return (object)null;
+            return null;
         }
         static DevHelper()
         {

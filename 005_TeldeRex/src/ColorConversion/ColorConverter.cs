@@ -109,7 +109,7 @@ namespace ColorConversion
 
             // At zero value saturation keeps its incoming value instead of dividing by zero.
             if (value != 0)
-                saturation = (1.0 - ((double)minValue / (MaxComponentValue * value)));
+                saturation = (1.0 - (minValue / (MaxComponentValue * value)));
         }
 
         /// <summary>

@@ -53,7 +53,7 @@ namespace TeldeRex.View.Controls
                 this.Controls.Clear();
                 foreach (var item in this.Group.Items)
                 {
-                    this.Controls.Add((Control)item.CreateView());
+                    this.Controls.Add(item.CreateView());
                 }
             }
         }

@@ -1079,9 +1079,9 @@ namespace TeldeRex.View.EditorView
             // exceeds the viewport. For example, content ending at 1200 in a 1000-wide viewport
             // gives Root.Width 1205 and a visible scrollbar. Otherwise the panel matches the
             // viewport and the scrollbar is hidden.
-            if (((double)(rect.Right + ScreenMargin)) > Scroll.ActualWidth)
+            if (rect.Right + ScreenMargin > Scroll.ActualWidth)
             {
-                Root.Width = ((double)(rect.Right + ScreenMargin));
+                Root.Width = rect.Right + ScreenMargin;
 
                 Scroll.HorizontalScrollBarVisibility = ScrollBarVisibility.Visible;
 
@@ -1099,9 +1099,9 @@ namespace TeldeRex.View.EditorView
 
 
             //Panel height
-            if (((double)(rect.Bottom + ScreenMargin)) > Scroll.ActualHeight)
+            if (rect.Bottom + ScreenMargin > Scroll.ActualHeight)
             {
-                Root.Height = ((double)(rect.Bottom + ScreenMargin));
+                Root.Height = rect.Bottom + ScreenMargin;
 
                 Scroll.VerticalScrollBarVisibility = ScrollBarVisibility.Visible;
                 ProjectViewModel.Instance.ScreenWithScroll = true;

@@ -203,7 +203,7 @@ namespace TeldeRex.ViewModel.DashboardViewModel
                 // Every set also sends the colour to the service, even when the value has not
                 // changed. The cast to int throws if value is null.
                 UserInformation.CurrentUserModel.Color = value;
-                _userModelService.SetColor((int)value, (RequestResultCallback<bool>)null);
+                _userModelService.SetColor((int)value, null);
                 OnPropertyChanged("Color");
             }
         }

@@ -35,7 +35,7 @@ namespace TeldeRex.ViewModel.Properties
         private static List<String> GetButtonsNew(Accordion accordion)
         {
             List<String> buttons = new List<String>();
-            foreach (TeldeRex.ObjectModel.Button buttonBase in ((Accordion)accordion).Items)
+            foreach (TeldeRex.ObjectModel.Button buttonBase in accordion.Items)
             {
                 buttons.Add(buttonBase.Name);
             }

@@ -38,7 +38,7 @@ namespace TeldeRex.ViewModel.Properties
         private static List<String> GetButtons(Breadcrumbs breadcrumbs)
         {
             List<String> buttons = new List<String>();
-            foreach (Button buttonBase in ((ItemsControl) breadcrumbs).Items)
+            foreach (Button buttonBase in breadcrumbs.Items)
             {
                 // The "..." overflow marker is not a user item, so it is left out of the name
                 // list.
@@ -160,15 +160,15 @@ namespace TeldeRex.ViewModel.Properties
         {
             get
             {
-                return ((Breadcrumbs) breadcrumbs).Selection;
+                return breadcrumbs.Selection;
             }
             set
             {
                 // Empty or unchanged selections are ignored, avoiding a redundant Selection change
                 // that would restyle all items.
-                if (!String.IsNullOrEmpty(value) && value != ((Breadcrumbs) breadcrumbs).Selection)
+                if (!String.IsNullOrEmpty(value) && value != breadcrumbs.Selection)
                 {
-                    ((Breadcrumbs) breadcrumbs).Selection = value;
+                    breadcrumbs.Selection = value;
                 }
             }
         }

@@ -55,7 +55,7 @@ namespace TeldeRex.ViewModel.Properties
             // Rebuilding the items runs first, so the restyling below sees the new items.
             if (e.PropertyName == ConstService.CONTROL_VALUE)
             {
-                ((ItemsControl)control).Items = GetItems(((ItemsControl)control).Value);
+                control.Items = GetItems(control.Value);
             }
             // Size and position changes skip the restyling. Every other property change restyles
             // all the items.

@@ -69,7 +69,7 @@ namespace TeldeRex.ViewModel.Properties
             // property change, including this one.
             if (e.PropertyName == "Value")
             {
-                ((ItemsControl)item).Items = ChangeTextToButtons(((ItemsControl)item).Value);
+                item.Items = ChangeTextToButtons(item.Value);
             }
 
             ChangeItemButtonsTypefaceBySetting();

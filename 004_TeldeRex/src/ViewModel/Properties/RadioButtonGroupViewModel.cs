@@ -50,7 +50,7 @@ namespace TeldeRex.ViewModel.Properties
         {
             if (e.PropertyName == "Value")
             {
-                ((ItemsControl)radioButtons).Items = ChangeTextToButtons(((ItemsControl)radioButtons).Value);
+                radioButtons.Items = ChangeTextToButtons(radioButtons.Value);
             }
             // Colour and font changes restyle the existing items so they match the group.
             if (e.PropertyName == "Color" || e.PropertyName == "BackColor" || e.PropertyName == "FontSize" || e.PropertyName == "FontStyle" || e.PropertyName == "FontFamily")

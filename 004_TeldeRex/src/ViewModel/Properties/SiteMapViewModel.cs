@@ -72,7 +72,7 @@ namespace TeldeRex.ViewModel.Properties
             // Items list adds nothing.
             if (item == null && control.Items != null && control.Items.Count > 0)
             {
-                item = (SiteMapItem)control.Items[0];
+                item = control.Items[0];
             }
 
             if (buttons == null)

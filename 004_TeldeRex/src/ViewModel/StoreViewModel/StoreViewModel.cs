@@ -481,7 +481,7 @@ namespace TeldeRex.ViewModel.StoreViewModel
             // The handler is moved from the old view to the new one; without removing it the old
             // view would keep calling LoadPage.
             PagedCollection.PageChanging -= OnPageChange;
-            PagedCollection = new PagedCollectionView((ObservableCollection<TemplateStore>)TemplateList)
+            PagedCollection = new PagedCollectionView(TemplateList)
             {
                 PageSize = this.PageSize
             };
