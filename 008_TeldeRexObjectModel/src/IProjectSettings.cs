@@ -12,8 +12,7 @@ namespace TeldeRex.ObjectModel
         /// </summary>
         public static Type GetTypeOfControl(string typeName)
         {
-            var controlType =   Type.GetType(typeName);
-            return controlType;
+            return Type.GetType(typeName);
         }
     }
 

@@ -23,8 +23,7 @@ namespace StatService
                 var baseBoards = service.ExecQuery("SELECT * FROM Win32_BaseBoard");
                 var baseBoard = baseBoards.ItemIndex(0);
                 // Any null property fails ToString here.
-                string id = string.Concat(baseBoard.Model[0].ToString(), baseBoard.Manufacturer[0].ToString(), baseBoard.Name[0].ToString(), baseBoard.Product[0].ToString(), baseBoard.SerialNumber[0].ToString());
-                result = id;
+                result = string.Concat(baseBoard.Model[0].ToString(), baseBoard.Manufacturer[0].ToString(), baseBoard.Name[0].ToString(), baseBoard.Product[0].ToString(), baseBoard.SerialNumber[0].ToString());
             }
             catch
             {

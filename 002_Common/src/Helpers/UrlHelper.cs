@@ -60,9 +60,7 @@ namespace Common.Helpers
 
         public static Uri GetBaseAppUrl()
         {
-            Uri url = new Uri(BaseUrl, APP_SIGN_PATH);
-
-            return url;
+            return new Uri(BaseUrl, APP_SIGN_PATH);
         }
 
         public static Uri GetStartPlanUri(string planId, int period)
@@ -103,8 +101,7 @@ namespace Common.Helpers
 
         public static Uri GetResourceUrl()
         {
-            Uri url = new Uri(BaseUrl, RESOURCE_APP_PATH);
-            return url;
+            return new Uri(BaseUrl, RESOURCE_APP_PATH);
         }
     }
 }

@@ -15,8 +15,7 @@ namespace TeldeRex.Converters
             // value type.
             if (parameter.ToString().Equals("valueDouble"))
             {
-                double newValue = (double)value;
-                return newValue;
+                return (double)value;
             }
 
             if (parameter.ToString().Equals("bool_visibility"))
@@ -43,8 +42,7 @@ namespace TeldeRex.Converters
 
                 // A negative left margin shifts content left by the offset; 12 gives (-12, 0, 0,
                 // 0).
-                Thickness tCon = new Thickness(-offset, 0, 0, 0);
-                return tCon;
+                return new Thickness(-offset, 0, 0, 0);
             }
 
             if (parameter.ToString().Equals("ControlPropertiesSource"))

@@ -26,8 +26,7 @@ namespace TeldeRex.Helpers
             }
             // The control type must have a public constructor taking the element, or Activator
             // throws.
-            object instance = Activator.CreateInstance(type, new object[] { control });
-            return instance;
+            return Activator.CreateInstance(type, new object[] { control });
         }
     }
 }

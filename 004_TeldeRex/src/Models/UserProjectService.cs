@@ -192,9 +192,7 @@ namespace TeldeRex.Models
                 return null;
             }
 
-            byte[] dataToSave = Serializer.ToBytes(ProjectViewModel.Instance.Project);
-
-            return dataToSave;
+            return Serializer.ToBytes(ProjectViewModel.Instance.Project);
         }
 
         public async Task<bool> ProcessCurrentProjectImages()

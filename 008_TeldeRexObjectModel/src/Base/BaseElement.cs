@@ -536,9 +536,7 @@ namespace TeldeRex.ObjectModel.Base
         // reference-typed members, and keeps the same ID.
         public virtual BaseElement Clone()
         {
-            var instance = MemberwiseClone() as BaseElement;
-
-            return instance;
+            return MemberwiseClone() as BaseElement;
         }
 
         // A leaf element returns only itself. The method is virtual so containers can add their

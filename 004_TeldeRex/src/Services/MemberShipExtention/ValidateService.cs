@@ -31,8 +31,7 @@ namespace TeldeRex.Services.MemberShipExtention
         {
             get
             {
-                var serviceUserModel = ServiceLocator.Current.GetInstance<IUserModelService>();
-                return serviceUserModel;
+                return ServiceLocator.Current.GetInstance<IUserModelService>();
             }
         }
      

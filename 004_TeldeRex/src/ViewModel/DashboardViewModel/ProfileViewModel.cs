@@ -378,8 +378,7 @@ namespace TeldeRex.ViewModel.DashboardViewModel
 
         private bool ValidateCurrentPassword(string previousPassword)
         {
-            bool result = PasswordHash.ValidatePassword(previousPassword, UserInformation.CurrentUserModel.Password);
-            return result;
+            return PasswordHash.ValidatePassword(previousPassword, UserInformation.CurrentUserModel.Password);
         }
 
         private bool ValidateNewPassword(string newPassword, string confirmNewPassword)
@@ -387,8 +386,7 @@ namespace TeldeRex.ViewModel.DashboardViewModel
             // The new password must match its confirmation and be at least 4 characters: "abc"
             // fails and "abcd" passes. A null newPassword throws here unless it equals
             // confirmNewPassword, because the length check would run on null.
-            var result = newPassword == confirmNewPassword && newPassword.Length > 3;
-            return result;
+            return newPassword == confirmNewPassword && newPassword.Length > 3;
         }
         
         private void SetFuturePlan(bool a)

@@ -59,8 +59,7 @@ namespace TeldeRex.ViewModel.Export
             Grid screen = ProjectViewModel.Instance.Model.MainScreen.SelectedScreen.ScreenHolder.Root;
             // A null transform renders the screen's root grid at its own size.
             WriteableBitmap wb = new WriteableBitmap(screen, null);
-            byte[] jpegData = JpegEncoding.Encode(wb);
-            return jpegData;
+            return JpegEncoding.Encode(wb);
         }
 
 

@@ -222,9 +222,7 @@ namespace TeldeRex.ViewModel.Export
                 this.tcs.SetResult(false);
             }
 
-            bool result1 = await this.tcs.Task;
-
-            return result1;
+            return await this.tcs.Task;
         }
 
         public async override Task<bool> ExportAll()
@@ -272,8 +270,7 @@ namespace TeldeRex.ViewModel.Export
                 this.tcs.SetResult(false);
             }
 
-            bool result1 = await this.tcs.Task;
-            return result1;
+            return await this.tcs.Task;
         }
     }
 }
