@@ -186,7 +186,7 @@ namespace Common.Models
             {
                 if (this.CurrentLoadProjectType == CurrentLoadProjectType.LoadFromDataBaseProject)
                 {
-                    if (CurrentUserRoleId == 4)
+                    if (CurrentUserRoleId == UserRoleConstants.REVIEWER_ID)
                         return true;
                 }
 
@@ -331,7 +331,7 @@ namespace Common.Models
                 ProjectInfo.CurrentUserRole = CurrentUserRole;
             }
             // Role id 4 makes ProjectInfo read-only. This matches the role check in IsReadOnly.
-            if (CurrentUserRoleId == 4)
+            if (CurrentUserRoleId == UserRoleConstants.REVIEWER_ID)
             {
                 ProjectInfo.IsReadOnly = true;
             }
@@ -371,7 +371,7 @@ namespace Common.Models
             {
                 ProjectInfo.CurrentUserRole = RoleOwner;
                 CurrentUserRole = RoleOwner;
-                CurrentUserRoleId = 2;
+                CurrentUserRoleId = UserRoleConstants.PROJECT_OWNER_ID;
             }
         }
 

@@ -3,6 +3,7 @@ using System.Windows;
 using System.Windows.Controls;
 using Common.Communication;
 using Common.Communication.MessegeEvent;
+using Common.Constants;
 
 namespace TeldeRex.Dialogs.ProjectSubscriptionsPopup {
     public partial class EditUserInTeam : UserControl {
@@ -13,7 +14,7 @@ namespace TeldeRex.Dialogs.ProjectSubscriptionsPopup {
             InitializeComponent();
             UserName.Text = userName;
             // Any role other than 3 selects the reviewer option.
-            if (userRoleID == 3) {
+            if (userRoleID == UserRoleConstants.EDITOR_ID) {
                 roleUser.IsChecked = true;
             }
             else {

@@ -1,5 +1,6 @@
 using Common;
 using Common.Communication;
+using Common.Constants;
 using Common.IServices;
 using Common.Services;
 using TeldeRex.Dialogs.ProjectSubscriptionsPopup;
@@ -168,12 +169,12 @@ namespace TeldeRex.ViewModel.DashboardViewModel
                         // are changed only after the server reports both Successful and a true
                         // Result; on either false the user stays where they were and no notice is
                         // shown.
-                        var result2 = await _projectSubscriptionService.ChangeUserRole(user.UserID,3, Project.ProjectID);
+                        var result2 = await _projectSubscriptionService.ChangeUserRole(user.UserID,UserRoleConstants.EDITOR_ID, Project.ProjectID);
                         if (result2.Result == false || result2.Successful == false)
                             return;
                         // Local role change and list refresh come after the server call, so the
                         // screen only reflects roles the server has accepted.
-                        Project.Settings.ChangeRole(user, 3);
+                        Project.Settings.ChangeRole(user, UserRoleConstants.EDITOR_ID);
                         UpdateLists();
                         Logger.Debug("Пользователю измененил роль на редактора, команде подкинули кнопку");
                     }
@@ -212,10 +213,10 @@ namespace TeldeRex.ViewModel.DashboardViewModel
                         }
                         // Role 4 is the reviewer role, matching the switch in
                         // ValidatePaymentForTeamUsers.
-                        var result2 = await _projectSubscriptionService.ChangeUserRole(user.UserID, 4, Project.ProjectID);
+                        var result2 = await _projectSubscriptionService.ChangeUserRole(user.UserID, UserRoleConstants.REVIEWER_ID, Project.ProjectID);
                         if (result2.Result == false || result2.Successful == false)
                             return;
-                        Project.Settings.ChangeRole(user, 4);
+                        Project.Settings.ChangeRole(user, UserRoleConstants.REVIEWER_ID);
                         UpdateLists();
                         Logger.Debug("Пользователь изменил роль на наблюдателя");
                     }

@@ -3,6 +3,7 @@ namespace TeldeRex.ViewModel.EditorViewModel
     using System.Runtime.CompilerServices;
     using global::Common;
     using global::Common.Assets.Resources;
+    using global::Common.Constants;
     using global::Common.IServices;
     using global::Common.StaticInformation;
     using static CommonWebService.ServiceFactory;
@@ -120,7 +121,7 @@ namespace TeldeRex.ViewModel.EditorViewModel
             // gets a notification instead. A public project goes straight to the share popup.
             if (this.LoadProjectService.LoadedProjectInformation.IsPrivate)
             {
-                if (this.LoadProjectService.LoadedProjectInformation.CurrentUserRoleId == 2)
+                if (this.LoadProjectService.LoadedProjectInformation.CurrentUserRoleId == UserRoleConstants.PROJECT_OWNER_ID)
                 {
                     this.ShowSaveWindow();
                 }
