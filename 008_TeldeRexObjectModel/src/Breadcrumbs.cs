@@ -31,32 +31,32 @@ namespace TeldeRex.ObjectModel
                 new Button
                 {
                     Name="Telderex",State=ControlStates.Pressed, 
-                    Color = -16777216,
-                    BackColor = -1
+                    Color = Colors.Black,
+                    BackColor = Colors.White
                 },
                 new Button{Name="About", State=ControlStates.Normal,
-                    Color = -16777216,
-                    BackColor = -1,//white bakcground color
+                    Color = Colors.Black,
+                    BackColor = Colors.White,//white bakcground color
                 },
                 new Button{Name="Bonus", State=ControlStates.Normal,
-                    Color = -16777216,
-                    BackColor = -1,//white bakcground color
+                    Color = Colors.Black,
+                    BackColor = Colors.White,//white bakcground color
                 },
                 new Button{Name="Fans", State=ControlStates.Normal,
-                    Color = -16777216,
-                    BackColor = -1,//white bakcground color
+                    Color = Colors.Black,
+                    BackColor = Colors.White,//white bakcground color
                 },
                 new Button{Name="Contact", State=ControlStates.Normal,
-                    Color = -16777216,
-                    BackColor = -1,//white bakcground color
+                    Color = Colors.Black,
+                    BackColor = Colors.White,//white bakcground color
                 },
                 new Button{Name="Repo", State=ControlStates.Normal,
-                    Color = -16777216,
-                    BackColor = -1,//white bakcground color
+                    Color = Colors.Black,
+                    BackColor = Colors.White,//white bakcground color
                 },
                 new Button{Name="Store", State=ControlStates.Normal,
-                    Color = -16777216,
-                    BackColor = -1,//white bakcground color
+                    Color = Colors.Black,
+                    BackColor = Colors.White,//white bakcground color
                 },
             };
             var j = "Telderex";

@@ -27,9 +27,9 @@ namespace TeldeRex.ObjectModel
 
             itemList = new Collection<ButtonBase>()
             {
-                new Button() { Name = "Value1", State = ControlStates.Pressed, Color = -16777216, BackColor = -1},
-                new Button() { Name = "Value2", State = ControlStates.Normal, Color = -16777216, BackColor = -1},
-                new Button() { Name = "Value3", State = ControlStates.Normal, Color = -16777216, BackColor = -1}
+                new Button() { Name = "Value1", State = ControlStates.Pressed, Color = Colors.Black, BackColor = Colors.White},
+                new Button() { Name = "Value2", State = ControlStates.Normal, Color = Colors.Black, BackColor = Colors.White},
+                new Button() { Name = "Value3", State = ControlStates.Normal, Color = Colors.Black, BackColor = Colors.White}
             };
 
             // Set through the field, so SelectedIndex keeps its default of 0, which matches

@@ -28,10 +28,10 @@ namespace TeldeRex.ObjectModel
 
             itemList = new Collection<ButtonBase>()
             {
-                new CheckBox() { Name = "Apples", State = ControlStates.Focused, Color = -16777216, BackColor = -1},
-                new CheckBox() { Name = "Cheeries", State = ControlStates.Selected, Color = -16777216, BackColor = -1 },
-                new CheckBox() { Name = "Cantalope", State = ControlStates.Disabled, Color = -16777216, BackColor = -1 },
-                new CheckBox() { Name = "Kiwi", State = ControlStates.Pressed, Color = -16777216, BackColor = -1 }
+                new CheckBox() { Name = "Apples", State = ControlStates.Focused, Color = Colors.Black, BackColor = Colors.White},
+                new CheckBox() { Name = "Cheeries", State = ControlStates.Selected, Color = Colors.Black, BackColor = Colors.White },
+                new CheckBox() { Name = "Cantalope", State = ControlStates.Disabled, Color = Colors.Black, BackColor = Colors.White },
+                new CheckBox() { Name = "Kiwi", State = ControlStates.Pressed, Color = Colors.Black, BackColor = Colors.White }
             };
         }
     }

@@ -15,8 +15,8 @@ namespace TeldeRex.ObjectModel
         {
             // These constructor defaults also apply to deserialized instances whose payload
             // omitted "c" or "bc". Because neither default is 0, both are always emitted.
-            _color = -16777216;
-            _backColor = -1;
+            _color = Colors.Black;
+            _backColor = Colors.White;
         }
 
         /// <summary>

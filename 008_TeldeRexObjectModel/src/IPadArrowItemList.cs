@@ -42,9 +42,9 @@ namespace TeldeRex.ObjectModel
             
             itemList = new Collection<ButtonBase>()
             { 
-                new Button(){Name = ".apple.com", State = ControlStates.Normal, Color = -16777216, BackColor = -1},
-                new Button(){Name = ".wikipedia.com", State = ControlStates.Normal, Color = -16777216, BackColor = -1},
-                new Button(){Name = ".teldeRex.com", State = ControlStates.Normal, Color = -16777216, BackColor = -1},
+                new Button(){Name = ".apple.com", State = ControlStates.Normal, Color = Colors.Black, BackColor = Colors.White},
+                new Button(){Name = ".wikipedia.com", State = ControlStates.Normal, Color = Colors.Black, BackColor = Colors.White},
+                new Button(){Name = ".teldeRex.com", State = ControlStates.Normal, Color = Colors.Black, BackColor = Colors.White},
             };
 
 

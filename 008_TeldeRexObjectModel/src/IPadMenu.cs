@@ -32,18 +32,18 @@ namespace TeldeRex.ObjectModel
             // Normal state and sharing one colour pair.
             itemList = new System.Collections.ObjectModel.Collection<ButtonBase>() { 
                 
-                new Button(){Name = "System", State = ControlStates.Normal, Color = -16777216, BackColor = -1 },
-                new Button(){Name = "Settings", State = ControlStates.Normal, Color = -16777216, BackColor = -1 },
-                new Button(){Name = "Music", State = ControlStates.Normal, Color = -16777216, BackColor = -1 },
-                new Button(){Name = "Files", State = ControlStates.Normal, Color = -16777216, BackColor = -1 },
-                new Button(){Name = "Documents", State = ControlStates.Normal, Color = -16777216, BackColor = -1 },
-                new Button(){Name = "Web", State = ControlStates.Normal, Color = -16777216, BackColor = -1 },
-                new Button(){Name = "Mail", State = ControlStates.Normal, Color = -16777216, BackColor = -1 },
-                new Button(){Name = "Internet", State = ControlStates.Normal, Color = -16777216, BackColor = -1 },
-                new Button(){Name = "Entertainment", State = ControlStates.Normal, Color = -16777216, BackColor = -1 },
-                new Button(){Name = "Interface Builder", State = ControlStates.Normal, Color = -16777216, BackColor = -1 },
-                new Button(){Name = "Application", State = ControlStates.Normal, Color = -16777216, BackColor = -1 },
-                new Button(){Name = "Games", State = ControlStates.Normal, Color = -16777216, BackColor = -1 },
+                new Button(){Name = "System", State = ControlStates.Normal, Color = Colors.Black, BackColor = Colors.White },
+                new Button(){Name = "Settings", State = ControlStates.Normal, Color = Colors.Black, BackColor = Colors.White },
+                new Button(){Name = "Music", State = ControlStates.Normal, Color = Colors.Black, BackColor = Colors.White },
+                new Button(){Name = "Files", State = ControlStates.Normal, Color = Colors.Black, BackColor = Colors.White },
+                new Button(){Name = "Documents", State = ControlStates.Normal, Color = Colors.Black, BackColor = Colors.White },
+                new Button(){Name = "Web", State = ControlStates.Normal, Color = Colors.Black, BackColor = Colors.White },
+                new Button(){Name = "Mail", State = ControlStates.Normal, Color = Colors.Black, BackColor = Colors.White },
+                new Button(){Name = "Internet", State = ControlStates.Normal, Color = Colors.Black, BackColor = Colors.White },
+                new Button(){Name = "Entertainment", State = ControlStates.Normal, Color = Colors.Black, BackColor = Colors.White },
+                new Button(){Name = "Interface Builder", State = ControlStates.Normal, Color = Colors.Black, BackColor = Colors.White },
+                new Button(){Name = "Application", State = ControlStates.Normal, Color = Colors.Black, BackColor = Colors.White },
+                new Button(){Name = "Games", State = ControlStates.Normal, Color = Colors.Black, BackColor = Colors.White },
             };
         }
 

@@ -35,9 +35,9 @@ namespace TeldeRex.ObjectModel
 
             itemList = new Collection<ButtonBase>()
             { 
-                new Button(){Name = "First", State = ControlStates.Normal, Color = -16777216, BackColor = -1,},
-                new Button(){Name = "Second", State = ControlStates.Normal, Color = -16777216, BackColor = -1,},
-                new Button(){Name = "Third", State = ControlStates.Normal, Color = -16777216, BackColor = -1,}
+                new Button(){Name = "First", State = ControlStates.Normal, Color = Colors.Black, BackColor = Colors.White,},
+                new Button(){Name = "Second", State = ControlStates.Normal, Color = Colors.Black, BackColor = Colors.White,},
+                new Button(){Name = "Third", State = ControlStates.Normal, Color = Colors.Black, BackColor = Colors.White,}
             };
         }
 

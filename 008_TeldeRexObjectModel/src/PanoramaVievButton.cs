@@ -73,8 +73,8 @@ namespace TeldeRex.ObjectModel
 
             itemList = new System.Collections.ObjectModel.Collection<ButtonBase>()
             {
-                    new Button() { Name = "Yes", State = ControlStates.Pressed, Color = -16777216, BackColor = -1  },
-                    new Button() { Name = "No", State = ControlStates.Normal, Color = -16777216, BackColor = -1  },
+                    new Button() { Name = "Yes", State = ControlStates.Pressed, Color = Colors.Black, BackColor = Colors.White  },
+                    new Button() { Name = "No", State = ControlStates.Normal, Color = Colors.Black, BackColor = Colors.White  },
             };
 
             selectionText = "Choice";

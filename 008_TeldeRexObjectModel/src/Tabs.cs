@@ -118,13 +118,13 @@ namespace TeldeRex.ObjectModel
             this.controlValue = "Link Bar";
             itemList = new System.Collections.ObjectModel.Collection<ButtonBase>()
             {
-                new Button(){Name="Home",State=ControlStates.Pressed,Color=-16777216,BackColor=-1},
-                new Button(){Name="iPad",State=ControlStates.Normal,Color=-16777216,BackColor=-1},
-                new Button(){Name="iPhone",State=ControlStates.Normal,Color=-16777216,BackColor=-1},
-                new Button(){Name="Android",State=ControlStates.Normal,Color=-16777216,BackColor=-1},
-                new Button(){Name="BB",State=ControlStates.Normal,Color=-16777216,BackColor=-1},
-                new Button(){Name="Windows Phone",State=ControlStates.Normal,Color=-16777216,BackColor=-1},
-                new Button(){Name="Desktop",State=ControlStates.Normal,Color=-16777216,BackColor=-1},
+                new Button(){Name="Home",State=ControlStates.Pressed,Color=Colors.Black,BackColor=Colors.White},
+                new Button(){Name="iPad",State=ControlStates.Normal,Color=Colors.Black,BackColor=Colors.White},
+                new Button(){Name="iPhone",State=ControlStates.Normal,Color=Colors.Black,BackColor=Colors.White},
+                new Button(){Name="Android",State=ControlStates.Normal,Color=Colors.Black,BackColor=Colors.White},
+                new Button(){Name="BB",State=ControlStates.Normal,Color=Colors.Black,BackColor=Colors.White},
+                new Button(){Name="Windows Phone",State=ControlStates.Normal,Color=Colors.Black,BackColor=Colors.White},
+                new Button(){Name="Desktop",State=ControlStates.Normal,Color=Colors.Black,BackColor=Colors.White},
             };
 
             var j = "LinkBar";

@@ -57,33 +57,33 @@ namespace TeldeRex.ObjectModel
                     // All six items share the same foreground and background ARGB integers. Change
                     // them all together so the pivot headers look alike.
                     Name  = "pivotItem1",
-                    Color = -16777216,
+                    Color = Colors.Black,
                     BackColor = -13196325,
                 },
 				new Button()
                 {   
                     Name  = "pivotItem2",
-                    Color = -16777216,
+                    Color = Colors.Black,
                     BackColor = -13196325,
                 },new Button()
                 {   
                     Name  = "pivotItem3",
-                    Color = -16777216,
+                    Color = Colors.Black,
                     BackColor = -13196325,
                 },new Button()
                 {   
                     Name  = "pivotItem4",
-                    Color = -16777216,
+                    Color = Colors.Black,
                     BackColor = -13196325,
                 },new Button()
                 {   
                     Name  = "pivotItem5",
-                    Color = -16777216,
+                    Color = Colors.Black,
                     BackColor = -13196325,
                 },new Button()
                 {   
                     Name  = "pivotItem6",
-                    Color = -16777216,
+                    Color = Colors.Black,
                     BackColor = -13196325,
                 },
 			};

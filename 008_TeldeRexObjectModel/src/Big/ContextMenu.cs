@@ -28,15 +28,15 @@ namespace TeldeRex.ObjectModel.Big
 
             itemList = new Collection<ButtonBase>()
             {
-                 new Button() { Name = "New", State = ControlStates.Normal, Color = -16777216, BackColor = -1 },
-                new Button() { Name = "Open", State = ControlStates.Normal, Color = -16777216, BackColor = -1 },
-                new Button() { Name = "Close", State = ControlStates.Normal, Color = -16777216, BackColor = -1 },
-                new Button() { Name = "Menu", State = ControlStates.Normal, Color = -16777216, BackColor = -1 },
-                new Button() { Name = "Menu1", State = ControlStates.Normal, Color = -16777216, BackColor = -1 },
-                new Button() { Name = "Menu2", State = ControlStates.Normal, Color = -16777216, BackColor = -1 },
-                new Button() { Name = "Menu3", State = ControlStates.Normal, Color = -16777216, BackColor = -1 },
-                new Button() { Name = "Menu4", State = ControlStates.Normal, Color = -16777216, BackColor = -1 },
-                new Button() { Name = "Menu5", State = ControlStates.Normal, Color = -16777216, BackColor = -1 }
+                 new Button() { Name = "New", State = ControlStates.Normal, Color = Colors.Black, BackColor = Colors.White },
+                new Button() { Name = "Open", State = ControlStates.Normal, Color = Colors.Black, BackColor = Colors.White },
+                new Button() { Name = "Close", State = ControlStates.Normal, Color = Colors.Black, BackColor = Colors.White },
+                new Button() { Name = "Menu", State = ControlStates.Normal, Color = Colors.Black, BackColor = Colors.White },
+                new Button() { Name = "Menu1", State = ControlStates.Normal, Color = Colors.Black, BackColor = Colors.White },
+                new Button() { Name = "Menu2", State = ControlStates.Normal, Color = Colors.Black, BackColor = Colors.White },
+                new Button() { Name = "Menu3", State = ControlStates.Normal, Color = Colors.Black, BackColor = Colors.White },
+                new Button() { Name = "Menu4", State = ControlStates.Normal, Color = Colors.Black, BackColor = Colors.White },
+                new Button() { Name = "Menu5", State = ControlStates.Normal, Color = Colors.Black, BackColor = Colors.White }
             };
         }
 
