@@ -43,7 +43,7 @@ namespace Server.Tests
         }
 
         [Fact]
-        public void B5_SignUp_ATakenNameKeepsTheDialogOpen_TheLinkMailedToANewUserActivatesIt()
+        public void SignUp_ATakenNameKeepsTheDialogOpen_TheLinkMailedToANewUserActivatesIt()
         {
             MainPage page = site.Start("ShowDashboard=true");
             Register(SignUpDialog(page), "anna", "anna@example.org");
@@ -67,7 +67,7 @@ namespace Server.Tests
         }
 
         [Fact]
-        public void B2_SignIn_AWrongPasswordGetsTheCodesMessage_TheRightOneShowsTheSignedInName()
+        public void SignIn_AWrongPasswordGetsTheCodesMessage_TheRightOneShowsTheSignedInName()
         {
             AddUser("carl", "secret1", true);
             MainPage page = site.Start("ShowDashboard=true");
@@ -81,7 +81,7 @@ namespace Server.Tests
         }
 
         [Fact]
-        public void B3_AUserNotYetActivated_IsOfferedTheActivationMailAgain()
+        public void AUserNotYetActivated_IsOfferedTheActivationMailAgain()
         {
             AddUser("dora", "secret1", false);
             MainPage page = site.Start("ShowDashboard=true");
@@ -96,7 +96,7 @@ namespace Server.Tests
         }
 
         [Fact]
-        public void B6_ForgotPassword_TheMailedPasswordSignsIn()
+        public void ForgotPassword_TheMailedPasswordSignsIn()
         {
             AddUser("emma", "secret1", true);
             MainPage page = site.Start("ShowDashboard=true");
@@ -113,7 +113,7 @@ namespace Server.Tests
         }
 
         [Fact]
-        public void B7_ASecondStartWithTheCookieTheFirstWrote_IsSignedIn()
+        public void ASecondStartWithTheCookieTheFirstWrote_IsSignedIn()
         {
             string cookies = SignedInCookies("fred");
             Assert.StartsWith("UserLogin=", cookies);
@@ -123,7 +123,7 @@ namespace Server.Tests
         }
 
         [Fact]
-        public void A5_TheStartWithTheCookie_EndsByItselfAfterItsExit_WhileItsRequestsAreOut()
+        public void TheStartWithTheCookie_EndsByItselfAfterItsExit_WhileItsRequestsAreOut()
         {
             string cookies = SignedInCookies("hugo");
             Run.NewProcess();
@@ -136,7 +136,7 @@ namespace Server.Tests
         }
 
         [Fact]
-        public void B9_TheProfilesNameAndColour_ComeBackOnTheNextSignIn()
+        public void TheProfilesNameAndColour_ComeBackOnTheNextSignIn()
         {
             AddUser("gina", "secret1", true);
             MainPage page = site.Start("ShowDashboard=true");
@@ -158,7 +158,7 @@ namespace Server.Tests
         }
 
         [Fact]
-        public void B4_Google_OpensTheServersPage_WhichSignsNobodyIn()
+        public void Google_OpensTheServersPage_WhichSignsNobodyIn()
         {
             MainPage page = site.Start("ShowDashboard=true", "balsamicUrl=" + site.Address, "bgUrl=" + site.Address + "bg.png");
             Click((Button)Wait(() => Popup(page) as SignInDialog).FindName("GoogleButton"));

@@ -52,7 +52,7 @@ namespace Server.Tests
         }
 
         [Fact]
-        public void C1_TheDashboardListsTheUsersOwnSharedAndArchivedProjects_AndEachItemOfTheSitesFeed()
+        public void TheDashboardListsTheUsersOwnSharedAndArchivedProjects_AndEachItemOfTheSitesFeed()
         {
             UserDTO other = AddUser("other" + user.UserName);
             lock (site.Store)
@@ -75,7 +75,7 @@ namespace Server.Tests
         }
 
         [Fact]
-        public void C3_ANewProjectIsCreatedFromTheDashboard()
+        public void ANewProjectIsCreatedFromTheDashboard()
         {
             DashboardView dashboard = OpenDashboard();
             Click(Find<Button>(dashboard, "AddNewProject"));
@@ -88,7 +88,7 @@ namespace Server.Tests
         }
 
         [Fact]
-        public void C4_F3_AProjectOpensInTheEditor_TheCloudSaveStoresItsChanges_AndItOpensAgainAsSaved()
+        public void AProjectOpensInTheEditor_TheCloudSaveStoresItsChanges_AndItOpensAgainAsSaved()
         {
             StoredProject project = AddProject("Kappa");
             DashboardView dashboard = OpenDashboard();
@@ -108,7 +108,7 @@ namespace Server.Tests
         }
 
         [Fact]
-        public void F3_ANewProjectSavedToTheCloudTwice_IsOneProjectWithTheSecondSavesContent()
+        public void ANewProjectSavedToTheCloudTwice_IsOneProjectWithTheSecondSavesContent()
         {
             var editor = NewProjectInEditor();
             for (int screens = 2; screens <= 3; screens++)
@@ -152,7 +152,7 @@ namespace Server.Tests
         }
 
         [Fact]
-        public void F11_ACrashCopyIsOfferedAtTheNextSignIn_EachOfItsChoicesDoesItsWork_AndItIsOfferedOnce()
+        public void ACrashCopyIsOfferedAtTheNextSignIn_EachOfItsChoicesDoesItsWork_AndItIsOfferedOnce()
         {
             // The add-project dialog of a new project takes the offer's place, so that choice comes last.
             string[] choices = { "SaveSubversion", "MergeProject", "SaveHead", "DeleteProject", "SaveNewProject" };
@@ -193,7 +193,7 @@ namespace Server.Tests
         }
 
         [Fact]
-        public void F11_ReplaceCurrent_OpensTheRecoveredCopy_SoAnEditAndExitKeepIt()
+        public void ReplaceCurrent_OpensTheRecoveredCopy_SoAnEditAndExitKeepIt()
         {
             StoredProject project = AddProject("Lambda");
             Crash(project);
@@ -243,7 +243,7 @@ namespace Server.Tests
         }
 
         [Fact]
-        public void E3_AnImageUploadedFromThePicker_IsListedByTheServer_AndDeletedFromThePicker()
+        public void AnImageUploadedFromThePicker_IsListedByTheServer_AndDeletedFromThePicker()
         {
             var drawn = new Project { Name = "Nu" };
             var home = new Screen { Name = "Home" };
@@ -295,7 +295,7 @@ namespace Server.Tests
         }
 
         [Fact]
-        public void C5_C9_TheProjectPageOpensFromTheList_ItsSettingsRenameTheProject()
+        public void TheProjectPageOpensFromTheList_ItsSettingsRenameTheProject()
         {
             StoredProject project = AddProject("Alpha");
             ProjectMainPageView projectPage = OpenProjectPage("Alpha");
@@ -309,7 +309,7 @@ namespace Server.Tests
         }
 
         [Fact]
-        public void C9_ABackupOnFtp_RestoresTheProject()
+        public void ABackupOnFtp_RestoresTheProject()
         {
             StoredProject project = AddProject("Gamma");
             byte[] backedUp = project.Data;
@@ -331,7 +331,7 @@ namespace Server.Tests
         }
 
         [Fact]
-        public void C8_APublicLinkIsMadeAndRemovedFromTheList()
+        public void APublicLinkIsMadeAndRemovedFromTheList()
         {
             StoredProject project = AddProject("Delta");
             DashboardView dashboard = OpenDashboard();
@@ -343,7 +343,7 @@ namespace Server.Tests
         }
 
         [Fact]
-        public void C7_AProjectArchivedFromTheList_IsRestored()
+        public void AProjectArchivedFromTheList_IsRestored()
         {
             StoredProject project = AddProject("Epsilon");
             DashboardView dashboard = OpenDashboard();
@@ -359,7 +359,7 @@ namespace Server.Tests
         }
 
         [Fact]
-        public void C6_TheOwnerDeletesAProject_AMemberLeavesOne()
+        public void TheOwnerDeletesAProject_AMemberLeavesOne()
         {
             StoredProject own = AddProject("Zeta");
             StoredProject shared = AddProject("Eta", AddUser("owner" + user.UserName));
@@ -378,7 +378,7 @@ namespace Server.Tests
         }
 
         [Fact]
-        public void C11_MembersAddedByEmailWithARole_ChangeRole_AndAreRemoved()
+        public void MembersAddedByEmailWithARole_ChangeRole_AndAreRemoved()
         {
             StoredProject project = AddProject("Lambda");
             UserDTO member = AddUser("member" + user.UserName);
@@ -397,10 +397,11 @@ namespace Server.Tests
             AddMember(members, "newcomer" + user.UserName + "@example.org", "roleReviewer");
             Wait(() => project.Team.Any(m => m.IsTempUser && m.RoleId == 4));
             Assert.Contains(site.Outbox.Mails, m => m.To == "newcomer" + user.UserName + "@example.org" && m.Subject.Contains("Lambda"));
+            Click((Button)Wait(() => Popup(page) as NotificationChildWindow).FindName("OKButton"));
         }
 
         [Fact]
-        public void C12_AVersionOfTheOpenProjectIsMadeFromItsOverview_AndDeleted()
+        public void AVersionOfTheOpenProjectIsMadeFromItsOverview_AndDeleted()
         {
             StoredProject project = AddProject("Mu");
             DashboardView dashboard = OpenDashboard();
@@ -419,7 +420,7 @@ namespace Server.Tests
         }
 
         [Fact]
-        public void G1_AScreenSharedByEmail_IsMailedWithItsLink()
+        public void AScreenSharedByEmail_IsMailedWithItsLink()
         {
             var editor = NewProjectInEditor();
             Click(Find<Button>(editor, "ShareButton"));
@@ -436,7 +437,7 @@ namespace Server.Tests
         }
 
         [Fact]
-        public void C13_TheHeaderShowsEachPage_GoesBackToTheEditor_AndHome()
+        public void TheHeaderShowsEachPage_GoesBackToTheEditor_AndHome()
         {
             OpenDashboard();
             var main = Find<DashboardMainPageView>(page, null);
@@ -456,7 +457,7 @@ namespace Server.Tests
         }
 
         [Fact]
-        public void B8_SignOutFromTheDashboard_ReturnsToTheEditorSignedOut()
+        public void SignOutFromTheDashboard_ReturnsToTheEditorSignedOut()
         {
             OpenDashboard();
             Click((Button)Find<DashboardMainPageView>(page, null).FindName("Logout"));
@@ -466,7 +467,7 @@ namespace Server.Tests
         }
 
         [Fact]
-        public void F5_AStartWithAProjectsPublicLink_OpensThatProject()
+        public void AStartWithAProjectsPublicLink_OpensThatProject()
         {
             var shared = new Project { Name = "Brochure" };
             shared.Screens.Add(new Screen { Name = "Cover" });

@@ -52,7 +52,7 @@ namespace Server.Tests
         }
 
         [Fact]
-        public void G5_TwoSignedInUsersOnOneProject_EachGetTheOther_AnUnknownLoginIsNotListed_AndTheOneWhoLeavesIsGone()
+        public void TwoSignedInUsersOnOneProject_EachGetTheOther_AnUnknownLoginIsNotListed_AndTheOneWhoLeavesIsGone()
         {
             UserDTO editor = Run.AddUser(site, "hanna", "secret1"), owner = Run.AddUser(site, "olaf", "secret1");
             int projectId;
@@ -102,7 +102,7 @@ namespace Server.Tests
         }
 
         [Fact]
-        public void G4_G5_ATeamProjectOpenedFromTheList_SharesEachChangeBothWays_ListsWhoIsIn_AndIsSavedWhenAnotherProjectLoads()
+        public void ATeamProjectOpenedFromTheList_SharesEachChangeBothWays_ListsWhoIsIn_AndIsSavedWhenAnotherProjectLoads()
         {
             try
             {
@@ -154,7 +154,7 @@ namespace Server.Tests
         }
 
         [Fact]
-        public void G4_BothMembersEndTheProgramDuringASession_TheServerKeepsItsChanges()
+        public void BothMembersEndTheProgramDuringASession_TheServerKeepsItsChanges()
         {
             try
             {
@@ -183,7 +183,7 @@ namespace Server.Tests
         }
 
         [Fact]
-        public void G4_AScreenRenamedAndMovedInTheScreenList_ReachesTheMember_AndIsSavedSo()
+        public void AScreenRenamedAndMovedInTheScreenList_ReachesTheMember_AndIsSavedSo()
         {
             try
             {
@@ -230,7 +230,7 @@ namespace Server.Tests
         }
 
         [Fact]
-        public void G4_AScreenRenamedInTheScreenList_ThenAnotherRowAndAControlsTextEdit_SendNoRenameForThatRow()
+        public void AScreenRenamedInTheScreenList_ThenAnotherRowAndAControlsTextEdit_SendNoRenameForThatRow()
         {
             try
             {
@@ -325,7 +325,7 @@ namespace Server.Tests
         }
 
         [Fact]
-        public void D14_AReviewersEditTileAndDroppedFile_ChangeNothing_AndTheServerKeepsNoneOfIt()
+        public void AReviewersEditTileAndDroppedFile_ChangeNothing_AndTheServerKeepsNoneOfIt()
         {
             try
             {

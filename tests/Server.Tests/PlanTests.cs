@@ -35,7 +35,7 @@ namespace Server.Tests
         }
 
         [Fact]
-        public void H1_ThePlanPopupShowsThePlans_TheFreePlanIsTaken_APaidPlanAndTheTrialAreRefusedAsUnpaid()
+        public void ThePlanPopupShowsThePlans_TheFreePlanIsTaken_APaidPlanAndTheTrialAreRefusedAsUnpaid()
         {
             UserDTO user = Run.AddUser(site, "ida", "secret1");
             lock (site.Store)
@@ -62,7 +62,7 @@ namespace Server.Tests
         }
 
         [Fact]
-        public void H2_H3_AFreeUserAtTheProjectLimitGetsTheCodesMessageAndThePlanPopup()
+        public void AFreeUserAtTheProjectLimitGetsTheCodesMessageAndThePlanPopup()
         {
             UserDTO user = Run.AddUser(site, "jan", "secret1");
             user.IsInformed = true;
@@ -83,7 +83,7 @@ namespace Server.Tests
         }
 
         [Fact]
-        public void H4_ASignedInFreePlanUserSeesTheUpgradeNowBannerInTheEditor()
+        public void ASignedInFreePlanUserSeesTheUpgradeNowBannerInTheEditor()
         {
             Run.AddUser(site, "lea", "secret1").IsInformed = true;
             MainPage page = Run.Start(site, "ShowDashboard=true");
@@ -96,7 +96,7 @@ namespace Server.Tests
         }
 
         [Fact]
-        public void H5_AFreeUsersChangePlanOnTheProfilePage_ShowsThePlanPopupWithThePlans()
+        public void AFreeUsersChangePlanOnTheProfilePage_ShowsThePlanPopupWithThePlans()
         {
             Run.AddUser(site, "kai", "secret1").IsInformed = true;
             MainPage page = Run.Start(site, "ShowDashboard=true");

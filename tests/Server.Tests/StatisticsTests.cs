@@ -30,7 +30,7 @@ namespace Server.Tests
         }
 
         [Fact]
-        public void I2_TheStatisticsPackagesOfARun_ArriveAtTheServer_WithTheSignInEvent()
+        public void TheStatisticsPackagesOfARun_ArriveAtTheServer_WithTheSignInEvent()
         {
             Run.AddUser(site, "ines", "secret1");
             int before = Packages().Count;

@@ -40,7 +40,7 @@ namespace Server.Tests
         }
 
         [Fact]
-        public void G2_G3_AScreenSharedAsATemplateIsFoundInTheStoreByNameAndCategory_AndOpensInTheEditor()
+        public void AScreenSharedAsATemplateIsFoundInTheStoreByNameAndCategory_AndOpensInTheEditor()
         {
             Run.AddUser(site, "greta", "secret1").IsInformed = true;
             MainPage page = Run.Start(site, "ShowDashboard=true");
@@ -92,7 +92,7 @@ namespace Server.Tests
         }
 
         [Fact]
-        public void F6_ATemplateGivenAtStartIsInTheEditor()
+        public void ATemplateGivenAtStartIsInTheEditor()
         {
             lock (site.Store)
                 site.Store.Templates.Add(new Template { TemplateId = 70, Name = "Checkout", Category = 2, TemplateData = new Screen { Name = "Checkout" }.ToBytes() });
