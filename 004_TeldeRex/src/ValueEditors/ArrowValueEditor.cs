@@ -101,16 +101,7 @@ namespace TeldeRex.ValueEditors
             if (e.PropertyName == "Value")
             {
                 _selectedArrows = (Arrows)Property.Value;
-                BtnLeft.Checked -= PropertyChanged;
-                BtnLeft.Unchecked -= PropertyChanged;
-                BtnRight.Checked -= PropertyChanged;
-                BtnRight.Unchecked -= PropertyChanged;
-                BtnLeft.IsChecked = _selectedArrows == Arrows.Default || _selectedArrows == Arrows.None || _selectedArrows == Arrows.Left;
-                BtnRight.IsChecked = _selectedArrows == Arrows.Default || _selectedArrows == Arrows.None || _selectedArrows == Arrows.Right;
-                BtnLeft.Checked += PropertyChanged;
-                BtnLeft.Unchecked += PropertyChanged;
-                BtnRight.Checked += PropertyChanged;
-                BtnRight.Unchecked += PropertyChanged;
+                SyncButtons();
             }
         }
 
@@ -122,6 +113,19 @@ namespace TeldeRex.ValueEditors
             base.UpdateEditor(label, property);
 
             _selectedArrows = (Arrows)property.Value;
+            SyncButtons();
+
+            // Removing before adding keeps this editor from subscribing twice to the same
+            // property.
+            property.PropertyChanged -= PropertyChanged;
+            property.PropertyChanged += PropertyChanged;
+        }
+
+        /// <summary>
+        /// Checks the buttons of the cached value.
+        /// </summary>
+        private void SyncButtons()
+        {
             // None is shown as Default, as in the constructor.
             if (_selectedArrows == Arrows.None)
                 _selectedArrows = Arrows.Default;
@@ -153,11 +157,6 @@ namespace TeldeRex.ValueEditors
             BtnLeft.Unchecked += PropertyChanged;
             BtnRight.Checked += PropertyChanged;
             BtnRight.Unchecked += PropertyChanged;
-
-            // Removing before adding keeps this editor from subscribing twice to the same
-            // property.
-            property.PropertyChanged -= PropertyChanged;
-            property.PropertyChanged += PropertyChanged;
         }
     }
 }

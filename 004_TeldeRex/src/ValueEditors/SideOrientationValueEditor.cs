@@ -217,6 +217,20 @@ namespace TeldeRex.ValueEditors
             // leaves all four buttons unchecked.
             _CurrentValue = (Sides)property.Value;
 
+            SyncButtons();
+
+            // Remove before add avoids a double subscription on the same property; a previously
+            // bound property stays subscribed.
+            property.PropertyChanged -= OnPropertyPropertyChanged;
+            property.PropertyChanged += OnPropertyPropertyChanged;
+        }
+
+        /// <summary>
+        /// Checks the button of the current value, with the handlers detached so nothing is written
+        /// back into the property.
+        /// </summary>
+        private void SyncButtons()
+        {
             BtnTopLeft.Checked -= OnBtnTopLeftChecked;
             BtnTopLeft.Unchecked -= OnBtnTopLeftChecked;
             BtnBottomLeft.Checked -= OnBtnBottomLeftChecked;
@@ -256,11 +270,6 @@ namespace TeldeRex.ValueEditors
             BtnTopRight.Unchecked += OnBtnTopRightChecked;
             BtnBottomRight.Checked += OnBtnBottomRightChecked;
             BtnBottomRight.Unchecked += OnBtnBottomRightChecked;
-
-            // Remove before add avoids a double subscription on the same property; a previously
-            // bound property stays subscribed.
-            property.PropertyChanged -= OnPropertyPropertyChanged;
-            property.PropertyChanged += OnPropertyPropertyChanged;
         }
 
         #region method [OnPropertyPropertyChanged]
@@ -274,29 +283,7 @@ namespace TeldeRex.ValueEditors
             if (e.PropertyName == "Value")
             {
                 _CurrentValue = (Sides)Property.Value;
-
-                BtnTopLeft.Checked -= OnBtnTopLeftChecked;
-                BtnTopLeft.Unchecked -= OnBtnTopLeftChecked;
-                BtnBottomLeft.Checked -= OnBtnBottomLeftChecked;
-                BtnBottomLeft.Unchecked -= OnBtnBottomLeftChecked;
-                BtnTopRight.Checked -= OnBtnTopRightChecked;
-                BtnTopRight.Unchecked -= OnBtnTopRightChecked;
-                BtnBottomRight.Checked -= OnBtnBottomRightChecked;
-                BtnBottomRight.Unchecked -= OnBtnBottomRightChecked;
-
-                BtnTopLeft.IsChecked = _CurrentValue == Sides.ModelTopLeft;
-                BtnTopRight.IsChecked = _CurrentValue == Sides.ModelTopRight;
-                BtnBottomLeft.IsChecked = _CurrentValue == Sides.ModelBottomLeft;
-                BtnBottomRight.IsChecked = _CurrentValue == Sides.ModelBottomRight;
-
-                BtnTopLeft.Checked += OnBtnTopLeftChecked;
-                BtnTopLeft.Unchecked += OnBtnTopLeftChecked;
-                BtnBottomLeft.Checked += OnBtnBottomLeftChecked;
-                BtnBottomLeft.Unchecked += OnBtnBottomLeftChecked;
-                BtnTopRight.Checked += OnBtnTopRightChecked;
-                BtnTopRight.Unchecked += OnBtnTopRightChecked;
-                BtnBottomRight.Checked += OnBtnBottomRightChecked;
-                BtnBottomRight.Unchecked += OnBtnBottomRightChecked;
+                SyncButtons();
             }
         }
         #endregion

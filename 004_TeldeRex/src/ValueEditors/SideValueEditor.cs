@@ -207,6 +207,18 @@ namespace TeldeRex.ValueEditors
             // None is not mapped to Normal here, so all three buttons end up unchecked.
             _value = (Sides) property.Value;
 
+            SyncButtons();
+
+            // Remove-then-add avoids a double subscription when the same property is passed again.
+            property.PropertyChanged -= Property_PropertyChanged;
+            property.PropertyChanged += Property_PropertyChanged;
+        }
+
+        /// <summary>
+        /// Checks the button of the cached side.
+        /// </summary>
+        private void SyncButtons()
+        {
             // Handlers are detached while the buttons are synced to the new value so that no
             // write-back happens.
             BtnLeft.Checked -= Button_ChangedToggleState;
@@ -226,10 +238,6 @@ namespace TeldeRex.ValueEditors
             BtnNormal.Unchecked += Button_ChangedToggleState;
             BtnRight.Checked += Button_ChangedToggleState;
             BtnRight.Unchecked += Button_ChangedToggleState;
-
-            // Remove-then-add avoids a double subscription when the same property is passed again.
-            property.PropertyChanged -= Property_PropertyChanged;
-            property.PropertyChanged += Property_PropertyChanged;
         }
 
         /// <summary>
@@ -240,24 +248,7 @@ namespace TeldeRex.ValueEditors
             if(e.PropertyName == "Value")
             {
                 _value = (Sides) Property.Value;
-
-                BtnLeft.Checked -= Button_ChangedToggleState;
-                BtnLeft.Unchecked -= Button_ChangedToggleState;
-                BtnNormal.Checked -= Button_ChangedToggleState;
-                BtnNormal.Unchecked -= Button_ChangedToggleState;
-                BtnRight.Checked -= Button_ChangedToggleState;
-                BtnRight.Unchecked -= Button_ChangedToggleState;
-
-                BtnLeft.IsChecked = (_value == Sides.Left);
-                BtnNormal.IsChecked = (_value == Sides.Normal);
-                BtnRight.IsChecked = (_value == Sides.Right);
-
-                BtnLeft.Checked += Button_ChangedToggleState;
-                BtnLeft.Unchecked += Button_ChangedToggleState;
-                BtnNormal.Checked += Button_ChangedToggleState;
-                BtnNormal.Unchecked += Button_ChangedToggleState;
-                BtnRight.Checked += Button_ChangedToggleState;
-                BtnRight.Unchecked += Button_ChangedToggleState;
+                SyncButtons();
             }
         }
     }

@@ -166,6 +166,19 @@ namespace TeldeRex.ValueEditors
             // unchecked.
             _value = (Sides) property.Value;
 
+            SyncButtons();
+
+            // Removing before adding keeps a single subscription when the same property is passed
+            // again.
+            property.PropertyChanged -= Property_PropertyChanged;
+            property.PropertyChanged += Property_PropertyChanged;
+        }
+
+        /// <summary>
+        /// Checks the button of the cached side.
+        /// </summary>
+        private void SyncButtons()
+        {
             // Handlers are detached while the buttons are synced so that loading the new value
             // does not write back into the property.
             BtnLeft.Checked -= Button_ChangedToggleState;
@@ -180,11 +193,6 @@ namespace TeldeRex.ValueEditors
             BtnLeft.Unchecked += Button_ChangedToggleState;
             BtnRight.Checked += Button_ChangedToggleState;
             BtnRight.Unchecked += Button_ChangedToggleState;
-
-            // Removing before adding keeps a single subscription when the same property is passed
-            // again.
-            property.PropertyChanged -= Property_PropertyChanged;
-            property.PropertyChanged += Property_PropertyChanged;
         }
 
         /// <summary>
@@ -195,19 +203,7 @@ namespace TeldeRex.ValueEditors
             if(e.PropertyName == "Value")
             {
                 _value = (Sides) Property.Value;
-
-                BtnLeft.Checked -= Button_ChangedToggleState;
-                BtnLeft.Unchecked -= Button_ChangedToggleState;
-                BtnRight.Checked -= Button_ChangedToggleState;
-                BtnRight.Unchecked -= Button_ChangedToggleState;
-
-                BtnLeft.IsChecked = (_value == Sides.Left);
-                BtnRight.IsChecked = (_value == Sides.Right);
-
-                BtnLeft.Checked += Button_ChangedToggleState;
-                BtnLeft.Unchecked += Button_ChangedToggleState;
-                BtnRight.Checked += Button_ChangedToggleState;
-                BtnRight.Unchecked += Button_ChangedToggleState;
+                SyncButtons();
             }
         }
     }
