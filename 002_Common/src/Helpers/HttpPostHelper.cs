@@ -26,12 +26,6 @@ namespace Common.Helpers
 
         }
 
-        private static void GetRequestStreamCallback(IAsyncResult asynchronousResult)
-        {
-            var wr = (HttpWebRequest)asynchronousResult.AsyncState;
-            wr.BeginGetResponse(new AsyncCallback(WaitForServerResult), wr);
-        }
-
         private static void WaitForServerResult(IAsyncResult asynchronousResult)
         {
             try
