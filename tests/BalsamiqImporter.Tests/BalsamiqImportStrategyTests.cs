@@ -59,6 +59,24 @@ namespace BalsamiqImporter.Tests
         }
 
         [Fact]
+        public void ScrollBarsKeepTheirStoredValue()
+        {
+            const string bmml = "<mockup version=\"1.0\" fontFace=\"Balsamiq Sans\" measuredW=\"200\" measuredH=\"200\" mockupW=\"200\" mockupH=\"200\"><controls>"
+                + "<control controlID=\"1\" controlTypeID=\"com.balsamiq.mockups::HorizontalScrollBar\" x=\"0\" y=\"0\" w=\"150\" h=\"-1\" measuredW=\"150\" measuredH=\"17\" zOrder=\"0\" locked=\"false\" isInGroup=\"-1\"><controlProperties><value>75</value></controlProperties></control>"
+                + "<control controlID=\"2\" controlTypeID=\"com.balsamiq.mockups::VerticalScrollBar\" x=\"0\" y=\"30\" w=\"-1\" h=\"150\" measuredW=\"17\" measuredH=\"150\" zOrder=\"1\" locked=\"false\" isInGroup=\"-1\"><controlProperties><value>20</value></controlProperties></control>"
+                + "</controls></mockup>";
+            Screen screen;
+            using (var stream = new MemoryStream(Encoding.UTF8.GetBytes(bmml)))
+            {
+                screen = new BalsamiqImportStrategy().Import(stream);
+            }
+
+            Assert.Collection(screen.Controls,
+                c => Assert.Equal(0.75, Assert.IsType<HorizontalScrollBar>(c).Value),
+                c => Assert.Equal(0.2, Assert.IsType<VerticalScrollBar>(c).Value));
+        }
+
+        [Fact]
         public void MalformedFileFailsTheImport()
         {
             var strategy = new BalsamiqImportStrategy();

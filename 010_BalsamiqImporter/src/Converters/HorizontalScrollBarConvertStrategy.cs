@@ -1,4 +1,6 @@
+using System.Xml.Linq;
 using TeldeRex.ObjectModel;
+using TeldeRex.ObjectModel.Base;
 
 namespace Balsamiq.Importer.Converters
 {
@@ -7,6 +9,17 @@ namespace Balsamiq.Importer.Converters
     /// </summary>
     public abstract class ScrollBarConvertStrategy<TControl> : BaseConvertStrategy<TControl> where TControl : ValueControl, new()
     {
+        public override BaseElement Generate(XElement element)
+        {
+            var result = base.Generate(element) as TControl;
+            if (result == null)
+            {
+                return null;
+            }
+            SetPosition(result);
+            return result;
+        }
+
         protected virtual void SetPosition(TControl scroll)
         {
             int value;
