@@ -12,6 +12,10 @@ using Common.Communication.MessegeEvent;
 using Common.IServices;
 using Common.StaticInformation;
 using Microsoft.Practices.ServiceLocation;
+using PdfSharp.Pdf;
+using PdfSharp.Pdf.Content;
+using PdfSharp.Pdf.Content.Objects;
+using PdfSharp.Pdf.Advanced;
 using PdfSharp.Pdf.IO;
 using Sdcb.SimdCodecs.Png;
 using TeldeRex.Dialogs;
@@ -250,6 +254,25 @@ namespace TeldeRex.Export.Tests
             export.Popups.Clear();
 
             Assert.True(ExportFixture.Pump(() => PageCount(file) == export.Screens.Items.Count));
+        }
+
+        [Fact]
+        public void Selected_screen_narrower_than_the_page_is_drawn_at_its_own_size_in_the_pdf()
+        {
+            UserInformation.CurrentUserModel.AllowExport = true;
+
+            string file = export.Export("FileExportSelectedToPDFMenuBarItem", "screen.pdf");
+            // The orientation popup: Cancel gives portrait.
+            export.Answer<ConfirmationDialog>("CancelButton");
+            Assert.True(ExportFixture.Pump(() => PageCount(file) == 1));
+
+            var page = PdfReader.Open(file, PdfDocumentOpenMode.Import).Pages[0];
+            var image = (PdfDictionary)((PdfReference)page.Resources.Elements.GetDictionary("/XObject").Elements.Values.Single()).Value;
+            int pixelWidth = image.Elements.GetInteger("/Width");
+            Assert.InRange(pixelWidth, 1, page.Width.Point - 50);
+            // The image's drawing matrix: its first number is the width it is drawn at.
+            var draw = ContentReader.ReadContent(page).OfType<COperator>().Single(op => op.OpCode.OpCodeName == OpCodeName.cm);
+            Assert.Equal(pixelWidth.ToString(), draw.Operands[0].ToString());
         }
 
         [Fact]

@@ -45,8 +45,8 @@ namespace TeldeRex.ViewModel.Export
         }
 
         /// <summary>
-        /// Adds one page to the document and draws the JPEG image at the top-left margin, scaled by
-        /// the page width, with a footer string near the bottom-right corner.
+        /// Adds one page to the document and draws the JPEG image at the top-left margin, shrunk to
+        /// the page width when wider, with a footer string near the bottom-right corner.
         /// </summary>
         private void PrepareImage(byte[] bytes, PdfDocument document)
         {
@@ -72,15 +72,15 @@ namespace TeldeRex.ViewModel.Export
                 double consideredArea = page.Width - (2 * PageMarginSize);
 
                 // Images wider than the area shrink to fit: 1124 px on 562 gives ratio 0.5.
-                // Narrower images get ratio width / area, e.g. 281 px gives 0.5 and is drawn 140
-                // wide, so they shrink too, never growing to fill the width.
+                // Narrower images keep ratio 1, e.g. 281 px is drawn 281 wide, never growing to
+                // fill the width.
                 if (width > consideredArea)
                 {
                     ratio = consideredArea / width;
                 }
                 else
                 {
-                    ratio = width / consideredArea;
+                    ratio = 1;
                 }
 
                 // Height is scaled by the same ratio, so the aspect ratio holds, but nothing
