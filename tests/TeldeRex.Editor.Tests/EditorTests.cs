@@ -1040,6 +1040,17 @@ namespace TeldeRex.Editor.Tests
         }
 
         [Fact]
+        public void Help_bubble_anchored_to_the_left_edge_is_placed_from_that_edge()
+        {
+            var help = Find<HelpScreen>("HelpScreen");
+            editor.Page.RaiseEvent(UIElement.KeyDownEvent, new KeyEventArgs(Key.F1));
+
+            var screenList = help.ToolTips.Single(tip => tip.Name == "ScreenListTooltip");
+            Assert.Equal(screenList.FloatPosition.X, screenList.Position.X);
+            Press((UIElement)help.FindName("LayoutRoot"), 1);
+        }
+
+        [Fact]
         public void Sign_in_button_opens_the_sign_in_dialog_which_leads_on_to_sign_up()
         {
             var login = Find<LoginButton>("Login");

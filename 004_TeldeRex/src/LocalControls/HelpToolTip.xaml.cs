@@ -51,11 +51,11 @@ namespace TeldeRex.LocalControls
         {
             set
             {
-                // Top and Right flags pick the edge FloatPosition is measured from. Without Right,
+                // Top and Left flags pick the edge FloatPosition is measured from. Without Left,
                 // X is measured back from the right edge: FloatPosition (20,15) in a 300x200
                 // parent with only Top set gives (280,15).
                 var top = (Anchor & Anchors.Top) == Anchors.Top;
-                var left = (Anchor & Anchors.Right) == Anchors.Right;
+                var left = (Anchor & Anchors.Left) == Anchors.Left;
                 var s = new Point(
                     (left ? FloatPosition.X : -FloatPosition.X) + (left ? 0 : value.Width),
                     (top ? FloatPosition.Y : -FloatPosition.Y) + (top ? 0 : value.Height)
