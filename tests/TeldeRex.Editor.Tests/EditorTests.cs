@@ -992,6 +992,17 @@ namespace TeldeRex.Editor.Tests
         }
 
         [Fact]
+        public void Comment_tool_of_the_presentation_strip_is_one_of_its_toggle_group()
+        {
+            var tools = (FishMenu)Find<PresentationTools>("Presentation").FindName("Tools");
+            var comment = tools.Items.Cast<ResourceItem>().Single(i => i.ImageUrl.EndsWith("/CommentIcon.png"));
+
+            var element = Descendants(tools.ItemContainerGenerator.ContainerFromItem(comment)).OfType<PresentationToolElement>().Single();
+
+            Assert.True(element.IsToggleGroup);
+        }
+
+        [Fact]
         public void Refresh_tool_reloads_the_last_session()
         {
             var project = ProjectViewModel.Instance.Project;

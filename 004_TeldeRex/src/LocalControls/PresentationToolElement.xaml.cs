@@ -115,13 +115,13 @@ namespace TeldeRex.LocalControls
         }
 
         /// <summary>
-        /// True only when ImageUrl equals one of these words exactly, by ordinal-style comparison.
+        /// True only when ImageUrl, a full resource path, contains one of these words, case and all.
         /// </summary>
         private bool CalculateIsParent()
         {
             var properties = new[] {"NEW", "Save", "Template", "Comment", "Edit", "Pencil"};
             var data = DataContext as TeldeRex.Misc.ResourceItem;
-            return data !=null && properties.Any(element => element.CompareTo(data.ImageUrl) == 0);
+            return data !=null && properties.Any(element => data.ImageUrl.Contains(element));
         }
 
         private static readonly System.Collections.ObjectModel.Collection<PresentationToolElement> _Elements = new System.Collections.ObjectModel.Collection<PresentationToolElement>();
