@@ -437,6 +437,20 @@ namespace Server.Tests
         }
 
         [Fact]
+        public void AScreenSharedWithAddressesSeparatedByCommaAndSpace_IsMailedToEachAddressWithoutTheSpace()
+        {
+            var editor = NewProjectInEditor();
+            Click(Find<Button>(editor, "ShareButton"));
+            var share = Wait(() => Popup(page) as ShareScreen);
+            ((TextBox)share.FindName("Email")).Text = "one" + user.UserName + "@example.org, two" + user.UserName + "@example.org";
+            Click(Run.Below<Button>(share).Single(b => "Send".Equals(b.Content)));
+
+            Wait(() => site.Outbox.Mails.Any(m => m.To == "two" + user.UserName + "@example.org"));
+            Assert.Single(site.Outbox.Mails, m => m.To == "one" + user.UserName + "@example.org");
+            Wait(() => !(Popup(page) is ShareScreen));
+        }
+
+        [Fact]
         public void TheHeaderShowsEachPage_GoesBackToTheEditor_AndHome()
         {
             OpenDashboard();

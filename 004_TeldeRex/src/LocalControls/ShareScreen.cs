@@ -90,10 +90,11 @@ namespace TeldeRex.LocalControls
 				}
 
 				bool correctEmails = true;
+				var correctedReceivers = new List<string>();
 				foreach (string receiver in receiversArray)
 				{
-					// Trimming is applied only to the copy that is validated; the untrimmed
-					// entries in receiversArray are what ShareMockup receives.
+					// Each entry is trimmed, validated and kept trimmed; the trimmed entries are
+					// what ShareMockup receives.
 					string correctedMail = receiver;
 
 					while (correctedMail.StartsWith(" "))
@@ -111,11 +112,12 @@ namespace TeldeRex.LocalControls
 					{
 						correctEmails = false;
 					}
+					correctedReceivers.Add(correctedMail);
 				}
 
 				if (correctEmails)
 				{
-					ShareMockup(receiversArray);
+					ShareMockup(correctedReceivers);
 				}
 				else
 				{
