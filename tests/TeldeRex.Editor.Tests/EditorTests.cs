@@ -1023,6 +1023,37 @@ namespace TeldeRex.Editor.Tests
         }
 
         [Fact]
+        public void Private_share_with_two_receivers_closes_the_popup_and_its_loader_and_offers_the_purchase()
+        {
+            var signInRequests = new List<string>();
+            Messenger.Current.GetEvent<ShowSignInWindowEvent>().Subscribe(signInRequests.Add, true);
+            UserInformation.CurrentUserModel.IsAuthorized = true;
+            Click(Find<Button>("ShareButton"));
+            var share = editor.Popups.OfType<ShareScreen>().Last();
+            bool closed = false;
+            share.Closed += (sender, e) => closed = true;
+            try
+            {
+                ((RadioButton)share.FindName("projectPrivate")).IsChecked = true;
+                ((TextBox)share.FindName("Email")).Text = "one@example.org, two@example.org";
+                var loader = new List<bool>();
+                Messenger.Current.GetEvent<ShowMockupLoaderEvent>().Subscribe(loader.Add, true);
+
+                Descendants(share).OfType<Button>().Single(b => "Send".Equals(b.Content)).RaiseEvent(ButtonBase.ClickEvent, new RoutedEventArgs());
+
+                Assert.True(closed);
+                Assert.Equal(new[] { true, false }, loader);
+                Assert.Equal(new[] { DialogMessageResources.PrivateShareBuyMessage }, signInRequests);
+            }
+            finally
+            {
+                UserInformation.CurrentUserModel.IsAuthorized = false;
+                if (!closed)
+                    share.Close();
+            }
+        }
+
+        [Fact]
         public void Font_and_style_chosen_in_the_header_apply_to_the_project()
         {
             var fonts = Find<ComboBox>("SystemFonts");

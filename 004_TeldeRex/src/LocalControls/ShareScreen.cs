@@ -142,11 +142,12 @@ namespace TeldeRex.LocalControls
 				{
 					if (projectPrivate.IsChecked.Value)
 					{
-						// Private sharing takes exactly one reviewer here; more than one routes
-						// the user to the sign-in window with the purchase message instead of
-						// adding anyone.
+						// Private sharing takes exactly one reviewer here; more than one cancels
+						// the popup and routes the user to the sign-in window with the purchase
+						// message instead of adding anyone.
 						if (receiversList.Count() > PANELS_WITH_1_REVIEWERS)
 						{
+							DialogResult = global::Common.DialogResult.Cancel;
 							Messenger.Current.GetEvent<ShowSignInWindowEvent>().Publish(DialogMessageResources.PrivateShareBuyMessage);
 						}
 						else
