@@ -937,6 +937,29 @@ namespace TeldeRex.Editor.Tests
         }
 
         [Fact]
+        public void Screen_removed_from_the_screen_list_leaves_no_control_linked_to_it()
+        {
+            var linked = Screen;
+            var button = AddAt("Button", 100, 650);
+            linked.SelectedItem = button;
+            editor.Screens.AddCommand.Execute(null);
+            EditorFixture.Pump();
+            var target = editor.Screens.SelectedItem;
+            editor.Screens.SelectedItem = linked;
+            Choose((ComboBox)Find<LinkView>("LinkView").FindName("ControlLink"), target);
+            Assert.Equal(target.ID, button.UIControl.LinkID);
+
+            editor.Screens.SelectedItem = target;
+            Click((Button)Find<ScreenListView>("ScreenManager").FindName("RemoveButton"));
+            ((ButtonBase)editor.Popups.OfType<ConfirmationDialog>().Last().FindName("OKButton")).RaiseEvent(ButtonBase.ClickEvent, new RoutedEventArgs());
+            EditorFixture.Pump();
+
+            Assert.DoesNotContain(target, editor.Screens.Items);
+            Assert.Null(button.UIControl.LinkID);
+            editor.Screens.SelectedItem = editor.Screens.Items.First();
+        }
+
+        [Fact]
         public void Template_screen_list_offers_no_screen_that_would_make_a_cycle()
         {
             while (editor.Screens.Items.Count < 2)

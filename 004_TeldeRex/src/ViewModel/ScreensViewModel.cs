@@ -483,17 +483,16 @@ namespace TeldeRex.ViewModel
             {
                 foreach (var screenVm in this.items)
                 {
-                    // Control LinkIDs are reset only inside screens whose template was the deleted
-                    // screen.
                     if (screenVm.Screen.LinkID == deletedId)
                     {
                         screenVm.Screen.LinkID = null;
+                    }
 
-                        foreach (var control in screenVm.Controls)
-                        {
-                            if (control.UIControl.LinkID == deletedId)
-                                control.UIControl.LinkID = null;
-                        }
+                    // Control LinkIDs to the deleted screen are reset inside every screen.
+                    foreach (var control in screenVm.Controls)
+                    {
+                        if (control.UIControl.LinkID == deletedId)
+                            control.UIControl.LinkID = null;
                     }
                 }
             }

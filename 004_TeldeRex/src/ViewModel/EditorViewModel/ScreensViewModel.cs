@@ -569,16 +569,15 @@ namespace TeldeRex.ViewModel.EditorViewModel
                 {
                     if (screen.Screen.LinkID == removedId)
                     {
-                        // Control links to the removed screen are cleared only on screens whose
-                        // own template was that screen; controls on other screens keep their
-                        // LinkID.
                         screen.Screen.LinkID = null;
-                        foreach (UIBaseView uiBaseView in screen.Controls)
+                    }
+                    // Control links to the removed screen are cleared on every screen, whatever
+                    // its own template.
+                    foreach (UIBaseView uiBaseView in screen.Controls)
+                    {
+                        if (uiBaseView.UIControl.LinkID == removedId)
                         {
-                            if (uiBaseView.UIControl.LinkID == removedId)
-                            {
-                                uiBaseView.UIControl.LinkID = null;
-                            }
+                            uiBaseView.UIControl.LinkID = null;
                         }
                     }
                 }
