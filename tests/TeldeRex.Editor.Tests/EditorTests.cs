@@ -1026,6 +1026,29 @@ namespace TeldeRex.Editor.Tests
         }
 
         [Fact]
+        public void Control_linked_to_no_screen_clicked_in_presentation_mode_leaves_its_screen_shown()
+        {
+            editor.Screens.AddCommand.Execute(null);
+            EditorFixture.Pump();
+            var shown = Screen;
+            var view = AddAt("Button", 100, 700);
+            view.UIControl.LinkID = "no such screen";
+            ClickPresentationTool("edit.png");
+            try
+            {
+                Press(view, new Point(105, 705));
+
+                Assert.Same(shown, editor.Screens.SelectedItem);
+                Assert.Same(shown, editor.Screens.ItemToSelect);
+            }
+            finally
+            {
+                ClickPresentationTool("edit.png");
+                editor.Screens.SelectedItem = editor.Screens.Items.First();
+            }
+        }
+
+        [Fact]
         public void Refresh_tool_reloads_the_last_session()
         {
             var project = ProjectViewModel.Instance.Project;

@@ -465,7 +465,10 @@ namespace TeldeRex.ViewModel.EditorViewModel
 
         private void Screen_ScreenChanged(object sender, ScreenChangeEventArgs e)
         {
-            SelectedItem = Items.FirstOrDefault(model => model.ID == e.ScreenLinkId);
+            // A link to a screen that is not in the list leaves the selection as it is.
+            var linkedScreen = Items.FirstOrDefault(model => model.ID == e.ScreenLinkId);
+            if (linkedScreen != null)
+                SelectedItem = linkedScreen;
         }
 
         private void Screen_ScreenLinkChanged(object sender, EventArgs e)
