@@ -21,5 +21,17 @@ namespace TeldeRex.Tests
 
             Assert.Equal(expected, converter.Convert(style, typeof(Visibility), parameter, null));
         }
+
+        [Theory]
+        [InlineData("ICOlogo", "logo")]
+        [InlineData("-BMPphoto", "photo")]
+        [InlineData("TIFscan", "scan")]
+        [InlineData("PSDlayers", "layers")]
+        public void TreeItemNameIsShownWithoutItsPrefix(string name, string expected)
+        {
+            var converter = new TreeViewItemConverter();
+
+            Assert.Equal(expected, converter.Convert(name, typeof(string), "ImageName", null));
+        }
     }
 }

@@ -51,20 +51,19 @@ namespace TeldeRex.Converters
 
                 if (name.StartsWith("ICO"))
                 {
-                    // ICO, BMP and TIF drop only their first character, while PSD, TBG, ROB and
-                    // WIN drop all three.
-                    name = name.Remove(0, 1);
+                    // ICO, BMP, TIF, PSD, TBG, ROB and WIN each drop all three characters.
+                    name = name.Remove(0, 3);
 
                 }
                 else if (name.StartsWith("BMP"))
                 {
-                    name = name.Remove(0, 1);
+                    name = name.Remove(0, 3);
 
                 }
                 else if (name.StartsWith("TIF"))
                 {
 
-                    name = name.Remove(0, 1);
+                    name = name.Remove(0, 3);
                 }
                 else if (name.StartsWith("PSD"))
                 {
