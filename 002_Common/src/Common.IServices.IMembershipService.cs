@@ -89,8 +89,8 @@ namespace Common.IServices
 
         /// <summary>
         /// Final step shared by every login path; saveUser decides whether the user is stored for
-        /// LoadUserFromSession.
+        /// LoadUserFromSession, for which the server opens a login only with the user's password.
         /// </summary>
-        Task<bool> FinishAuthentication(UserDTO user, bool keepMeLogged, bool saveUser);
+        Task<bool> FinishAuthentication(UserDTO user, bool keepMeLogged, bool saveUser, string password = null);
     }
 }

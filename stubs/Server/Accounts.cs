@@ -1,7 +1,8 @@
 // Stand-in for the program's accounts service: the users, their sign-in at the site (AuthenticationService.asmx), the
 // activation link of a new account, the newsletter list (AuthenticationHelperService.asmx AddNewSubscriber) and the
 // account operations of the RIA domain service. Sign-in with Google is an outside provider: it finds no user here.
-// The client checks the password itself: the server stores the hash it is given and hands it back.
+// The client checks the password itself (the server stores the hash it is given and hands it back), and the
+// server checks it again before it opens a login.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -172,14 +173,14 @@ namespace Server
             this.store = store;
         }
 
-        /// <summary>Opens a login for the user (the client has checked the password); empty for an unknown user.</summary>
+        /// <summary>Opens a login for the user; empty for an unknown user or a wrong password.</summary>
         [OperationContract(Action = "http://tempuri.org/SignIn")]
         public string SignIn(string userName, string password, bool createPersistentCookie)
         {
             lock (store)
             {
                 UserDTO user = store.FindUser(userName);
-                if (user == null)
+                if (user == null || !PasswordHash.ValidatePassword(password, user.UserPassword))
                     return "";
                 string login = Guid.NewGuid().ToString("N");
                 store.Logins[login] = user.UserName;

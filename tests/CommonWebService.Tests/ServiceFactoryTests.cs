@@ -63,7 +63,7 @@ namespace CommonWebService.Tests
         {
             site.Answer = request => Envelope(new XElement(Soap + "Fault", new XElement("faultcode", "soap:Server"), new XElement("faultstring", "Unknown user")));
 
-            var login = ServiceFactory.AuthenticationServiceFactory.LogIn("ann@mail.test", true, null);
+            var login = ServiceFactory.AuthenticationServiceFactory.LogIn("ann@mail.test", "secret1", true, null);
 
             var error = Assert.Throws<AggregateException>(() => login.Wait(TimeSpan.FromSeconds(20)));
             Assert.Equal("Unknown user", Assert.IsAssignableFrom<FaultException>(error.InnerException).Message);
@@ -71,6 +71,7 @@ namespace CommonWebService.Tests
             Assert.Equal("\"http://tempuri.org/SignIn\"", sent.Action);
             XElement call = XDocument.Parse(sent.Body).Root.Element(Soap + "Body").Element(Tempuri + "SignIn");
             Assert.Equal("ann@mail.test", (string)call.Element(Tempuri + "userName"));
+            Assert.Equal("secret1", (string)call.Element(Tempuri + "password"));
             Assert.Equal("true", (string)call.Element(Tempuri + "createPersistentCookie"));
         }
 

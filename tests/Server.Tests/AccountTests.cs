@@ -197,6 +197,16 @@ namespace Server.Tests
             Assert.Null(Completed(membership.ValidateUser("hans", "secret1")));
         }
 
+        [Fact]
+        public void TheSitesSignIn_OpensALoginOnlyForTheUsersPassword()
+        {
+            AddUser("karl", "secret1", true);
+            site.Start();
+
+            Assert.Equal("", Completed(CommonWebService.ServiceFactory.AuthenticationServiceFactory.LogIn("karl", "wrong", false, null)));
+            Assert.NotEqual("", Completed(CommonWebService.ServiceFactory.AuthenticationServiceFactory.LogIn("karl", "secret1", false, null)));
+        }
+
         /// <summary>A name taken meanwhile: the server refuses the operation and the client reads its message as the error.</summary>
         [Fact]
         public void CreateNewUser_ForATakenName_FailsThroughTheOperationsErrorWithTheServersMessage()

@@ -32,11 +32,11 @@ namespace CommonWebService.Factories
             return tcs.Task;
         }
 
-        public Task<string> LogIn(string userName, bool keepLogged, object userState)
+        public Task<string> LogIn(string userName, string password, bool keepLogged, object userState)
         {
             var tcs = AsyncAwaitServiceHelper.CreateSource<string>(null);
             _authenticationServiceSoapClient.SignInCompleted += (sender, e) => AsyncAwaitServiceHelper.TransferCompletion(tcs, e, () => e.Result.ToString(), null);
-            _authenticationServiceSoapClient.SignInAsync(userName, userName, keepLogged, tcs);
+            _authenticationServiceSoapClient.SignInAsync(userName, password, keepLogged, tcs);
             return tcs.Task;
         }
 

@@ -164,10 +164,10 @@ namespace TeldeRex.Services
 			var userResult = await UserService.GetUserByLogin(userName, true, true);
 
 			if (userResult.Successful && userResult.Result != null)
-				await FinishAuthentication(userResult.Result, true, true);
+				await FinishAuthentication(userResult.Result, true, false);
 		}
 
-		async public Task<bool> FinishAuthentication(UserDTO user, bool keepMeLogged, bool saveUser)
+		async public Task<bool> FinishAuthentication(UserDTO user, bool keepMeLogged, bool saveUser, string password = null)
 		{
 
 			UserInformation.CurrentUserModel = user.ToLoggedUserModel();
@@ -177,11 +177,12 @@ namespace TeldeRex.Services
 			ProjectService.LoadedProjectInformation.MaxSxreensCount = UserInformation.CurrentUserModel.MaxScreensInProject;
 
 			// The server login call and cookie write happen only when saveUser is true and the app
-			// runs in the browser; restoring from a cookie passes false so the existing cookie is
-			// kept.
+			// runs in the browser; restoring from a cookie and refreshing the signed-in user pass
+			// false so the existing login and cookie are kept. The server opens a login only for
+			// the user's password.
 			if (saveUser && !Application.Current.IsRunningOutOfBrowser)
 			{
-				var login = await ServiceFactory.AuthenticationServiceFactory.LogIn(user.UserName, keepMeLogged, this);
+				var login = await ServiceFactory.AuthenticationServiceFactory.LogIn(user.UserName, password, keepMeLogged, this);
 				// An empty login result from the server is treated as a failed sign-in and clears
 				// the cookie.
 				if (!String.IsNullOrEmpty(login))

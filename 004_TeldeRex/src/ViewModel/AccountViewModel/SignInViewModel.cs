@@ -160,7 +160,7 @@ namespace TeldeRex.ViewModel.AccountViewModel
                     if (result.IsActivated)
                     {
                         var isAuthenticated =
-                            await _membershipService.FinishAuthentication(result, KeepMeLogged, true);
+                            await _membershipService.FinishAuthentication(result, KeepMeLogged, true, UserPassword);
                         if (isAuthenticated)
                             ClosePopup(SignInPopupResult.SignInOk);
                         else
