@@ -663,9 +663,9 @@ namespace TeldeRex.Web.Services
             parameters.Add("password", password);
             this.ValidateMethod("GetUserByLoginPasswordQuery", parameters);
             // This query is non-composable, so no extra operators can be added before it is sent.
-            // Because it has no side effects and its contract method carries [WebGet], login and
-            // password are sent as GET request parameters, not in a message body.
-            return base.CreateQuery<User>("GetUserByLoginPassword", parameters, false, false);
+            // It is marked as having side effects and its contract method carries no [WebGet], so
+            // login and password are sent in the body of a POST, not in the request URL.
+            return base.CreateQuery<User>("GetUserByLoginPassword", parameters, true, false);
         }
 
         /// <summary>
@@ -2039,7 +2039,6 @@ namespace TeldeRex.Web.Services
             /// </returns>
             [OperationContract(AsyncPattern = true, Action = "http://tempuri.org/TeldeRexDomainService/GetUserByLoginPassword", ReplyAction = "http://tempuri.org/TeldeRexDomainService/GetUserByLoginPasswordResponse")]
             [FaultContract(typeof(DomainServiceFault), Action = "http://tempuri.org/TeldeRexDomainService/GetUserByLoginPasswordDomainServiceFault", Name = "DomainServiceFault", Namespace = "DomainServices")]
-            [WebGet()]
             System.IAsyncResult BeginGetUserByLoginPassword(string login, string password, AsyncCallback callback, object asyncState);
 
             /// <summary>
