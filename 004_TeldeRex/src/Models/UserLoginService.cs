@@ -129,7 +129,6 @@ namespace TeldeRex.Models
                                                  UserID = WebContext.Current.User.UserID;
                                                  UserName = WebContext.Current.User.UserName;
                                                  FriendlyName = WebContext.Current.User.FriendlyName;
-                                                 UserPassword = WebContext.Current.User.UserPassword;
                                                  if (callback != null)
                                                      callback(this);
                                              }
@@ -196,7 +195,6 @@ namespace TeldeRex.Models
                         UserID = WebContext.Current.User.UserID;
                         UserName = WebContext.Current.User.UserName;
                         FriendlyName = WebContext.Current.User.FriendlyName;
-                        UserPassword = WebContext.Current.User.UserPassword;
                         if (callback != null)
                             callback(this);
                     }
