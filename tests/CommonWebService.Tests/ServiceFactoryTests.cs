@@ -76,6 +76,39 @@ namespace CommonWebService.Tests
         }
 
         [Fact]
+        public void FromASiteServedOverHttps_TheFtpTestAndTheSignInSendTheirPasswordsOverTls()
+        {
+            var tls = new TcpListener(IPAddress.Loopback, 0);
+            tls.Start();
+            Uri source = Application.Current.Host.Source;
+            Application.Current.Host.Source = new Uri("https://127.0.0.1:" + ((IPEndPoint)tls.LocalEndpoint).Port + "/ClientBin/TeldeRex.xap");
+            try
+            {
+                var done = new ManualResetEventSlim();
+                new Factories.FTPServiceFactory().TestFTP("ann", "secret1", "ftp.mail.test", null, r => done.Set());
+                AcceptsATlsHandshake(tls);
+                Assert.True(done.Wait(TimeSpan.FromSeconds(20)));
+
+                var login = new Factories.AuthenticationServiceFactory().LogIn("ann", "secret1", false, null);
+                AcceptsATlsHandshake(tls);
+                Assert.Throws<AggregateException>(() => login.Wait(TimeSpan.FromSeconds(20)));
+            }
+            finally
+            {
+                Application.Current.Host.Source = source;
+                tls.Stop();
+            }
+        }
+
+        private static void AcceptsATlsHandshake(TcpListener site)
+        {
+            var connection = site.AcceptTcpClientAsync();
+            Assert.True(connection.Wait(TimeSpan.FromSeconds(20)), "No connection to the site.");
+            using (connection.Result)
+                Assert.Equal(0x16, connection.Result.GetStream().ReadByte()); // a TLS handshake, not the plain request
+        }
+
+        [Fact]
         public void UploadFile_SendsTheFileInChunks_AndReportsWhereItWasSaved()
         {
             var data = new byte[1200 * 1024];

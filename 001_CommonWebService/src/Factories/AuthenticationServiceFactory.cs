@@ -12,7 +12,8 @@ namespace CommonWebService.Factories
 
         public AuthenticationServiceFactory()
         {
-            _binding = new BasicHttpBinding(BasicHttpSecurityMode.None)
+            // The sign-in sends the user's password: a site served over https gets it encrypted.
+            _binding = new BasicHttpBinding(System.Windows.Application.Current.Host.Source.Scheme == System.Uri.UriSchemeHttps ? BasicHttpSecurityMode.Transport : BasicHttpSecurityMode.None)
                        {
                            MaxReceivedMessageSize = 2147483647,
                            MaxBufferSize = 2147483647,

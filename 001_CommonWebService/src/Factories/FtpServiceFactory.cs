@@ -31,7 +31,8 @@ namespace CommonWebService.Factories
         public FTPServiceFactory()
         {
 
-            binding = new BasicHttpBinding(BasicHttpSecurityMode.None) { MaxReceivedMessageSize = 2147483647, MaxBufferSize = 2147483647 };
+            // The FTP login and password go with each call: a site served over https gets them encrypted.
+            binding = new BasicHttpBinding(System.Windows.Application.Current.Host.Source.Scheme == Uri.UriSchemeHttps ? BasicHttpSecurityMode.Transport : BasicHttpSecurityMode.None) { MaxReceivedMessageSize = 2147483647, MaxBufferSize = 2147483647 };
             client = new TeldeRexFTPServiceClient(binding, new EndpointAddress(new Uri(System.Windows.Application.Current.Host.Source, "../Services/TeldeRexFTPService.svc")));
         }
 
