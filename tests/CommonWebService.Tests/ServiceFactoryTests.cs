@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
+using System.IO.IsolatedStorage;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
@@ -10,6 +12,7 @@ using System.Threading;
 using System.Windows;
 using System.Xml.Linq;
 using CommonWebService;
+using CommonWebService.Factories;
 using CommonWebService.MailService;
 using CommonWebService.Models.UploadFile;
 using TeldeRex.FileUploader.Helpers;
@@ -135,6 +138,55 @@ namespace CommonWebService.Tests
             Assert.Equal(new[] { "False", "False", "True" }, chunks.Select(c => Query(c.Key, "last")));
             Assert.All(chunks, c => Assert.Equal("PrivateProject/User_7/42", Query(c.Key, "path")));
             Assert.Equal(data, chunks.SelectMany(c => c.Value).ToArray());
+        }
+
+        /// <summary>
+        /// A project's images fetched twice, each time for a caller that takes its image out of the
+        /// store in its callback: once the callback has run, the image is not written again.
+        /// </summary>
+        [Fact]
+        public void GetImageFiles_Twice_WritesTheImagesOnlyBeforeEachCallback()
+        {
+            XNamespace web = "http://schemas.datacontract.org/2004/07/TeldeRex.Web";
+            site.Answer = request => Envelope(new XElement(Tempuri + "GetImageFilesResponse", new XElement(Tempuri + "GetImageFilesResult",
+                new XElement(web + "UserImage", new XElement(web + "Name", "Home.png"), new XElement(web + "data", Convert.ToBase64String(new byte[] { 1, 2, 3 }))))));
+            var sharing = new ProjectSharingFactory();
+            var completions = new Completions();
+            SynchronizationContext context = SynchronizationContext.Current;
+            string folder = PluginHostSettings.IsolatedStorageFolder;
+            PluginHostSettings.IsolatedStorageFolder = Directory.CreateTempSubdirectory("sharing-store").FullName;
+            SynchronizationContext.SetSynchronizationContext(completions);
+            try
+            {
+                var store = IsolatedStorageFile.GetUserStoreForApplication();
+                var taken = new List<bool>();
+                foreach (object caller in new[] { new object(), new object() })
+                {
+                    sharing.GetImageFiles("42", caller, e => { taken.Add(store.FileExists("Images/Home.png")); store.DeleteFile("Images/Home.png"); });
+                    Assert.True(completions.Posted.TryTake(out Action complete, TimeSpan.FromSeconds(20)));
+                    complete();
+                }
+
+                Assert.Equal(new[] { true, true }, taken);
+                Assert.False(store.FileExists("Images/Home.png"));
+            }
+            finally
+            {
+                SynchronizationContext.SetSynchronizationContext(context);
+                Directory.Delete(PluginHostSettings.IsolatedStorageFolder, true);
+                PluginHostSettings.IsolatedStorageFolder = folder;
+            }
+        }
+
+        /// <summary>Keeps the completions the service clients post, to run them on the test's thread.</summary>
+        private sealed class Completions : SynchronizationContext
+        {
+            public readonly BlockingCollection<Action> Posted = new BlockingCollection<Action>();
+
+            public override void Post(SendOrPostCallback d, object state)
+            {
+                Posted.Add(() => d(state));
+            }
         }
 
         private static string Query(Uri url, string name)

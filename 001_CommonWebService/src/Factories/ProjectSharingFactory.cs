@@ -103,6 +103,7 @@ namespace CommonWebService.Factories
                 // call per operation.
                 this.deleteProjectSubscribeList.Add(sender, callback);
 
+                client.DeleteProjectCompleted -= this.ClientDeleteProjectCompleted;
                 client.DeleteProjectCompleted += this.ClientDeleteProjectCompleted;
             }
 
@@ -133,6 +134,7 @@ namespace CommonWebService.Factories
             {
                 this.getProjectSubscribeList.Add(sender, callback);
 
+                client.GetProjectCompleted -= this.ClientGetProjectCompleted;
                 client.GetProjectCompleted += this.ClientGetProjectCompleted;
             }
 
@@ -162,6 +164,7 @@ namespace CommonWebService.Factories
             {
                 this.deleteImageSubscribeList.Add(sender, callback);
 
+                client.DeleteImageCompleted -= this.ClientDeleteImageCompleted;
                 client.DeleteImageCompleted += this.ClientDeleteImageCompleted;
             }
 
@@ -191,6 +194,7 @@ namespace CommonWebService.Factories
             {
                 this.deleteImagesSubscribeList.Add(sender, callback);
 
+                client.DeleteImagesCompleted -= this.ClientDeleteImagesCompleted;
                 client.DeleteImagesCompleted += this.ClientDeleteImagesCompleted;
             }
 
@@ -227,6 +231,7 @@ namespace CommonWebService.Factories
             {
                 this.getImageFilesSubscribeList.Add(sender, callback);
 
+                client.GetImageFilesCompleted -= this.ClientGetImageFilesCompleted;
                 client.GetImageFilesCompleted += this.ClientGetImageFilesCompleted;
             }
 
@@ -287,6 +292,7 @@ namespace CommonWebService.Factories
             {
                 this.getImageFilesNameSubscribeList.Add(sender, callback);
 
+                client.GetImageFilesNamesCompleted -= this.ClientGetImageFilesNameCompleted;
                 client.GetImageFilesNamesCompleted += this.ClientGetImageFilesNameCompleted;
             }
 
