@@ -105,6 +105,20 @@ namespace TeldeRex.Dialogs.Tests
         }
 
         /// <summary>
+        /// Google's redirect brings the code followed by further parameters; the popup takes the code alone.
+        /// </summary>
+        [Fact]
+        public void Google_popup_takes_the_code_without_the_parameters_after_it()
+        {
+            var popup = new GoogleAuthPopup();
+
+            ((WebBrowser)popup.FindName("WebBrowser")).Navigate(new Uri("http://localhost/?code=4abc&scope=email&authuser=0"));
+
+            Assert.Equal(DialogResult.OK, popup.DialogResult);
+            Assert.Equal("4abc", popup.UserCode);
+        }
+
+        /// <summary>
         /// The confirmation window of the popup service answers OK as the Yes its callers compare with,
         /// and Cancel as something else.
         /// </summary>

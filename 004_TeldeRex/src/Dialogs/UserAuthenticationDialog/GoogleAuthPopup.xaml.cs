@@ -58,10 +58,10 @@ namespace TeldeRex.Dialogs.UserAuthenticationDialog {
                 return false;
             }
 
-            // Skips "code=": 4 plus 1 below gives 5 characters, so for "...?code=abc" the result
-            // is "abc", including any trailing parameters.
+            // Skips "code=": 4 plus 1 below gives 5 characters, so for "...?code=abc&scope=x" the
+            // result is "abc", without the parameters that follow.
             codeStartIndex += 4;
-            userCode = url.Substring(codeStartIndex + 1);
+            userCode = url.Substring(codeStartIndex + 1).Split('&')[0];
             return true;
         }
 
