@@ -6,6 +6,8 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Threading;
 using Polenter.Serialization;
+using Polenter.Serialization.Advanced;
+using Polenter.Serialization.Advanced.Serializing;
 using Microsoft.Practices.ServiceLocation;
 using Common;
 using Common.baseModel;
@@ -72,7 +74,7 @@ namespace TeldeRex.Collaboration.ViewModel
 
         public CollaborationViewModel()
         {
-            _serializer = new SharpSerializer(binarySerialization: true);
+            _serializer = new SharpSerializer(new SharpSerializerBinarySettings { AdvancedSettings = { TypeNameConverter = new MessageTypeNameConverter() } });
             HistoryList = new ObservableCollection<History.HistoryBase>();
 
             _dispatcher = Deployment.Current.Dispatcher;
@@ -300,6 +302,29 @@ namespace TeldeRex.Collaboration.ViewModel
                 }
             }
             return msg;
+        }
+
+        /// <summary>
+        /// Names the messages as the serializer's own converter does, and finds a type only for the two messages the hub
+        /// carries, so the bytes of a command can make no other object.
+        /// </summary>
+        private sealed class MessageTypeNameConverter : ITypeNameConverter
+        {
+            private readonly TypeNameConverter _names = new TypeNameConverter();
+
+            public string ConvertToTypeName(Type type)
+            {
+                return _names.ConvertToTypeName(type);
+            }
+
+            public Type ConvertToType(string typeName)
+            {
+                if (typeName == _names.ConvertToTypeName(typeof(ScreenMessage)))
+                    return typeof(ScreenMessage);
+                if (typeName == _names.ConvertToTypeName(typeof(CommandMessage)))
+                    return typeof(CommandMessage);
+                return null;
+            }
         }
     }
 }
