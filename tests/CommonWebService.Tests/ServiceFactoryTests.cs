@@ -178,6 +178,28 @@ namespace CommonWebService.Tests
             }
         }
 
+        [Fact]
+        public void GetImageFiles_FaultReply_ReachesTheCallback()
+        {
+            site.Answer = request => Envelope(new XElement(Soap + "Fault", new XElement("faultcode", "soap:Server"), new XElement("faultstring", "Unknown project")));
+            var completions = new Completions();
+            SynchronizationContext context = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(completions);
+            try
+            {
+                ProjectSharingService.GetImageFilesCompletedEventArgs result = null;
+                new ProjectSharingFactory().GetImageFiles("42", this, e => result = e);
+                Assert.True(completions.Posted.TryTake(out Action complete, TimeSpan.FromSeconds(20)));
+                complete();
+
+                Assert.Equal("Unknown project", Assert.IsAssignableFrom<FaultException>(result.Error).Message);
+            }
+            finally
+            {
+                SynchronizationContext.SetSynchronizationContext(context);
+            }
+        }
+
         /// <summary>Keeps the completions the service clients post, to run them on the test's thread.</summary>
         private sealed class Completions : SynchronizationContext
         {

@@ -245,7 +245,7 @@ namespace CommonWebService.Factories
         {
             // Images are written before the callback runs, so the callback can read them from
             // storage.
-            if (e.Result != null)
+            if (e.Error == null && e.Result != null)
             {
                 var isf = IsolatedStorageFile.GetUserStoreForApplication();
 
