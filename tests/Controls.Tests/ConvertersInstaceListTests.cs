@@ -17,5 +17,14 @@ namespace Controls.Tests
             // ColorConversion.ColorConverter shares the name but is no value converter.
             Assert.Null(ConvertersInstaceList.GetConverterInstance("ColorConverter"));
         }
+
+        [Fact]
+        public void Page_title_is_shown_without_its_bracket_zero_or_bracket_plus_marker()
+        {
+            var converter = (IPadMenuConverter)ConvertersInstaceList.GetConverterInstance("IPadMenuConverter");
+
+            Assert.Equal("Home", converter.Convert("(0Home", typeof(string), "PageNameBlock", null));
+            Assert.Equal("Mail", converter.Convert("(+Mail", typeof(string), "PageNameBlock", null));
+        }
     }
 }

@@ -26,14 +26,14 @@ namespace TeldeRex.Converters
                 if (outPageTitle.StartsWith("^"))
                     outPageTitle = outPageTitle.Substring(1);
 
-                if (outPageTitle.StartsWith("("))
-                    outPageTitle = outPageTitle.Substring(1);
-
                 if (outPageTitle.StartsWith("(0"))
                     outPageTitle = outPageTitle.Substring(2);
 
                 if (outPageTitle.StartsWith("(+"))
                     outPageTitle = outPageTitle.Substring(2);
+
+                if (outPageTitle.StartsWith("("))
+                    outPageTitle = outPageTitle.Substring(1);
 
 
                 if (outPageTitle.EndsWith("^"))
