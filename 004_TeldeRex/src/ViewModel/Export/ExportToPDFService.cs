@@ -130,33 +130,46 @@ namespace TeldeRex.ViewModel.Export
 
             StreamToExport = stream;
             PdfDocument document = new PdfDocument();
+            bool exported = false;
 
             try
             {
                 foreach (ScreenViewModel model in ProjectViewModel.Instance.Model.Items)
                 {
                     SwitchAndWait(model);
-                    // Capture and page drawing touch UI elements, so they run on the UI thread.
-                    UI.InvokeOrExecute(() => PrepareImage(GetBytes(), document));
+                    // Capture and page drawing touch UI elements, so they run on the UI thread;
+                    // this worker waits for them, so a failure of either ends the loop here.
+                    UI.InvokeOrExecute(() => { PrepareImage(GetBytes(), document); return true; }).Wait();
                 }
+                exported = true;
+            }
+            catch (Exception exception)
+            {
+                ExportBase.Logger.Error(
+                    ApplicationStringsResources.ExceptionDuringExportFormat,
+                    exception.GetType(),
+                    exception.Message,
+                    exception.StackTrace);
             }
             finally
             {
-                // Runs even when a screen fails, so the stream is saved and closed and tcs
-                // completes; otherwise the awaiting ExportAll would never return.
-                UI.InvokeOrExecute(() => Finish(document));
+                // Runs even when a screen fails, so the stream is closed and tcs completes, with
+                // false and nothing saved after a failure; otherwise the awaiting ExportAll would
+                // never return.
+                UI.InvokeOrExecute(() => Finish(document, exported));
             }
 
             SwitchToOriginalScreen();
         }
 
-        private void Finish(PdfDocument document)
+        private void Finish(PdfDocument document, bool exported)
         {
             using (StreamToExport)
             {
-                document.Save(StreamToExport);
+                if (exported)
+                    document.Save(StreamToExport);
                 // Completes the task awaited at the end of ExportAll.
-                this.tcs.SetResult(true);
+                this.tcs.SetResult(exported);
             }
         }
 

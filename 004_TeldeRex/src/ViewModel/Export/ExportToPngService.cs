@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Windows.Controls;
 using Common.Assets.Resources;
@@ -42,6 +43,7 @@ namespace TeldeRex.ViewModel.Export
             // finishes the archive.
             ZipOutputStream zipStream = new ZipOutputStream(stream);
             StreamToExport = zipStream;
+            bool exported = false;
 
             try
             {
@@ -65,21 +67,24 @@ namespace TeldeRex.ViewModel.Export
                     zipStream.PutNextEntry(ze);
                     zipStream.Write(bytes, 0, bytes.Length);
                 }
+                exported = true;
+            }
+            catch (Exception exception)
+            {
+                Logger.Error("{0}, Message {1}, {2}", exception.GetType(), exception.Message, exception.StackTrace);
             }
 
             finally 
             {
                 // Disposal and completion run on the UI thread even when a capture fails, so the
-                // awaiting ExportAll always returns.
+                // awaiting ExportAll always returns, with false after a failure.
                 UI.InvokeOrExecute(() =>
                 {
                     StreamToExport.Dispose();
-                    tcs.SetResult(true);
+                    tcs.SetResult(exported);
                 });
             }
 
-            // Skipped if the loop throws, since the exception leaves the method after the finally
-            // block.
             SwitchToOriginalScreen();
         }
 
