@@ -95,6 +95,20 @@ namespace Server.Tests
             Assert.Equal(0, new FileInfo(binary).Length);
             file = Export("FileExportSelectedToWordMenuBarItem", "again.docx");
             Assert.Equal(new[] { selected }, Run.Wait(() => Pages(file)));
+
+            // Of all screens too: nothing is written and the file is closed.
+            error = null;
+            client.GenerateWordWithImagesCompleted += (sender, e) => error = e.Error;
+            client.GeneratePowerPointWithImagesCompleted += (sender, e) => error = e.Error;
+            foreach (var item in new[] { Tuple.Create("FileExportAllToWordMenuBarItem", "all.doc"), Tuple.Create("FileExportAllToPowerPointMenuBarItem", "all.ppt") })
+            {
+                string all = Export(item.Item1, item.Item2);
+                Assert.IsAssignableFrom<FaultException>(Run.Wait(() => error));
+                error = null;
+                ServerSite.Idle(page);
+                using (var closed = new FileStream(all, FileMode.Open, FileAccess.ReadWrite, FileShare.None))
+                    Assert.Equal(0, closed.Length);
+            }
         }
 
         /// <summary>Answers the save dialog with this file of the test's folder (null: Cancel) and picks the item from the editor's File, Export menu.</summary>

@@ -85,7 +85,7 @@ namespace TeldeRex.ViewModel.Export
                                 e =>
                                 {
                                     // A null or empty result is logged, nothing is written to the
-                                    // file and the export ends as failed.
+                                    // file, which is closed, and the export ends as failed.
                                     if ((e != null) && (e.Length > 0))
                                     {
                                         // The using disposes the user's save stream once the
@@ -100,6 +100,7 @@ namespace TeldeRex.ViewModel.Export
                                     else
                                     {
                                         Logger.Info(ExportHelper.ZipFailFullResult);
+                                        StreamToExport.Dispose();
                                         tcs.SetResult(false);
                                     }
 

@@ -239,8 +239,8 @@ namespace TeldeRex.ViewModel.Export
                                                                  this,
                                                                  (result) =>
                                                                  {
-                                                                     // A null or empty document is not saved and the
-                                                                     // export ends as failed.
+                                                                     // A null or empty document is not saved, the file is
+                                                                     // closed and the export ends as failed.
                                                                      if (result != null && result.Length > 0)
                                                                      {
                                                                          // StreamToExport is disposed after saving, so each
@@ -252,7 +252,10 @@ namespace TeldeRex.ViewModel.Export
                                                                          this.tcs.SetResult(true);
                                                                      }
                                                                      else
+                                                                     {
+                                                                         StreamToExport.Dispose();
                                                                          this.tcs.SetResult(false);
+                                                                     }
                                                                  });
                                                          }
                                                          catch (Exception ex)
