@@ -310,6 +310,19 @@ namespace TeldeRex.Editor.Tests
         }
 
         [Fact]
+        public void Point_typed_as_a_text_row_in_the_form_it_is_shown_reaches_the_property()
+        {
+            var arrow = new ObjectModel.FeedBackArrow { StartPoint = new Point(10, 20) };
+            var row = new StringValueEditor(new TextBlock(), new PropertyItem(arrow, arrow.StartPoint, typeof(ObjectModel.FeedBackArrow).GetProperty("StartPoint")));
+            var text = (TextBox)row.Content;
+            Assert.Equal(new Point(10, 20).ToString(), text.Text);
+
+            text.Text = "30,40";
+
+            Assert.Equal(new Point(30, 40), arrow.StartPoint);
+        }
+
+        [Fact]
         public void Position_set_in_the_panel_moves_the_control_and_undoes()
         {
             var view = AddAt("Label", 150, 600);

@@ -108,8 +108,9 @@ namespace TeldeRex.ValueEditors
                 }
                 if (typeof(Point).IsAssignableFrom(Property.PropertyType))
                 {
-                    // Points split on ';' rather than ',', e.g. "10;20" gives Point(10, 20).
-                    string[] spl = _textBox.Text.Split(';');
+                    // Points split on ',' as their text form reads, e.g. "10,20" gives
+                    // Point(10, 20); a text with ';' splits on it, e.g. "10;20".
+                    string[] spl = _textBox.Text.Split(_textBox.Text.Contains(";") ? ';' : ',');
                     if (spl.Length == 2)
                         value = new Point(double.Parse(spl[0]), double.Parse(spl[1]));
                 }
