@@ -1082,6 +1082,25 @@ namespace TeldeRex.Editor.Tests
         }
 
         [Fact]
+        public void Receiver_typed_as_a_long_name_without_an_at_sign_is_refused_at_once()
+        {
+            Click(Find<Button>("ShareButton"));
+            var share = editor.Popups.OfType<ShareScreen>().Last();
+            try
+            {
+                ((TextBox)share.FindName("Email")).Text = "johnsmithfromtheaccountsdepartmentofthecompany";
+                var send = Descendants(share).OfType<Button>().Single(b => "Send".Equals(b.Content));
+
+                Assert.True(System.Threading.Tasks.Task.Run(() => send.RaiseEvent(ButtonBase.ClickEvent, new RoutedEventArgs())).Wait(TimeSpan.FromSeconds(10)));
+                Assert.Equal(Visibility.Visible, ((TextBlock)share.FindName("InvalidEmail")).Visibility);
+            }
+            finally
+            {
+                share.Close();
+            }
+        }
+
+        [Fact]
         public void Private_share_with_two_receivers_closes_the_popup_and_its_loader_and_offers_the_purchase()
         {
             var signInRequests = new List<string>();

@@ -312,7 +312,7 @@ namespace TeldeRex.LocalControls
 		private static bool ReceiverMatchPattern(string email)
 		{
 			return email != null && System.Text.RegularExpressions.Regex.IsMatch(email,
-			@"^([0-9a-zA-Z]([-\.\w]*[0-9a-zA-Z])*@([0-9a-zA-Z][-\w]*[0-9a-zA-Z]\.)+[a-zA-Z]{2,9})$");
+			@"^([0-9a-zA-Z]([-\.\w]*[0-9a-zA-Z])?@([0-9a-zA-Z][-\w]*[0-9a-zA-Z]\.)+[a-zA-Z]{2,9})$");
 		}
 
 		private void EmailGotFocus(object sender, RoutedEventArgs e)
